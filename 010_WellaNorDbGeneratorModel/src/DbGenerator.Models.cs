@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace WellaNor.DbGeneratorModel {
+    /// <summary>
+    /// IsReference makes the serializer write each instance once and refer back to it, so the
+    /// two-way links between schemas, operations and provisioning groups do not recurse without
+    /// end.
+    /// </summary>
+    [DataContract(IsReference = true)]
+    public class ManagedSystemSchema {
+        public ManagedSystemSchema()
+        {
+            // Collections start empty rather than null, so callers can add to a newly built entity
+            // without null checks.
+            MachineGroups = new HashSet<MachineGroup>();
+            MachineBlueprints = new HashSet<MachineBlueprint>();
+            ManagedSystemSchemaOperations = new HashSet<ManagedSystemSchemaOperation>();
+            ProvisioningGroups = new HashSet<ProvisioningGroup>();
+        }
+
+        public int ManagedSystemSchemaId { get; set; }
+        public string SchemaName { get; set; }
+        public bool Enabled { get; set; }
+        /// <summary>
+        /// Virtual navigation properties let Entity Framework substitute lazy-loading proxies;
+        /// without virtual, these stay unloaded unless included explicitly in the query.
+        /// </summary>
+        public virtual ICollection<MachineGroup> MachineGroups { get; set; }
+        public virtual ICollection<MachineBlueprint> MachineBlueprints { get; set; }
+        public virtual ICollection<ManagedSystemSchemaOperation> ManagedSystemSchemaOperations { get; set; }
+        public virtual ICollection<ProvisioningGroup> ProvisioningGroups { get; set; }
+    }
+
+    [DataContract(IsReference = true)]
+    public class ManagedSystemSchemaOperation
+    {
+        public ManagedSystemSchemaOperation()
+        {
+            ManagedSystemSchemas = new HashSet<ManagedSystemSchema>();
+        }
+
+        public string OperationName { get; set; }
+        public string DisplayName { get; set; }
+        public string WorkflowName { get; set; }
+
+        public virtual ICollection<ManagedSystemSchema> ManagedSystemSchemas { get; set; }
+    }
+
+    [DataContract(IsReference = true)]
+    public class ProvisioningGroup
+    {
+        public ProvisioningGroup()
+        {
+            MachineReservations = new HashSet<MachineReservation>();
+            ManagedSystemSchemas = new HashSet<ManagedSystemSchema>();
+        }
+
+        public string ProvisioningGroupName { get; set; }
+        public string Description { get; set; }
+        public string AdministratorsEmail { get; set; }
+        public int ProvisioningGroupId { get; set; }
+        public virtual ICollection<MachineReservation> MachineReservations { get; set; }
+        public virtual ICollection<ManagedSystemSchema> ManagedSystemSchemas { get; set; }
+    }
+
+    [DataContract(IsReference = true)]
+    public class TestExecutionResult
+    {
+        public int Id { get; set; }
+        public string Payload { get; set; }
+        public System.DateTime ExecutionDate { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity.Infrastructure;
+using System.Runtime.Serialization;
+
+namespace WellaNor.DbGeneratorModel
+{
+    [DataContract(IsReference = true)]
+    public class MachineReservation
+    {
+        /// <summary>
+        /// Machines starts empty so a new reservation can collect machines before it is saved.
+        /// </summary>
+        public MachineReservation()
+        {
+            this.Machines = new HashSet<Machine>();
+        }
+    
+        public string MachineReservationName { get; set; }
+
+        public bool Enabled { get; set; }
+
+        public string Type { get; set; }
+
+        /// <summary>
+        /// Key by Entity Framework's naming convention.
+        /// </summary>
+        public int MachineReservationId { get; set; }
+
+        public virtual ProvisioningGroup ProvisioningGroup { get; set; }
+
+        public virtual ICollection<Machine> Machines { get; set; }
+    }
+}

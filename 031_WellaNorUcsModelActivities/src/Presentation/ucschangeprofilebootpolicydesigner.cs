@@ -1,0 +1,9 @@
+namespace WellaNor.UcsModel.Activities.Presentation {
+    
+    
+    /// <summary>
+    /// UcsChangeProfileBootPolicyDesigner
+    /// </summary>
+    public partial class UcsChangeProfileBootPolicyDesigner : global::System.Activities.Presentation.ActivityDesigner {
+    }
+}

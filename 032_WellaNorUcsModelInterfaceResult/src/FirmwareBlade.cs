@@ -1,0 +1,111 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System.Runtime.CompilerServices;
+
+namespace WellaNor.UcsModel.Interface.Result
+{
+    /// <summary>
+    /// Represents a firmwareBlade
+    /// </summary>
+    [GeneratedCode("xsd", "4.0.30319.17929")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlRoot(Namespace = "", IsNullable = false)]
+    public class firmwareBlade
+    {
+
+        private string operVersionField;
+
+        private string childActionField;
+
+        private string dnField;
+
+        private string rnField;
+
+        private string statusField;
+
+        private string[] textField;
+
+        [XmlAttribute]
+        public string operVersion
+        {
+            get
+            {
+                return this.operVersionField;
+            }
+            set
+            {
+                this.operVersionField = value;
+            }
+        }
+
+        [XmlAttribute]
+        public string childAction
+        {
+            get
+            {
+                return this.childActionField;
+            }
+            set
+            {
+                this.childActionField = value;
+            }
+        }
+
+        [XmlAttribute]
+        public string dn
+        {
+            get
+            {
+                return this.dnField;
+            }
+            set
+            {
+                this.dnField = value;
+            }
+        }
+
+        [XmlAttribute]
+        public string rn
+        {
+            get
+            {
+                return this.rnField;
+            }
+            set
+            {
+                this.rnField = value;
+            }
+        }
+
+        [XmlAttribute]
+        public string status
+        {
+            get
+            {
+                return this.statusField;
+            }
+            set
+            {
+                this.statusField = value;
+            }
+        }
+
+        [XmlText]
+        public string[] Text
+        {
+            get
+            {
+                return this.textField;
+            }
+            set
+            {
+                this.textField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,100 @@
+namespace WellaNor.UcsModel.Interface
+{
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlRoot(Namespace = "", IsNullable = false)]
+    public class eventHolder
+    {
+        private eventPolicy[] itemsField;
+
+        private string[] textField;
+
+        private string nameField;
+
+        private string dnField;
+
+        private string rnField;
+
+        private string statusField;
+
+        [System.Xml.Serialization.XmlElement("eventPolicy")]
+        public eventPolicy[] Items
+        {
+            get
+            {
+                return this.itemsField;
+            }
+            set
+            {
+                this.itemsField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlText]
+        public string[] Text
+        {
+            get
+            {
+                return this.textField;
+            }
+            set
+            {
+                this.textField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttribute]
+        public string name
+        {
+            get
+            {
+                return this.nameField;
+            }
+            set
+            {
+                this.nameField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttribute]
+        public string dn
+        {
+            get
+            {
+                return this.dnField;
+            }
+            set
+            {
+                this.dnField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttribute]
+        public string rn
+        {
+            get
+            {
+                return this.rnField;
+            }
+            set
+            {
+                this.rnField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttribute]
+        public string status
+        {
+            get
+            {
+                return this.statusField;
+            }
+            set
+            {
+                this.statusField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,727 @@
+namespace WellaNor.UcsModel.Interface.Result {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public class adaptorMenloFcErrorStats {
+        
+        private adaptorMenloFcErrorStatsHist[] itemsField;
+        
+        private string[] textField;
+        
+        private ulong correctableErrorsField;
+        
+        private bool correctableErrorsFieldSpecified;
+        
+        private ulong correctableErrorsDeltaField;
+        
+        private bool correctableErrorsDeltaFieldSpecified;
+        
+        private ulong correctableErrorsDeltaAvgField;
+        
+        private bool correctableErrorsDeltaAvgFieldSpecified;
+        
+        private ulong correctableErrorsDeltaMaxField;
+        
+        private bool correctableErrorsDeltaMaxFieldSpecified;
+        
+        private ulong correctableErrorsDeltaMinField;
+        
+        private bool correctableErrorsDeltaMinFieldSpecified;
+        
+        private adaptorMenloFcErrorStatsMenloFcIndex menloFcIndexField;
+        
+        private bool menloFcIndexFieldSpecified;
+        
+        private ulong popErrorsField;
+        
+        private bool popErrorsFieldSpecified;
+        
+        private ulong popErrorsDeltaField;
+        
+        private bool popErrorsDeltaFieldSpecified;
+        
+        private ulong popErrorsDeltaAvgField;
+        
+        private bool popErrorsDeltaAvgFieldSpecified;
+        
+        private ulong popErrorsDeltaMaxField;
+        
+        private bool popErrorsDeltaMaxFieldSpecified;
+        
+        private ulong popErrorsDeltaMinField;
+        
+        private bool popErrorsDeltaMinFieldSpecified;
+        
+        private ulong pushErrorsField;
+        
+        private bool pushErrorsFieldSpecified;
+        
+        private ulong pushErrorsDeltaField;
+        
+        private bool pushErrorsDeltaFieldSpecified;
+        
+        private ulong pushErrorsDeltaAvgField;
+        
+        private bool pushErrorsDeltaAvgFieldSpecified;
+        
+        private ulong pushErrorsDeltaMaxField;
+        
+        private bool pushErrorsDeltaMaxFieldSpecified;
+        
+        private ulong pushErrorsDeltaMinField;
+        
+        private bool pushErrorsDeltaMinFieldSpecified;
+        
+        private string thresholdedField;
+        
+        private ulong uncorrectableErrorsField;
+        
+        private bool uncorrectableErrorsFieldSpecified;
+        
+        private ulong uncorrectableErrorsDeltaField;
+        
+        private bool uncorrectableErrorsDeltaFieldSpecified;
+        
+        private ulong uncorrectableErrorsDeltaAvgField;
+        
+        private bool uncorrectableErrorsDeltaAvgFieldSpecified;
+        
+        private ulong uncorrectableErrorsDeltaMaxField;
+        
+        private bool uncorrectableErrorsDeltaMaxFieldSpecified;
+        
+        private ulong uncorrectableErrorsDeltaMinField;
+        
+        private bool uncorrectableErrorsDeltaMinFieldSpecified;
+        
+        private uint intervalsField;
+        
+        private bool intervalsFieldSpecified;
+        
+        private uint updateField;
+        
+        private bool updateFieldSpecified;
+        
+        private string suspectField;
+        
+        private string timeCollectedField;
+        
+        private string childActionField;
+        
+        private string dnField;
+        
+        private string rnField;
+        
+        private string statusField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("adaptorMenloFcErrorStatsHist")]
+        public adaptorMenloFcErrorStatsHist[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string[] Text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong correctableErrors {
+            get {
+                return this.correctableErrorsField;
+            }
+            set {
+                this.correctableErrorsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool correctableErrorsSpecified {
+            get {
+                return this.correctableErrorsFieldSpecified;
+            }
+            set {
+                this.correctableErrorsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong correctableErrorsDelta {
+            get {
+                return this.correctableErrorsDeltaField;
+            }
+            set {
+                this.correctableErrorsDeltaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool correctableErrorsDeltaSpecified {
+            get {
+                return this.correctableErrorsDeltaFieldSpecified;
+            }
+            set {
+                this.correctableErrorsDeltaFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong correctableErrorsDeltaAvg {
+            get {
+                return this.correctableErrorsDeltaAvgField;
+            }
+            set {
+                this.correctableErrorsDeltaAvgField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool correctableErrorsDeltaAvgSpecified {
+            get {
+                return this.correctableErrorsDeltaAvgFieldSpecified;
+            }
+            set {
+                this.correctableErrorsDeltaAvgFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong correctableErrorsDeltaMax {
+            get {
+                return this.correctableErrorsDeltaMaxField;
+            }
+            set {
+                this.correctableErrorsDeltaMaxField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool correctableErrorsDeltaMaxSpecified {
+            get {
+                return this.correctableErrorsDeltaMaxFieldSpecified;
+            }
+            set {
+                this.correctableErrorsDeltaMaxFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong correctableErrorsDeltaMin {
+            get {
+                return this.correctableErrorsDeltaMinField;
+            }
+            set {
+                this.correctableErrorsDeltaMinField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool correctableErrorsDeltaMinSpecified {
+            get {
+                return this.correctableErrorsDeltaMinFieldSpecified;
+            }
+            set {
+                this.correctableErrorsDeltaMinFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public adaptorMenloFcErrorStatsMenloFcIndex menloFcIndex {
+            get {
+                return this.menloFcIndexField;
+            }
+            set {
+                this.menloFcIndexField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool menloFcIndexSpecified {
+            get {
+                return this.menloFcIndexFieldSpecified;
+            }
+            set {
+                this.menloFcIndexFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong popErrors {
+            get {
+                return this.popErrorsField;
+            }
+            set {
+                this.popErrorsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool popErrorsSpecified {
+            get {
+                return this.popErrorsFieldSpecified;
+            }
+            set {
+                this.popErrorsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong popErrorsDelta {
+            get {
+                return this.popErrorsDeltaField;
+            }
+            set {
+                this.popErrorsDeltaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool popErrorsDeltaSpecified {
+            get {
+                return this.popErrorsDeltaFieldSpecified;
+            }
+            set {
+                this.popErrorsDeltaFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong popErrorsDeltaAvg {
+            get {
+                return this.popErrorsDeltaAvgField;
+            }
+            set {
+                this.popErrorsDeltaAvgField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool popErrorsDeltaAvgSpecified {
+            get {
+                return this.popErrorsDeltaAvgFieldSpecified;
+            }
+            set {
+                this.popErrorsDeltaAvgFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong popErrorsDeltaMax {
+            get {
+                return this.popErrorsDeltaMaxField;
+            }
+            set {
+                this.popErrorsDeltaMaxField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool popErrorsDeltaMaxSpecified {
+            get {
+                return this.popErrorsDeltaMaxFieldSpecified;
+            }
+            set {
+                this.popErrorsDeltaMaxFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong popErrorsDeltaMin {
+            get {
+                return this.popErrorsDeltaMinField;
+            }
+            set {
+                this.popErrorsDeltaMinField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool popErrorsDeltaMinSpecified {
+            get {
+                return this.popErrorsDeltaMinFieldSpecified;
+            }
+            set {
+                this.popErrorsDeltaMinFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong pushErrors {
+            get {
+                return this.pushErrorsField;
+            }
+            set {
+                this.pushErrorsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool pushErrorsSpecified {
+            get {
+                return this.pushErrorsFieldSpecified;
+            }
+            set {
+                this.pushErrorsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong pushErrorsDelta {
+            get {
+                return this.pushErrorsDeltaField;
+            }
+            set {
+                this.pushErrorsDeltaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool pushErrorsDeltaSpecified {
+            get {
+                return this.pushErrorsDeltaFieldSpecified;
+            }
+            set {
+                this.pushErrorsDeltaFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong pushErrorsDeltaAvg {
+            get {
+                return this.pushErrorsDeltaAvgField;
+            }
+            set {
+                this.pushErrorsDeltaAvgField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool pushErrorsDeltaAvgSpecified {
+            get {
+                return this.pushErrorsDeltaAvgFieldSpecified;
+            }
+            set {
+                this.pushErrorsDeltaAvgFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong pushErrorsDeltaMax {
+            get {
+                return this.pushErrorsDeltaMaxField;
+            }
+            set {
+                this.pushErrorsDeltaMaxField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool pushErrorsDeltaMaxSpecified {
+            get {
+                return this.pushErrorsDeltaMaxFieldSpecified;
+            }
+            set {
+                this.pushErrorsDeltaMaxFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong pushErrorsDeltaMin {
+            get {
+                return this.pushErrorsDeltaMinField;
+            }
+            set {
+                this.pushErrorsDeltaMinField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool pushErrorsDeltaMinSpecified {
+            get {
+                return this.pushErrorsDeltaMinFieldSpecified;
+            }
+            set {
+                this.pushErrorsDeltaMinFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string thresholded {
+            get {
+                return this.thresholdedField;
+            }
+            set {
+                this.thresholdedField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong uncorrectableErrors {
+            get {
+                return this.uncorrectableErrorsField;
+            }
+            set {
+                this.uncorrectableErrorsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool uncorrectableErrorsSpecified {
+            get {
+                return this.uncorrectableErrorsFieldSpecified;
+            }
+            set {
+                this.uncorrectableErrorsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong uncorrectableErrorsDelta {
+            get {
+                return this.uncorrectableErrorsDeltaField;
+            }
+            set {
+                this.uncorrectableErrorsDeltaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool uncorrectableErrorsDeltaSpecified {
+            get {
+                return this.uncorrectableErrorsDeltaFieldSpecified;
+            }
+            set {
+                this.uncorrectableErrorsDeltaFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong uncorrectableErrorsDeltaAvg {
+            get {
+                return this.uncorrectableErrorsDeltaAvgField;
+            }
+            set {
+                this.uncorrectableErrorsDeltaAvgField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool uncorrectableErrorsDeltaAvgSpecified {
+            get {
+                return this.uncorrectableErrorsDeltaAvgFieldSpecified;
+            }
+            set {
+                this.uncorrectableErrorsDeltaAvgFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong uncorrectableErrorsDeltaMax {
+            get {
+                return this.uncorrectableErrorsDeltaMaxField;
+            }
+            set {
+                this.uncorrectableErrorsDeltaMaxField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool uncorrectableErrorsDeltaMaxSpecified {
+            get {
+                return this.uncorrectableErrorsDeltaMaxFieldSpecified;
+            }
+            set {
+                this.uncorrectableErrorsDeltaMaxFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong uncorrectableErrorsDeltaMin {
+            get {
+                return this.uncorrectableErrorsDeltaMinField;
+            }
+            set {
+                this.uncorrectableErrorsDeltaMinField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool uncorrectableErrorsDeltaMinSpecified {
+            get {
+                return this.uncorrectableErrorsDeltaMinFieldSpecified;
+            }
+            set {
+                this.uncorrectableErrorsDeltaMinFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public uint intervals {
+            get {
+                return this.intervalsField;
+            }
+            set {
+                this.intervalsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool intervalsSpecified {
+            get {
+                return this.intervalsFieldSpecified;
+            }
+            set {
+                this.intervalsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public uint update {
+            get {
+                return this.updateField;
+            }
+            set {
+                this.updateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool updateSpecified {
+            get {
+                return this.updateFieldSpecified;
+            }
+            set {
+                this.updateFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string suspect {
+            get {
+                return this.suspectField;
+            }
+            set {
+                this.suspectField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string timeCollected {
+            get {
+                return this.timeCollectedField;
+            }
+            set {
+                this.timeCollectedField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string childAction {
+            get {
+                return this.childActionField;
+            }
+            set {
+                this.childActionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string dn {
+            get {
+                return this.dnField;
+            }
+            set {
+                this.dnField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string rn {
+            get {
+                return this.rnField;
+            }
+            set {
+                this.rnField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+    }
+}

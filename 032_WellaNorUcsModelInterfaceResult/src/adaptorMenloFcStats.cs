@@ -1,0 +1,895 @@
+using WellaNor.UcsModel.Interface.Result;
+
+namespace WellaNor.UcsModel.Interface.Result
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public class adaptorMenloFcStats
+    {
+
+        private adaptorMenloFcStatsHist[] itemsField;
+
+        private string[] textField;
+
+        private ulong dropAclField;
+
+        private bool dropAclFieldSpecified;
+
+        private ulong dropAclDeltaField;
+
+        private bool dropAclDeltaFieldSpecified;
+
+        private ulong dropAclDeltaAvgField;
+
+        private bool dropAclDeltaAvgFieldSpecified;
+
+        private ulong dropAclDeltaMaxField;
+
+        private bool dropAclDeltaMaxFieldSpecified;
+
+        private ulong dropAclDeltaMinField;
+
+        private bool dropAclDeltaMinFieldSpecified;
+
+        private ulong dropOverrunField;
+
+        private bool dropOverrunFieldSpecified;
+
+        private ulong dropOverrunDeltaField;
+
+        private bool dropOverrunDeltaFieldSpecified;
+
+        private ulong dropOverrunDeltaAvgField;
+
+        private bool dropOverrunDeltaAvgFieldSpecified;
+
+        private ulong dropOverrunDeltaMaxField;
+
+        private bool dropOverrunDeltaMaxFieldSpecified;
+
+        private ulong dropOverrunDeltaMinField;
+
+        private bool dropOverrunDeltaMinFieldSpecified;
+
+        private ulong dropRuntField;
+
+        private bool dropRuntFieldSpecified;
+
+        private ulong dropRuntDeltaField;
+
+        private bool dropRuntDeltaFieldSpecified;
+
+        private ulong dropRuntDeltaAvgField;
+
+        private bool dropRuntDeltaAvgFieldSpecified;
+
+        private ulong dropRuntDeltaMaxField;
+
+        private bool dropRuntDeltaMaxFieldSpecified;
+
+        private ulong dropRuntDeltaMinField;
+
+        private bool dropRuntDeltaMinFieldSpecified;
+
+        private adaptorMenloFcStatsMenloFcIndex menloFcIndexField;
+
+        private bool menloFcIndexFieldSpecified;
+
+        private string thresholdedField;
+
+        private ulong truncateOverrunField;
+
+        private bool truncateOverrunFieldSpecified;
+
+        private ulong truncateOverrunDeltaField;
+
+        private bool truncateOverrunDeltaFieldSpecified;
+
+        private ulong truncateOverrunDeltaAvgField;
+
+        private bool truncateOverrunDeltaAvgFieldSpecified;
+
+        private ulong truncateOverrunDeltaMaxField;
+
+        private bool truncateOverrunDeltaMaxFieldSpecified;
+
+        private ulong truncateOverrunDeltaMinField;
+
+        private bool truncateOverrunDeltaMinFieldSpecified;
+
+        private uint intervalsField;
+
+        private bool intervalsFieldSpecified;
+
+        private uint updateField;
+
+        private bool updateFieldSpecified;
+
+        private string suspectField;
+
+        private string timeCollectedField;
+
+        private string childActionField;
+
+        private string dnField;
+
+        private string rnField;
+
+        private string statusField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("adaptorMenloFcStatsHist")]
+        public adaptorMenloFcStatsHist[] Items
+        {
+            get
+            {
+                return this.itemsField;
+            }
+            set
+            {
+                this.itemsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string[] Text
+        {
+            get
+            {
+                return this.textField;
+            }
+            set
+            {
+                this.textField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropAcl
+        {
+            get
+            {
+                return this.dropAclField;
+            }
+            set
+            {
+                this.dropAclField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropAclSpecified
+        {
+            get
+            {
+                return this.dropAclFieldSpecified;
+            }
+            set
+            {
+                this.dropAclFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropAclDelta
+        {
+            get
+            {
+                return this.dropAclDeltaField;
+            }
+            set
+            {
+                this.dropAclDeltaField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropAclDeltaSpecified
+        {
+            get
+            {
+                return this.dropAclDeltaFieldSpecified;
+            }
+            set
+            {
+                this.dropAclDeltaFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropAclDeltaAvg
+        {
+            get
+            {
+                return this.dropAclDeltaAvgField;
+            }
+            set
+            {
+                this.dropAclDeltaAvgField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropAclDeltaAvgSpecified
+        {
+            get
+            {
+                return this.dropAclDeltaAvgFieldSpecified;
+            }
+            set
+            {
+                this.dropAclDeltaAvgFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropAclDeltaMax
+        {
+            get
+            {
+                return this.dropAclDeltaMaxField;
+            }
+            set
+            {
+                this.dropAclDeltaMaxField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropAclDeltaMaxSpecified
+        {
+            get
+            {
+                return this.dropAclDeltaMaxFieldSpecified;
+            }
+            set
+            {
+                this.dropAclDeltaMaxFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropAclDeltaMin
+        {
+            get
+            {
+                return this.dropAclDeltaMinField;
+            }
+            set
+            {
+                this.dropAclDeltaMinField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropAclDeltaMinSpecified
+        {
+            get
+            {
+                return this.dropAclDeltaMinFieldSpecified;
+            }
+            set
+            {
+                this.dropAclDeltaMinFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropOverrun
+        {
+            get
+            {
+                return this.dropOverrunField;
+            }
+            set
+            {
+                this.dropOverrunField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropOverrunSpecified
+        {
+            get
+            {
+                return this.dropOverrunFieldSpecified;
+            }
+            set
+            {
+                this.dropOverrunFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropOverrunDelta
+        {
+            get
+            {
+                return this.dropOverrunDeltaField;
+            }
+            set
+            {
+                this.dropOverrunDeltaField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropOverrunDeltaSpecified
+        {
+            get
+            {
+                return this.dropOverrunDeltaFieldSpecified;
+            }
+            set
+            {
+                this.dropOverrunDeltaFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropOverrunDeltaAvg
+        {
+            get
+            {
+                return this.dropOverrunDeltaAvgField;
+            }
+            set
+            {
+                this.dropOverrunDeltaAvgField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropOverrunDeltaAvgSpecified
+        {
+            get
+            {
+                return this.dropOverrunDeltaAvgFieldSpecified;
+            }
+            set
+            {
+                this.dropOverrunDeltaAvgFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropOverrunDeltaMax
+        {
+            get
+            {
+                return this.dropOverrunDeltaMaxField;
+            }
+            set
+            {
+                this.dropOverrunDeltaMaxField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropOverrunDeltaMaxSpecified
+        {
+            get
+            {
+                return this.dropOverrunDeltaMaxFieldSpecified;
+            }
+            set
+            {
+                this.dropOverrunDeltaMaxFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropOverrunDeltaMin
+        {
+            get
+            {
+                return this.dropOverrunDeltaMinField;
+            }
+            set
+            {
+                this.dropOverrunDeltaMinField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropOverrunDeltaMinSpecified
+        {
+            get
+            {
+                return this.dropOverrunDeltaMinFieldSpecified;
+            }
+            set
+            {
+                this.dropOverrunDeltaMinFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropRunt
+        {
+            get
+            {
+                return this.dropRuntField;
+            }
+            set
+            {
+                this.dropRuntField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropRuntSpecified
+        {
+            get
+            {
+                return this.dropRuntFieldSpecified;
+            }
+            set
+            {
+                this.dropRuntFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropRuntDelta
+        {
+            get
+            {
+                return this.dropRuntDeltaField;
+            }
+            set
+            {
+                this.dropRuntDeltaField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropRuntDeltaSpecified
+        {
+            get
+            {
+                return this.dropRuntDeltaFieldSpecified;
+            }
+            set
+            {
+                this.dropRuntDeltaFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropRuntDeltaAvg
+        {
+            get
+            {
+                return this.dropRuntDeltaAvgField;
+            }
+            set
+            {
+                this.dropRuntDeltaAvgField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropRuntDeltaAvgSpecified
+        {
+            get
+            {
+                return this.dropRuntDeltaAvgFieldSpecified;
+            }
+            set
+            {
+                this.dropRuntDeltaAvgFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropRuntDeltaMax
+        {
+            get
+            {
+                return this.dropRuntDeltaMaxField;
+            }
+            set
+            {
+                this.dropRuntDeltaMaxField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropRuntDeltaMaxSpecified
+        {
+            get
+            {
+                return this.dropRuntDeltaMaxFieldSpecified;
+            }
+            set
+            {
+                this.dropRuntDeltaMaxFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong dropRuntDeltaMin
+        {
+            get
+            {
+                return this.dropRuntDeltaMinField;
+            }
+            set
+            {
+                this.dropRuntDeltaMinField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dropRuntDeltaMinSpecified
+        {
+            get
+            {
+                return this.dropRuntDeltaMinFieldSpecified;
+            }
+            set
+            {
+                this.dropRuntDeltaMinFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public adaptorMenloFcStatsMenloFcIndex menloFcIndex
+        {
+            get
+            {
+                return this.menloFcIndexField;
+            }
+            set
+            {
+                this.menloFcIndexField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool menloFcIndexSpecified
+        {
+            get
+            {
+                return this.menloFcIndexFieldSpecified;
+            }
+            set
+            {
+                this.menloFcIndexFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string thresholded
+        {
+            get
+            {
+                return this.thresholdedField;
+            }
+            set
+            {
+                this.thresholdedField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong truncateOverrun
+        {
+            get
+            {
+                return this.truncateOverrunField;
+            }
+            set
+            {
+                this.truncateOverrunField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool truncateOverrunSpecified
+        {
+            get
+            {
+                return this.truncateOverrunFieldSpecified;
+            }
+            set
+            {
+                this.truncateOverrunFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong truncateOverrunDelta
+        {
+            get
+            {
+                return this.truncateOverrunDeltaField;
+            }
+            set
+            {
+                this.truncateOverrunDeltaField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool truncateOverrunDeltaSpecified
+        {
+            get
+            {
+                return this.truncateOverrunDeltaFieldSpecified;
+            }
+            set
+            {
+                this.truncateOverrunDeltaFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong truncateOverrunDeltaAvg
+        {
+            get
+            {
+                return this.truncateOverrunDeltaAvgField;
+            }
+            set
+            {
+                this.truncateOverrunDeltaAvgField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool truncateOverrunDeltaAvgSpecified
+        {
+            get
+            {
+                return this.truncateOverrunDeltaAvgFieldSpecified;
+            }
+            set
+            {
+                this.truncateOverrunDeltaAvgFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong truncateOverrunDeltaMax
+        {
+            get
+            {
+                return this.truncateOverrunDeltaMaxField;
+            }
+            set
+            {
+                this.truncateOverrunDeltaMaxField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool truncateOverrunDeltaMaxSpecified
+        {
+            get
+            {
+                return this.truncateOverrunDeltaMaxFieldSpecified;
+            }
+            set
+            {
+                this.truncateOverrunDeltaMaxFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong truncateOverrunDeltaMin
+        {
+            get
+            {
+                return this.truncateOverrunDeltaMinField;
+            }
+            set
+            {
+                this.truncateOverrunDeltaMinField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool truncateOverrunDeltaMinSpecified
+        {
+            get
+            {
+                return this.truncateOverrunDeltaMinFieldSpecified;
+            }
+            set
+            {
+                this.truncateOverrunDeltaMinFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public uint intervals
+        {
+            get
+            {
+                return this.intervalsField;
+            }
+            set
+            {
+                this.intervalsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool intervalsSpecified
+        {
+            get
+            {
+                return this.intervalsFieldSpecified;
+            }
+            set
+            {
+                this.intervalsFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public uint update
+        {
+            get
+            {
+                return this.updateField;
+            }
+            set
+            {
+                this.updateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool updateSpecified
+        {
+            get
+            {
+                return this.updateFieldSpecified;
+            }
+            set
+            {
+                this.updateFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string suspect
+        {
+            get
+            {
+                return this.suspectField;
+            }
+            set
+            {
+                this.suspectField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string timeCollected
+        {
+            get
+            {
+                return this.timeCollectedField;
+            }
+            set
+            {
+                this.timeCollectedField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string childAction
+        {
+            get
+            {
+                return this.childActionField;
+            }
+            set
+            {
+                this.childActionField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string dn
+        {
+            get
+            {
+                return this.dnField;
+            }
+            set
+            {
+                this.dnField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string rn
+        {
+            get
+            {
+                return this.rnField;
+            }
+            set
+            {
+                this.rnField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string status
+        {
+            get
+            {
+                return this.statusField;
+            }
+            set
+            {
+                this.statusField = value;
+            }
+        }
+    }
+
+}

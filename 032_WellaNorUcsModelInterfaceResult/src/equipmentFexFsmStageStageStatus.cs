@@ -1,0 +1,34 @@
+namespace WellaNor.UcsModel.Interface.Result
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public enum equipmentFexFsmStageStageStatus
+    {
+
+        /// <remarks/>
+        fail,
+
+        /// <remarks/>
+        success,
+
+        /// <remarks/>
+        skip,
+
+        /// <remarks/>
+        pending,
+
+        /// <remarks/>
+        inProgress,
+
+        /// <remarks/>
+        throttled,
+
+        /// <remarks/>
+        nop,
+    }
+
+}

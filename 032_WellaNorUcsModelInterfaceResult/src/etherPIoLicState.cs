@@ -1,0 +1,30 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+namespace WellaNor.UcsModel.Interface.Result {
+    /// This is a Schema Type.
+    [Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    public enum etherPIoLicState {
+        
+        unknown,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("license-ok")]
+        licenseok,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("license-insufficient")]
+        licenseinsufficient,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("license-graceperiod")]
+        licensegraceperiod,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("license-expired")]
+        licenseexpired,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("not-applicable")]
+        notapplicable,
+    }
+}

@@ -1,0 +1,83 @@
+namespace WellaNor.UcsModel.Interface.Result {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public partial class etherPortChanIdUniverse {
+        
+        private etherPortChanIdElem[] itemsField;
+        
+        private string[] textField;
+        
+        private string childActionField;
+        
+        private string dnField;
+        
+        private string rnField;
+        
+        private string statusField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("etherPortChanIdElem")]
+        public etherPortChanIdElem[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string[] Text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string childAction {
+            get {
+                return this.childActionField;
+            }
+            set {
+                this.childActionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string dn {
+            get {
+                return this.dnField;
+            }
+            set {
+                this.dnField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string rn {
+            get {
+                return this.rnField;
+            }
+            set {
+                this.rnField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+    }
+}

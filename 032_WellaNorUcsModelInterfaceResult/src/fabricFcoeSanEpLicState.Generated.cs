@@ -1,0 +1,30 @@
+namespace WellaNor.UcsModel.Interface.Result
+{
+    using System;
+    using System.Xml.Serialization;
+    using System.CodeDom.Compiler;
+
+
+    [Serializable()]
+    [XmlTypeAttribute(AnonymousType=true)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    public enum fabricFcoeSanEpLicState
+    {
+        unknown,
+
+        [XmlEnum("license-ok")]
+        licenseok,
+
+        [XmlEnum("license-insufficient")]
+        licenseinsufficient,
+
+        [XmlEnum("license-graceperiod")]
+        licensegraceperiod,
+
+        [XmlEnum("license-expired")]
+        licenseexpired,
+
+        [XmlEnum("not-applicable")]
+        notapplicable,
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace WellaNor.UcsModel.Interface.Result {
+    [Serializable()]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough()]
+    [GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    public class filterFilter {
+        private object abstractFilterField;
+        public object abstractFilter {
+            get {
+                return this.abstractFilterField;
+            }
+            set {
+                this.abstractFilterField = value;
+            }
+        }
+    }
+}

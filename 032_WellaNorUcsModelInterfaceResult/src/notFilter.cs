@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace WellaNor.UcsModel.Interface.Result {
+    [Serializable()]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough()]
+    [GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [XmlRoot("not", Namespace = "", IsNullable = false)]
+    public class notFilter {
+        private object[] abstractFilterField;
+        [XmlElement("abstractFilter")]
+        public object[] abstractFilter {
+            get {
+                return this.abstractFilterField;
+            }
+            set {
+                this.abstractFilterField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+namespace WellaNor.UcsModel.Interface.Result
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    [GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlRootAttribute(Namespace="", IsNullable=false)]
+    public class procManager {
+        
+        private object[] itemsField;
+        
+        private string[] textField;
+        
+        private string childActionField;
+        
+        private string dnField;
+        
+        private string rnField;
+        
+        private string statusField;
+        
+        [XmlElementAttribute("procPrtCounts", typeof(procPrtCounts))]
+        [XmlElementAttribute("procDoer", typeof(procDoer))]
+        [XmlElementAttribute("procPrt", typeof(procPrt))]
+        [XmlElementAttribute("procTxCounts", typeof(procTxCounts))]
+        [XmlElementAttribute("procStimulusCounts", typeof(procStimulusCounts))]
+        [XmlElementAttribute("procSvc", typeof(procSvc))]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+        
+        [XmlTextAttribute()]
+        public string[] Text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+            }
+        }
+        
+        [XmlAttributeAttribute()]
+        public string childAction {
+            get {
+                return this.childActionField;
+            }
+            set {
+                this.childActionField = value;
+            }
+        }
+        
+        [XmlAttributeAttribute()]
+        public string dn {
+            get {
+                return this.dnField;
+            }
+            set {
+                this.dnField = value;
+            }
+        }
+        
+        [XmlAttributeAttribute()]
+        public string rn {
+            get {
+                return this.rnField;
+            }
+            set {
+                this.rnField = value;
+            }
+        }
+        
+        [XmlAttributeAttribute()]
+        public string status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+    }
+}

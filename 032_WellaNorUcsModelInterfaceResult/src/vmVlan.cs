@@ -1,0 +1,350 @@
+namespace WellaNor.UcsModel.Interface.Result {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public partial class vmVlan {
+        
+        private string nameField;
+        
+        private vmVlanOperState operStateField;
+        
+        private bool operStateFieldSpecified;
+        
+        private string pubNwDnField;
+        
+        private uint pubNwIdField;
+        
+        private bool pubNwIdFieldSpecified;
+        
+        private string pubNwNameField;
+        
+        private vmVlanSharing sharingField;
+        
+        private bool sharingFieldSpecified;
+        
+        private string transportField;
+        
+        private string typeField;
+        
+        private string idField;
+        
+        private vmVlanIfRole ifRoleField;
+        
+        private bool ifRoleFieldSpecified;
+        
+        private string localeField;
+        
+        private vmVlanSwitchId switchIdField;
+        
+        private bool switchIdFieldSpecified;
+        
+        private vmVlanIfType ifTypeField;
+        
+        private bool ifTypeFieldSpecified;
+        
+        private string peerDnField;
+        
+        private string epDnField;
+        
+        private string childActionField;
+        
+        private string dnField;
+        
+        private string rnField;
+        
+        private string statusField;
+        
+        private string[] textField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public vmVlanOperState operState {
+            get {
+                return this.operStateField;
+            }
+            set {
+                this.operStateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool operStateSpecified {
+            get {
+                return this.operStateFieldSpecified;
+            }
+            set {
+                this.operStateFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string pubNwDn {
+            get {
+                return this.pubNwDnField;
+            }
+            set {
+                this.pubNwDnField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public uint pubNwId {
+            get {
+                return this.pubNwIdField;
+            }
+            set {
+                this.pubNwIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool pubNwIdSpecified {
+            get {
+                return this.pubNwIdFieldSpecified;
+            }
+            set {
+                this.pubNwIdFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string pubNwName {
+            get {
+                return this.pubNwNameField;
+            }
+            set {
+                this.pubNwNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public vmVlanSharing sharing {
+            get {
+                return this.sharingField;
+            }
+            set {
+                this.sharingField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool sharingSpecified {
+            get {
+                return this.sharingFieldSpecified;
+            }
+            set {
+                this.sharingFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string transport {
+            get {
+                return this.transportField;
+            }
+            set {
+                this.transportField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public vmVlanIfRole ifRole {
+            get {
+                return this.ifRoleField;
+            }
+            set {
+                this.ifRoleField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ifRoleSpecified {
+            get {
+                return this.ifRoleFieldSpecified;
+            }
+            set {
+                this.ifRoleFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string locale {
+            get {
+                return this.localeField;
+            }
+            set {
+                this.localeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public vmVlanSwitchId switchId {
+            get {
+                return this.switchIdField;
+            }
+            set {
+                this.switchIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool switchIdSpecified {
+            get {
+                return this.switchIdFieldSpecified;
+            }
+            set {
+                this.switchIdFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public vmVlanIfType ifType {
+            get {
+                return this.ifTypeField;
+            }
+            set {
+                this.ifTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ifTypeSpecified {
+            get {
+                return this.ifTypeFieldSpecified;
+            }
+            set {
+                this.ifTypeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string peerDn {
+            get {
+                return this.peerDnField;
+            }
+            set {
+                this.peerDnField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string epDn {
+            get {
+                return this.epDnField;
+            }
+            set {
+                this.epDnField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string childAction {
+            get {
+                return this.childActionField;
+            }
+            set {
+                this.childActionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string dn {
+            get {
+                return this.dnField;
+            }
+            set {
+                this.dnField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string rn {
+            get {
+                return this.rnField;
+            }
+            set {
+                this.rnField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string[] Text {
+            get {
+                return this.textField;
+            }
+            set {
+                this.textField = value;
+            }
+        }
+    }
+}

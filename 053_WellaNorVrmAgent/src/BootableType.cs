@@ -1,0 +1,11 @@
+namespace WellaNor.Vrm.Agent
+{
+  /// <summary>
+  /// Whether a device can be booted from.
+  /// </summary>
+  public enum BootableType
+  {
+    Bootable = 0,
+    NotBootable = 1
+  }
+}

@@ -1,0 +1,5 @@
+using WellaNor.Common.Communications.Data;
+
+namespace WellaNor.Vrm.Agent
+{
+}

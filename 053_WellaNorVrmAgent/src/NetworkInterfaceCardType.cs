@@ -1,0 +1,11 @@
+namespace WellaNor.Vrm.Agent
+{
+  /// <summary>
+  /// Whether a network card is physical or virtual.
+  /// </summary>
+  public enum NetworkInterfaceCardType
+  {
+    Physical = 0,
+    Virtual = 1
+  }
+}

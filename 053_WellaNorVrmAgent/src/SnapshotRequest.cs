@@ -1,0 +1,9 @@
+namespace WellaNor.Vrm.Agent
+{
+    /// <summary>
+    /// Snapshot request with no members.
+    /// </summary>
+    public class SnapshotRequest
+    {
+    }
+}

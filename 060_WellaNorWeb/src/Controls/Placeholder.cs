@@ -1,0 +1,21 @@
+using System.Web;
+using System.Web.UI;
+
+using DevExpress.Web;
+using WellaNor.Web.Logic;
+
+namespace WellaNor.Web.Controls
+{
+    /// <summary>
+    /// Empty control used as a container placeholder
+    /// </summary>
+    public class Placeholder : System.Web.UI.Control
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public Placeholder()
+        {
+        }
+    }
+}

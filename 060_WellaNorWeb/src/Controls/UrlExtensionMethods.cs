@@ -1,0 +1,20 @@
+using WellaNor.Common.Enums;
+using WellaNor.Common.Parsing.Query;
+using WellaNor.Web.Filters;
+using WellaNor.Web.Filters.VM;
+
+namespace WellaNor.Web.Controls
+{
+	static class UrlExtensionMethods
+	{
+		/// <summary>
+		/// The query mode is sent as its integer value under the "Role" parameter; the same builder
+		/// is returned so calls can be chained.
+		/// </summary>
+		public static UrlBuilder AddRole(this UrlBuilder url, VMQueryModeType queryMode)
+		{
+			url.AddParam("Role", (int)queryMode);
+			return url;
+		}
+	}
+}

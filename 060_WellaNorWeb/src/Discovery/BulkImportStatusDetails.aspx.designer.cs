@@ -1,0 +1,7 @@
+namespace WellaNor.Web.Discovery
+{
+    public partial class BulkImportStatusDetails
+    {
+        protected global::WellaNor.Web.Controls.Literal Details;
+    }
+}

@@ -1,0 +1,7 @@
+namespace WellaNor.Web.EnterpriseAdmin
+{
+	public partial class ConfirmDeleteHost
+	{
+		protected global::WellaNor.Web.Controls.Literal lblConfirm;
+	}
+}

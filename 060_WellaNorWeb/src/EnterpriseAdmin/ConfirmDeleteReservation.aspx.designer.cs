@@ -1,0 +1,9 @@
+namespace WellaNor.Web.EnterpriseAdmin
+{
+    public partial class ConfirmDeleteReservation
+    {
+        protected global::WellaNor.Web.Controls.Literal lblConfirm;
+
+        protected global::WellaNor.Web.Controls.FormButtonBar buttonBar;
+    }
+}

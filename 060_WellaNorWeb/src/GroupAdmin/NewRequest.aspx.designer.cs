@@ -1,0 +1,7 @@
+namespace WellaNor.Web.GroupAdmin
+{
+    public partial class NewRequest
+    {
+        protected global::WellaNor.Web.UserControls.RequestPanel reqList;
+    }
+}

@@ -1,0 +1,7 @@
+namespace WellaNor.Web.Leases
+{
+    public partial class SnapshotManager
+    {
+        protected global::WellaNor.Web.UserControls.SnapshotManager snapshotManager;
+    }
+}

@@ -1,0 +1,14 @@
+namespace WellaNor.Web.UserControls
+{
+    public partial class CloneFromVSphereSelector
+    {
+        protected global::WellaNor.Web.Controls.Panels.TopicPanel TopicPanel1;
+        protected global::WellaNor.Web.Controls.Panels.ContentPanelHeaderGridColumnSelectorCell mnuColumnSelector;
+        protected global::WellaNor.Web.Controls.Panels.ContentPanelHeaderGridFilterSelectorCell mnuFilterSelector;
+        protected global::System.Web.UI.UpdatePanel updatePanel;
+        protected global::WellaNor.Web.Controls.ProxyTemplate ProxyTemplate1;
+        protected global::WellaNor.Web.Controls.GridViewEx vmGrid;
+        protected global::DevExpress.Web.ASPxPager.ASPxPager aspxPager;
+        protected global::System.Web.UI.UpdateProgress updateProgress;
+    }
+}

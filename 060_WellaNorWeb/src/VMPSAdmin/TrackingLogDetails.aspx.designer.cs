@@ -1,0 +1,7 @@
+namespace WellaNor.Web.VMPSAdmin
+{
+    public partial class TrackingLogDetails
+    {
+        protected global::WellaNor.Web.Controls.Literal stackTrace;
+    }
+}

@@ -1,0 +1,7 @@
+namespace WellaNor.Web.VMPSAdmin
+{
+    public partial class ViewEntAdmins
+    {
+        protected global::WellaNor.Web.UserControls.EnterpriseAdminList adminList;
+    }
+}

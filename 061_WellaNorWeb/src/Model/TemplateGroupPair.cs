@@ -1,0 +1,32 @@
+using WellaNor.VMPS.Model;
+
+namespace WellaNor.Web.Model
+{
+    public class TemplateGroupPair
+    {
+        private readonly VirtualMachineTemplate _template;
+        private readonly GroupBase _group;
+
+        public TemplateGroupPair(VirtualMachineTemplate template, GroupBase group)
+        {
+            _template = template;
+            _group = group;
+        }
+
+        public string Key
+        {
+            // IDs are joined with no separator, so distinct pairs such as 1+23 and 12+3 give the
+            // same key.
+            get { return string.Format("{0}{1}", _template.ID, _group.ID); }
+        }
+
+        public VirtualMachineTemplate Template
+        {
+            get { return _template; }
+        }
+        public GroupBase Group
+        {
+            get { return _group; }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using VMPSPlugins.Contracts.Interfaces;
+using WellaNor.Plugins.Model;
+
+namespace GenericApplicationIDPlugin
+{
+    /// <summary>
+    /// Fallback provider for when no real application lookup is configured; it finds nothing.
+    /// </summary>
+    public class GenericApplicationIDPlugin : IVMPSApplicationIdentification
+    {
+
+        public List<ApplicationID> retrieveApplicationIdentifiers(string psSearchString)
+        {
+            // A new empty list, never null, so callers can iterate without checks.
+            List<ApplicationID> appInfo = new List<ApplicationID>();
+            return appInfo;
+        }
+    }
+}
