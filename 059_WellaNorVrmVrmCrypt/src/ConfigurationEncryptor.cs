@@ -116,10 +116,9 @@ namespace WellaNor.Vrm.VrmCrypt
                 throw new ArgumentException(string.Format(Resource.PokeInvalidPropertyFormat, name));
             }
 
-            // The section is decrypted before the edit and encrypted again after it, so the
-            // document only leaves this method protected. This assumes the section was already
-            // encrypted, because Decrypt gets whatever SelectSingleNode returns.
-            UnprotectConfigurationSection();
+            // A protected section is decrypted before the edit and encrypted again after it; a plain
+            // section stays plain until "encrypt".
+            var wasProtected = UnprotectConfigurationSection();
 
             var element = GetSectionXmlElement();
             if(element.HasAttribute(name))
@@ -131,7 +130,10 @@ namespace WellaNor.Vrm.VrmCrypt
                 element.SetAttribute(name, value);
             }
 
-            ProtectConfigurationSection();
+            if (wasProtected)
+            {
+                ProtectConfigurationSection();
+            }
         }
 
         /// <summary>
@@ -147,14 +149,19 @@ namespace WellaNor.Vrm.VrmCrypt
             }
         }
 
-        public void UnprotectConfigurationSection()
+        public bool UnprotectConfigurationSection()
         {
             // EncryptedData is looked up only as a direct child of the section.
             var nodeToDecrypt = GetSectionXmlElement().SelectSingleNode("EncryptedData");
+            if (nodeToDecrypt == null)
+            {
+                return false;
+            }
             var unprotectedXml = ProtectedConfigurationProvider.Decrypt(nodeToDecrypt);
             // The decrypted XML replaces the whole section element, including its
             // configProtectionProvider attribute.
             GetSectionXmlElement().CreateNavigator().ReplaceSelf(unprotectedXml.OuterXml);
+            return true;
         } 
 
         public void ProtectConfigurationSection()

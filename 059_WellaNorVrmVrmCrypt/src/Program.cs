@@ -109,9 +109,9 @@ namespace WellaNor.Vrm.VrmCrypt
 
         private static void DoGetAction(TextWriter textWriter, ConfigurationEncryptor configurationEncryptor)
         {
-            // The section is decrypted only in memory to read it, then protected again. Nothing is
-            // written to disk.
-            configurationEncryptor.UnprotectConfigurationSection();
+            // A protected section is decrypted only in memory to read it, then protected again.
+            // Nothing is written to disk.
+            var wasProtected = configurationEncryptor.UnprotectConfigurationSection();
             foreach (var kvp in configurationEncryptor.GetListOfConfigurableProperties())
             {
                 // Secrets are hidden by the same name test that "set" uses to decide on a hidden
@@ -121,7 +121,10 @@ namespace WellaNor.Vrm.VrmCrypt
                     textWriter.WriteLine("  {0}: {1}", kvp.Key, kvp.Value);
                 }
             }
-            configurationEncryptor.ProtectConfigurationSection();
+            if (wasProtected)
+            {
+                configurationEncryptor.ProtectConfigurationSection();
+            }
         }
 
 		private static string GetPrompt(string name)
