@@ -1,0 +1,10 @@
+namespace WellaNor.External.ActiveDirectory
+{
+    /// <summary>
+    /// How users are loaded from the directory.
+    /// </summary>
+    public enum ActiveDirectoryLoadType
+    {
+        AdWithManager
+    }
+}
