@@ -1,0 +1,25 @@
+using System;
+using System.Threading;
+using WellaNor.Common.Synchronization;
+using Xunit;
+
+public class SynchronizationTests
+{
+    [Fact]
+    public void DuplicatesWaitForTheFirstUntilItsHoldTimeEnds()
+    {
+        var manager = new DuplicateKeyManager<Guid>(TimeSpan.FromMilliseconds(300));
+        var key = Guid.NewGuid();
+        DateTime first, second;
+
+        Assert.Null(manager.GetCompletionEvent(key, out first));
+        var completion = manager.GetCompletionEvent(key, out second);
+        Assert.Equal(first, second);
+        Assert.False(completion.WaitOne(0));
+        manager.SetCompletionEvent(key);
+        Assert.True(manager.GetCompletionEvent(key, out second).WaitOne(0));
+
+        Thread.Sleep(400);
+        Assert.Null(manager.GetCompletionEvent(key, out second));
+    }
+}
