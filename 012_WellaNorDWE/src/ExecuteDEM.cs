@@ -21,8 +21,8 @@ namespace WellaNor.DWE
         {
             try
             {
-                WellaNor.Common.Tracking.Logs.WriteTrace("=================================================================================");
-                WellaNor.Common.Tracking.Logs.WriteTrace("Execute DEM: ExecuteConsole");
+                WellaNor.Repository.Tracking.Logs.WriteTrace("=================================================================================");
+                WellaNor.Repository.Tracking.Logs.WriteTrace("Execute DEM: ExecuteConsole");
 
                 //------------------------
                 // validate config values
@@ -52,7 +52,7 @@ namespace WellaNor.DWE
 
                 controller.Startup();
 
-                Console.WriteLine(Resources.PressEnterToStopExecutingWorkflows);
+                Console.WriteLine(Resources.PressEnterToContinue);
                 Console.ReadLine();
             }
             finally
@@ -76,8 +76,8 @@ namespace WellaNor.DWE
         {
             try
             {
-                WellaNor.Common.Tracking.Logs.WriteTrace("=================================================================================");
-                WellaNor.Common.Tracking.Logs.WriteTrace("Execute DEM: Start");
+                WellaNor.Repository.Tracking.Logs.WriteTrace("=================================================================================");
+                WellaNor.Repository.Tracking.Logs.WriteTrace("Execute DEM: Start");
 
                 //------------------------
                 // validate config values
@@ -106,7 +106,7 @@ namespace WellaNor.DWE
         /// </summary>
         public void Stop()
         {
-            WellaNor.Common.Tracking.Logs.WriteTrace("Execute DEM: Stop");
+            WellaNor.Repository.Tracking.Logs.WriteTrace("Execute DEM: Stop");
 
             // Closedown without Dispose; the host must still call Dispose to release the
             // controller.

@@ -252,7 +252,7 @@ namespace WellaNor.DWE.Activities
             {
                 // Failures are reported with the definition name but do not stop the run from
                 // being made ready.
-                ErrorHandling.HandleUnexpectedException(string.Format(CultureInfo.InvariantCulture, Resources.ErrorOnProcessingRuntimeSkills, instance.WorkflowDefinition.Name),
+                ErrorHandling.HandleUnexpectedException(string.Format(CultureInfo.InvariantCulture, Resources.ErrorOnProcessingRuntimeSkills, instance.WorkflowDefinition.Name, ex.Message),
                                                         ex);
             }
         }

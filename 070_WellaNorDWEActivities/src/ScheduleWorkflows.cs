@@ -79,7 +79,7 @@ namespace WellaNor.DWE.Activities
 
                         WorkflowInstance workflowInstance = new WorkflowInstance()
                         {
-                            ExecutionState = (short)WorkflowInstanceExecutionState.Runnable,
+                            ExecutionState = (short)WorkflowExecutionState.Pending,
                             TriggeringUser = triggeringUser,
                             CreatedDatetime = DateTime.UtcNow
                         };

@@ -45,7 +45,7 @@ namespace WellaNor.DWE.Common
             directory.GetFiles().ToList().ForEach(f => f.Delete());
             directory.GetDirectories().ToList().ForEach(d => d.Delete(true));
 
-            WellaNor.Common.Tracking.Logs.WriteDebugFormatted("Assembly Cache Location: {0}", tempDirectory);
+            WellaNor.Repository.Tracking.Logs.WriteDebugFormatted("Assembly Cache Location: {0}", tempDirectory);
         }
 
         [SuppressMessage("Microsoft.Reliability", "CA2001:AvoidCallingProblematicMethods", MessageId = "System.Reflection.Assembly.LoadFrom")]
@@ -161,7 +161,7 @@ namespace WellaNor.DWE.Common
                 // first copy loaded wins for the rest of the process.
                 if (AppDomain.CurrentDomain.GetAssemblies().Where(a => a.FullName.StartsWith(assemblyName, StringComparison.OrdinalIgnoreCase)).Count() > 0)
                 {
-                    WellaNor.Common.Tracking.Logs.WriteCustom(System.Diagnostics.TraceEventType.Verbose, "Assembly", "Assembly found in AppDomain: " + assemblyName);
+                    WellaNor.Repository.Tracking.Logs.WriteCustom(System.Diagnostics.TraceEventType.Verbose, "Assembly", "Assembly found in AppDomain: " + assemblyName);
                     var loadedAssemblies = AppDomain.CurrentDomain.GetAssemblies();
 
                     return (from a in loadedAssemblies
@@ -174,7 +174,7 @@ namespace WellaNor.DWE.Common
 
                 if (resolvedConfigurationAssembly != null)
                 {
-                    WellaNor.Common.Tracking.Logs.WriteCustom(System.Diagnostics.TraceEventType.Verbose, "Assembly", "Assembly found in Configuration: " + assemblyName);
+                    WellaNor.Repository.Tracking.Logs.WriteCustom(System.Diagnostics.TraceEventType.Verbose, "Assembly", "Assembly found in Configuration: " + assemblyName);
                     return resolvedConfigurationAssembly;
                 }
 
@@ -188,7 +188,7 @@ namespace WellaNor.DWE.Common
 
                 if (assemblyModel != null)
                 {
-                    WellaNor.Common.Tracking.Logs.WriteCustom(System.Diagnostics.TraceEventType.Verbose, "Assembly", "Assembly found in Repository: " + assemblyName);
+                    WellaNor.Repository.Tracking.Logs.WriteCustom(System.Diagnostics.TraceEventType.Verbose, "Assembly", "Assembly found in Repository: " + assemblyName);
 
                     // Each assembly gets its own folder under the instance cache, named after its
                     // file name without ".dll".
@@ -226,7 +226,7 @@ namespace WellaNor.DWE.Common
                     return Assembly.LoadFrom(localPath);
                 }
 
-                WellaNor.Common.Tracking.Logs.WriteCustom(System.Diagnostics.TraceEventType.Verbose, "Assembly", "Assembly not found: " + assemblyName);
+                WellaNor.Repository.Tracking.Logs.WriteCustom(System.Diagnostics.TraceEventType.Verbose, "Assembly", "Assembly not found: " + assemblyName);
                 return null;
             }
         }

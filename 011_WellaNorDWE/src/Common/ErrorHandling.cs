@@ -71,10 +71,10 @@ namespace WellaNor.DWE.Common
             catch (Exception logEx)
             {
                 // don't let any additional errors slip through here & mask the original error
-                WellaNor.Common.Tracking.Logs.WriteException("Error occurred while handling an exception", logEx);
+                WellaNor.Repository.Tracking.Logs.WriteException("Error occurred while handling an exception", logEx);
                 // The original exception is logged through the common logger so it is not lost
                 // when repository logging fails.
-                WellaNor.Common.Tracking.Logs.WriteException("Exception which failed to write: " + message, ex);
+                WellaNor.Repository.Tracking.Logs.WriteException("Exception which failed to write: " + message, ex);
             }
 
             // True means the caller should rethrow; false means the exception was logged and can

@@ -80,7 +80,7 @@ namespace WellaNor.DWE.Manager
         {
             Logs.Initialize(Logs.TraceLevels.Debug);
             RepoAuditing.Initialize(Logs.TraceLevels.Debug);
-            WellaNor.Common.Tracking.Logs.WriteTrace("DEM Worker Controller: Start");
+            WellaNor.Repository.Tracking.Logs.WriteTrace("DEM Worker Controller: Start");
 
             // Loaded before the connection starts, since completions from the first claimed
             // workflows may already consult it.
@@ -751,14 +751,14 @@ namespace WellaNor.DWE.Manager
                         // Tracking Logs are written in another DB so not part of transaction control. Still not sure how to handle these when the Tran rolls back.
                         // If we have not written the tracking log and it was not able to be written we still want to write the failed info to the Repository so we 
                         // set the id to -1
-                        int trackingLogId = WellaNor.Repository.Tracking.Logs.WriteException(string.Format(CultureInfo.InvariantCulture, Resources.WorkflowFailedLogMessage, executingWF.WorkflowName), executingWF.CompletionException);
+                        int trackingLogId = WellaNor.Repository.Tracking.Logs.WriteException(string.Format(CultureInfo.InvariantCulture, Resources.WorkflowFailedLogMessage, executingWF.CompletionException.Message, -1, executingWF.WorkflowName, executingWF.WorkflowInstanceId), executingWF.CompletionException);
                         bwritten = RepositoryData.CompleteWorkflowInstance(executingWF, trackingLogId, this.currentSessionId); // failed
                         break;
                 }
             }
             catch (Exception ex)
             {
-                ErrorHandling.HandleUnexpectedException(string.Format(CultureInfo.InvariantCulture, Resources.ErrorWritingCompletedWorkflowInformation, executingWF.WorkflowInstanceId), ex);
+                ErrorHandling.HandleUnexpectedException(string.Format(CultureInfo.InvariantCulture, Resources.ErrorWritingCompletedWorkflowInformation, executingWF.WorkflowInstanceId, ex.Message), ex);
                 bwritten = false;
             }
 

@@ -244,7 +244,7 @@ namespace WellaNor.DWE.Orchestrator
             }
             catch (Exception ex)
             {
-                ErrorHandling.HandleUnexpectedException(string.Format(CultureInfo.InvariantCulture, Resources.ErrorOnRunningTask, task.TaskDefinition.Name), ex);
+                ErrorHandling.HandleUnexpectedException(string.Format(CultureInfo.InvariantCulture, Resources.ErrorOnRunningTask, task.TaskDefinition.Name, ex.Message), ex);
                 Logs.WriteDebugFormatted("DEM-Orchestrator Workflow Failed to start: {0}", ex.Message);
                 Logs.WriteErrorFormatted("DEM-Orchestrator workflow failed to start. Check this orchestrator. Instance Name: {0} Message:{1}", DEMSettings.InstanceName(), ex.Message);
                 Logs.WriteInfoFormatted("DEM-Orchestrator stopping workflows and unregistering.");
