@@ -48,6 +48,11 @@ namespace WellaNor.Vrm.Agent
             return CreateWorkItemResponse(workItem, true, null);
         }
 
+        protected WorkItemResponse CreateWorkItemResponse(WorkItem workItem, bool succeeded)
+        {
+            return CreateWorkItemResponse(workItem, succeeded, null);
+        }
+
         protected WorkItemResponse CreateWorkItemResponse(WorkItem workItem, bool succeeded, string message)
         {
             var response = new WorkItemResponse

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using WellaNor.Common.BaseModel;
-using WellaNor.Common.BaseModel.BaseAttribute;
 
 namespace WellaNor.Vrm.Agent
 {

@@ -6,6 +6,9 @@ namespace WellaNor.Vrm.Agent
   public enum BootableType
   {
     Bootable = 0,
-    NotBootable = 1
+    NotBootable = 1,
+    True = Bootable,
+    False = NotBootable,
+    NonBootable = NotBootable
   }
 }

@@ -2,12 +2,8 @@ using System.Collections.Generic;
 using WellaNor.Common;
 using WellaNor.Common.Utils;
 using WellaNor.Common.WorkItems;
-using WellaNor.Repository.BaseModel.Utility;
-using WellaNor.Vrm.Agent.Common.CommandLine;
 using WellaNor.Vrm.Agent.Common.Configuration;
 using WellaNor.Vrm.Agent.Common.Utils;
-using WellaNor.Vrm.Agent.BaseModel.ResourceValues;
-using WellaNor.Vrm.Integration.VirtualMachines;
 
 namespace WellaNor.Vrm.Agent
 {

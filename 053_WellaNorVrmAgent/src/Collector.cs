@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Principal;
-using WellaNor.Common.Faults;
-using WellaNor.Vrm.Agent.Common.CommandLine;
 using WellaNor.Vrm.Agent.Common.Configuration;
 using WellaNor.Vrm.Agent.Common.Utils;
 using WellaNor.Common.Utils;
@@ -87,7 +85,7 @@ namespace WellaNor.Vrm.Agent
             // divide twice.
             machine.MemoryInBytes = machine.MemoryInBytes/1048576ul;
 
-            DataCollection.AddObject(XlateObjectsHelper.XlateMachine(machine,
+            DataCollection.AddObject(XlateObjectsHelper.XlateMachine<TMachine, TDisk, TNetworkInterfaceCard>(machine,
                                                                      parentName,
                                                                      machine.ResourcePoolName,
                                                                      isTemplate));

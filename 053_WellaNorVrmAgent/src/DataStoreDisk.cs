@@ -1,4 +1,3 @@
-using WellaNor.Common.Communications.Data;
 
 namespace WellaNor.Vrm.Agent
 {

@@ -1,4 +1,3 @@
-using WellaNor.Common.Communications.Data;
 using WellaNor.Vrm.Agent.Common.Configuration;
 using WellaNor.Vrm.Agent.Common.Utils;
 using WellaNor.Common.WorkItems;

@@ -6,6 +6,7 @@ namespace WellaNor.Vrm.Agent
   public enum DiskMode
   {
     ReadOnly = 0,
-    ReadWrite = 1
+    ReadWrite = 1,
+    Independent = 2
   }
 }

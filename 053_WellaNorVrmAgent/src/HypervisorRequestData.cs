@@ -1,5 +1,3 @@
-using WellaNor.Common.Communications.Data;
-using WellaNor.Vrm.Agent.Common.WorkItems;
 using WellaNor.Common.WorkItems;
 
 namespace WellaNor.Vrm.Agent

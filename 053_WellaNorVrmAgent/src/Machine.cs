@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WellaNor.Common.Communications.Data;
 
 
 namespace WellaNor.Vrm.Agent

@@ -11,7 +11,9 @@ namespace WellaNor.Vrm.Agent
 		Halted = 1,
     Paused = 2,
     Suspended = 3,
-    Unknown = 4
+    Unknown = 4,
+    PoweredOn = Running,
+    PoweredOff = Stopped
   }
   
 }

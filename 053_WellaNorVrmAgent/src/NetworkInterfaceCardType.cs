@@ -6,6 +6,7 @@ namespace WellaNor.Vrm.Agent
   public enum NetworkInterfaceCardType
   {
     Physical = 0,
-    Virtual = 1
+    Virtual = 1,
+    Static = 2
   }
 }

@@ -16,6 +16,7 @@ namespace WellaNor.Vrm.Agent
     SAN = 8,
     VMFS3 = 9,
     UDEV = 10,
-    VMFS = 11
+    VMFS = 11,
+    Nas = NAS
   }
 }

@@ -1,9 +1,6 @@
 #region Using Directives
 
 using WellaNor.Generic.Messaging.Model;
-using WellaNor.Vrm.Agent.Common.Schema;
-using WellaNor.Vrm.Agent.Common.Schema.Generated;
-using WellaNor.Vrm.Agent.Common.Schema.Schemas;
 using WellaNor.Vrm.Agent.Common.Configuration;
 
 

@@ -3,7 +3,6 @@ using System.Threading;
 using WellaNor.Common.BaseModel;
 using WellaNor.Common.Tasks;
 using WellaNor.Common.WorkItems;
-using WellaNor.Generic.Messaging.BaseModel;
 using WellaNor.Generic.Messaging.Model;
 using WellaNor.Repository.Tracking;
 using WellaNor.Vrm.Agent.Common.Utils;
