@@ -9,6 +9,7 @@ using WellaNor.Vrm.Agent.Common;
 using WellaNor.Vrm.Agent.Common.Contracts;
 using WellaNor.Vrm.Agent.Common.Model;
 using WellaNor.Vrm.Agent.Common.Utils;
+using WellaNor.Vrm.Agent.Core.Configuration;
 using WellaNor.Repository.Tracking;
 
 
@@ -39,7 +40,7 @@ namespace WellaNor.Vrm.Agent.Core
 
         public VRMGuestAgent()
         {
-            agentType = AgentType.Guest;
+            agentType = AgentType.GuestAgent;
         }
 
         #region Delegates
@@ -326,6 +327,17 @@ namespace WellaNor.Vrm.Agent.Core
             }
 
             base.FinalizeProcessWorkItem(workItem, response);
+        }
+
+        /// <summary>
+        /// The guest agent runs no ping or state report loop.
+        /// </summary>
+        protected override void SendPingReport()
+        {
+        }
+
+        protected override void ValidateStateReport()
+        {
         }
 
         protected override void SendPropertiesToListener(Dictionary<string, object> Properties)

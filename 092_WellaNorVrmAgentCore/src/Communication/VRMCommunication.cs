@@ -177,8 +177,7 @@ namespace WellaNor.Vrm.Agent.Core.Communication
             try
             {
                 workitemstring = proxy.GetWorkItem(AgentName);
-                workItem = new WorkItem();
-                WorkItemMessageSerializer.Deserialize(ref workItem, workitemstring);
+                workItem = WorkitemSerializer.Deserialize(workitemstring);
             }
             catch (Exception ex)
             {
