@@ -6,7 +6,6 @@ namespace WellaNor.VMPS.DataAccess
     using System.Data;
     using System.Data.Common;
     using System.Data.SqlClient;
-    using WellaNor.Common.Utilities;
     using WellaNor.VMPS.Model;
 
     #endregion Namespaces

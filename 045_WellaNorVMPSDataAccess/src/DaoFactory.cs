@@ -4,9 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 
 using WellaNor.Common.Exceptions;
-using WellaNor.Common.Session;
 
-using WellaNor.Repository.ModelManager;
 
 using WellaNor.VMPS.Model;
 
@@ -548,7 +546,7 @@ namespace WellaNor.VMPS.DataAccess
                         // that name, the cast result is null and the save fails through the catch
                         // below.
                         VrmEntityBase vmObj = GetByName(obj.Name, typeof(VirtualMachine));
-                        ((BaseEntity<Guid>)obj).ID = ((BaseEntity<Guid>)vmObj).ID;
+                        obj.ID = vmObj.ID;
                         GetVirtualMachinePerformanceDao().Update((VirtualMachinePerformance)obj);
                     }
                     else

@@ -206,13 +206,13 @@ namespace WellaNor.VMPS.DataAccess
             // The factory result is cast to the concrete DAO type to reach a method it does not
             // otherwise expose. A different DAO type from the factory would make this throw
             // InvalidCastException.
-            return ((DataCollectionStatusDao)DaoFactory.GetDataCollectionStatusDao()).EnumerateByAgentID(agentID);
+            return ((DataCollectionStatusManager)DaoFactory.GetDataCollectionStatusDao()).EnumerateByAgentID(agentID);
         }
 
         public static List<DataCollectionStatus> EnumerateOverDueDataCollectionJobs()
         {
             // Same concrete cast as above, used to reach the overdue-job query.
-            return ((DataCollectionStatusDao)DaoFactory.GetDataCollectionStatusDao()).EnumerateOverDueDataCollectionJobs();
+            return ((DataCollectionStatusManager)DaoFactory.GetDataCollectionStatusDao()).EnumerateOverDueDataCollectionJobs();
         }
 
 
@@ -485,7 +485,7 @@ namespace WellaNor.VMPS.DataAccess
         {
             // Concrete cast to reach EnumerateByGroup. The method is internal, so only this
             // assembly can call it.
-            return ((FilterSpecDao)DaoFactory.GetFilterSpecDao()).EnumerateByGroup(guid);
+            return ((FilterSpecManager)DaoFactory.GetFilterSpecDao()).EnumerateByGroup(guid);
         }
 
 
@@ -727,7 +727,7 @@ namespace WellaNor.VMPS.DataAccess
             // inside each retry attempt.
             RetryTransactionException.RetryIfNecessary((Action)delegate
             {
-                reservations = ((StorageReservationDao)DaoFactory.GetStorageReservationDao()).EnumerateByReservation(reservationID);
+                reservations = ((StorageReservationManager<StorageReservation>)DaoFactory.GetStorageReservationDao()).EnumerateByReservation(reservationID);
             });
             return reservations;
         }
@@ -779,7 +779,7 @@ namespace WellaNor.VMPS.DataAccess
         {
             // Concrete cast to reach the host-and-path lookup. The result is a list, so several
             // rows may match one host and path.
-            return ((HostStorageDao)DaoFactory.GetHostStorageDao()).FindHostStorageByHostAndPath(hostID, storagePath);
+            return ((HostToStorageManager)DaoFactory.GetHostStorageDao()).FindHostStorageByHostAndPath(hostID, storagePath);
         }
 
         #endregion

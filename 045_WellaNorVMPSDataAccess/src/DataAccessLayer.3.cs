@@ -7,7 +7,6 @@ namespace WellaNor.VMPS.DataAccess
 
     using WellaNor.Repository;
 
-    using WellaNor.Common.Data;
     using WellaNor.Common.Enums;
     using WellaNor.Common.Exceptions;
     using WellaNor.Common.Logging;

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using Repository;
 
 using WellaNor.Common.Exceptions;
 using WellaNor.Common.Utils;

@@ -13,7 +13,6 @@ using WellaNor.Repository;
 using WellaNor.VMPS.Model;
 using WellaNor.VMPS.DataAccess;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using WellaNor.Common.Utilities;
 
 namespace WellaNor.VMPS.DataAccess
 {
@@ -501,7 +500,7 @@ namespace WellaNor.VMPS.DataAccess
                 new SqlParameter("@GroupID", groupID));
         }
 
-        public static void CreateUserLogWithRetry(string user, string message, Guid groupID, UserLogType type)
+        public static void CreateUserLogWithRetry(string user, string message, Guid groupID, UserLogType type = UserLogType.Information)
         {
             RetryTransactionException.RetryIfNecessary(
                 delegate

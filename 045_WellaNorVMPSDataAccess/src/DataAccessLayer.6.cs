@@ -421,7 +421,7 @@ namespace WellaNor.VMPS.DataAccess
             return virtualMachineTemplate;
         }
 
-        public static VirtualMachineTemplateEx LoadVirtualMachineTemplateWithRetry(Guid virtualMachineTemplateID, bool enabledOnly)
+        public static VirtualMachineTemplateEx LoadVirtualMachineTemplateWithRetry(Guid virtualMachineTemplateID, bool enabledOnly = false)
         {
             VirtualMachineTemplateEx template = null;
             RetryTransactionException.RetryIfNecessary(() =>
@@ -471,7 +471,7 @@ namespace WellaNor.VMPS.DataAccess
             }
 
             // Only HyperV machines get the storage array identity and the VDI properties.
-            if (virtualMachine.Template.MachineType == MachineType.HyperV)
+            if (virtualMachine.Template.MachineType == (byte)MachineType.HyperV)
             {
                 // An empty StorageArrayID leaves the NetApp identity key unset rather than writing
                 // an all-zero value.
@@ -521,7 +521,7 @@ namespace WellaNor.VMPS.DataAccess
 
             //we need to check to see if this is a VDI template and if so
             //check the properties to see if we need to set the AgentID in this workItem
-            if (virtualMachine.Template.MachineType == MachineType.VDI)
+            if (virtualMachine.Template.MachineType == (byte)MachineType.VDI)
             {
                 // There is no fallback to the proxy agent for VDI, so a missing property stops the
                 // request here instead of producing a work item with no agent.

@@ -10,6 +10,7 @@ using WellaNor.Common.Exceptions;
 using WellaNor.Common.WorkItems;
 using WellaNor.Repository.Tracking;
 using WellaNor.VMPS.Model;
+using Group = WellaNor.VMPS.Model.Group;
 
 namespace WellaNor.VMPS.DataAccess
 {
@@ -30,9 +31,9 @@ namespace WellaNor.VMPS.DataAccess
             // required only for physical machines and may be null otherwise.
             if (virtualMachine == null) throw new ArgumentException(exceptionMsgPrefix, "virtualMachine");
             if (@group == null) throw new ArgumentException(exceptionMsgPrefix, "group");
-            if (virtualMachine.Template.MachineType == MachineType.Physical && host == null) throw new ArgumentException(exceptionMsgPrefix, "host");
+            if (virtualMachine.Template.MachineType == (byte)MachineType.Physical && host == null) throw new ArgumentException(exceptionMsgPrefix, "host");
             if (reservation == null) throw new ArgumentException(exceptionMsgPrefix, "reservation");
-            if (virtualMachine.Template.MachineType == MachineType.Physical && hostStorageReservation == null) throw new ArgumentException(exceptionMsgPrefix, "hostStorageReservation");
+            if (virtualMachine.Template.MachineType == (byte)MachineType.Physical && hostStorageReservation == null) throw new ArgumentException(exceptionMsgPrefix, "hostStorageReservation");
             if (networks == null) throw new ArgumentException(exceptionMsgPrefix, "networks");
 
             // Keys compare case-insensitively, so a later write with a differently cased name
@@ -711,7 +712,7 @@ namespace WellaNor.VMPS.DataAccess
         }
     }
 
-    internal class ApprovalGroupBaseManager<T> : RecordManager<T> where T : GroupBase
+    internal abstract class ApprovalGroupBaseManager<T> : RecordManager<T> where T : GroupBase
     {
         protected override SqlParameter BindId(Guid ID)
         {

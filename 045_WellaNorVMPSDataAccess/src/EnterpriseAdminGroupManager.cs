@@ -11,6 +11,29 @@ namespace WellaNor.VMPS.DataAccess
     internal class EnterpriseAdminGroupManager<T> : RecordManager<T> where T : EnterpriseAdminGroup
     {
         /// <summary>
+        /// Reads the group row; its hosts are written by UpdateHostAssociation and not read back
+        /// here. Subclasses make their own instance first.
+        /// </summary>
+        public override void ReadInstance(IDataRecord record, ref T admin)
+        {
+            if (admin == null || admin.ID != ColumnReader<System.Guid>.Read(record, "EnterpriseAdminID"))
+                admin = new EnterpriseAdminGroup() as T;
+
+            admin.ID = ColumnReader<System.Guid>.Read(record, "EnterpriseAdminID");
+            admin.Name = ColumnReader<string>.Read(record, "AdminName");
+            admin.Description = ColumnReader<string>.Read(record, "AdminDescription");
+        }
+
+        protected override SqlParameter[] BindParameters(T admin)
+        {
+            return new SqlParameter[] {
+                BindId(admin.ID),
+                BindName(admin.Name),
+                new SqlParameter("@AdminDescription", admin.Description),
+            };
+        }
+
+        /// <summary>
         /// Provides the SqlParameter instance for the record ID.
         /// </summary>
         /// <param name="ID">Record ID (unique).</param>

@@ -5,6 +5,26 @@ namespace WellaNor.VMPS.DataAccess
 {
     internal class FilterSpecGroupManager<T> : RecordManager<T> where T : FilterSpecGroup
     {
+        public override void ReadInstance(System.Data.IDataRecord record, ref T filterSpecGroup)
+        {
+            // Subclasses make their own instance first, as the "as T" cast gives null for them.
+            if (filterSpecGroup == null || filterSpecGroup.ID != ColumnReader<System.Guid>.Read(record, "FilterSpecGroupID"))
+                filterSpecGroup = new FilterSpecGroup() as T;
+
+            filterSpecGroup.ID = ColumnReader<System.Guid>.Read(record, "FilterSpecGroupID");
+            filterSpecGroup.Name = ColumnReader<string>.Read(record, "FilterSpecGroupName");
+            filterSpecGroup.ScheduleID = ColumnReader<System.Guid>.Read(record, "ScheduleID");
+        }
+
+        protected override SqlParameter[] BindParameters(T filterSpecGroup)
+        {
+            return new SqlParameter[] {
+                BindId(filterSpecGroup.ID),
+                new SqlParameter("@FilterSpecGroupName", filterSpecGroup.Name),
+                new SqlParameter("@ScheduleID", filterSpecGroup.ScheduleID),
+            };
+        }
+
         protected override SqlParameter BindId(System.Guid ID)
         {
             return new SqlParameter("@FilterSpecGroupID", ID);

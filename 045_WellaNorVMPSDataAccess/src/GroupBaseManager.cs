@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 
 using WellaNor.VMPS.Model;
@@ -12,6 +13,31 @@ namespace WellaNor.VMPS.DataAccess
     /// </summary>
     internal class GroupBaseManager<T> : RecordManager<T> where T:GroupBase
     {
+        /// <summary>
+        /// Reads the columns every group kind shares; subclasses make their own instance first, as
+        /// the "as T" cast gives null for them.
+        /// </summary>
+        public override void ReadInstance(IDataRecord record, ref T group)
+        {
+            if (group == null || group.ID != ColumnReader<Guid>.Read(record, "GroupID"))
+                group = new GroupBase() as T;
+
+            group.ID = ColumnReader<Guid>.Read(record, "GroupID");
+            group.Name = ColumnReader<string>.Read(record, "GroupName");
+            group.Description = ColumnReader<string>.Read(record, "GroupDescription");
+            group.AdministratorEmail = ColumnReader<string>.Read(record, "AdministratorEmail");
+        }
+
+        protected override SqlParameter[] BindParameters(T group)
+        {
+            return new SqlParameter[] {
+                BindId(group.ID),
+                BindName(group.Name),
+                new SqlParameter("@GroupDescription", group.Description),
+                new SqlParameter("@AdministratorEmail", group.AdministratorEmail),
+            };
+        }
+
         protected override SqlParameter BindId(Guid ID)
         {
             return new SqlParameter("@GroupID", ID);

@@ -1,5 +1,4 @@
 using System;
-using WellaNor.Model;
 using System.Data.SqlClient;
 using WellaNor.VMPS.Model;
 

@@ -1,7 +1,6 @@
 using WellaNor.VMPS.Model;
 using System.Transactions;
 using System.Data.SqlClient;
-using WellaNor.Model;
 using WellaNor.Common;
 
 namespace WellaNor.VMPS.DataAccess

@@ -2,7 +2,6 @@ using System;
 using WellaNor.VMPS.Model;
 using System.Data;
 using System.Transactions;
-using WellaNor.Model;
 using System.Data.SqlClient;
 
 namespace WellaNor.VMPS.DataAccess

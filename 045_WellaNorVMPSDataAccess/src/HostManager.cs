@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WellaNor.Model;
 using WellaNor.VMPS.Model;
 using System.Data.SqlClient;
 using System.Data;

@@ -1,5 +1,4 @@
 using System;
-using WellaNor.Model;
 using System.Data.SqlClient;
 using System.Data;
 using WellaNor.VMPS.Model;

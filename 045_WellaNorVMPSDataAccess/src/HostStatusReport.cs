@@ -100,7 +100,11 @@ namespace WellaNor.VMPS.DataAccess
         {
             UnknownOrOK,
             On,
-            Off
+            Off,
+
+            // The collection processors name the same states this way.
+            Unknown = UnknownOrOK,
+            Running = On
         }
 
         public class VirtualMachineStatus

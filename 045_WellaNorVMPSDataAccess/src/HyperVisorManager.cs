@@ -12,6 +12,33 @@ namespace WellaNor.VMPS.DataAccess
     internal class HyperVisorManager<T> : RecordManager<T> where T : HyperVisor
     {
         /// <summary>
+        /// Reads the connection row with the IDs of its credential and agents; HyperVisorEx loads
+        /// those records. Subclasses make their own instance first.
+        /// </summary>
+        public override void ReadInstance(IDataRecord record, ref T hyperVisor)
+        {
+            if (hyperVisor == null || hyperVisor.ID != ColumnReader<Guid>.Read(record, "HyperVisorManagementID"))
+                hyperVisor = new HyperVisor() as T;
+
+            hyperVisor.ID = ColumnReader<Guid>.Read(record, "HyperVisorManagementID");
+            hyperVisor.Name = ColumnReader<string>.Read(record, "Name");
+            hyperVisor.CredentialID = ColumnReader<Guid>.Read(record, "CredentialID");
+            hyperVisor.HypervisorAgentID = ColumnReader<Guid>.Read(record, "HypervisorAgentID");
+            hyperVisor.MonitoringAgentID = ColumnReader<Guid>.Read(record, "MonitoringAgentID");
+        }
+
+        protected override SqlParameter[] BindParameters(T hyperVisor)
+        {
+            return new SqlParameter[] {
+                BindId(hyperVisor.ID),
+                BindName(hyperVisor.Name),
+                new SqlParameter("@CredentialID", hyperVisor.CredentialID),
+                new SqlParameter("@HypervisorAgentID", hyperVisor.HypervisorAgentID),
+                new SqlParameter("@MonitoringAgentID", hyperVisor.MonitoringAgentID),
+            };
+        }
+
+        /// <summary>
         /// To get the Entity object id
         /// </summary>
         /// <param name="ID">The ID<see cref="Guid"/></param>

@@ -1,7 +1,6 @@
 using System;
 using WellaNor.VMPS.Model;
 using System.Data;
-using WellaNor.Model;
 
 namespace WellaNor.VMPS.DataAccess
 {

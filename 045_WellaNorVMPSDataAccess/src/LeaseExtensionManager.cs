@@ -4,11 +4,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using WellaNor.Common.DataAccess;
 using WellaNor.Common.Enums;
 using WellaNor.VMPS.Model;
 using WellaNor.Common.Exceptions;
-using WellaNor.Common.Utility;
 
 namespace WellaNor.VMPS.DataAccess
 {

@@ -11,6 +11,16 @@ namespace WellaNor.VMPS.DataAccess
     /// </summary>
     internal class ManagementEndpointManager<T> : RecordManager<T> where T : ManagementEndpointEx
     {
+        public override void ReadInstance(System.Data.IDataRecord record, ref T managementEndpoint)
+        {
+            if (managementEndpoint == null || managementEndpoint.ID != ColumnReader<Guid>.Read(record, "ManagementEndpointID"))
+                managementEndpoint = new ManagementEndpointEx() as T;
+
+            managementEndpoint.ID = ColumnReader<Guid>.Read(record, "ManagementEndpointID");
+            managementEndpoint.Name = ColumnReader<string>.Read(record, "ManagementEndpointName");
+            managementEndpoint.InterfaceType = ColumnReader<string>.Read(record, "InterfaceType");
+        }
+
         protected override SqlParameter BindId(Guid ID)
         {
             return new SqlParameter("@ManagementEndpointID", ID);

@@ -8,7 +8,7 @@ using WellaNor.VMPS.Model;
 using WellaNor.VMPS.Model.Criteria;
 using WellaNor.Common.Utils;
 using WellaNor.Common;
-using WellaNor.VMPS.Model.Criteria.Conditions;
+using WellaNor.Common.Entity;
 using System.Reflection;
 using System.Transactions;
 
@@ -311,13 +311,13 @@ namespace WellaNor.VMPS.DataAccess
             T stored = instance;
             if (stored is IScrambleable)
             {
-                stored = (stored as IScrambleable).Clone() as T;
+                stored = (stored as ICloneable).Clone() as T;
                 (stored as IScrambleable).Unscramble(ScramblerHelpers.Unscramble);
             }
             if (stored is IEncryptable)
             {
                 if (object.ReferenceEquals(stored, instance))
-                    stored = (stored as IEncryptable).Clone() as T;
+                    stored = (stored as ICloneable).Clone() as T;
                 (stored as IEncryptable).Encrypt(EncryptionHelpers.Encrypt);
             }
             return stored;
@@ -327,7 +327,7 @@ namespace WellaNor.VMPS.DataAccess
         {
             IEncryptable cloned;
             cloned = instance;
-            cloned = cloned.Clone() as IEncryptable;
+            cloned = (cloned as ICloneable).Clone() as IEncryptable;
             cloned.Encrypt(EncryptionHelpers.Encrypt);
         }
 
@@ -335,7 +335,7 @@ namespace WellaNor.VMPS.DataAccess
         {
             IScrambleable cloned;
             cloned = instance;
-            cloned = cloned.Clone() as IScrambleable;
+            cloned = (cloned as ICloneable).Clone() as IScrambleable;
             cloned.Unscramble(ScramblerHelpers.Unscramble);
         }
     }

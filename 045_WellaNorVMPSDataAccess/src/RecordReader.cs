@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using WellaNor.Common.Utils;
 using WellaNor.Common;
+using WellaNor.Common.Entity;
 
 namespace WellaNor.VMPS.DataAccess
 {

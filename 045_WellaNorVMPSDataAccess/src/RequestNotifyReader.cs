@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Data;
 using WellaNor.VMPS.Model;
-using WellaNor.Common.DataAccess;
 
 namespace WellaNor.VMPS.DataAccess
 {

@@ -74,7 +74,7 @@ namespace WellaNor.VMPS.DataAccess
 			address.Hostname = ColumnReader<string>.Read(record, Columns.Hostname);
 			address.IPv4Address = ColumnReader<string>.Read(record, Columns.IPv4Address);
 			address.State = ColumnReader<WellaNor.Common.Enums.StaticIPv4AddressState>.Read(record, Columns.StaticIPv4AddressState);
-            address.NetworkInterfaceCardOffset = ColumnReader<int>.Read(record, Columns.StaticIPv4AddressState);
+            address.NetworkInterfaceCardOffset = ColumnReader<int>.Read(record, Columns.NetworkInterfaceCardOffset);
 			address.CreatedDate = ColumnReader<DateTime>.Read(record, Columns.CreatedDate);
 			address.LastModifiedDate = ColumnReader<DateTime>.Read(record, Columns.LastModifiedDate);
 			// SortValue is read back from the stored column rather than recomputed from the

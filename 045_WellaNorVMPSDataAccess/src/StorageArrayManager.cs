@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using WellaNor.VMPS.Model;
 using System.Data.SqlClient;
 using System.Transactions;
@@ -11,6 +12,31 @@ namespace WellaNor.VMPS.DataAccess
     /// </summary>
     internal class StorageArrayManager<T> : RecordManager<T> where T : StorageArray 
     {
+        /// <summary>
+        /// The array's credential is loaded with one more query per row. Subclasses make their own
+        /// instance first, as the "as T" cast gives null for them.
+        /// </summary>
+        public override void ReadInstance(IDataRecord record, ref T storageArray)
+        {
+            if (storageArray == null || storageArray.ID != ColumnReader<Guid>.Read(record, "StorageArrayID"))
+                storageArray = new StorageArray() as T;
+
+            storageArray.ID = ColumnReader<Guid>.Read(record, "StorageArrayID");
+            storageArray.Name = ColumnReader<string>.Read(record, "StorageArrayName");
+            storageArray.UniqueID = ColumnReader<string>.Read(record, "StorageArrayUniqueID");
+            storageArray.Credential = DaoFactory.GetCredentialDao().Select(ColumnReader<Guid>.Read(record, "CredentialID"));
+        }
+
+        protected override SqlParameter[] BindParameters(T storageArray)
+        {
+            return new SqlParameter[] {
+                BindId(storageArray.ID),
+                new SqlParameter("@StorageArrayName", storageArray.Name),
+                new SqlParameter("@StorageArrayUniqueID", storageArray.UniqueID),
+                new SqlParameter("@CredentialID", storageArray.Credential == null ? Guid.Empty : storageArray.Credential.ID),
+            };
+        }
+
         protected override SqlParameter BindId(Guid ID)
         {
             return new SqlParameter("@StorageArrayID", ID);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using WellaNor.Common.Utils;
 using WellaNor.VMPS.Model;
 
 namespace WellaNor.VMPS.DataAccess

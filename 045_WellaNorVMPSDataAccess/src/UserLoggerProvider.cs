@@ -12,12 +12,12 @@ namespace WellaNor.VMPS.DataAccess
         #region IUserLogger Members
 
 
-        public void UserLog(string user, string message, Guid groupID, WellaNor.Common.BaseModel.UserLogType type)
+        public void UserLog(string user, string message, Guid groupID, WellaNor.Common.Enums.UserLogType type)
         {
             DataAccessLayer.CreateUserLog(user, message, groupID,MapType(type));
         }
 
-        private WellaNor.Common.Enums.UserLogType MapType(WellaNor.Common.BaseModel.UserLogType type)
+        private WellaNor.Common.Enums.UserLogType MapType(WellaNor.Common.Enums.UserLogType type)
         {
             // This returns the value of one log-type enum as the other, relying on the conversion
             // the compiler accepts between these two types.

@@ -1,4 +1,3 @@
-using WellaNor.Common.DataAccess;
 using System.Data;
 
 namespace WellaNor.VMPS.DataAccess

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WellaNor.Model;
 using WellaNor.VMPS.Model;
 
 namespace WellaNor.VMPS.DataAccess

@@ -30,6 +30,11 @@ namespace WellaNor.VMPS.Model
     [Serializable]
     public class Agent : AgentInfo
     {
+        public Agent()
+        {
+            Capabilities = new List<string>();
+        }
+
         public bool ManagesAll { get; set; }
         public List<string> Capabilities { get; set; }
     }

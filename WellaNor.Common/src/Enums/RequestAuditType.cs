@@ -4,7 +4,7 @@ namespace WellaNor.Common.Enums
     /// Audit entry of a request's approval flow; stored by number as RequestAuditTypeID, and as
     /// the approval state of a request approver.
     /// </summary>
-    public enum RequestAuditType
+    public enum RequestAuditType : byte
     {
         None,
         Requested,

@@ -4,7 +4,7 @@ namespace WellaNor.Common.Enums
     /// Kind of a user log entry; stored as a byte in the user log's Type column. All and
     /// MyAlertsAndErrors only filter the log and are never written.
     /// </summary>
-    public enum UserLogType
+    public enum UserLogType : byte
     {
         Information,
         Warning,

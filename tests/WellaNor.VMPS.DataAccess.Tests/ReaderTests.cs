@@ -1,0 +1,68 @@
+using System;
+using System.Data;
+using WellaNor.Common.Enums;
+using WellaNor.VMPS.DataAccess;
+using WellaNor.VMPS.Model;
+using Xunit;
+
+public class ReaderTests
+{
+    [Fact]
+    public void CostProfileRowsFoldByIdAndNullsReadAsDefaults()
+    {
+        var table = Rows.Table(("CostProfileID", typeof(Guid)), ("CostProfileName", typeof(string)), ("CostProfileDescription", typeof(string)),
+            ("MemoryCost", typeof(decimal)), ("DiskCost", typeof(decimal)), ("CpuCost", typeof(decimal)));
+        Guid a = Guid.NewGuid(), b = Guid.NewGuid();
+        table.Rows.Add(a, "small", null, 1.5m, 0.1m, 2m);
+        table.Rows.Add(a, "small", "again", 1.5m, 0.1m, 2m);
+        table.Rows.Add(b, "large", DBNull.Value, DBNull.Value, 0.2m, 3m);
+
+        var profiles = Rows.Read(new CostProfileManager(), table);
+
+        Assert.Equal(2, profiles.Count);
+        Assert.Equal("again", profiles[0].Description);
+        Assert.Equal(1.5m, profiles[0].MemoryCost);
+        Assert.Null(profiles[1].Description);
+        Assert.Equal(0m, profiles[1].MemoryCost);
+    }
+
+    [Fact]
+    public void StaticIPv4AddressRowReadsStateAndNicOffsetFromTheirColumns()
+    {
+        var table = Rows.Table(("ID", typeof(Guid)), ("StaticIPv4NetworkProfileID", typeof(Guid)), ("StaticIPv4RangeID", typeof(Guid)),
+            ("VirtualMachineID", typeof(Guid)), ("Hostname", typeof(string)), ("IPv4Address", typeof(string)), ("StaticIPv4AddressState", typeof(int)),
+            ("NetworkInterfaceCardOffset", typeof(int)), ("CreatedDate", typeof(DateTime)), ("LastModifiedDate", typeof(DateTime)), ("IPSortValue", typeof(long)));
+        table.Rows.Add(Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), DBNull.Value, DBNull.Value, "10.0.0.5", (int)StaticIPv4AddressState.Allocated,
+            2, DateTime.Today, DateTime.Today, 167772165L);
+
+        var address = Rows.Read(new StaticIPv4AddressManager(), table)[0];
+
+        Assert.Equal(StaticIPv4AddressState.Allocated, address.State);
+        Assert.Equal(2, address.NetworkInterfaceCardOffset);
+        Assert.Equal(Guid.Empty, address.VirtualMachineID);
+        Assert.Null(address.Hostname);
+        Assert.Equal(167772165L, address.SortValue);
+    }
+
+    [Fact]
+    public void TinyintCodesReadStraightIntoEnums()
+    {
+        var audits = Rows.Table(("RequestAuditID", typeof(Guid)), ("RequestAuditUser", typeof(string)), ("RequestAuditDate", typeof(DateTime)),
+            ("RequestAuditDescription", typeof(string)), ("RequestID", typeof(Guid)), ("RequestAuditTypeID", typeof(byte)), ("RequestAuditState", typeof(string)));
+        audits.Rows.Add(Guid.NewGuid(), "CORP\\ann", DateTime.Today, null, Guid.NewGuid(), (byte)RequestAuditType.Approved, "Approved");
+        var storages = Rows.Table(("StorageID", typeof(Guid)), ("StorageName", typeof(string)), ("StorageUniqueID", typeof(string)), ("StorageDevice", typeof(string)),
+            ("StorageTotalCapacityGB", typeof(long)), ("StorageFreeCapacityGB", typeof(long)), ("StorageTypeID", typeof(byte)), ("ManagementEndpointID", typeof(Guid)),
+            ("IsFileLevelCloneInstalled", typeof(bool)), ("VolumeSaving", typeof(decimal)));
+        storages.Rows.Add(Guid.NewGuid(), "vol1", "u1", null, 100L, 40L, (byte)StorageType.AmazonEbs, DBNull.Value, true, DBNull.Value);
+
+        var audit = Rows.Read(new RequestAuditManager(), audits)[0];
+        var storage = Rows.Read(new StorageManager(), storages)[0];
+
+        Assert.Equal(RequestAuditType.Approved, audit.AuditType);
+        Assert.Equal("Approved", audit.State.Name);
+        Assert.Null(audit.Description);
+        Assert.Equal(StorageType.AmazonEbs, storage.Type);
+        Assert.Equal(Guid.Empty, storage.StorageArrayID);
+        Assert.Equal(0m, storage.VolumeSaving);
+    }
+}
