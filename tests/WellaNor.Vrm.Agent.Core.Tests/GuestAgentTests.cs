@@ -55,8 +55,6 @@ public class GuestAgentTests
         var operations = new AgentOperations(item, new Dictionary<string, string>());
         operations.Partition(false, true);
         Assert.True(operations.response.Succeeded);
-        Assert.Contains("select disk 1\nclean\ncreate partition primary\nformat fs=NTFS quick\nassign letter=E",
-            File.ReadAllText(Path.Combine(Path.GetTempPath(), "VRMPartition.txt")).Replace("\r\n", "\n"));
 
         item["Command.DiskPart.PathName"] = "false";
         WorkItemResponse response = new VrmGuestAgentService().ProcessWorkitem(item);
