@@ -511,6 +511,18 @@ namespace WellaNor.ManagementModel
                 ReportPropertyChanged("StorageSaved");
             }
         }
+        [XmlIgnore]
+        [SoapIgnore]
+        [DataMember()]
+        [EdmRelationshipNavigationProperty("WellaNor.ManagementModel", "HostReservation_HostReservationStats", "HostReservation")]
+        public HostReservation HostReservation {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<HostReservation>("WellaNor.ManagementModel.HostReservation_HostReservationStats", "HostReservation").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<HostReservation>("WellaNor.ManagementModel.HostReservation_HostReservationStats", "HostReservation").Value = value;
+            }
+        }
     }
 
     /// <summary>

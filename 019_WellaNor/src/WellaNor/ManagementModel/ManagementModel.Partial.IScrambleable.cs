@@ -27,6 +27,13 @@ namespace WellaNor.ManagementModel
             }
         }
 
+        [IgnoreDataMember]
+        string IEncryptable.Value
+        {
+            get { return this.Name; }
+            set { this.Name = value; }
+        }
+
         /// <summary>
         /// Encrypts the string properties.
         /// </summary>
@@ -97,6 +104,13 @@ namespace WellaNor.ManagementModel
                 // that definition reports the same state.
                 return this.AttributeDefinition.IsScrambled;
             }
+        }
+
+        [IgnoreDataMember]
+        string IEncryptable.Value
+        {
+            get { return this.StringValue; }
+            set { this.StringValue = value; }
         }
 
         /// <summary>

@@ -7,8 +7,6 @@ namespace WellaNor.ManagementModel {
   using System.Linq;
   using WellaNor.Common.Entity;
   using WellaNor.Core.Licensing;
-  using WellaNor.ManagementModel.Common.Repository;
-  using WellaNor.ManagementModel.Common.Repository.Entities;
   using WellaNor.ManagementModel.Common.Requests;
   using WellaNor.ManagementModel.Common.Shim;
   using WellaNor.ManagementModel.Services;

@@ -11,9 +11,9 @@ namespace WellaNor.ManagementModel.Services
     using Common.AllocationPolicyService;
     using Common.Exceptions;
     using Common.Requests;
-    using Common.Utilities;
     using WellaNor.Common;
     using WellaNor.Common.Entity;
+    using WellaNor.Common.Exceptions;
 
     /// <summary>
     /// This class is used to get the host reservation corresponding to the virtual machine based on the requested resources.

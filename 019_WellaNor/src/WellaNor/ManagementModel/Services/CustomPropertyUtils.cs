@@ -6,7 +6,6 @@ using WellaNor.ManagementModel.Common.Shim;
 using WellaNor.ManagementModel.Common.CustomProperties;
 using System.Data.Objects.DataClasses;
 using System.Globalization;
-using WellaNor.ManagementModel.Services.Api;
 using System.Data.Objects;
 
 namespace WellaNor.ManagementModel.Services
@@ -323,7 +322,7 @@ namespace WellaNor.ManagementModel.Services
 
             // Clone machines and vCloud templates take their hardware from elsewhere, so no CPU,
             // memory or disk 0 defaults are set for them.
-            if (template.MachineType != (int)VirtualMachineType.Clone && template.InterfaceTypeId != "vCloud")
+            if (template.MachineType != MachineType.Clone && template.InterfaceTypeId != "vCloud")
             {
                 // the template is source of truth for the processors, memory and disk 0
                 basicProperties["VirtualMachine.CPU.Count"] = template.CPUCount.ToString();

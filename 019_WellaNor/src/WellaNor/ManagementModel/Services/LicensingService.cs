@@ -198,7 +198,7 @@ namespace WellaNor.ManagementModel.Services
             return !licenseQuota.HasValue || !(count > licenseQuota.Value);
         }
 
-        private static bool CheckLicense(byte blueprintType, bool licensedForServer, bool licensedForDesktop)
+        private static bool CheckLicense(byte blueprintType, bool licensedForDesktop, bool licensedForServer)
         {
             if (blueprintType == (int)Constants.BlueprintType.Server || blueprintType == (int)Constants.BlueprintType.ClusteredServer)
             {

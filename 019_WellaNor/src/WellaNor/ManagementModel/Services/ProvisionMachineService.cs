@@ -11,7 +11,8 @@ namespace WellaNor.ManagementModel.Services
     using System.Transactions;
     using WellaNor.Common;
     using WellaNor.Common.Entity;
-    using WellaNor.Common.Tracking;
+    using WellaNor.Common.Exceptions;
+    using WellaNor.Repository.Tracking;
     
     using Common.AllocationPolicyService;
     using WellaNor.Common.Utils;

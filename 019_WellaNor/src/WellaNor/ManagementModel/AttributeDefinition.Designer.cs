@@ -1,0 +1,81 @@
+namespace WellaNor.ManagementModel
+{
+    using System;
+
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="WellaNor.ManagementModel", Name="AttributeDefinition")]
+    [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
+    [global::System.Serializable()]
+    public partial class AttributeDefinition : global::System.Data.Objects.DataClasses.EntityObject
+    {
+        #region Factory Method
+    
+        /// <summary>
+        /// Create a new AttributeDefinition object.
+        /// </summary>
+        /// <param name="id">Initial value of the Id property.</param>
+        /// <param name="isScrambled">Initial value of the IsScrambled property.</param>
+        public static AttributeDefinition CreateAttributeDefinition(global::System.Int32 id, global::System.Boolean isScrambled)
+        {
+            AttributeDefinition attributeDefinition = new AttributeDefinition();
+            attributeDefinition.Id = id;
+            attributeDefinition.IsScrambled = isScrambled;
+            return attributeDefinition;
+        }
+
+        #endregion
+
+        #region Primitive Properties
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMember()]
+        public global::System.Int32 Id
+        {
+            get
+            {
+                return _Id;
+            }
+            set
+            {
+                if (_Id != value)
+                {
+                    ReportPropertyChanging("Id");
+                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("Id");
+                }
+            }
+        }
+        private global::System.Int32 _Id;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMember()]
+        public global::System.Boolean IsScrambled
+        {
+            get
+            {
+                return _IsScrambled;
+            }
+            set
+            {
+                ReportPropertyChanging("IsScrambled");
+                _IsScrambled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("IsScrambled");
+            }
+        }
+        private global::System.Boolean _IsScrambled;
+
+        #endregion
+    
+        #region Navigation Properties
+
+        #endregion
+    }
+}

@@ -1,0 +1,2129 @@
+using System;
+using System.Data.EntityClient;
+using System.Data.Metadata.Edm;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
+using WellaNor.ManagementModel;
+
+[assembly: EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "AdminGroupToHost", "EnterpriseAdminGroups", RelationshipMultiplicity.Many, typeof(EnterpriseAdminGroup), "Host", RelationshipMultiplicity.Many, typeof(Host))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Agent_AgentCapabilities", "Agent", RelationshipMultiplicity.One, typeof(Agent), "AgentCapabilities", RelationshipMultiplicity.Many, typeof(AgentCapability))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Agent_DataCollectionStatus", "Agent", RelationshipMultiplicity.ZeroOrOne, typeof(Agent), "DataCollectionStatus", RelationshipMultiplicity.Many, typeof(DataCollectionStatus))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Agent_Host", "Agent", RelationshipMultiplicity.ZeroOrOne, typeof(Agent), "Host", RelationshipMultiplicity.Many, typeof(Host))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ApprovalPolicy_VirtualMachineTemplate", "ApprovalPolicy", RelationshipMultiplicity.ZeroOrOne, typeof(ApprovalPolicy), "VirtualMachineTemplate", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ControlTypePropertyAttributeType", "ControlType", RelationshipMultiplicity.Many, typeof(ControlType), "PropertyAttributeType", RelationshipMultiplicity.Many, typeof(PropertyAttributeType))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Credential_EmailProfile", "ConnectionCredential", RelationshipMultiplicity.ZeroOrOne, typeof(ConnectionCredential), "EmailProfile", RelationshipMultiplicity.Many, typeof(EmailProfile))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "DataCollectionStatus_WorkItem", "DataCollectionStatus", RelationshipMultiplicity.ZeroOrOne, typeof(DataCollectionStatus), "WorkItem", RelationshipMultiplicity.Many, typeof(WorkItem))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_Alerts_AlertEmailAddresses_AlertId", "Alert", RelationshipMultiplicity.ZeroOrOne, typeof(Alert), "AlertEmailAddress", RelationshipMultiplicity.Many, typeof(AlertEmailAddress))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_Alerts_AlertItems_AlertId", "Alert", RelationshipMultiplicity.ZeroOrOne, typeof(Alert), "AlertItem", RelationshipMultiplicity.Many, typeof(AlertItem))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_Alerts_HostReservation_AlertId", "Alert", RelationshipMultiplicity.ZeroOrOne, typeof(Alert), "HostReservation", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservation))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_AppServiceComponentTemplates_AppServiceComponents_AppServiceComponentTemplateId", "AppServiceComponent", RelationshipMultiplicity.Many, typeof(AppServiceComponent), "AppServiceComponentTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(AppServiceComponentTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_AppServiceComponentTemplates_VirtualMachines_VirtualMachineId", "AppServiceComponentTemplate", RelationshipMultiplicity.Many, typeof(AppServiceComponentTemplate), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_AppServiceComponents_VirtualMachineVirtualMachines_AppServiceComponentId", "AppServiceComponent", RelationshipMultiplicity.ZeroOrOne, typeof(AppServiceComponent), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_AppServiceTemplates_AppServiceComponentTemplates_AppServiceTemplateId", "AppServiceComponentTemplate", RelationshipMultiplicity.Many, typeof(AppServiceComponentTemplate), "AppServiceTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(AppServiceTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_AppServiceTemplates_VirtualMachineTemplates_AppServiceTemplateId", "AppServiceTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(AppServiceTemplate), "VirtualMachineTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ApprovalInstanceItems_ApprovalInstanceItems", "ApprovalInstanceItem", RelationshipMultiplicity.Many, typeof(ApprovalInstanceItem), "ProvisioningGroup", RelationshipMultiplicity.ZeroOrOne, typeof(ProvisioningGroup))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ApprovalInstanceItems_Approvals_ApprovalInstanceId", "ApprovalInstance", RelationshipMultiplicity.ZeroOrOne, typeof(ApprovalInstance), "ApprovalInstanceItem", RelationshipMultiplicity.Many, typeof(ApprovalInstanceItem))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ApprovalInstances_Users_TriggeringUserId", "ApprovalInstance", RelationshipMultiplicity.Many, typeof(ApprovalInstance), "User", RelationshipMultiplicity.ZeroOrOne, typeof(User))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_Approvals_ApprovalTypes_ApprovalTypeId", "ApprovalDefinition", RelationshipMultiplicity.ZeroOrOne, typeof(ApprovalDefinition), "ApprovalInstance", RelationshipMultiplicity.Many, typeof(ApprovalInstance))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ControlInstanceControlLayout", "ControlInstance", RelationshipMultiplicity.Many, typeof(ControlInstance), "ControlLayout", RelationshipMultiplicity.ZeroOrOne, typeof(ControlLayout))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_CostProfilePhysicalMachine", "CostProfile", RelationshipMultiplicity.ZeroOrOne, typeof(CostProfile), "PhysicalMachines", RelationshipMultiplicity.Many, typeof(PhysicalMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_CostProfile_Host", "CostProfile", RelationshipMultiplicity.ZeroOrOne, typeof(CostProfile), "Host", RelationshipMultiplicity.Many, typeof(Host))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_GlobalProfileProperties_GlobalProfile", "GlobalProfile", RelationshipMultiplicity.ZeroOrOne, typeof(GlobalProfile), "GlobalProfileProperty", RelationshipMultiplicity.Many, typeof(GlobalProfileProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_Group_HostNamePrefix", "HostNamePrefix", RelationshipMultiplicity.ZeroOrOne, typeof(HostNamePrefix), "ProvisioningGroup", RelationshipMultiplicity.Many, typeof(ProvisioningGroup))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_HostProperties_Host", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "HostProperty", RelationshipMultiplicity.Many, typeof(HostProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_HostReservationProperties_HostReservation", "HostReservation", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservation), "HostReservationProperty", RelationshipMultiplicity.Many, typeof(HostReservationProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_HostReservation_Group", "HostReservation", RelationshipMultiplicity.Many, typeof(HostReservation), "ProvisioningGroup", RelationshipMultiplicity.ZeroOrOne, typeof(ProvisioningGroup))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_HostToIso_ToHost", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "HostToIso", RelationshipMultiplicity.Many, typeof(HostToIso))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_HostToIso_ToIso", "HostToIso", RelationshipMultiplicity.Many, typeof(HostToIso), "Iso", RelationshipMultiplicity.ZeroOrOne, typeof(Iso))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_MachineStateHistory_MachineUsageHistory", "MachineStateHistory", RelationshipMultiplicity.Many, typeof(MachineStateHistory), "MachineUsageHistory", RelationshipMultiplicity.ZeroOrOne, typeof(MachineUsageHistory))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ManagementEndpointCredential", "ConnectionCredential", RelationshipMultiplicity.ZeroOrOne, typeof(ConnectionCredential), "ManagementEndpoint", RelationshipMultiplicity.Many, typeof(ManagementEndpoint))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ManagementEndpoint_Host", "Host", RelationshipMultiplicity.Many, typeof(Host), "ManagementEndpoint", RelationshipMultiplicity.ZeroOrOne, typeof(ManagementEndpoint))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ManagementEndpoint_InterfaceType", "InterfaceType", RelationshipMultiplicity.ZeroOrOne, typeof(InterfaceType), "ManagementEndpoint", RelationshipMultiplicity.Many, typeof(ManagementEndpoint))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_PropertyAttributePropertyAttributeType", "PropertyAttribute", RelationshipMultiplicity.Many, typeof(PropertyAttribute), "PropertyAttributeType", RelationshipMultiplicity.ZeroOrOne, typeof(PropertyAttributeType))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_PropertyDefinitionControlInstance", "ControlInstance", RelationshipMultiplicity.Many, typeof(ControlInstance), "PropertyDefinition", RelationshipMultiplicity.ZeroOrOne, typeof(PropertyDefinition))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_PropertyDefinitionControlType", "ControlType", RelationshipMultiplicity.ZeroOrOne, typeof(ControlType), "PropertyDefinition", RelationshipMultiplicity.Many, typeof(PropertyDefinition))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_PropertyDefinitionPropertyAttribute", "PropertyAttribute", RelationshipMultiplicity.Many, typeof(PropertyAttribute), "PropertyDefinition", RelationshipMultiplicity.ZeroOrOne, typeof(PropertyDefinition))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_PropertyDefinitionPropertyDefinitionSet", "PropertyDefinition", RelationshipMultiplicity.Many, typeof(PropertyDefinition), "PropertyDefinitionSet", RelationshipMultiplicity.ZeroOrOne, typeof(PropertyDefinitionSet))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_PropertyValuePropertyDefinition", "PropertyDefinition", RelationshipMultiplicity.ZeroOrOne, typeof(PropertyDefinition), "PropertyValue", RelationshipMultiplicity.Many, typeof(PropertyValue))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ProvisioningGroupProperties_ProvisioningGroup", "ProvisioningGroup", RelationshipMultiplicity.ZeroOrOne, typeof(ProvisioningGroup), "ProvisioningGroupProperty", RelationshipMultiplicity.Many, typeof(ProvisioningGroupProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_RequestProperties_Request", "Request", RelationshipMultiplicity.ZeroOrOne, typeof(Request), "RequestProperty", RelationshipMultiplicity.Many, typeof(RequestProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_ResourceResourceRanges_AttributeDefinitions_AttributeDefinitionId", "AttributeDefinition", RelationshipMultiplicity.ZeroOrOne, typeof(AttributeDefinition), "ResourceResourceRange", RelationshipMultiplicity.Many, typeof(ResourceResourceRange))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_StateOperationDefinitionProperties_StateOperationDefinitions_StateOperationDefinitionId", "StateOperationDefinition", RelationshipMultiplicity.ZeroOrOne, typeof(StateOperationDefinition), "StateOperationDefinitionProperty", RelationshipMultiplicity.Many, typeof(StateOperationDefinitionProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_StateOperationInstanceProperties_StateOperations_StateOperationId", "StateOperation", RelationshipMultiplicity.ZeroOrOne, typeof(StateOperation), "StateOperationProperty", RelationshipMultiplicity.Many, typeof(StateOperationProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_StateOperations_StateOperationDefinitions_StateOperationDefinitionId", "StateOperation", RelationshipMultiplicity.Many, typeof(StateOperation), "StateOperationDefinition", RelationshipMultiplicity.ZeroOrOne, typeof(StateOperationDefinition))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_StateOperations_StateOperationExecutionStates_ExecutionStateId", "StateOperation", RelationshipMultiplicity.Many, typeof(StateOperation), "StateOperationExecutionState", RelationshipMultiplicity.ZeroOrOne, typeof(StateOperationExecutionState))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_StateOperations_Users_TriggeringUserId", "StateOperation", RelationshipMultiplicity.Many, typeof(StateOperation), "User", RelationshipMultiplicity.ZeroOrOne, typeof(User))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_StorageCostProfileHostToStorage", "HostToStorage", RelationshipMultiplicity.Many, typeof(HostToStorage), "StorageCostProfile", RelationshipMultiplicity.ZeroOrOne, typeof(StorageCostProfile))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_UserLog_Group", "ProvisioningGroup", RelationshipMultiplicity.ZeroOrOne, typeof(ProvisioningGroup), "UserLog", RelationshipMultiplicity.Many, typeof(UserLog))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VMSnapshots_VMSnapshots_ParentId", "VMSnapshot", RelationshipMultiplicity.ZeroOrOne, typeof(VMSnapshot), "VMSnapshot1", RelationshipMultiplicity.Many, typeof(VMSnapshot))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VMSnapshots_VirtualMachine_VirtualMachineID", "VMSnapshot", RelationshipMultiplicity.Many, typeof(VMSnapshot), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VirtualMachineHistoryProperties_VirtualMachineHistory", "VirtualMachineHistory", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachineHistory), "VirtualMachineHistoryProperty", RelationshipMultiplicity.Many, typeof(VirtualMachineHistoryProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VirtualMachinePhysicalMachine", "PhysicalMachines", RelationshipMultiplicity.ZeroOrOne, typeof(PhysicalMachine), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VirtualMachineProperties_VirtualMachine1", "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine), "VirtualMachineProperty", RelationshipMultiplicity.Many, typeof(VirtualMachineProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VirtualMachineTemplateProperties_VirtualMachineTemplate", "VirtualMachineTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachineTemplate), "VirtualMachineTemplateProperty", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplateProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VirtualMachineTemplates_AppServiceComponentTemplates_VirtualMachineTemplateId", "AppServiceComponentTemplate", RelationshipMultiplicity.Many, typeof(AppServiceComponentTemplate), "VirtualMachineTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VirtualMachine_AppServiceComponents_AppServiceId", "AppServiceComponent", RelationshipMultiplicity.Many, typeof(AppServiceComponent), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VirtualMachine_HostReservation", "HostReservation", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservation), "VirtualMachine", RelationshipMultiplicity.Many, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_VirtualMachine_VirtualMachineTemplate", "VirtualMachine", RelationshipMultiplicity.Many, typeof(VirtualMachine), "VirtualMachineTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FK_WorkflowOperationArgumentWorkflowOperation", "WorkflowOperation", RelationshipMultiplicity.ZeroOrOne, typeof(WorkflowOperation), "WorkflowOperationArgument", RelationshipMultiplicity.Many, typeof(WorkflowOperationArgument))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FilterSpecGroup_FilterSpec", "FilterSpec", RelationshipMultiplicity.Many, typeof(FilterSpec), "FilterSpecGroup", RelationshipMultiplicity.ZeroOrOne, typeof(FilterSpecGroup))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FilterSpecGroup_FilterSpecGroup", "FilterSpecGroup", RelationshipMultiplicity.ZeroOrOne, typeof(FilterSpecGroup), "FilterSpecGroup1", RelationshipMultiplicity.Many, typeof(FilterSpecGroup))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "FilterSpec_DataCollectionStatus", "DataCollectionStatus", RelationshipMultiplicity.Many, typeof(DataCollectionStatus), "FilterSpec", RelationshipMultiplicity.ZeroOrOne, typeof(FilterSpec))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "GroupToTemplate1", "ProvisioningGroup", RelationshipMultiplicity.Many, typeof(ProvisioningGroup), "VirtualMachineTemplate", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostExtInterfaceType", "HostExt", RelationshipMultiplicity.Many, typeof(HostExt), "InterfaceType", RelationshipMultiplicity.ZeroOrOne, typeof(InterfaceType))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostHostExt", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "HostExt", RelationshipMultiplicity.ZeroOrOne, typeof(HostExt))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostNicToReservationStaticIPv4NetworkProfile", "HostNicToReservation", RelationshipMultiplicity.Many, typeof(HostNicToReservation), "StaticIPv4NetworkProfile", RelationshipMultiplicity.ZeroOrOne, typeof(StaticIPv4NetworkProfile))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostNic_HostNicToReservation", "HostNic", RelationshipMultiplicity.One, typeof(HostNic), "HostNicToReservation", RelationshipMultiplicity.Many, typeof(HostNicToReservation))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostNic_VMToNetwork", "HostNic", RelationshipMultiplicity.ZeroOrOne, typeof(HostNic), "VMToNetwork", RelationshipMultiplicity.Many, typeof(VMToNetwork))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostReservationPolicy_HostReservation", "HostReservation", RelationshipMultiplicity.Many, typeof(HostReservation), "HostReservationPolicy", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservationPolicy))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostReservationPolicy_VirtualMachineTemplate", "HostReservationPolicy", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservationPolicy), "VirtualMachineTemplate", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostReservationToStorage_HostReservationToStorageStats", "HostReservationToStorage", RelationshipMultiplicity.Many, typeof(HostReservationToStorage), "HostReservationToStorageStats", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservationToStorageStats))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostReservationToStorage_VirtualMachine", "HostReservationToStorage", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservationToStorage), "VirtualMachine", RelationshipMultiplicity.Many, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostReservation_HostNicToReservation", "HostNicToReservation", RelationshipMultiplicity.Many, typeof(HostNicToReservation), "HostReservation", RelationshipMultiplicity.One, typeof(HostReservation))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostReservation_HostReservationStats", "HostReservation", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservation), "HostReservationStats", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservationStats))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostReservation_HostReservationToStorage", "HostReservation", RelationshipMultiplicity.ZeroOrOne, typeof(HostReservation), "HostReservationToStorage", RelationshipMultiplicity.Many, typeof(HostReservationToStorage))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostStorageReservationPolicy_HostReservationToStorage", "HostReservationToStorage", RelationshipMultiplicity.Many, typeof(HostReservationToStorage), "HostStorageReservationPolicy", RelationshipMultiplicity.ZeroOrOne, typeof(HostStorageReservationPolicy))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostStorageReservationPolicy_HostToStorage", "HostStorageReservationPolicy", RelationshipMultiplicity.ZeroOrOne, typeof(HostStorageReservationPolicy), "HostToStorage", RelationshipMultiplicity.Many, typeof(HostToStorage))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostToStorage_HostReservationToStorage", "HostReservationToStorage", RelationshipMultiplicity.Many, typeof(HostReservationToStorage), "HostToStorage", RelationshipMultiplicity.ZeroOrOne, typeof(HostToStorage))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "HostToStorage_VMDiskHardware", "HostToStorage", RelationshipMultiplicity.ZeroOrOne, typeof(HostToStorage), "VMDiskHardware", RelationshipMultiplicity.Many, typeof(VMDiskHardware))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Host_Host", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "Host1", RelationshipMultiplicity.Many, typeof(Host))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Host_HostDiscovery", "Host", RelationshipMultiplicity.Many, typeof(Host), "HostDiscovery", RelationshipMultiplicity.ZeroOrOne, typeof(HostDiscovery))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Host_HostNic", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "HostNic", RelationshipMultiplicity.Many, typeof(HostNic))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Host_HostReservation", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "HostReservation", RelationshipMultiplicity.Many, typeof(HostReservation))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Host_HostToStorage", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "HostToStorage", RelationshipMultiplicity.Many, typeof(HostToStorage))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Host_Request", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "Request", RelationshipMultiplicity.Many, typeof(Request))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Host_ResourcePool", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "ResourcePool", RelationshipMultiplicity.Many, typeof(ResourcePool))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Host_VirtualMachine", "Host", RelationshipMultiplicity.ZeroOrOne, typeof(Host), "VirtualMachine", RelationshipMultiplicity.Many, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "MachineOperationVirtualMachineTemplate", "MachineOperation", RelationshipMultiplicity.Many, typeof(MachineOperation), "VirtualMachineTemplate", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ManagementEndpointManagementEndpointProperty", "ManagementEndpoint", RelationshipMultiplicity.ZeroOrOne, typeof(ManagementEndpoint), "ManagementEndpointProperty", RelationshipMultiplicity.Many, typeof(ManagementEndpointProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ManagementEndpointPhysicalController", "ManagementEndpoint", RelationshipMultiplicity.ZeroOrOne, typeof(ManagementEndpoint), "PhysicalController", RelationshipMultiplicity.ZeroOrOne, typeof(PhysicalController))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ManagementEndpoint_Storage1", "ManagementEndpoint", RelationshipMultiplicity.ZeroOrOne, typeof(ManagementEndpoint), "Storage", RelationshipMultiplicity.Many, typeof(Storage))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "PhysicalControllerPhysicalMachine", "PhysicalController", RelationshipMultiplicity.ZeroOrOne, typeof(PhysicalController), "PhysicalMachine", RelationshipMultiplicity.Many, typeof(PhysicalMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "PhysicalMachinePhysicalMachineProperty", "PhysicalMachine", RelationshipMultiplicity.ZeroOrOne, typeof(PhysicalMachine), "PhysicalMachineProperty", RelationshipMultiplicity.Many, typeof(PhysicalMachineProperty))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "PhysicalMachinePhysicalNetwork", "PhysicalMachine", RelationshipMultiplicity.ZeroOrOne, typeof(PhysicalMachine), "PhysicalNetwork", RelationshipMultiplicity.Many, typeof(PhysicalNetwork))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "PhysicalMachinePhysicalStorage", "PhysicalMachine", RelationshipMultiplicity.ZeroOrOne, typeof(PhysicalMachine), "PhysicalStorage", RelationshipMultiplicity.Many, typeof(PhysicalStorage))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "PropertyGroup_PropertyGroup", "PropertyGroup", RelationshipMultiplicity.ZeroOrOne, typeof(PropertyGroup), "PropertyGroup1", RelationshipMultiplicity.Many, typeof(PropertyGroup))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ProvisioningGroup_Request", "ProvisioningGroup", RelationshipMultiplicity.ZeroOrOne, typeof(ProvisioningGroup), "Request", RelationshipMultiplicity.Many, typeof(Request))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ProvisioningGroup_Users", "ProvisioningGroup", RelationshipMultiplicity.ZeroOrOne, typeof(ProvisioningGroup), "Users", RelationshipMultiplicity.Many, typeof(User))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Request_RequestAudit", "Request", RelationshipMultiplicity.ZeroOrOne, typeof(Request), "RequestAudit", RelationshipMultiplicity.Many, typeof(RequestAudit))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ResourcePool_HostReservation", "HostReservation", RelationshipMultiplicity.Many, typeof(HostReservation), "ResourcePool", RelationshipMultiplicity.ZeroOrOne, typeof(ResourcePool))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "ResourcePool_VirtualMachine", "ResourcePool", RelationshipMultiplicity.ZeroOrOne, typeof(ResourcePool), "VirtualMachine", RelationshipMultiplicity.Many, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "StateOperationApprovals", "ApprovalInstance", RelationshipMultiplicity.Many, typeof(ApprovalInstance), "StateOperation", RelationshipMultiplicity.ZeroOrOne, typeof(StateOperation))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "StateOperationVirtualMachines", "StateOperation", RelationshipMultiplicity.Many, typeof(StateOperation), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "StaticIPv4NetworkProfile_StaticIPv4Address", "StaticIPv4Address", RelationshipMultiplicity.Many, typeof(StaticIPv4Address), "StaticIPv4NetworkProfile", RelationshipMultiplicity.ZeroOrOne, typeof(StaticIPv4NetworkProfile))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "StaticIPv4NetworkProfile_StaticIPv4Range", "StaticIPv4NetworkProfile", RelationshipMultiplicity.ZeroOrOne, typeof(StaticIPv4NetworkProfile), "StaticIPv4Range", RelationshipMultiplicity.Many, typeof(StaticIPv4Range))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "StaticIPv4Range_StaticIPv4Address", "StaticIPv4Address", RelationshipMultiplicity.Many, typeof(StaticIPv4Address), "StaticIPv4Range", RelationshipMultiplicity.ZeroOrOne, typeof(StaticIPv4Range))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Storage_HostToStorage", "HostToStorage", RelationshipMultiplicity.Many, typeof(HostToStorage), "Storage", RelationshipMultiplicity.ZeroOrOne, typeof(Storage))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "TemplateToGlobalProfiles", "GlobalProfile", RelationshipMultiplicity.Many, typeof(GlobalProfile), "VirtualMachineTemplate", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "UserFilter_UserFilterExclusion", "UserFilter", RelationshipMultiplicity.One, typeof(UserFilter), "UserFilterExclusion", RelationshipMultiplicity.Many, typeof(UserFilterExclusion))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Users_Request", "Request", RelationshipMultiplicity.Many, typeof(Request), "Users", RelationshipMultiplicity.ZeroOrOne, typeof(User))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Users_VirtualMachine_Approver", "Users", RelationshipMultiplicity.ZeroOrOne, typeof(User), "VirtualMachine", RelationshipMultiplicity.Many, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "Users_VirtualMachine_Owner", "Users", RelationshipMultiplicity.ZeroOrOne, typeof(User), "VirtualMachine", RelationshipMultiplicity.Many, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachineMachineCostView", "MachineCostView", RelationshipMultiplicity.ZeroOrOne, typeof(MachineCostView), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachineTemplate_InterfaceType", "InterfaceType", RelationshipMultiplicity.ZeroOrOne, typeof(InterfaceType), "VirtualMachineTemplate", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachineTemplate_Request", "Request", RelationshipMultiplicity.Many, typeof(Request), "VirtualMachineTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachineTemplate_VirtualMachineTemplate", "VirtualMachineTemplate", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachineTemplate), "VirtualMachineTemplate1", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplate))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachine_Request", "Request", RelationshipMultiplicity.Many, typeof(Request), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachine_StaticIPv4Address", "StaticIPv4Address", RelationshipMultiplicity.Many, typeof(StaticIPv4Address), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachine_VMDiskHardware", "VMDiskHardware", RelationshipMultiplicity.Many, typeof(VMDiskHardware), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachine_VMPerformance", "VMPerformance", RelationshipMultiplicity.ZeroOrOne, typeof(VMPerformance), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachine_VMToNetwork", "VMToNetwork", RelationshipMultiplicity.Many, typeof(VMToNetwork), "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachine_VirtualMachine", "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine), "VirtualMachine1", RelationshipMultiplicity.Many, typeof(VirtualMachine))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "VirtualMachine_VirtualMachineExt", "VirtualMachine", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachine), "VirtualMachineExt", RelationshipMultiplicity.ZeroOrOne, typeof(VirtualMachineExt))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "WorkflowInfo_VirtualMachineTemplate", "VirtualMachineTemplate", RelationshipMultiplicity.Many, typeof(VirtualMachineTemplate), "WorkflowInfo", RelationshipMultiplicity.ZeroOrOne, typeof(WorkflowInfo))]
+[assembly: EdmRelationshipAttribute("WellaNor.ManagementModel", "WorkflowInfo_WorkflowStateEvent", "WorkflowInfo", RelationshipMultiplicity.ZeroOrOne, typeof(WorkflowInfo), "WorkflowStateEvent", RelationshipMultiplicity.Many, typeof(WorkflowStateEvent))]
+
+#endregion
+
+namespace WellaNor.ManagementModel
+{
+    #region Contexts
+    
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    public partial class ManagementModelEntities : ObjectContext
+    {
+        #region Constructors
+    
+        /// <summary>
+        /// Initializes a new ManagementModelEntities object using the connection string found in the 'ManagementModelEntities' section of the application configuration file.
+        /// </summary>
+        public ManagementModelEntities() : base("name=ManagementModelEntities", "ManagementModelEntities")
+        {
+            OnContextCreated();
+        }
+    
+        /// <summary>
+        /// Initialize a new ManagementModelEntities object.
+        /// </summary>
+        public ManagementModelEntities(string connectionString) : base(connectionString, "ManagementModelEntities")
+        {
+            OnContextCreated();
+        }
+    
+        /// <summary>
+        /// Initialize a new ManagementModelEntities object.
+        /// </summary>
+        public ManagementModelEntities(EntityConnection connection) : base(connection, "ManagementModelEntities")
+        {
+            OnContextCreated();
+        }
+    
+        #endregion
+    
+        #region Partial Methods
+    
+        partial void OnContextCreated();
+    
+        #endregion
+    
+        #region ObjectSet Properties
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<Agent> Agent
+        {
+            get { return _agent ?? (_agent = base.CreateObjectSet<Agent>("Agent")); }
+        }
+        private ObjectSet<Agent> _agent;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<AgentCapability> AgentCapabilities
+        {
+            get { return _agentCapabilities ?? (_agentCapabilities = base.CreateObjectSet<AgentCapability>("AgentCapabilities")); }
+        }
+        private ObjectSet<AgentCapability> _agentCapabilities;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<Alert> Alerts
+        {
+            get { return _alerts ?? (_alerts = base.CreateObjectSet<Alert>("Alerts")); }
+        }
+        private ObjectSet<Alert> _alerts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<AlertEmailAddress> AlertEmailAddresses
+        {
+            get { return _alertEmailAddresses ?? (_alertEmailAddresses = base.CreateObjectSet<AlertEmailAddress>("AlertEmailAddresses")); }
+        }
+        private ObjectSet<AlertEmailAddress> _alertEmailAddresses;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<AlertItem> AlertItems
+        {
+            get { return _alertItems ?? (_alertItems = base.CreateObjectSet<AlertItem>("AlertItems")); }
+        }
+        private ObjectSet<AlertItem> _alertItems;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<Announcement> Announcements
+        {
+            get { return _announcements ?? (_announcements = base.CreateObjectSet<Announcement>("Announcements")); }
+        }
+        private ObjectSet<Announcement> _announcements;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<AppAppearance> AppAppearances
+        {
+            get { return _appAppearances ?? (_appAppearances = base.CreateObjectSet<AppAppearance>("AppAppearances")); }
+        }
+        private ObjectSet<AppAppearance> _appAppearances;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<AppServiceComponent> AppServiceComponents
+        {
+            get { return _appServiceComponents ?? (_appServiceComponents = base.CreateObjectSet<AppServiceComponent>("AppServiceComponents")); }
+        }
+        private ObjectSet<AppServiceComponent> _appServiceComponents;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<AppServiceComponentTemplate> AppServiceComponentTemplates
+        {
+            get { return _appServiceComponentTemplates ?? (_appServiceComponentTemplates = base.CreateObjectSet<AppServiceComponentTemplate>("AppServiceComponentTemplates")); }
+        }
+        private ObjectSet<AppServiceComponentTemplate> _appServiceComponentTemplates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<AppServiceTemplate> AppServiceTemplates
+        {
+            get { return _appServiceTemplates ?? (_appServiceTemplates = base.CreateObjectSet<AppServiceTemplate>("AppServiceTemplates")); }
+        }
+        private ObjectSet<AppServiceTemplate> _appServiceTemplates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ApprovalDefinition> ApprovalDefinitions
+        {
+            get { return _approvalDefinitions ?? (_approvalDefinitions = base.CreateObjectSet<ApprovalDefinition>("ApprovalDefinitions")); }
+        }
+        private ObjectSet<ApprovalDefinition> _approvalDefinitions;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ApprovalInstance> ApprovalInstances
+        {
+            get { return _approvalInstances ?? (_approvalInstances = base.CreateObjectSet<ApprovalInstance>("ApprovalInstances")); }
+        }
+        private ObjectSet<ApprovalInstance> _approvalInstances;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ApprovalInstanceItem> ApprovalInstanceItems
+        {
+            get { return _approvalInstanceItems ?? (_approvalInstanceItems = base.CreateObjectSet<ApprovalInstanceItem>("ApprovalInstanceItems")); }
+        }
+        private ObjectSet<ApprovalInstanceItem> _approvalInstanceItems;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ApprovalPolicy> ApprovalPolicies
+        {
+            get { return _approvalPolicies ?? (_approvalPolicies = base.CreateObjectSet<ApprovalPolicy>("ApprovalPolicies")); }
+        }
+        private ObjectSet<ApprovalPolicy> _approvalPolicies;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<AttributeDefinition> AttributeDefinitions
+        {
+            get { return _attributeDefinitions ?? (_attributeDefinitions = base.CreateObjectSet<AttributeDefinition>("AttributeDefinitions")); }
+        }
+        private ObjectSet<AttributeDefinition> _attributeDefinitions;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ChangeStateRequest> ChangeStateRequests
+        {
+            get { return _changeStateRequests ?? (_changeStateRequests = base.CreateObjectSet<ChangeStateRequest>("ChangeStateRequests")); }
+        }
+        private ObjectSet<ChangeStateRequest> _changeStateRequests;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ConcreteResource> ConcreteResources
+        {
+            get { return _concreteResources ?? (_concreteResources = base.CreateObjectSet<ConcreteResource>("ConcreteResources")); }
+        }
+        private ObjectSet<ConcreteResource> _concreteResources;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ConnectionCredential> ConnectionCredentials
+        {
+            get { return _connectionCredentials ?? (_connectionCredentials = base.CreateObjectSet<ConnectionCredential>("ConnectionCredentials")); }
+        }
+        private ObjectSet<ConnectionCredential> _connectionCredentials;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ControlInstance> ControlInstances
+        {
+            get { return _controlInstances ?? (_controlInstances = base.CreateObjectSet<ControlInstance>("ControlInstances")); }
+        }
+        private ObjectSet<ControlInstance> _controlInstances;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ControlLayout> ControlLayouts
+        {
+            get { return _controlLayouts ?? (_controlLayouts = base.CreateObjectSet<ControlLayout>("ControlLayouts")); }
+        }
+        private ObjectSet<ControlLayout> _controlLayouts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ControlType> ControlTypes
+        {
+            get { return _controlTypes ?? (_controlTypes = base.CreateObjectSet<ControlType>("ControlTypes")); }
+        }
+        private ObjectSet<ControlType> _controlTypes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<CostProfile> CostProfiles
+        {
+            get { return _costProfiles ?? (_costProfiles = base.CreateObjectSet<CostProfile>("CostProfiles")); }
+        }
+        private ObjectSet<CostProfile> _costProfiles;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<DataCollectionStatus> DataCollectionStatuses
+        {
+            get { return _dataCollectionStatuses ?? (_dataCollectionStatuses = base.CreateObjectSet<DataCollectionStatus>("DataCollectionStatuses")); }
+        }
+        private ObjectSet<DataCollectionStatus> _dataCollectionStatuses;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<DisplayIcon> DisplayIcons
+        {
+            get { return _displayIcons ?? (_displayIcons = base.CreateObjectSet<DisplayIcon>("DisplayIcons")); }
+        }
+        private ObjectSet<DisplayIcon> _displayIcons;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<EmailProfile> EmailProfiles
+        {
+            get { return _emailProfiles ?? (_emailProfiles = base.CreateObjectSet<EmailProfile>("EmailProfiles")); }
+        }
+        private ObjectSet<EmailProfile> _emailProfiles;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<EndpointUsageHistory> EndpointUsageHistory
+        {
+            get { return _endpointUsageHistory ?? (_endpointUsageHistory = base.CreateObjectSet<EndpointUsageHistory>("EndpointUsageHistory")); }
+        }
+        private ObjectSet<EndpointUsageHistory> _endpointUsageHistory;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<EnterpriseAdminGroup> EnterpriseAdminGroups
+        {
+            get { return _enterpriseAdminGroups ?? (_enterpriseAdminGroups = base.CreateObjectSet<EnterpriseAdminGroup>("EnterpriseAdminGroups")); }
+        }
+        private ObjectSet<EnterpriseAdminGroup> _enterpriseAdminGroups;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<File> Files
+        {
+            get { return _files ?? (_files = base.CreateObjectSet<File>("Files")); }
+        }
+        private ObjectSet<File> _files;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<FilterSpec> FilterSpecs
+        {
+            get { return _filterSpecs ?? (_filterSpecs = base.CreateObjectSet<FilterSpec>("FilterSpecs")); }
+        }
+        private ObjectSet<FilterSpec> _filterSpecs;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<FilterSpecGroup> FilterSpecGroups
+        {
+            get { return _filterSpecGroups ?? (_filterSpecGroups = base.CreateObjectSet<FilterSpecGroup>("FilterSpecGroups")); }
+        }
+        private ObjectSet<FilterSpecGroup> _filterSpecGroups;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<GlobalProfile> GlobalProfiles
+        {
+            get { return _globalProfiles ?? (_globalProfiles = base.CreateObjectSet<GlobalProfile>("GlobalProfiles")); }
+        }
+        private ObjectSet<GlobalProfile> _globalProfiles;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<GlobalProfileProperty> GlobalProfileProperties
+        {
+            get { return _globalProfileProperties ?? (_globalProfileProperties = base.CreateObjectSet<GlobalProfileProperty>("GlobalProfileProperties")); }
+        }
+        private ObjectSet<GlobalProfileProperty> _globalProfileProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<Host> Hosts
+        {
+            get { return _hosts ?? (_hosts = base.CreateObjectSet<Host>("Hosts")); }
+        }
+        private ObjectSet<Host> _hosts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostDiscovery> HostDiscoveries
+        {
+            get { return _hostDiscoveries ?? (_hostDiscoveries = base.CreateObjectSet<HostDiscovery>("HostDiscoveries")); }
+        }
+        private ObjectSet<HostDiscovery> _hostDiscoveries;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostExt> HostExts
+        {
+            get { return _hostExts ?? (_hostExts = base.CreateObjectSet<HostExt>("HostExts")); }
+        }
+        private ObjectSet<HostExt> _hostExts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostNamePrefix> HostNamePrefixes
+        {
+            get { return _hostNamePrefixes ?? (_hostNamePrefixes = base.CreateObjectSet<HostNamePrefix>("HostNamePrefixes")); }
+        }
+        private ObjectSet<HostNamePrefix> _hostNamePrefixes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostNic> HostNics
+        {
+            get { return _hostNics ?? (_hostNics = base.CreateObjectSet<HostNic>("HostNics")); }
+        }
+        private ObjectSet<HostNic> _hostNics;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostNicToReservation> HostNicToReservations
+        {
+            get { return _hostNicToReservations ?? (_hostNicToReservations = base.CreateObjectSet<HostNicToReservation>("HostNicToReservations")); }
+        }
+        private ObjectSet<HostNicToReservation> _hostNicToReservations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostProperty> HostProperties
+        {
+            get { return _hostProperties ?? (_hostProperties = base.CreateObjectSet<HostProperty>("HostProperties")); }
+        }
+        private ObjectSet<HostProperty> _hostProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostReservation> HostReservations
+        {
+            get { return _hostReservations ?? (_hostReservations = base.CreateObjectSet<HostReservation>("HostReservations")); }
+        }
+        private ObjectSet<HostReservation> _hostReservations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostReservationPolicy> HostReservationPolicies
+        {
+            get { return _hostReservationPolicies ?? (_hostReservationPolicies = base.CreateObjectSet<HostReservationPolicy>("HostReservationPolicies")); }
+        }
+        private ObjectSet<HostReservationPolicy> _hostReservationPolicies;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostReservationProperty> HostReservationProperties
+        {
+            get { return _hostReservationProperties ?? (_hostReservationProperties = base.CreateObjectSet<HostReservationProperty>("HostReservationProperties")); }
+        }
+        private ObjectSet<HostReservationProperty> _hostReservationProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostReservationStats> HostReservationStats
+        {
+            get { return _hostReservationStats ?? (_hostReservationStats = base.CreateObjectSet<HostReservationStats>("HostReservationStats")); }
+        }
+        private ObjectSet<HostReservationStats> _hostReservationStats;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostReservationToStorage> HostReservationToStorages
+        {
+            get { return _hostReservationToStorages ?? (_hostReservationToStorages = base.CreateObjectSet<HostReservationToStorage>("HostReservationToStorages")); }
+        }
+        private ObjectSet<HostReservationToStorage> _hostReservationToStorages;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostReservationToStorageStats> HostReservationToStorageStats
+        {
+            get { return _hostReservationToStorageStats ?? (_hostReservationToStorageStats = base.CreateObjectSet<HostReservationToStorageStats>("HostReservationToStorageStats")); }
+        }
+        private ObjectSet<HostReservationToStorageStats> _hostReservationToStorageStats;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostStorageReservationPolicy> HostStorageReservationPolicies
+        {
+            get { return _hostStorageReservationPolicies ?? (_hostStorageReservationPolicies = base.CreateObjectSet<HostStorageReservationPolicy>("HostStorageReservationPolicies")); }
+        }
+        private ObjectSet<HostStorageReservationPolicy> _hostStorageReservationPolicies;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostToIso> HostToIsoes
+        {
+            get { return _hostToIsoes ?? (_hostToIsoes = base.CreateObjectSet<HostToIso>("HostToIsoes")); }
+        }
+        private ObjectSet<HostToIso> _hostToIsoes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<HostToStorage> HostToStorage
+        {
+            get { return _hostToStorage ?? (_hostToStorage = base.CreateObjectSet<HostToStorage>("HostToStorage")); }
+        }
+        private ObjectSet<HostToStorage> _hostToStorage;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<InterfaceType> InterfaceTypes
+        {
+            get { return _interfaceTypes ?? (_interfaceTypes = base.CreateObjectSet<InterfaceType>("InterfaceTypes")); }
+        }
+        private ObjectSet<InterfaceType> _interfaceTypes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<Iso> Isoes
+        {
+            get { return _isoes ?? (_isoes = base.CreateObjectSet<Iso>("Isoes")); }
+        }
+        private ObjectSet<Iso> _isoes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<LicenseKey> LicenseKeys
+        {
+            get { return _licenseKeys ?? (_licenseKeys = base.CreateObjectSet<LicenseKey>("LicenseKeys")); }
+        }
+        private ObjectSet<LicenseKey> _licenseKeys;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<MachineCostView> MachineCostViews
+        {
+            get { return _machineCostViews ?? (_machineCostViews = base.CreateObjectSet<MachineCostView>("MachineCostViews")); }
+        }
+        private ObjectSet<MachineCostView> _machineCostViews;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<MachineOperation> MachineOperations
+        {
+            get { return _machineOperations ?? (_machineOperations = base.CreateObjectSet<MachineOperation>("MachineOperations")); }
+        }
+        private ObjectSet<MachineOperation> _machineOperations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<MachineStateHistory> MachineStateHistories
+        {
+            get { return _machineStateHistories ?? (_machineStateHistories = base.CreateObjectSet<MachineStateHistory>("MachineStateHistories")); }
+        }
+        private ObjectSet<MachineStateHistory> _machineStateHistories;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<MachineUsageByState> MachineUsageByStates
+        {
+            get { return _machineUsageByStates ?? (_machineUsageByStates = base.CreateObjectSet<MachineUsageByState>("MachineUsageByStates")); }
+        }
+        private ObjectSet<MachineUsageByState> _machineUsageByStates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<MachineUsageHistory> MachineUsageHistories
+        {
+            get { return _machineUsageHistories ?? (_machineUsageHistories = base.CreateObjectSet<MachineUsageHistory>("MachineUsageHistories")); }
+        }
+        private ObjectSet<MachineUsageHistory> _machineUsageHistories;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ManagementEndpoint> ManagementEndpoints
+        {
+            get { return _managementEndpoints ?? (_managementEndpoints = base.CreateObjectSet<ManagementEndpoint>("ManagementEndpoints")); }
+        }
+        private ObjectSet<ManagementEndpoint> _managementEndpoints;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ManagementEndpointProperty> ManagementEndpointProperties
+        {
+            get { return _managementEndpointProperties ?? (_managementEndpointProperties = base.CreateObjectSet<ManagementEndpointProperty>("ManagementEndpointProperties")); }
+        }
+        private ObjectSet<ManagementEndpointProperty> _managementEndpointProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PhysicalController> PhysicalControllers
+        {
+            get { return _physicalControllers ?? (_physicalControllers = base.CreateObjectSet<PhysicalController>("PhysicalControllers")); }
+        }
+        private ObjectSet<PhysicalController> _physicalControllers;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PhysicalMachine> PhysicalMachines
+        {
+            get { return _physicalMachines ?? (_physicalMachines = base.CreateObjectSet<PhysicalMachine>("PhysicalMachines")); }
+        }
+        private ObjectSet<PhysicalMachine> _physicalMachines;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PhysicalMachineProperty> PhysicalMachineProperties
+        {
+            get { return _physicalMachineProperties ?? (_physicalMachineProperties = base.CreateObjectSet<PhysicalMachineProperty>("PhysicalMachineProperties")); }
+        }
+        private ObjectSet<PhysicalMachineProperty> _physicalMachineProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PhysicalNetwork> PhysicalNetworks
+        {
+            get { return _physicalNetworks ?? (_physicalNetworks = base.CreateObjectSet<PhysicalNetwork>("PhysicalNetworks")); }
+        }
+        private ObjectSet<PhysicalNetwork> _physicalNetworks;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PhysicalStorage> PhysicalStorages
+        {
+            get { return _physicalStorages ?? (_physicalStorages = base.CreateObjectSet<PhysicalStorage>("PhysicalStorages")); }
+        }
+        private ObjectSet<PhysicalStorage> _physicalStorages;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PropertyAttribute> PropertyAttributes
+        {
+            get { return _propertyAttributes ?? (_propertyAttributes = base.CreateObjectSet<PropertyAttribute>("PropertyAttributes")); }
+        }
+        private ObjectSet<PropertyAttribute> _propertyAttributes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PropertyAttributeType> PropertyAttributeTypes
+        {
+            get { return _propertyAttributeTypes ?? (_propertyAttributeTypes = base.CreateObjectSet<PropertyAttributeType>("PropertyAttributeTypes")); }
+        }
+        private ObjectSet<PropertyAttributeType> _propertyAttributeTypes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PropertyDefinition> PropertyDefinitions
+        {
+            get { return _propertyDefinitions ?? (_propertyDefinitions = base.CreateObjectSet<PropertyDefinition>("PropertyDefinitions")); }
+        }
+        private ObjectSet<PropertyDefinition> _propertyDefinitions;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PropertyDefinitionSet> PropertyDefinitionSets
+        {
+            get { return _propertyDefinitionSets ?? (_propertyDefinitionSets = base.CreateObjectSet<PropertyDefinitionSet>("PropertyDefinitionSets")); }
+        }
+        private ObjectSet<PropertyDefinitionSet> _propertyDefinitionSets;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PropertyGroup> PropertyGroups
+        {
+            get { return _propertyGroups ?? (_propertyGroups = base.CreateObjectSet<PropertyGroup>("PropertyGroups")); }
+        }
+        private ObjectSet<PropertyGroup> _propertyGroups;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PropertySetXml> PropertySetXml
+        {
+            get { return _propertySetXml ?? (_propertySetXml = base.CreateObjectSet<PropertySetXml>("PropertySetXml")); }
+        }
+        private ObjectSet<PropertySetXml> _propertySetXml;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<PropertyValue> PropertyValues
+        {
+            get { return _propertyValues ?? (_propertyValues = base.CreateObjectSet<PropertyValue>("PropertyValues")); }
+        }
+        private ObjectSet<PropertyValue> _propertyValues;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ProvisioningGroup> ProvisioningGroups
+        {
+            get { return _provisioningGroups ?? (_provisioningGroups = base.CreateObjectSet<ProvisioningGroup>("ProvisioningGroups")); }
+        }
+        private ObjectSet<ProvisioningGroup> _provisioningGroups;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ProvisioningGroupProperty> ProvisioningGroupProperties
+        {
+            get { return _provisioningGroupProperties ?? (_provisioningGroupProperties = base.CreateObjectSet<ProvisioningGroupProperty>("ProvisioningGroupProperties")); }
+        }
+        private ObjectSet<ProvisioningGroupProperty> _provisioningGroupProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<Request> Requests
+        {
+            get { return _requests ?? (_requests = base.CreateObjectSet<Request>("Requests")); }
+        }
+        private ObjectSet<Request> _requests;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<RequestAudit> RequestAudits
+        {
+            get { return _requestAudits ?? (_requestAudits = base.CreateObjectSet<RequestAudit>("RequestAudits")); }
+        }
+        private ObjectSet<RequestAudit> _requestAudits;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<RequestProperty> RequestProperties
+        {
+            get { return _requestProperties ?? (_requestProperties = base.CreateObjectSet<RequestProperty>("RequestProperties")); }
+        }
+        private ObjectSet<RequestProperty> _requestProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ResourcePool> ResourcePools
+        {
+            get { return _resourcePools ?? (_resourcePools = base.CreateObjectSet<ResourcePool>("ResourcePools")); }
+        }
+        private ObjectSet<ResourcePool> _resourcePools;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ResourceRangeAttribute> ResourceRangeAttributes
+        {
+            get { return _resourceRangeAttributes ?? (_resourceRangeAttributes = base.CreateObjectSet<ResourceRangeAttribute>("ResourceRangeAttributes")); }
+        }
+        private ObjectSet<ResourceRangeAttribute> _resourceRangeAttributes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<ResourceResourceRange> ResourceResourceRanges
+        {
+            get { return _resourceResourceRanges ?? (_resourceResourceRanges = base.CreateObjectSet<ResourceResourceRange>("ResourceResourceRanges")); }
+        }
+        private ObjectSet<ResourceResourceRange> _resourceResourceRanges;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StateOperation> StateOperations
+        {
+            get { return _stateOperations ?? (_stateOperations = base.CreateObjectSet<StateOperation>("StateOperations")); }
+        }
+        private ObjectSet<StateOperation> _stateOperations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StateOperationDefinition> StateOperationDefinitions
+        {
+            get { return _stateOperationDefinitions ?? (_stateOperationDefinitions = base.CreateObjectSet<StateOperationDefinition>("StateOperationDefinitions")); }
+        }
+        private ObjectSet<StateOperationDefinition> _stateOperationDefinitions;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StateOperationDefinitionProperty> StateOperationDefinitionProperties
+        {
+            get { return _stateOperationDefinitionProperties ?? (_stateOperationDefinitionProperties = base.CreateObjectSet<StateOperationDefinitionProperty>("StateOperationDefinitionProperties")); }
+        }
+        private ObjectSet<StateOperationDefinitionProperty> _stateOperationDefinitionProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StateOperationExecutionState> StateOperationExecutionStates
+        {
+            get { return _stateOperationExecutionStates ?? (_stateOperationExecutionStates = base.CreateObjectSet<StateOperationExecutionState>("StateOperationExecutionStates")); }
+        }
+        private ObjectSet<StateOperationExecutionState> _stateOperationExecutionStates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StateOperationProperty> StateOperationProperties
+        {
+            get { return _stateOperationProperties ?? (_stateOperationProperties = base.CreateObjectSet<StateOperationProperty>("StateOperationProperties")); }
+        }
+        private ObjectSet<StateOperationProperty> _stateOperationProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StaticIPv4Address> StaticIPv4Addresses
+        {
+            get { return _staticIPv4Addresses ?? (_staticIPv4Addresses = base.CreateObjectSet<StaticIPv4Address>("StaticIPv4Addresses")); }
+        }
+        private ObjectSet<StaticIPv4Address> _staticIPv4Addresses;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StaticIPv4NetworkProfile> StaticIPv4NetworkProfiles
+        {
+            get { return _staticIPv4NetworkProfiles ?? (_staticIPv4NetworkProfiles = base.CreateObjectSet<StaticIPv4NetworkProfile>("StaticIPv4NetworkProfiles")); }
+        }
+        private ObjectSet<StaticIPv4NetworkProfile> _staticIPv4NetworkProfiles;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StaticIPv4Range> StaticIPv4Ranges
+        {
+            get { return _staticIPv4Ranges ?? (_staticIPv4Ranges = base.CreateObjectSet<StaticIPv4Range>("StaticIPv4Ranges")); }
+        }
+        private ObjectSet<StaticIPv4Range> _staticIPv4Ranges;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<Storage> Storage
+        {
+            get { return _storage ?? (_storage = base.CreateObjectSet<Storage>("Storage")); }
+        }
+        private ObjectSet<Storage> _storage;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<StorageCostProfile> StorageCostProfiles
+        {
+            get { return _storageCostProfiles ?? (_storageCostProfiles = base.CreateObjectSet<StorageCostProfile>("StorageCostProfiles")); }
+        }
+        private ObjectSet<StorageCostProfile> _storageCostProfiles;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<UICustomization> UICustomizations
+        {
+            get { return _uICustomizations ?? (_uICustomizations = base.CreateObjectSet<UICustomization>("UICustomizations")); }
+        }
+        private ObjectSet<UICustomization> _uICustomizations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<User> Users
+        {
+            get { return _users ?? (_users = base.CreateObjectSet<User>("Users")); }
+        }
+        private ObjectSet<User> _users;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<UserFilter> UserFilters
+        {
+            get { return _userFilters ?? (_userFilters = base.CreateObjectSet<UserFilter>("UserFilters")); }
+        }
+        private ObjectSet<UserFilter> _userFilters;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<UserFilterExclusion> UserFilterExclusions
+        {
+            get { return _userFilterExclusions ?? (_userFilterExclusions = base.CreateObjectSet<UserFilterExclusion>("UserFilterExclusions")); }
+        }
+        private ObjectSet<UserFilterExclusion> _userFilterExclusions;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<UserLog> UserLogs
+        {
+            get { return _userLogs ?? (_userLogs = base.CreateObjectSet<UserLog>("UserLogs")); }
+        }
+        private ObjectSet<UserLog> _userLogs;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VMDiskHardware> VMDiskHardwares
+        {
+            get { return _vMDiskHardwares ?? (_vMDiskHardwares = base.CreateObjectSet<VMDiskHardware>("VMDiskHardwares")); }
+        }
+        private ObjectSet<VMDiskHardware> _vMDiskHardwares;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VMPerformance> VMPerformances
+        {
+            get { return _vMPerformances ?? (_vMPerformances = base.CreateObjectSet<VMPerformance>("VMPerformances")); }
+        }
+        private ObjectSet<VMPerformance> _vMPerformances;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VMSnapshot> VMSnapshots
+        {
+            get { return _vMSnapshots ?? (_vMSnapshots = base.CreateObjectSet<VMSnapshot>("VMSnapshots")); }
+        }
+        private ObjectSet<VMSnapshot> _vMSnapshots;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VMToNetwork> VMToNetwork
+        {
+            get { return _vMToNetwork ?? (_vMToNetwork = base.CreateObjectSet<VMToNetwork>("VMToNetwork")); }
+        }
+        private ObjectSet<VMToNetwork> _vMToNetwork;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VirtualMachine> VirtualMachines
+        {
+            get { return _virtualMachines ?? (_virtualMachines = base.CreateObjectSet<VirtualMachine>("VirtualMachines")); }
+        }
+        private ObjectSet<VirtualMachine> _virtualMachines;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VirtualMachineExt> VirtualMachineExts
+        {
+            get { return _virtualMachineExts ?? (_virtualMachineExts = base.CreateObjectSet<VirtualMachineExt>("VirtualMachineExts")); }
+        }
+        private ObjectSet<VirtualMachineExt> _virtualMachineExts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VirtualMachineHistory> VirtualMachineHistories
+        {
+            get { return _virtualMachineHistories ?? (_virtualMachineHistories = base.CreateObjectSet<VirtualMachineHistory>("VirtualMachineHistories")); }
+        }
+        private ObjectSet<VirtualMachineHistory> _virtualMachineHistories;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VirtualMachineHistoryProperty> VirtualMachineHistoryProperties
+        {
+            get { return _virtualMachineHistoryProperties ?? (_virtualMachineHistoryProperties = base.CreateObjectSet<VirtualMachineHistoryProperty>("VirtualMachineHistoryProperties")); }
+        }
+        private ObjectSet<VirtualMachineHistoryProperty> _virtualMachineHistoryProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VirtualMachineProperty> VirtualMachineProperties
+        {
+            get { return _virtualMachineProperties ?? (_virtualMachineProperties = base.CreateObjectSet<VirtualMachineProperty>("VirtualMachineProperties")); }
+        }
+        private ObjectSet<VirtualMachineProperty> _virtualMachineProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VirtualMachineTemplate> VirtualMachineTemplates
+        {
+            get { return _virtualMachineTemplates ?? (_virtualMachineTemplates = base.CreateObjectSet<VirtualMachineTemplate>("VirtualMachineTemplates")); }
+        }
+        private ObjectSet<VirtualMachineTemplate> _virtualMachineTemplates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<VirtualMachineTemplateProperty> VirtualMachineTemplateProperties
+        {
+            get { return _virtualMachineTemplateProperties ?? (_virtualMachineTemplateProperties = base.CreateObjectSet<VirtualMachineTemplateProperty>("VirtualMachineTemplateProperties")); }
+        }
+        private ObjectSet<VirtualMachineTemplateProperty> _virtualMachineTemplateProperties;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<WorkItem> WorkItem
+        {
+            get { return _workItem ?? (_workItem = base.CreateObjectSet<WorkItem>("WorkItem")); }
+        }
+        private ObjectSet<WorkItem> _workItem;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<WorkflowInfo> WorkflowInfoes
+        {
+            get { return _workflowInfoes ?? (_workflowInfoes = base.CreateObjectSet<WorkflowInfo>("WorkflowInfoes")); }
+        }
+        private ObjectSet<WorkflowInfo> _workflowInfoes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<WorkflowMap> WorkflowMaps
+        {
+            get { return _workflowMaps ?? (_workflowMaps = base.CreateObjectSet<WorkflowMap>("WorkflowMaps")); }
+        }
+        private ObjectSet<WorkflowMap> _workflowMaps;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<WorkflowOperation> WorkflowOperations
+        {
+            get { return _workflowOperations ?? (_workflowOperations = base.CreateObjectSet<WorkflowOperation>("WorkflowOperations")); }
+        }
+        private ObjectSet<WorkflowOperation> _workflowOperations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<WorkflowOperationArgument> WorkflowOperationArguments
+        {
+            get { return _workflowOperationArguments ?? (_workflowOperationArguments = base.CreateObjectSet<WorkflowOperationArgument>("WorkflowOperationArguments")); }
+        }
+        private ObjectSet<WorkflowOperationArgument> _workflowOperationArguments;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public ObjectSet<WorkflowStateEvent> WorkflowStateEvents
+        {
+            get { return _workflowStateEvents ?? (_workflowStateEvents = base.CreateObjectSet<WorkflowStateEvent>("WorkflowStateEvents")); }
+        }
+        private ObjectSet<WorkflowStateEvent> _workflowStateEvents;
+
+        #endregion
+
+        #region AddTo Methods
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Agent EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAgent(Agent agent)
+        {
+            base.AddObject("Agent", agent);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the AgentCapabilities EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAgentCapabilities(AgentCapability agentCapability)
+        {
+            base.AddObject("AgentCapabilities", agentCapability);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Alerts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAlerts(Alert alert)
+        {
+            base.AddObject("Alerts", alert);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the AlertEmailAddresses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAlertEmailAddresses(AlertEmailAddress alertEmailAddress)
+        {
+            base.AddObject("AlertEmailAddresses", alertEmailAddress);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the AlertItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAlertItems(AlertItem alertItem)
+        {
+            base.AddObject("AlertItems", alertItem);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Announcements EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAnnouncements(Announcement announcement)
+        {
+            base.AddObject("Announcements", announcement);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the AppAppearances EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAppAppearances(AppAppearance appAppearance)
+        {
+            base.AddObject("AppAppearances", appAppearance);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the AppServiceComponents EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAppServiceComponents(AppServiceComponent appServiceComponent)
+        {
+            base.AddObject("AppServiceComponents", appServiceComponent);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the AppServiceComponentTemplates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAppServiceComponentTemplates(AppServiceComponentTemplate appServiceComponentTemplate)
+        {
+            base.AddObject("AppServiceComponentTemplates", appServiceComponentTemplate);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the AppServiceTemplates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAppServiceTemplates(AppServiceTemplate appServiceTemplate)
+        {
+            base.AddObject("AppServiceTemplates", appServiceTemplate);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ApprovalDefinitions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToApprovalDefinitions(ApprovalDefinition approvalDefinition)
+        {
+            base.AddObject("ApprovalDefinitions", approvalDefinition);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ApprovalInstances EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToApprovalInstances(ApprovalInstance approvalInstance)
+        {
+            base.AddObject("ApprovalInstances", approvalInstance);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ApprovalInstanceItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToApprovalInstanceItems(ApprovalInstanceItem approvalInstanceItem)
+        {
+            base.AddObject("ApprovalInstanceItems", approvalInstanceItem);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ApprovalPolicies EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToApprovalPolicies(ApprovalPolicy approvalPolicy)
+        {
+            base.AddObject("ApprovalPolicies", approvalPolicy);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the AttributeDefinitions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToAttributeDefinitions(AttributeDefinition attributeDefinition)
+        {
+            base.AddObject("AttributeDefinitions", attributeDefinition);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ChangeStateRequests EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToChangeStateRequests(ChangeStateRequest changeStateRequest)
+        {
+            base.AddObject("ChangeStateRequests", changeStateRequest);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ConcreteResources EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToConcreteResources(ConcreteResource concreteResource)
+        {
+            base.AddObject("ConcreteResources", concreteResource);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ConnectionCredentials EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToConnectionCredentials(ConnectionCredential connectionCredential)
+        {
+            base.AddObject("ConnectionCredentials", connectionCredential);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ControlInstances EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToControlInstances(ControlInstance controlInstance)
+        {
+            base.AddObject("ControlInstances", controlInstance);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ControlLayouts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToControlLayouts(ControlLayout controlLayout)
+        {
+            base.AddObject("ControlLayouts", controlLayout);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ControlTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToControlTypes(ControlType controlType)
+        {
+            base.AddObject("ControlTypes", controlType);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the CostProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToCostProfiles(CostProfile costProfile)
+        {
+            base.AddObject("CostProfiles", costProfile);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the DataCollectionStatuses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToDataCollectionStatuses(DataCollectionStatus dataCollectionStatus)
+        {
+            base.AddObject("DataCollectionStatuses", dataCollectionStatus);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the DisplayIcons EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToDisplayIcons(DisplayIcon displayIcon)
+        {
+            base.AddObject("DisplayIcons", displayIcon);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the EmailProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToEmailProfiles(EmailProfile emailProfile)
+        {
+            base.AddObject("EmailProfiles", emailProfile);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the EndpointUsageHistory EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToEndpointUsageHistory(EndpointUsageHistory endpointUsageHistory)
+        {
+            base.AddObject("EndpointUsageHistory", endpointUsageHistory);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the EnterpriseAdminGroups EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToEnterpriseAdminGroups(EnterpriseAdminGroup enterpriseAdminGroup)
+        {
+            base.AddObject("EnterpriseAdminGroups", enterpriseAdminGroup);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Files EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToFiles(File file)
+        {
+            base.AddObject("Files", file);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the FilterSpecs EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToFilterSpecs(FilterSpec filterSpec)
+        {
+            base.AddObject("FilterSpecs", filterSpec);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the FilterSpecGroups EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToFilterSpecGroups(FilterSpecGroup filterSpecGroup)
+        {
+            base.AddObject("FilterSpecGroups", filterSpecGroup);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the GlobalProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToGlobalProfiles(GlobalProfile globalProfile)
+        {
+            base.AddObject("GlobalProfiles", globalProfile);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the GlobalProfileProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToGlobalProfileProperties(GlobalProfileProperty globalProfileProperty)
+        {
+            base.AddObject("GlobalProfileProperties", globalProfileProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Hosts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHosts(Host host)
+        {
+            base.AddObject("Hosts", host);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostDiscoveries EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostDiscoveries(HostDiscovery hostDiscovery)
+        {
+            base.AddObject("HostDiscoveries", hostDiscovery);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostExts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostExts(HostExt hostExt)
+        {
+            base.AddObject("HostExts", hostExt);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostNamePrefixes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostNamePrefixes(HostNamePrefix hostNamePrefix)
+        {
+            base.AddObject("HostNamePrefixes", hostNamePrefix);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostNics EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostNics(HostNic hostNic)
+        {
+            base.AddObject("HostNics", hostNic);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostNicToReservations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostNicToReservations(HostNicToReservation hostNicToReservation)
+        {
+            base.AddObject("HostNicToReservations", hostNicToReservation);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostProperties(HostProperty hostProperty)
+        {
+            base.AddObject("HostProperties", hostProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostReservations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostReservations(HostReservation hostReservation)
+        {
+            base.AddObject("HostReservations", hostReservation);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostReservationPolicies EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostReservationPolicies(HostReservationPolicy hostReservationPolicy)
+        {
+            base.AddObject("HostReservationPolicies", hostReservationPolicy);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostReservationProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostReservationProperties(HostReservationProperty hostReservationProperty)
+        {
+            base.AddObject("HostReservationProperties", hostReservationProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostReservationStats EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostReservationStats(HostReservationStats hostReservationStats)
+        {
+            base.AddObject("HostReservationStats", hostReservationStats);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostReservationToStorages EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostReservationToStorages(HostReservationToStorage hostReservationToStorage)
+        {
+            base.AddObject("HostReservationToStorages", hostReservationToStorage);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostReservationToStorageStats EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostReservationToStorageStats(HostReservationToStorageStats hostReservationToStorageStats)
+        {
+            base.AddObject("HostReservationToStorageStats", hostReservationToStorageStats);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostStorageReservationPolicies EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostStorageReservationPolicies(HostStorageReservationPolicy hostStorageReservationPolicy)
+        {
+            base.AddObject("HostStorageReservationPolicies", hostStorageReservationPolicy);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostToIsoes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostToIsoes(HostToIso hostToIso)
+        {
+            base.AddObject("HostToIsoes", hostToIso);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the HostToStorage EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToHostToStorage(HostToStorage hostToStorage)
+        {
+            base.AddObject("HostToStorage", hostToStorage);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the InterfaceTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToInterfaceTypes(InterfaceType interfaceType)
+        {
+            base.AddObject("InterfaceTypes", interfaceType);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Isoes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToIsoes(Iso iso)
+        {
+            base.AddObject("Isoes", iso);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the LicenseKeys EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToLicenseKeys(LicenseKey licenseKey)
+        {
+            base.AddObject("LicenseKeys", licenseKey);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the MachineCostViews EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToMachineCostViews(MachineCostView machineCostView)
+        {
+            base.AddObject("MachineCostViews", machineCostView);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the MachineOperations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToMachineOperations(MachineOperation machineOperation)
+        {
+            base.AddObject("MachineOperations", machineOperation);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the MachineStateHistories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToMachineStateHistories(MachineStateHistory machineStateHistory)
+        {
+            base.AddObject("MachineStateHistories", machineStateHistory);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the MachineUsageByStates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToMachineUsageByStates(MachineUsageByState machineUsageByState)
+        {
+            base.AddObject("MachineUsageByStates", machineUsageByState);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the MachineUsageHistories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToMachineUsageHistories(MachineUsageHistory machineUsageHistory)
+        {
+            base.AddObject("MachineUsageHistories", machineUsageHistory);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ManagementEndpoints EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToManagementEndpoints(ManagementEndpoint managementEndpoint)
+        {
+            base.AddObject("ManagementEndpoints", managementEndpoint);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ManagementEndpointProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToManagementEndpointProperties(ManagementEndpointProperty managementEndpointProperty)
+        {
+            base.AddObject("ManagementEndpointProperties", managementEndpointProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PhysicalControllers EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPhysicalControllers(PhysicalController physicalController)
+        {
+            base.AddObject("PhysicalControllers", physicalController);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PhysicalMachines EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPhysicalMachines(PhysicalMachine physicalMachine)
+        {
+            base.AddObject("PhysicalMachines", physicalMachine);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PhysicalMachineProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPhysicalMachineProperties(PhysicalMachineProperty physicalMachineProperty)
+        {
+            base.AddObject("PhysicalMachineProperties", physicalMachineProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PhysicalNetworks EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPhysicalNetworks(PhysicalNetwork physicalNetwork)
+        {
+            base.AddObject("PhysicalNetworks", physicalNetwork);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PhysicalStorages EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPhysicalStorages(PhysicalStorage physicalStorage)
+        {
+            base.AddObject("PhysicalStorages", physicalStorage);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PropertyAttributes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPropertyAttributes(PropertyAttribute propertyAttribute)
+        {
+            base.AddObject("PropertyAttributes", propertyAttribute);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PropertyAttributeTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPropertyAttributeTypes(PropertyAttributeType propertyAttributeType)
+        {
+            base.AddObject("PropertyAttributeTypes", propertyAttributeType);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PropertyDefinitions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPropertyDefinitions(PropertyDefinition propertyDefinition)
+        {
+            base.AddObject("PropertyDefinitions", propertyDefinition);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PropertyDefinitionSets EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPropertyDefinitionSets(PropertyDefinitionSet propertyDefinitionSet)
+        {
+            base.AddObject("PropertyDefinitionSets", propertyDefinitionSet);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PropertyGroups EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPropertyGroups(PropertyGroup propertyGroup)
+        {
+            base.AddObject("PropertyGroups", propertyGroup);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PropertySetXml EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPropertySetXml(PropertySetXml propertySetXml)
+        {
+            base.AddObject("PropertySetXml", propertySetXml);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the PropertyValues EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToPropertyValues(PropertyValue propertyValue)
+        {
+            base.AddObject("PropertyValues", propertyValue);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ProvisioningGroups EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToProvisioningGroups(ProvisioningGroup provisioningGroup)
+        {
+            base.AddObject("ProvisioningGroups", provisioningGroup);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ProvisioningGroupProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToProvisioningGroupProperties(ProvisioningGroupProperty provisioningGroupProperty)
+        {
+            base.AddObject("ProvisioningGroupProperties", provisioningGroupProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Requests EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToRequests(Request request)
+        {
+            base.AddObject("Requests", request);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the RequestAudits EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToRequestAudits(RequestAudit requestAudit)
+        {
+            base.AddObject("RequestAudits", requestAudit);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the RequestProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToRequestProperties(RequestProperty requestProperty)
+        {
+            base.AddObject("RequestProperties", requestProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ResourcePools EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToResourcePools(ResourcePool resourcePool)
+        {
+            base.AddObject("ResourcePools", resourcePool);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ResourceRangeAttributes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToResourceRangeAttributes(ResourceRangeAttribute resourceRangeAttribute)
+        {
+            base.AddObject("ResourceRangeAttributes", resourceRangeAttribute);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the ResourceResourceRanges EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToResourceResourceRanges(ResourceResourceRange resourceResourceRange)
+        {
+            base.AddObject("ResourceResourceRanges", resourceResourceRange);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StateOperations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStateOperations(StateOperation stateOperation)
+        {
+            base.AddObject("StateOperations", stateOperation);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StateOperationDefinitions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStateOperationDefinitions(StateOperationDefinition stateOperationDefinition)
+        {
+            base.AddObject("StateOperationDefinitions", stateOperationDefinition);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StateOperationDefinitionProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStateOperationDefinitionProperties(StateOperationDefinitionProperty stateOperationDefinitionProperty)
+        {
+            base.AddObject("StateOperationDefinitionProperties", stateOperationDefinitionProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StateOperationExecutionStates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStateOperationExecutionStates(StateOperationExecutionState stateOperationExecutionState)
+        {
+            base.AddObject("StateOperationExecutionStates", stateOperationExecutionState);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StateOperationProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStateOperationProperties(StateOperationProperty stateOperationProperty)
+        {
+            base.AddObject("StateOperationProperties", stateOperationProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StaticIPv4Addresses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStaticIPv4Addresses(StaticIPv4Address staticIPv4Address)
+        {
+            base.AddObject("StaticIPv4Addresses", staticIPv4Address);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StaticIPv4NetworkProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStaticIPv4NetworkProfiles(StaticIPv4NetworkProfile staticIPv4NetworkProfile)
+        {
+            base.AddObject("StaticIPv4NetworkProfiles", staticIPv4NetworkProfile);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StaticIPv4Ranges EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStaticIPv4Ranges(StaticIPv4Range staticIPv4Range)
+        {
+            base.AddObject("StaticIPv4Ranges", staticIPv4Range);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Storage EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStorage(Storage storage)
+        {
+            base.AddObject("Storage", storage);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the StorageCostProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToStorageCostProfiles(StorageCostProfile storageCostProfile)
+        {
+            base.AddObject("StorageCostProfiles", storageCostProfile);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the UICustomizations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToUICustomizations(UICustomization uICustomization)
+        {
+            base.AddObject("UICustomizations", uICustomization);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the Users EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToUsers(User user)
+        {
+            base.AddObject("Users", user);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the UserFilters EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToUserFilters(UserFilter userFilter)
+        {
+            base.AddObject("UserFilters", userFilter);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the UserFilterExclusions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToUserFilterExclusions(UserFilterExclusion userFilterExclusion)
+        {
+            base.AddObject("UserFilterExclusions", userFilterExclusion);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the UserLogs EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToUserLogs(UserLog userLog)
+        {
+            base.AddObject("UserLogs", userLog);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VMDiskHardwares EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVMDiskHardwares(VMDiskHardware vMDiskHardware)
+        {
+            base.AddObject("VMDiskHardwares", vMDiskHardware);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VMPerformances EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVMPerformances(VMPerformance vMPerformance)
+        {
+            base.AddObject("VMPerformances", vMPerformance);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VMSnapshots EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVMSnapshots(VMSnapshot vMSnapshot)
+        {
+            base.AddObject("VMSnapshots", vMSnapshot);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VMToNetwork EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVMToNetwork(VMToNetwork vMToNetwork)
+        {
+            base.AddObject("VMToNetwork", vMToNetwork);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VirtualMachines EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVirtualMachines(VirtualMachine virtualMachine)
+        {
+            base.AddObject("VirtualMachines", virtualMachine);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VirtualMachineExts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVirtualMachineExts(VirtualMachineExt virtualMachineExt)
+        {
+            base.AddObject("VirtualMachineExts", virtualMachineExt);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VirtualMachineHistories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVirtualMachineHistories(VirtualMachineHistory virtualMachineHistory)
+        {
+            base.AddObject("VirtualMachineHistories", virtualMachineHistory);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VirtualMachineHistoryProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVirtualMachineHistoryProperties(VirtualMachineHistoryProperty virtualMachineHistoryProperty)
+        {
+            base.AddObject("VirtualMachineHistoryProperties", virtualMachineHistoryProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VirtualMachineProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVirtualMachineProperties(VirtualMachineProperty virtualMachineProperty)
+        {
+            base.AddObject("VirtualMachineProperties", virtualMachineProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VirtualMachineTemplates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVirtualMachineTemplates(VirtualMachineTemplate virtualMachineTemplate)
+        {
+            base.AddObject("VirtualMachineTemplates", virtualMachineTemplate);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the VirtualMachineTemplateProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToVirtualMachineTemplateProperties(VirtualMachineTemplateProperty virtualMachineTemplateProperty)
+        {
+            base.AddObject("VirtualMachineTemplateProperties", virtualMachineTemplateProperty);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the WorkItem EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToWorkItem(WorkItem workItem)
+        {
+            base.AddObject("WorkItem", workItem);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the WorkflowInfoes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToWorkflowInfoes(WorkflowInfo workflowInfo)
+        {
+            base.AddObject("WorkflowInfoes", workflowInfo);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the WorkflowMaps EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToWorkflowMaps(WorkflowMap workflowMap)
+        {
+            base.AddObject("WorkflowMaps", workflowMap);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the WorkflowOperations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToWorkflowOperations(WorkflowOperation workflowOperation)
+        {
+            base.AddObject("WorkflowOperations", workflowOperation);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the WorkflowOperationArguments EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToWorkflowOperationArguments(WorkflowOperationArgument workflowOperationArgument)
+        {
+            base.AddObject("WorkflowOperationArguments", workflowOperationArgument);
+        }
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the WorkflowStateEvents EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToWorkflowStateEvents(WorkflowStateEvent workflowStateEvent)
+        {
+            base.AddObject("WorkflowStateEvents", workflowStateEvent);
+        }
+
+        #endregion
+
+        #region Function Imports
+    
+        /// <summary>
+        /// The reservations of the group that can take the machine (usp_GetAvailableReservations).
+        /// </summary>
+        public ObjectResult<Nullable<global::System.Guid>> GetAvailableReservations(Nullable<global::System.Guid> virtualMachineID, Nullable<global::System.Guid> groupID, Nullable<global::System.Int32> vMDiskSize, Nullable<global::System.Int32> vMCpuCount, Nullable<global::System.Guid> reservationPolicyID, global::System.String userLocation, Nullable<global::System.Byte> requestedAllocationType)
+        {
+            return base.ExecuteFunction<Nullable<global::System.Guid>>("GetAvailableReservations",
+                Parameter("VirtualMachineID", virtualMachineID, typeof(global::System.Guid)),
+                Parameter("GroupID", groupID, typeof(global::System.Guid)),
+                Parameter("VMDiskSize", vMDiskSize, typeof(global::System.Int32)),
+                Parameter("VMCpuCount", vMCpuCount, typeof(global::System.Int32)),
+                Parameter("ReservationPolicyID", reservationPolicyID, typeof(global::System.Guid)),
+                Parameter("UserLocation", userLocation, typeof(global::System.String)),
+                Parameter("RequestedAllocationType", requestedAllocationType, typeof(global::System.Byte)));
+        }
+    
+        /// <summary>
+        /// The reservation the database chooses for the machine by the reservations' policy (usp_AllocateReservation).
+        /// </summary>
+        public ObjectResult<Nullable<global::System.Guid>> AllocateReservation(Nullable<global::System.Guid> virtualMachineID, Nullable<global::System.Guid> groupID, Nullable<global::System.Int32> vMDiskSize, Nullable<global::System.Int32> vMMemorySize, Nullable<global::System.Int32> vMCpuCount, Nullable<global::System.Guid> reservationPolicyID, global::System.String userLocation)
+        {
+            return base.ExecuteFunction<Nullable<global::System.Guid>>("AllocateReservation",
+                Parameter("VirtualMachineID", virtualMachineID, typeof(global::System.Guid)),
+                Parameter("GroupID", groupID, typeof(global::System.Guid)),
+                Parameter("VMDiskSize", vMDiskSize, typeof(global::System.Int32)),
+                Parameter("VMMemorySize", vMMemorySize, typeof(global::System.Int32)),
+                Parameter("VMCpuCount", vMCpuCount, typeof(global::System.Int32)),
+                Parameter("ReservationPolicyID", reservationPolicyID, typeof(global::System.Guid)),
+                Parameter("UserLocation", userLocation, typeof(global::System.String)));
+        }
+    
+        /// <summary>
+        /// The next position of the storage rotation of a reservation (usp_GetNextStorageAllocationIndex).
+        /// </summary>
+        public ObjectResult<Nullable<global::System.Int32>> GetNextStorageAllocationIndex(Nullable<global::System.Guid> hostReservationID)
+        {
+            return base.ExecuteFunction<Nullable<global::System.Int32>>("GetNextStorageAllocationIndex", Parameter("HostReservationID", hostReservationID, typeof(global::System.Guid)));
+        }
+    
+        /// <summary>
+        /// The next position of the network rotation of a reservation (usp_GetNextNetworkAllocationIndex).
+        /// </summary>
+        public ObjectResult<Nullable<global::System.Int32>> GetNextNetworkAllocationIndex(Nullable<global::System.Guid> hostReservationID)
+        {
+            return base.ExecuteFunction<Nullable<global::System.Int32>>("GetNextNetworkAllocationIndex", Parameter("HostReservationID", hostReservationID, typeof(global::System.Guid)));
+        }
+    
+        /// <summary>
+        /// Takes the next free address of a network profile for a machine (usp_StaticIPv4AddressGetNextUnallocated).
+        /// </summary>
+        public ObjectResult<StaticIPv4Address> StaticIPv4AddressGetNextUnallocated(Nullable<global::System.Guid> staticIPv4NetworkProfileID, Nullable<global::System.Guid> virtualMachineID)
+        {
+            return base.ExecuteFunction<StaticIPv4Address>("StaticIPv4AddressGetNextUnallocated",
+                Parameter("StaticIPv4NetworkProfileID", staticIPv4NetworkProfileID, typeof(global::System.Guid)),
+                Parameter("VirtualMachineID", virtualMachineID, typeof(global::System.Guid)));
+        }
+
+        private static ObjectParameter Parameter(string name, object value, Type type)
+        {
+            return value == null ? new ObjectParameter(name, type) : new ObjectParameter(name, value);
+        }
+
+        #endregion
+    }
+
+    #endregion
+}

@@ -1,0 +1,59 @@
+namespace WellaNor.ManagementModel
+{
+    using System;
+
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="WellaNor.ManagementModel", Name="ResourceRangeAttribute")]
+    [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
+    [global::System.Serializable()]
+    public partial class ResourceRangeAttribute : global::System.Data.Objects.DataClasses.EntityObject
+    {
+        #region Factory Method
+    
+        /// <summary>
+        /// Create a new ResourceRangeAttribute object.
+        /// </summary>
+        /// <param name="id">Initial value of the Id property.</param>
+        public static ResourceRangeAttribute CreateResourceRangeAttribute(global::System.Int32 id)
+        {
+            ResourceRangeAttribute resourceRangeAttribute = new ResourceRangeAttribute();
+            resourceRangeAttribute.Id = id;
+            return resourceRangeAttribute;
+        }
+
+        #endregion
+
+        #region Primitive Properties
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMember()]
+        public global::System.Int32 Id
+        {
+            get
+            {
+                return _Id;
+            }
+            set
+            {
+                if (_Id != value)
+                {
+                    ReportPropertyChanging("Id");
+                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("Id");
+                }
+            }
+        }
+        private global::System.Int32 _Id;
+
+        #endregion
+    
+        #region Navigation Properties
+
+        #endregion
+    }
+}
