@@ -9,7 +9,6 @@ namespace WellaNor.Tools.DataUtil
     using WellaNor.ManagementModel;
     using WellaNor.Repository;
     using WellaNor.Repository.SecurityModel;
-    using WellaNor.Repository.Services;
     using WellaNor.Tools.DataUtil.Configuration;
 
     /// <summary>
@@ -45,7 +44,7 @@ namespace WellaNor.Tools.DataUtil
             {
                 this.startTime = DateTime.Now;
                 this.deltaTime = DateTime.Now;
-                var userCreator = new UserCreator(this.settings.UserConfiguration.Prefix, this.settings.UserConfiguration.Domain, this.settings.RequestAmountsConfiguration.NumberOfUsersRequested);
+                var userCreator = new UserCreator(this.settings.UserConfiguration.Prefix, this.settings.UserConfiguration.Domain, this.settings.RequestAmountsConfiguration.NumberOfUsersRequested, this.settings.UserConfiguration.LdapUrl, this.settings.UserConfiguration.LdapUser, this.settings.UserConfiguration.LdapUserPassword);
                 var users = new List<string>();
 
                 if (this.settings.UserConfiguration.CreateUsers)

@@ -24,6 +24,12 @@ namespace WellaNor.Tools.DataUtil
 
         private int count;
 
+        private string ldapUrl;
+
+        private string ldapUser;
+
+        private string ldapUserPassword;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="UserCreator"/> class.
         /// </summary>
@@ -36,11 +42,17 @@ namespace WellaNor.Tools.DataUtil
         /// <param name="count">
         /// The number of users.
         /// </param>
-        public UserCreator(string userNamePrefix, string userDomain, int count)
+        /// <param name="ldapUrl">The LDAP address of the container the accounts are made in.</param>
+        /// <param name="ldapUser">The account that binds to it.</param>
+        /// <param name="ldapUserPassword">Its password.</param>
+        public UserCreator(string userNamePrefix, string userDomain, int count, string ldapUrl, string ldapUser, string ldapUserPassword)
         {
             this.userNamePrefix = userNamePrefix;
             this.userDomain = userDomain;
             this.count = count;
+            this.ldapUrl = ldapUrl;
+            this.ldapUser = ldapUser;
+            this.ldapUserPassword = ldapUserPassword;
         }
 
         /// <summary>
@@ -116,7 +128,7 @@ namespace WellaNor.Tools.DataUtil
 
             try
             {
-                var localDirectory = new DirectoryEntry("LDAP://dc1.corp.example:389/OU=RAUsers,DC=corp,DC=example", "svc.admin", "<password>");
+                var localDirectory = new DirectoryEntry(this.ldapUrl, this.ldapUser, this.ldapUserPassword);
                 var user = localDirectory.Children.Add("CN=" + actualName, "user");
                 user.Properties["samAccountName"].Value = actualName;
                 // The entry must be committed before SetPassword and Put are invoked on it, then
