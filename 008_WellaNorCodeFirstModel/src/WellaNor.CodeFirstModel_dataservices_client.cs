@@ -346,7 +346,7 @@ namespace WellaNor.CodeFirstModel
         /// </summary>
         public IQueryable<TestExecutionResult> GetTestExecutionResultsByBool(bool first)
         {
-            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByBool").AddQueryOption("first", first);
+            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByBool").AddQueryOption("first", first ? "true" : "false");
         }
         /// <summary>
         /// There are no comments for GetTestExecutionResultsByByte in the schema.
@@ -382,14 +382,14 @@ namespace WellaNor.CodeFirstModel
         /// </summary>
         public IQueryable<TestExecutionResult> GetTestExecutionResultsByInt64(long id)
         {
-            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByInt64").AddQueryOption("id", id);
+            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByInt64").AddQueryOption("id", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}L", id));
         }
         /// <summary>
         /// There are no comments for GetTestExecutionResultsBySingle in the schema.
         /// </summary>
         public IQueryable<TestExecutionResult> GetTestExecutionResultsBySingle(float id)
         {
-            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsBySingle").AddQueryOption("id", id);
+            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsBySingle").AddQueryOption("id", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}F", id));
         }
         /// <summary>
         /// There are no comments for GetTestExecutionResultsByDouble in the schema.
@@ -403,28 +403,28 @@ namespace WellaNor.CodeFirstModel
         /// </summary>
         public IQueryable<TestExecutionResult> GetTestExecutionResultsByString(string payload)
         {
-            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByString").AddQueryOption("payload", payload);
+            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByString").AddQueryOption("payload", "'" + (payload ?? string.Empty).Replace("'", "''") + "'");
         }
         /// <summary>
         /// There are no comments for GetTestExecutionResultsByDate in the schema.
         /// </summary>
         public IQueryable<TestExecutionResult> GetTestExecutionResultsByDate(System.DateTime executionDate)
         {
-            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByDate").AddQueryOption("executionDate", executionDate);
+            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByDate").AddQueryOption("executionDate", string.Format(System.Globalization.CultureInfo.InvariantCulture, "datetime'{0:yyyy-MM-ddTHH:mm:ss.fffffff}'", executionDate));
         }
         /// <summary>
         /// There are no comments for GetTestExecutionResultsByBinary in the schema.
         /// </summary>
         public IQueryable<TestExecutionResult> GetTestExecutionResultsByBinary(byte[] payload)
         {
-            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByBinary").AddQueryOption("payload", payload);
+            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByBinary").AddQueryOption("payload", "X'" + BitConverter.ToString(payload).Replace("-", string.Empty) + "'");
         }
         /// <summary>
         /// There are no comments for GetTestExecutionResultsByIdAndPayload in the schema.
         /// </summary>
         public IQueryable<TestExecutionResult> GetTestExecutionResultsByIdAndPayload(int id, string payload)
         {
-            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByIdAndPayload").AddQueryOption("id", id).AddQueryOption("payload", payload);
+            return this.CreateQuery<TestExecutionResult>("GetTestExecutionResultsByIdAndPayload").AddQueryOption("id", id).AddQueryOption("payload", "'" + (payload ?? string.Empty).Replace("'", "''") + "'");
         }
         /// <summary>
         /// There are no comments for GetTestExecutionResultByBool in the schema.
