@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace WellaNor.ManagementModel
+{
+    /// <summary>
+    /// A custom property as the client shows and edits it, whichever entity (machine, blueprint, group,
+    /// reservation, host, endpoint or build profile) holds it.
+    /// </summary>
+    public class CustomProperty
+    {
+        /// <summary>
+        /// Where a merged list of properties is used.
+        /// </summary>
+        public enum PropertyType
+        {
+            Submitted,
+            MachineRequest,
+            GlobalProfile
+        }
+
+        public string PropertyName { get; set; }
+
+        public string PropertyValue { get; set; }
+
+        public bool IsEncrypted { get; set; }
+
+        public bool IsHidden { get; set; }
+
+        public bool IsRuntime { get; set; }
+
+        /// <summary>
+        /// Gets or sets the use the property was merged for.
+        /// </summary>
+        public PropertyType Type { get; set; }
+
+        public static explicit operator CustomProperty(VirtualMachineProperty p)
+        {
+            return new CustomProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator CustomProperty(VirtualMachineTemplateProperty p)
+        {
+            return new CustomProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator CustomProperty(ProvisioningGroupProperty p)
+        {
+            return new CustomProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator CustomProperty(GlobalProfileProperty p)
+        {
+            return new CustomProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator CustomProperty(HostReservationProperty p)
+        {
+            return new CustomProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator CustomProperty(HostProperty p)
+        {
+            return new CustomProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator CustomProperty(ManagementEndpointProperty p)
+        {
+            return new CustomProperty { PropertyName = p.Name, PropertyValue = p.Value, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        /// <summary>
+        /// Merges properties into a list: a property replaces the one of the same name (any case) already
+        /// there, so later sources override earlier ones. The merged properties are marked with the use.
+        /// </summary>
+        public static void MergeProperties(List<CustomProperty> properties, IEnumerable<CustomProperty> overrides, PropertyType type)
+        {
+            foreach (var property in overrides)
+            {
+                property.Type = type;
+                properties.RemoveAll(p => string.Equals(p.PropertyName, property.PropertyName, StringComparison.OrdinalIgnoreCase));
+                properties.Add(property);
+            }
+        }
+
+        /// <summary>
+        /// Reads the build profile ids of a blueprint's "__buildprofile_order" property (ids separated by
+        /// commas, in merge order); none when the property is missing.
+        /// </summary>
+        public static List<Guid> GetGuidList(CustomProperty property)
+        {
+            if (property == null || string.IsNullOrEmpty(property.PropertyValue))
+            {
+                return new List<Guid>();
+            }
+
+            return property.PropertyValue.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(id => new Guid(id.Trim())).ToList();
+        }
+    }
+}
