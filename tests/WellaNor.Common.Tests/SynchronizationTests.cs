@@ -8,7 +8,7 @@ public class SynchronizationTests
     [Fact]
     public void DuplicatesWaitForTheFirstUntilItsHoldTimeEnds()
     {
-        var manager = new DuplicateKeyManager<Guid>(TimeSpan.FromMilliseconds(300));
+        var manager = new DuplicateKeyManager<Guid>(TimeSpan.FromSeconds(2));
         var key = Guid.NewGuid();
         DateTime first, second;
 
@@ -19,7 +19,7 @@ public class SynchronizationTests
         manager.SetCompletionEvent(key);
         Assert.True(manager.GetCompletionEvent(key, out second).WaitOne(0));
 
-        Thread.Sleep(400);
+        Thread.Sleep(2500);
         Assert.Null(manager.GetCompletionEvent(key, out second));
     }
 }
