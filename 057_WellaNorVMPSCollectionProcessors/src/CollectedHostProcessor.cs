@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using WellaNor.VMPS.Model;
 using WellaNor.VMPS.DataAccess;
-using WellaNor.VMPS.CommonRuntime;
 using WellaNor.Generic.Messaging.Model;
 using WellaNor.Repository.Tracking;
 using System.Linq;

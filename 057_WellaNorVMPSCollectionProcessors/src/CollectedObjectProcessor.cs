@@ -1,8 +1,7 @@
 using System;
-using WellaNor.Common.Tracking;
+using WellaNor.Repository.Tracking;
 using WellaNor.Repository;
 using WellaNor.VMPS.DataAccess;
-using WellaNor.VMPS.CommonRuntime;
 using WellaNor.VMPS.Model;
 using WellaNor.Generic.Messaging.Model;
 

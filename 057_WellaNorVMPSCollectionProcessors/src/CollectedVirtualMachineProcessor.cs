@@ -8,7 +8,6 @@ using WellaNor.VMPS.Model;
 using WellaNor.VMPS.Service;
 using WellaNor.Generic.Messaging.Model;
 using WellaNor.Repository.Tracking;
-using WellaNor.VMPS.CommonRuntime.ErrorCodes;
 
 namespace WellaNor.VMPS.Collection.Processors
 {

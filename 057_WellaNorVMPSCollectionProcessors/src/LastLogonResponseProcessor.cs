@@ -43,7 +43,7 @@ namespace WellaNor.VMPS.Collection.Processors
         private void UpdateLastLogonOnVM(CollectedObject obj)
         {
             Guid obID = (new Guid(obj.ID));
-            if (obj.Children.Length > 0)
+            if (obj.Children.Count > 0)
             {
                 foreach (CollectedObject objUser in obj.Children)
                 {

@@ -73,7 +73,7 @@ namespace WellaNor.VMPS.Collection.Processors
 
             // The four averages above are written again here as generic metrics; only Name and
             // Timestamp are excluded.
-            foreach (NameValue nameValue in obj.Attributes)
+            foreach (CollectedAttribute nameValue in obj.Attributes)
             {
                 if (nameValue.Name != "Name" && nameValue.Name != "Timestamp")
                 {

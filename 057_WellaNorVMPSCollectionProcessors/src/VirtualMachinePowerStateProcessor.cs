@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Service;
 using WellaNor.VMPS.Model;
@@ -22,12 +23,12 @@ namespace WellaNor.VMPS.Collection.Processors
         {
             // An empty collection is rejected because the first child is taken as the host whose
             // ID names the report and is set as each machine's physical host.
-            if (collection == null || collection.Children.Length == 0)
+            if (collection == null || !collection.Children.Any())
             {
                 throw new ApplicationException("VirtualMachinePowerStateProcessor called with null or empty collection");
             }
 
-            CollectedObject host = collection.Children[0];
+            CollectedObject host = collection.Children.First();
             HostStatusReport hostStatusReport = new HostStatusReport();
             hostStatusReport.HostName = host.ID;
 
@@ -41,7 +42,7 @@ namespace WellaNor.VMPS.Collection.Processors
                 if (obj.Type != CollectedObjectType.ComputeResource)
                 {
                     string vmName = obj["Name"];
-                    VirtualMachineEx machine = DaoFactory.GetByNameAndUniqueID<VirtualMachineEx>(vmName, obj.ID);
+                    VirtualMachineEx machine = (VirtualMachineEx)DaoFactory.GetByNameAndUniqueID<VirtualMachineEx>(vmName, obj.ID);
                     if (machine == null)
                     {
                         continue;

@@ -14,5 +14,8 @@ namespace ExternalWorkflow
 		DoNotInvoke = 0,
 		Invoke = 1,
 		SkipRestOfExternalWorkflowsForThisActivity = 2,
+		SkipAllExternalWorkflows = DoNotInvoke,
+		InvokeAllExternalWorkflows = Invoke,
+		SkipRestOfExternalWorkflows = SkipRestOfExternalWorkflowsForThisActivity,
 	}
 }

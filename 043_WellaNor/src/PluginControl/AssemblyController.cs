@@ -9,9 +9,9 @@ using System.Security.Permissions;
 using System.Security.Principal;
 using System.Runtime.Serialization.Formatters.Binary;
 using WellaNor.Repository.Tracking;
-using WellaNor.AppServiceModel.Client;
 
 using PluginControl.Plugins.Info;
+using TypeInfo = PluginControl.Plugins.Info.TypeInfo;
 
 namespace PluginControl
 {

@@ -20,9 +20,9 @@ namespace PluginControl
         ///     -- This is a static convenience method
         /// </summary>
         /// <param name="methodName"></param>
-        /// <param name="methodParameters"></param>
+        /// <param name="args"></param>
         /// <returns></returns>
-        public static object InvokeMethodInPlugin<TPluginType>(string methodName, object[] methodParameters)
+        public static object InvokeMethodInPlugin<TPluginType>(string methodName, params object[] args)
         {
             // The configured plugin names are matched as substrings of a type's full name, so a
             // short name can match more than one type.
@@ -50,7 +50,7 @@ namespace PluginControl
                             AssemblyPath = kvp.Key.ExecutablePath,
                             TypeFullName = pluginTypeFullName,
                             MethodName = methodName,
-                            MethodParameters = methodParameters
+                            MethodParameters = args
                         };
                     invPackage.DoWork();
                     // A null result is possible when DoWork logs a load, type, constructor or
@@ -68,7 +68,7 @@ namespace PluginControl
         /// and stops at the first response whose Code is not zero. Returns the last response seen,
         /// or null when nothing matched.
         /// </summary>
-        public static Pkg.PluginResponse InvokeMethodInRangeOfPlugins<TPluginType>(string methodName, object[] methodParameters)
+        public static Pkg.PluginResponse InvokeMethodInRangeOfPlugins<TPluginType>(string methodName, params object[] methodParameters)
         {
             var pluginNames = CommonSettings.getPlugins();
             var pluginDict = PluginController.Controller.Plugins.GetPluginsAndTypesInheritingFrom(typeof(TPluginType).FullName);

@@ -27,5 +27,10 @@ namespace WorkflowExtensions
 		/// Rejected.
 		/// </summary>
 		Rejected,
+
+		Waiting = Awaiting,
+		approved = Approved,
+		rejected = Rejected,
+		Denied = Rejected,
 	}
 }

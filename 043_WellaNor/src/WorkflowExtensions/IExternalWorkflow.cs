@@ -64,6 +64,12 @@ namespace WorkflowExtensions
 		/// <summary>
 		/// Calls the external workflow post activity execution.
 		/// </summary>
-		PostActivityExecution
+		PostActivityExecution,
+
+		WorkflowCompleted,
+		InvokeSynchronously,
+
+		PreActivity = PreActivityExecution,
+		PostActivity = PostActivityExecution
 	}
 }

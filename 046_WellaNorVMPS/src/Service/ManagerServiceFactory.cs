@@ -95,8 +95,8 @@ namespace WellaNor.VMPS.Service
             // LoadedWorkflows is read below.
             trackingService.AddTrackingAssemblies(ServiceFactory.ExternalWorkflowsDirectory);
             path = typeof(ManagerServiceFactory).Assembly.CodeBase;
-            path = path.Replace("file:///", "");
-            path = path.Substring(0, path.LastIndexOf('/'));
+            path = new Uri(path).LocalPath;
+            path = path.Substring(0, path.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             ServiceFactory.Path = path;
 
             List<VMPSWorkflowType> templateTypes = ServiceFactory.LoadedWorkflows;

@@ -7,10 +7,8 @@ using WellaNor.Common.Enums;
 using WellaNor.Repository;
 using WellaNor.Repository.SecurityModel;
 using WellaNor.Repository.Tracking;
-using WellaNor.VMPS.CommonRuntime;
 using WellaNor.VMPS.Configuration;
 using WellaNor.VMPS.Contracts;
-using WellaNor.VMPS.Core;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Model;
 using WellaNor.VMPS.Security;
@@ -58,7 +56,7 @@ namespace WellaNor.VMPS.Service
             {
                 var virtualMachineTemplate = DataAccessLayer.LoadVirtualMachineTemplate(virtualMachineTemplateID, true);
 
-                if (virtualMachineTemplate.MachineType == MachineType.PhysicalMachine)
+                if (virtualMachineTemplate.MachineType == (byte)MachineType.PhysicalMachine)
                 {
                     // Load hostgroup and check to see if we've been registred as a physmachine and have approrpiate permissions
                     WellaNor.Repository.Tracking.Logs.WriteInfo("RegisterExistingPhysicalMachine", identityToken);
@@ -68,8 +66,8 @@ namespace WellaNor.VMPS.Service
 
                     AuthorizationService.CheckAccess(identityToken, Operation.RegisterPhysicalMachines, hostGroup.Name);
                 }
-                else if (virtualMachineTemplate.MachineType == MachineType.VirtualMachine ||
-                    virtualMachineTemplate.MachineType == MachineType.Public)
+                else if (virtualMachineTemplate.MachineType == (byte)MachineType.VirtualMachine ||
+                    virtualMachineTemplate.MachineType == (byte)MachineType.Public)
                 {
                     // Load enterprise groups and match owner/admin to proper group
                     WellaNor.Repository.Tracking.Logs.WriteInfo("RegisterExistingVirtualMachine", identityToken);

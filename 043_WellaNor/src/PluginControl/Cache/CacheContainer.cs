@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using WellaNor.Repository.Tracking;
-using WellaNor.AppServiceModel.Client;
-using WellaNor.ManagementModel.Common.Events.Client.Transport;
 using System.Collections;
 
 namespace PluginControl.Cache

@@ -5,7 +5,6 @@ using System.Workflow.ComponentModel;
 using System.Workflow.Activities;
 using System.Workflow.Runtime.Hosting;
 using WellaNor.VMPS.Workflow.Activities;
-using WellaNor.VMPS.Common.Utilities;
 using WellaNor.VMPS.Common.Workflow;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Model;

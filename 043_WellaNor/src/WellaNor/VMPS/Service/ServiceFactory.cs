@@ -10,7 +10,6 @@ using System.Workflow.ComponentModel.Serialization;
 using System.Reflection;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel;
-using WellaNor.ManagementModel.Common.Plugins;
 using WellaNor.VMPS.Model;
 using WellaNor.VMPS.Service.Workflow.Services;
 using WellaNor.Common.Tasks;

@@ -7,7 +7,6 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.Runtime;
 using System.Workflow.Runtime.Hosting;
 
-using WellaNor.VMPS.CommonUtilities;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Model;
 using WellaNor.Common.Enums;
@@ -35,7 +34,8 @@ namespace WellaNor.VMPS.Service
         public enum VMPSExpireAlert 
         {
             enable=0,
-            disable=1
+            disable=1,
+            NoAlert=disable
         }
 
         public VirtualMachineObserver(int interval, string proxyAgentUri)

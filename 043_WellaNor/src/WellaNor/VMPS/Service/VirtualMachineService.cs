@@ -12,15 +12,13 @@ namespace WellaNor.VMPS.Service
     using WellaNor.Common.Exceptions;
     using WellaNor.Common.Utils;
     using WellaNor.Common.WorkItems;
-    using WellaNor.ManagementModel;
+    using ManagementModelEntities = WellaNor.ManagementModel.ManagementModelEntities;
     using WellaNor.ManagementModel.Common;
     using WellaNor.ManagementModel.Common.AllocationPolicyService;
-    using WellaNor.ManagementModel.Common.DataContract;
     using WellaNor.ManagementModel.Common.Requests;
     using WellaNor.Plugins.Model;
     using WellaNor.Repository;
     using WellaNor.Repository.Tracking;
-    using WellaNor.VM.PluginContracts;
     using WellaNor.VMPS;
     using WellaNor.VMPS.Service;
     using WellaNor.VMPS.Model;
@@ -33,6 +31,7 @@ namespace WellaNor.VMPS.Service
     using System.Workflow.Runtime.Hosting;
     using WellaNor.VMPS.Service.Extensibility;
     using System.Transactions;
+    using Group = WellaNor.VMPS.Model.Group;
 
     [Serializable()]
     public class VirtualMachineService :
@@ -462,12 +461,12 @@ namespace WellaNor.VMPS.Service
                 // prefixes, falls back to the group's prefix.
                 if (String.IsNullOrEmpty(appServiceMasterTemplate.MachinePrefix))
                 {
-                    appServiceMasterTemplate.MachinePrefix = group.MachinePrefix;
+                    appServiceMasterTemplate.MachinePrefix = group.Prefix.MachinePrefix;
                 }
                 List<HostNamePrefix> prefixList = DataAccessLayer.GetHostNamePrefixesWithRetry();
                 if (!prefixList.Exists(prefix => prefix.MachinePrefix == appServiceMasterTemplate.MachinePrefix))
                 {
-                    appServiceMasterTemplate.MachinePrefix = group.MachinePrefix;
+                    appServiceMasterTemplate.MachinePrefix = group.Prefix.MachinePrefix;
                 }
 
                 string hostName = null;
@@ -572,7 +571,7 @@ namespace WellaNor.VMPS.Service
                 bool forceUpdate = true;
                 // Update the VM to incorporate the static IP address and network changes
                 GenerateStaticIpAddressInformation(virtualMachine, hostReservation, virtualMachine.Properties);
-                DataAccessLayer.SaveVirtualMachineWithRetry(virtualMachine, forceUpdate: forceUpdate);
+                DataAccessLayer.SaveVirtualMachineWithRetry(virtualMachine, SaveProperties: forceUpdate);
 
                 // Create the master machine workflow instance to handle the request.
                 if (!isComponent)
@@ -1313,7 +1312,7 @@ namespace WellaNor.VMPS.Service
                         virtualMachine.Properties[VirtualMachineEx.HiddenProperty_LegacyWorkflowUserProperty] = identityToken.User;
                     }
                 }
-                DataAccessLayer.SaveVirtualMachineWithRetry(virtualMachine, forceUpdate: true);
+                DataAccessLayer.SaveVirtualMachineWithRetry(virtualMachine, SaveProperties: true);
 
                 if (isLegacyUpgrade)
                 {
@@ -1802,7 +1801,7 @@ namespace WellaNor.VMPS.Service
                         // written back with saveState off and the record keeps the state it had
                         // before the upgrade.
                         virtualMachine.State.Name = lastState;
-                        DataAccessLayer.SaveVirtualMachineWithRetry(virtualMachine, saveState: false, forceUpdate: true);
+                        DataAccessLayer.SaveVirtualMachineWithRetry(virtualMachine, saveState: false, SaveProperties: true);
                         throw new ApplicationException(String.Format("Machine {0}",logMessage), exception);
                     }
                 }

@@ -9,8 +9,6 @@ using System.Reflection;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Configuration;
 using WellaNor.VMPS.Model;
-using WellaNor.VMPS.Utility;
-using WellaNor.Repository.Query;
 using WellaNor.Repository.Tracking;
 using WellaNor.Common.Enums;
 using PluginControl;
@@ -278,9 +276,9 @@ namespace WellaNor.VMPS.Service
             virtualMachine.IsMissing = missing;
             // When the machine's workflow is alive, the workflow receives the change and persists
             // it. Saving here as well would race with it.
-            if (SpawnWorkflowService.Service.IsWorkflowAlive(virtualMachine.VirtualMachineID))
+            if (ServiceFactory<SpawnWorkflowService>.Service.IsWorkflowAlive(virtualMachine.VirtualMachineID))
             {
-                VirtualMachineService.Service.FireVirtualMachineEvent(virtualMachine.VirtualMachineID, "UpdateMissingFlag", missing, false);
+                ServiceFactory<VirtualMachineService>.Service.FireVirtualMachineEvent(virtualMachine.VirtualMachineID, "UpdateMissingFlag", missing, false);
                 // Don't need to save here since the workflow will do it.
                 return;
             }
@@ -378,7 +376,7 @@ namespace WellaNor.VMPS.Service
 
                 DataAccessLayer.CreateUserLogWithRetry(virtualMachine.Owner, messageToUser, virtualMachine.Group.GroupID, UserLogType.Normal);
 
-                VirtualMachineService.Service.FireVirtualMachineEvent(virtualMachine.VirtualMachineID, command, null, false);
+                ServiceFactory<VirtualMachineService>.Service.FireVirtualMachineEvent(virtualMachine.VirtualMachineID, command, null, false);
             }
             catch
             {
@@ -393,15 +391,15 @@ namespace WellaNor.VMPS.Service
             // Unlike the power-change path, this call is not wrapped in a try. A failure here
             // propagates to ProcessHostStatusReports, which logs it and abandons the remaining
             // reports.
-            VirtualMachineService.Service.FireVirtualMachineEvent(Virtualmachine.VirtualMachineID, "TurnOffExpiredMachine", null);
+            ServiceFactory<VirtualMachineService>.Service.FireVirtualMachineEvent(Virtualmachine.VirtualMachineID, "TurnOffExpiredMachine", null);
         }
 
         #region Plugin Code
 
         private static void updatePluginState(VmpsData.VirtualMachine vm)
         {
-            Plugins.VirtualMachinePlugin vmPlugin = new Plugins.VirtualMachinePlugin();
-            Plugins.PluginVirtualMachine pluginVM = vmPlugin.BuildEntireVMObject(vm.VirtualMachineID, vm.State.Name);
+            Plugins.Model.VirtualMachinePlugin vmPlugin = new Plugins.Model.VirtualMachinePlugin();
+            Plugins.Model.PluginVirtualMachine pluginVM = vmPlugin.BuildEntireVMObject(vm.VirtualMachineID, vm.State.Name);
 
             Logs.WriteInfo(String.Format("VirtualMachineStateService.updatePluginState : {0}",vm.State.Name));
             // Every plugin implementing IVMPSVirtualMachineState is called with a freshly built

@@ -12,7 +12,6 @@ using WellaNor.Common.WorkItems;
 using WellaNor.Common.Utils;
 using WellaNor.Generic.Messaging.Model;
 using WellaNor.Repository.RepositoryModel;
-using WellaNor.Common.Tracking;
 using System.Diagnostics;
 
 namespace WellaNor.VMPS.Service

@@ -9,7 +9,6 @@ using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Service.Workflow;
 using WellaNor.VMPS.Configuration;
 
-using WellaNor.VMPS.Repository;
 using Logs = WellaNor.Repository.Tracking.Logs;
 
 namespace WellaNor.VMPS.Common.Workflow
@@ -190,12 +189,12 @@ namespace WellaNor.VMPS.Common.Workflow
 			{
 				// The master workflow learns the outcome from BuildState; a failure to notify is
 				// logged and closing goes on.
-				virtualMachineService.FireVirtualMachineEvent(MasterWorkflowID, BuildState.ToString(), null, false);
+				virtualMachineService.FireVirtualMachineEvent(MasterWorkflowID, BuildState.ToEventName(), null, false);
 			}
 			catch (Exception ex)
 			{
 				Logs.WriteException(String.Format("Error firing provisioning completion event {0} from prov workflow {1} to master workflow {2}",
-					BuildState.ToString(), WorkflowInstanceId, MasterWorkflowID), ex);
+					BuildState.ToEventName(), WorkflowInstanceId, MasterWorkflowID), ex);
 			}
 
 			base.OnClosed(provider);

@@ -11,5 +11,15 @@ namespace WellaNor.VMPS.Common.Workflow
 		Workstation = 0,
 		Server = 1,
 		All = 2,
+		AppService = 3,
+		Cloud = 4,
+		EvteTo = 5,
+		MachineType_VM = 6,
+		None = 7,
+		NotSet = 8,
+		Physical = 9,
+		SimpleVM = 10,
+		Virtual = 11,
+		VirtualMachine = 12,
 	}
 }

@@ -14,5 +14,15 @@ namespace WellaNor.VMPS.Common.Workflow
 		Solaris = 3,
 		All = 4,
 		vCloud = 5,
+		AnyVirtualPlatform = 6,
+		AppService = 7,
+		Cloud = 8,
+		ENT = 9,
+		None = 10,
+		NotSet = 11,
+		Physical = 12,
+		Platform_Phys = 13,
+		VSphere = 14,
+		Wim = 15,
 	}
 }

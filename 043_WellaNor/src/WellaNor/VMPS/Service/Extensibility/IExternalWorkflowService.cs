@@ -1,6 +1,5 @@
 using System;
 using System.Workflow.Activities;
-using WellaNor.VMPS.Repository;
 
 namespace WellaNor.VMPS.Service.Extensibility
 {

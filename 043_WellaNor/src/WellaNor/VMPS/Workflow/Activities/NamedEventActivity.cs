@@ -17,11 +17,11 @@ namespace WellaNor.VMPS.Workflow.Activities
         /// Event activities always run their plugins after the event, whatever state handler
         /// contains them.
         /// </summary>
-        protected override WellaNor.VMPS.Service.Workflow.WorkflowExtensions.ExecutionMode ExecuteMode
+        protected override WorkflowExtensions.ExecutionMode ExecuteMode
         {
             get
             {
-                return WellaNor.VMPS.Service.Workflow.WorkflowExtensions.ExecutionMode.PostActivityExecution;
+                return WorkflowExtensions.ExecutionMode.PostActivityExecution;
             }
         }
 

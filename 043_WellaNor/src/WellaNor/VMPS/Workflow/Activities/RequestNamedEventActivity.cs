@@ -7,12 +7,8 @@ using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using WellaNor.VMPS.Service;
-using WellaNor.VMPS.Core.Properties;
-using WellaNor.VMPS.Core.Design;
-using WellaNor.Repository.Data.Objects;
 using WellaNor.Repository.Tracking;
 using System.Windows.Forms.Design;
-using WellaNor.VMPS.Core.Activities;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.Common.Enums;
 

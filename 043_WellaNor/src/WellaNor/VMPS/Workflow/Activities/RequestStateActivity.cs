@@ -7,8 +7,6 @@ using System.Workflow.ComponentModel;
 using System.Workflow.Activities.Rules;
 using WellaNor.VMPS.Service;
 using WellaNor.VMPS.DataAccess;
-using WellaNor.VMPS.Service.Network;
-using WellaNor.VMPS.DataAccess.StorageReclamation;
 using WellaNor.Common.Enums;
 
 namespace WellaNor.VMPS.Workflow.Activities

@@ -393,7 +393,7 @@ namespace WellaNor.VMPS.Workflow.Activities
 		{
 			base.Initialize(activity);
 			// The designer shows the shared email image from the service resources.
-			this.Image = VMPS.Service.CommonResources.Email;
+			this.Image = VMPS.Service.Properties.Resources.email;
 		}
 	}
 

@@ -5,8 +5,6 @@ using System.IO;
 
 using WellaNor.VMPS.Model;
 using WellaNor.VMPS.Common.Workflow;
-using WellaNor.VMPS.Repository;
-using WellaNor.VMPS.DataAccessLayer;
 using WellaNor.Repository;
 using Logs = WellaNor.Repository.Tracking.Logs;
 
