@@ -209,7 +209,6 @@ namespace System.Workflow.Activities
         public static readonly DependencyProperty TimeoutDurationProperty = DependencyProperty.Register("TimeoutDuration", typeof(TimeSpan), typeof(DelayActivity));
 
         Guid queueName = Guid.NewGuid();
-        Guid timer;
 
         public DelayActivity() { }
         public DelayActivity(string name) : base(name) { }
@@ -231,12 +230,17 @@ namespace System.Workflow.Activities
             if (handler != null) handler(this, EventArgs.Empty);
             queueName = Guid.NewGuid();
             parentContext.GetService<WorkflowQueuingService>().CreateWorkflowQueue(queueName, false).RegisterForQueueItemAvailable(parentEventHandler);
-            timer = parentContext.GetService<WorkflowInstance>().AddTimer(queueName, DateTime.UtcNow + TimeoutDuration);
+            Timers.Add(new TimerEventSubscription(queueName, WorkflowInstanceId, DateTime.UtcNow + TimeoutDuration));
+        }
+
+        TimerEventSubscriptionCollection Timers
+        {
+            get { return (TimerEventSubscriptionCollection)Root.GetValue(TimerEventSubscriptionCollection.TimerCollectionProperty); }
         }
 
         void IEventActivity.Unsubscribe(ActivityExecutionContext parentContext, IActivityEventListener<QueueEventArgs> parentEventHandler)
         {
-            parentContext.GetService<WorkflowInstance>().CancelTimer(timer);
+            Timers.Remove(queueName);
             WorkflowQueuingService queues = parentContext.GetService<WorkflowQueuingService>();
             if (queues.Exists(queueName)) queues.DeleteWorkflowQueue(queueName);
         }

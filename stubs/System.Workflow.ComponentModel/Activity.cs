@@ -130,6 +130,12 @@ namespace System.Workflow.ComponentModel
             if (handler != null) handler(this, new ActivityExecutionStatusChangedEventArgs(this));
         }
 
+        protected internal void RaiseEvent(DependencyProperty dependencyEvent, object sender, EventArgs e)
+        {
+            EventHandler handler = (EventHandler)GetValueBase(dependencyEvent);
+            if (handler != null) handler(sender, e);
+        }
+
         // Only the Closed event is listened for: the listener is told once, when this activity next closes.
         public void RegisterForStatusChange(DependencyProperty dependencyProp, IActivityEventListener<ActivityExecutionStatusChangedEventArgs> activityStatusChangeListener)
         {

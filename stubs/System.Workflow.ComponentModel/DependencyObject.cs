@@ -100,6 +100,17 @@ namespace System.Workflow.ComponentModel
             values[dependencyProperty] = value;
         }
 
+        // An event held as a dependency property: its handlers are one combined delegate.
+        public void AddHandler(DependencyProperty dependencyEvent, object value)
+        {
+            values[dependencyEvent] = Delegate.Combine(GetValueBase(dependencyEvent) as Delegate, (Delegate)value);
+        }
+
+        public void RemoveHandler(DependencyProperty dependencyEvent, object value)
+        {
+            values[dependencyEvent] = Delegate.Remove(GetValueBase(dependencyEvent) as Delegate, (Delegate)value);
+        }
+
         public void SetBinding(DependencyProperty dependencyProperty, ActivityBind bind)
         {
             if (bind == null) binds.Remove(dependencyProperty);

@@ -21,7 +21,7 @@ namespace System.Workflow.Runtime
         readonly WorkflowExecutor executor;
         readonly WorkflowQueuingService queues;
         readonly object runLock = new object(), flagLock = new object();
-        readonly Dictionary<Guid, IComparable> timers = new Dictionary<Guid, IComparable>();
+        readonly TimerEventSubscriptionCollection timers;
         readonly List<KeyValuePair<TrackingProfile, TrackingChannel>> tracking = new List<KeyValuePair<TrackingProfile, TrackingChannel>>();
         Thread runner;
         bool scheduled;
@@ -39,6 +39,8 @@ namespace System.Workflow.Runtime
             executor.Faulted = Terminated;
             executor.Completed = Completed;
             executor.Initialize();
+            timers = new TimerEventSubscriptionCollection(this);
+            root.SetValue(TimerEventSubscriptionCollection.TimerCollectionProperty, timers);
         }
 
         internal static WorkflowInstance Of(Activity root) { return ((Services)root.Executor.Host).instance; }
@@ -220,9 +222,7 @@ namespace System.Workflow.Runtime
         void End()
         {
             runtime.Remove(this);
-            List<Guid> ids;
-            lock (timers) { ids = timers.Keys.ToList(); timers.Clear(); }
-            foreach (Guid id in ids) runtime.Scheduler.Cancel(id);
+            timers.Clear();
         }
 
         // Taken out of memory without ending, as a stopping runtime does.
@@ -237,24 +237,10 @@ namespace System.Workflow.Runtime
             foreach (KeyValuePair<TrackingProfile, TrackingChannel> t in tracking) t.Value.InstanceCompletedOrTerminated();
         }
 
-        // A timer delivers one item to its queue when due, if the queue still exists.
-        internal Guid AddTimer(IComparable queueName, DateTime whenUtc)
+        // A due timer delivers one item to its queue, if the queue still exists.
+        internal void TimerDue(TimerEventSubscription timer)
         {
-            Guid id = Guid.NewGuid();
-            lock (timers) timers[id] = queueName;
-            runtime.Scheduler.Schedule(s =>
-            {
-                IComparable name;
-                lock (timers) { if (!timers.TryGetValue(id, out name)) return; timers.Remove(id); }
-                if (status == WorkflowStatus.Running && queues.Exists(name)) queues.Deliver(name, id);
-            }, InstanceId, whenUtc, id);
-            return id;
-        }
-
-        internal void CancelTimer(Guid id)
-        {
-            lock (timers) timers.Remove(id);
-            runtime.Scheduler.Cancel(id);
+            if (status == WorkflowStatus.Running && queues.Exists(timer.QueueName)) queues.Deliver(timer.QueueName, timer.SubscriptionId);
         }
 
         internal void Track(TrackingWorkflowEvent trackingEvent)
@@ -404,6 +390,7 @@ namespace System.Workflow.Runtime
         }
 
         public void RegisterForQueueItemAvailable(IActivityEventListener<QueueEventArgs> eventListener) { Listen(eventListener); }
+        public void RegisterForQueueItemAvailable(IActivityEventListener<QueueEventArgs> eventListener, string subscriberQualifiedName) { Listen(eventListener); }
         public void UnregisterForQueueItemAvailable(IActivityEventListener<QueueEventArgs> eventListener) { Unlisten(eventListener); }
 
         void Listen(object listener)
