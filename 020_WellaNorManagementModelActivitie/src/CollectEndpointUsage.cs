@@ -96,24 +96,24 @@ namespace WellaNor.ManagementModel.Activities
                 {
                     // Each machine's VirtualMachineTemplate is dereferenced, so every machine on a
                     // counted host is expected to have a loaded template.
-                    int managedserver = host.VirtualMachines.Where(vm => vm.IsManaged == true && vm.MachineType == (int)MachineType.Server && vm.IsComponent == true &&
-                        (vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintType.Blueprint || vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintType.VmTemplate)).Count();
+                    int managedserver = host.VirtualMachines.Where(vm => vm.IsManaged == true && vm.MachineType == (int)MachineTypeT.Server && vm.IsComponent == true &&
+                        (vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintTypeT.Blueprint || vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintTypeT.VmTemplate)).Count();
 
                     // Any machine type other than Appliance or Server falls into this count.
                     // Unlike the server count, it does not check IsComponent.
-                    int managedDesktop = host.VirtualMachines.Where(vm => vm.IsManaged == true && vm.MachineType != (int)MachineType.Appliance && vm.MachineType != (int)MachineType.Server &&
-                        (vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintType.Blueprint || vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintType.VmTemplate)).Count();
+                    int managedDesktop = host.VirtualMachines.Where(vm => vm.IsManaged == true && vm.MachineType != (int)MachineTypeT.Appliance && vm.MachineType != (int)MachineTypeT.Server &&
+                        (vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintTypeT.Blueprint || vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintTypeT.VmTemplate)).Count();
 
                     // This count matches only the Component blueprint type, while the two counts
                     // above match Blueprint or VmTemplate. A machine therefore lands in at most
                     // one of the server counts.
-                    int unmanagedServer = host.VirtualMachines.Where(vm => vm.IsManaged == true && vm.MachineType == (int)MachineType.Server && vm.IsComponent == true &&
-                        vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintType.Component).Count();
+                    int unmanagedServer = host.VirtualMachines.Where(vm => vm.IsManaged == true && vm.MachineType == (int)MachineTypeT.Server && vm.IsComponent == true &&
+                        vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintTypeT.Component).Count();
 
                     // Like managedDesktop, this excludes only Appliance and Server machines and
                     // does not check IsComponent.
-                    int unmanagedDeskTop = host.VirtualMachines.Where(vm => vm.IsManaged == true && vm.MachineType != (int)MachineType.Appliance && vm.MachineType != (int)MachineType.Server &&
-                        vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintType.Component).Count();
+                    int unmanagedDeskTop = host.VirtualMachines.Where(vm => vm.IsManaged == true && vm.MachineType != (int)MachineTypeT.Appliance && vm.MachineType != (int)MachineTypeT.Server &&
+                        vm.VirtualMachineTemplate.BlueprintType == (int)BlueprintTypeT.Component).Count();
 
 
                     // Save to database.
@@ -155,7 +155,7 @@ namespace WellaNor.ManagementModel.Activities
                 if (physicalMachine.VirtualMachine.IsManaged)
                 {
                     // Save to database.
-                    if (physicalMachine.VirtualMachine.VirtualMachineTemplate.BlueprintType == (int)BlueprintType.Component)
+                    if (physicalMachine.VirtualMachine.VirtualMachineTemplate.BlueprintType == (int)BlueprintTypeT.Component)
                     {
                         // A Component blueprint is recorded as one desktop.
                         EndpointUsageHistory desktopUsage = new EndpointUsageHistory

@@ -49,7 +49,7 @@ namespace WellaNor.ManagementModel.Activities
             double dblCurrValue = 0;
             double dblMaxValue = 0;
 
-            if (hostReservation.MachineType == (short)MachineType.VirtualMachine)
+            if (hostReservation.MachineType == (short)MachineTypeT.Virtual)
             {
                 // A null VM collection counts as empty here, but the cpu and machine branches
                 // below read VirtualMachines directly.
@@ -104,7 +104,7 @@ namespace WellaNor.ManagementModel.Activities
             // managed machine, others only running ones.
             if (propName == "machine")
             {
-                if (hostReservation.MachineType == (short)MachineType.PhysicalMachine)
+                if (hostReservation.MachineType == (short)MachineTypeT.Physical)
                 {
                     dblCurrValue = hostReservation.VirtualMachines.Where(vm => vm.IsManaged).Count();
                 }

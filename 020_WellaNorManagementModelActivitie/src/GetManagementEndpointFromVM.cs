@@ -45,7 +45,7 @@ namespace WellaNor.ManagementModel.Activities
             // The template's machine type decides the path: physical machines reach their endpoint
             // through the physical controller, the rest through their host.
             if (dataContext.VirtualMachines.Where(v => v.VirtualMachineID == virtualMachine.VirtualMachineID &&
-                                                 v.VirtualMachineTemplate.MachineType == (short)MachineType.PhysicalMachine).Count() > 0)
+                                                 v.VirtualMachineTemplate.MachineType == (short)MachineTypeT.Physical).Count() > 0)
             {
                 // Each navigation property is loaded one step at a time because the client does
                 // not load it lazily.

@@ -17,7 +17,7 @@ using System.Activities.Hosting;
 using System.Diagnostics.CodeAnalysis;
 
 using WellaNor.Repository;
-using WellaNor.ManagementModel.Client;
+using WellaNor.ManagementModel.Activities.Presentation;
 
 #endregion
 namespace WellaNor.ManagementModel.Activities

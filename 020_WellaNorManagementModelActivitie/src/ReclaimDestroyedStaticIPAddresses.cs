@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Linq;
+using WellaNor.Common.Enums;
 using WellaNor.ManagementModel.Activities.Presentation;
 
 namespace WellaNor.ManagementModel.Activities
@@ -38,12 +39,12 @@ namespace WellaNor.ManagementModel.Activities
             // the cutoff qualify; for example, a 24 hour span at 12:00 reclaims rows last modified
             // at or before 12:00 the previous day.
             foreach (var line in context.StaticIPv4Addresses
-                                    .Where(x => x.StaticIPv4AddressState == StaticIPv4AddressState.Destroyed && x.LastModifiedDate <= miniumElapsedReclamationTime)
+                                    .Where(x => x.StaticIPv4AddressState == (int)StaticIPv4AddressState.Destroyed && x.LastModifiedDate <= miniumElapsedReclamationTime)
                                     .ToList())
             {
                 // Changes are only marked for update here; nothing is saved, so the caller must
                 // save the context for the reclamation to persist.
-                line.StaticIPv4AddressState = StaticIPv4AddressState.Unallocated;
+                line.StaticIPv4AddressState = (int)StaticIPv4AddressState.Unallocated;
                 line.LastModifiedDate = updateTimestamp;
                 context.UpdateObject(line);
             }

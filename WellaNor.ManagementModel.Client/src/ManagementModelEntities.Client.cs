@@ -18966,6 +18966,22 @@ namespace WellaNor.ManagementModel
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Collections.ObjectModel.Collection<MachineOperation> MachineOperations
+        {
+            get
+            {
+                return this._MachineOperations;
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    this._MachineOperations = value;
+                }
+            }
+        }
+
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Collections.ObjectModel.Collection<AppServiceComponent> Components
         {
             get
@@ -19074,6 +19090,8 @@ namespace WellaNor.ManagementModel
         private global::System.Collections.ObjectModel.Collection<VMSnapshot> _VMSnapshots = new System.Collections.ObjectModel.Collection<VMSnapshot>();
 
         private global::System.Collections.ObjectModel.Collection<StateOperation> _StateOperations = new System.Collections.ObjectModel.Collection<StateOperation>();
+
+        private global::System.Collections.ObjectModel.Collection<MachineOperation> _MachineOperations = new System.Collections.ObjectModel.Collection<MachineOperation>();
 
         private global::System.Collections.ObjectModel.Collection<AppServiceComponent> _Components = new System.Collections.ObjectModel.Collection<AppServiceComponent>();
 

@@ -11,6 +11,10 @@ namespace WellaNor.ManagementModel
         Cloud = 2,
         AppService = 3,
         vApp = 4,
+
+        /// <summary>Machines 020's usage counts leave out of the desktops; no caller gives the values.</summary>
+        Server = 7,
+        Appliance = 8,
     }
 
     /// <summary>
@@ -22,6 +26,11 @@ namespace WellaNor.ManagementModel
         GeneralWorkstation = 0,
         GeneralServer = 1,
         Hypervisor = 2,
+
+        /// <summary>The names 020's usage counts use: a component counts as a desktop, the others as servers.</summary>
+        Component = GeneralWorkstation,
+        Blueprint = GeneralServer,
+        VmTemplate = Hypervisor,
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ using System.Activities.Presentation.Model;
 using System.Activities.Presentation.Services;
 using System.Activities.Presentation;
 using System.Diagnostics.CodeAnalysis;
-using WellaNor.ManagementModel.Client;
 
 namespace WellaNor.ManagementModel.Activities.Presentation
 {

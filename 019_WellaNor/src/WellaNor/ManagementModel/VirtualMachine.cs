@@ -1590,6 +1590,25 @@ namespace WellaNor.ManagementModel
             }
         }
     
+        [XmlIgnore]
+        [SoapIgnore]
+        [DataMember()]
+        [EdmRelationshipNavigationProperty("WellaNor.ManagementModel", "MachineOperationVirtualMachine", "MachineOperation")]
+        public EntityCollection<MachineOperation> MachineOperations
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MachineOperation>("WellaNor.ManagementModel.MachineOperationVirtualMachine", "MachineOperation");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MachineOperation>("WellaNor.ManagementModel.MachineOperationVirtualMachine", "MachineOperation", value);
+                }
+            }
+        }
+    
         /// <summary>
         /// This reference and Components below both target AppServiceComponent through different
         /// associations. One is the single component this machine belongs to; the other is a

@@ -1,0 +1,15 @@
+using System;
+using System.Windows;
+
+namespace WellaNor.ManagementModel.Activities.Presentation
+{
+    public partial class UpdateMachineOwnerExistsDesigner : System.Activities.Presentation.ActivityDesigner
+    {
+        public UpdateMachineOwnerExistsDesigner()
+        {
+            InitializeComponent();
+            ResourceDictionary resources = Application.LoadComponent(new Uri("WellaNor.ManagementModel.Activities;component/Presentation/Management_Resources.xaml", UriKind.Relative)) as ResourceDictionary;
+            Icon = resources["management"] as System.Windows.Media.DrawingBrush;
+        }
+    }
+}
