@@ -10,6 +10,7 @@ namespace WellaNor.VCNSModel.Activities
     using System.Globalization;
     using System.Linq;
     using System.Net.Http;
+    using WellaNor.Common.Authentication.Model;
     using WellaNor.ManagementModel;
     using WellaNor.Repository;
     using WellaNor.Repository.Tracking;
@@ -679,7 +680,7 @@ namespace WellaNor.VCNSModel.Activities
             // no audit entry is produced.
             client.AssignMachineSecurityGroup(virtualMachineId, securityGroup.ManagementObjectId);
 
-            var auditId = (int)VCNSRepoAuditAction.SECURITY_GROUP_ASSIGN;
+            var auditId = (int)VCNSAuditEvents.AssignSecurityGroup;
             var auditMessage = String.Format(CultureInfo.InvariantCulture, VCNSStrings.AuditLogSecurityGroupAssign, machine.VirtualMachineName, securityGroup.Name);
             var requestingUser = RequestingUser.Get(context);
             // The audit record is keyed by the repository VirtualMachineID, not by the VCNS
@@ -791,7 +792,7 @@ namespace WellaNor.VCNSModel.Activities
             // The assignment happens before the audit, so a failed call leaves no audit entry.
             client.AssignMachineSecurityTag(virtualMachineId, securityTag.ManagementObjectId);
 
-            var auditId = (int)VCNSRepoAuditAction.SECURITY_TAG_ASSIGN;
+            var auditId = (int)VCNSAuditEvents.AssignSecurityTag;
             var auditMessage = String.Format(CultureInfo.InvariantCulture, VCNSStrings.AuditLogSecurityTagAssign, machine.VirtualMachineName, securityTag.Name);
             var requestingUser = RequestingUser.Get(context);
             var machineAuditId = machine.VirtualMachineID;
@@ -1164,7 +1165,7 @@ namespace WellaNor.VCNSModel.Activities
             client.PostPoolList(poolList, edge.ManagementObjectId, pool.VCNSId);
 
             // When this succeeds, generate an audit record            
-            var auditId = (int)VCNSRepoAuditAction.LOAD_BALANCER_POOL_ASSIGN;
+            var auditId = (int)VCNSAuditEvents.AssignLoadBalancerPool;
             var auditMessage = String.Format(CultureInfo.InvariantCulture, VCNSStrings.AuditLogLoadBalancerPoolAssign, machine.VirtualMachineName, address, pool.Name, edge.Name);
 
             RepoAuditing.WriteAction(auditId, auditMessage, requestingUser, machine.VirtualMachineID.ToString(), machine.VirtualMachineName, machine.GetType().Name);

@@ -33,7 +33,6 @@ namespace WellaNor.Tools.Reporeg.Helpers
 
         const string SqlStatmentVersionHistory = "select  VRMDBVersion from VRM_ID order by VRMDBVersion Desc";
 
-        const string AzAuthorizationStoreClsid = "B2BCFF59-A757-4B0B-A1BC-EA69981DA69E";
         
         #region public static void Install(string server, string catalog, string userName, string password, string store)
 
@@ -367,7 +366,7 @@ namespace WellaNor.Tools.Reporeg.Helpers
                     string storeToUse = string.IsNullOrEmpty(store) ? RepositoryConfigurationSection.GetAzManSqlConnectionString(server, catalog, userName, password) : store;
 
                     // Can't use InstallSecurityModel since it submits the Azman operations I don't want to submit.
-                    IAzAuthorizationStore azmanStore = (AzAuthorizationStore)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(AzAuthorizationStoreClsid)));
+                    IAzAuthorizationStore azmanStore = new AzAuthorizationStoreClass();
                     azmanStore.Initialize(0, storeToUse, Type.Missing);
 
                     SecurityModelInitializer.InitializeStore(azmanStore);
@@ -451,7 +450,7 @@ namespace WellaNor.Tools.Reporeg.Helpers
                     string storeToUse = string.IsNullOrEmpty(store) ? RepositoryConfigurationSection.GetAzManSqlConnectionString(server, catalog, userName, password) : store;
 
                     // Can't use InstallSecurityModel since it submits the Azman operations I don't want to submit.
-                    IAzAuthorizationStore azmanStore = (AzAuthorizationStore)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(AzAuthorizationStoreClsid)));
+                    IAzAuthorizationStore azmanStore = new AzAuthorizationStoreClass();
                     azmanStore.Initialize(0, storeToUse, Type.Missing);
                     SecurityModelInitializer.InitializeStore(azmanStore);
 
@@ -522,7 +521,7 @@ namespace WellaNor.Tools.Reporeg.Helpers
 
                     string storeToUse = string.IsNullOrEmpty(store) ? RepositoryConfigurationSection.GetAzManSqlConnectionString(server, catalog, userName, password) : store;
 
-                    IAzAuthorizationStore azmanStore = (AzAuthorizationStore)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(AzAuthorizationStoreClsid)));
+                    IAzAuthorizationStore azmanStore = new AzAuthorizationStoreClass();
                     azmanStore.Initialize(0, storeToUse, Type.Missing);
                     SecurityModelInitializer.InitializeStore(azmanStore);
 
@@ -735,7 +734,7 @@ namespace WellaNor.Tools.Reporeg.Helpers
             try
             {
                 // We first try to initialize assuming the schema exists
-                IAzAuthorizationStore azmanStore = (AzAuthorizationStore)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(AzAuthorizationStoreClsid)));
+                IAzAuthorizationStore azmanStore = new AzAuthorizationStoreClass();
                 // Flag 0 opens the store and expects it to exist already.
                 azmanStore.Initialize(0, connectionString, Type.Missing);
 
@@ -747,7 +746,7 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 // If it does not exist we will initialize a new store                
                 try
                 {
-                    IAzAuthorizationStore azmanStore = (AzAuthorizationStore)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(AzAuthorizationStoreClsid)));
+                    IAzAuthorizationStore azmanStore = new AzAuthorizationStoreClass();
                     // Flag 1 creates the store, and Submit then persists it before it is returned.
                     azmanStore.Initialize(1, connectionString, Type.Missing);
                     azmanStore.Submit(0, Type.Missing);

@@ -6,7 +6,6 @@ using System.Linq;
 
 using WellaNor.Repository.Runtime.RepositoryModel;
 using WellaNor.Repository.Runtime.TrackingModel;
-using IdentityModel.Command;
 using WellaNor.Common.Authentication.Model;
 
 namespace WellaNor.Tools.Reporeg.Helpers

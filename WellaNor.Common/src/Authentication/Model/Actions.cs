@@ -1,0 +1,67 @@
+namespace WellaNor.Common.Authentication.Model
+{
+    /// <summary>
+    /// Audit module action IDs (TrackingModel AuditModuleActions) of the machine, Amazon EC2 and multi-machine
+    /// service modules, numbered from 10000 in the order Reporeg seeds them; activities log them by number
+    /// (e.g. 10026-10037 for the Amazon key pair, volume, load balancer, address and instance actions).
+    /// </summary>
+    public enum Actions
+    {
+        Unknown = 10000,
+        Other,
+        DataCollection,
+        StateDataCollection,
+        FinalizeProvision,
+        PowerOn,
+        PowerOff,
+        ManageResourcePool,
+        DeleteResourcePool,
+        LogOn,
+        LogOff,
+        Reboot,
+        ReclamationRequest,
+        Register,
+        RunInstance,
+        StartInstance,
+        StopInstance,
+        TerminateInstance,
+        UpdateInstance,
+        Shutdown,
+        InitializePowerOn,
+        InitialPowerOn,
+        InitializeProvisioning,
+        VcenterVmSnapshotDeleted,
+        VcenterVmSnapshotCreated,
+        VcenterVmSnapshotApplied,
+        AmazonEc2KeyPairCreated,
+        AmazonEc2KeyPairDeleted,
+        AmazonEc2EbsVolumeCreated,
+        AmazonEc2EbsVolumeAttached,
+        AmazonEc2EbsVolumeDetached,
+        AmazonEc2EbsVolumeDeleted,
+        AmazonEc2LoadBalancerAssigned,
+        AmazonEc2LoadBalancerAssignmentRemoved,
+        AmazonEc2ElasticIpAssigned,
+        AmazonEc2ElasticIpAssignmentRemoved,
+        AmazonEc2InstanceProvisioned,
+        AmazonEc2InstanceDestroyed,
+        AmazonEc2InstancePoweredOn,
+        AmazonEc2InstancePoweredOff,
+        AmazonEc2InstanceRebooted,
+        AmazonEc2InstanceOwnerUpdated,
+        AmazonEc2InstanceDescriptionUpdated,
+        AmazonEc2EbsVolumeOwnerUpdated,
+        AmazonEc2EbsVolumeDescriptionUpdated,
+        AppServiceProvision,
+        AppServicePowerOn,
+        AppServicePowerOff,
+        AppServiceShutdown,
+        AppServiceReboot,
+        AppServiceReset,
+        AppServiceDestroy,
+        AppServiceOwnerUpdated,
+        AppServiceLeaseUpdated,
+        AppServiceComponentsProvisioned,
+        AppServiceComponentsRemoved
+    }
+}
