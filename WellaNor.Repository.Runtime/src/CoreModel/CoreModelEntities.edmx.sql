@@ -1,8 +1,10 @@
 -- Creates the tables of CoreModelEntities (WellaNor.Repository.CoreModel). Run on an empty catalog; statements are separated by GO.
 SET QUOTED_IDENTIFIER OFF;
 GO
+CREATE SCHEMA [WellaNor.Core];
+GO
 -- Creating table 'GlobalPropertyGroups'
-CREATE TABLE [dbo].[GlobalPropertyGroups] (
+CREATE TABLE [WellaNor.Core].[GlobalPropertyGroups] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [Name] nvarchar(max) NOT NULL,
     [Description] nvarchar(max) NULL,
@@ -10,7 +12,7 @@ CREATE TABLE [dbo].[GlobalPropertyGroups] (
 );
 GO
 -- Creating table 'GlobalPropertySubGroups'
-CREATE TABLE [dbo].[GlobalPropertySubGroups] (
+CREATE TABLE [WellaNor.Core].[GlobalPropertySubGroups] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [Name] nvarchar(max) NOT NULL,
     [Description] nvarchar(max) NULL,
@@ -19,7 +21,7 @@ CREATE TABLE [dbo].[GlobalPropertySubGroups] (
 );
 GO
 -- Creating table 'GlobalPropertyItems'
-CREATE TABLE [dbo].[GlobalPropertyItems] (
+CREATE TABLE [WellaNor.Core].[GlobalPropertyItem] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [Name] nvarchar(max) NOT NULL,
     [DisplayName] nvarchar(max) NULL,
@@ -32,7 +34,7 @@ CREATE TABLE [dbo].[GlobalPropertyItems] (
     CONSTRAINT [PK_GlobalPropertyItems] PRIMARY KEY ([Id])
 );
 GO
-ALTER TABLE [dbo].[GlobalPropertySubGroups] ADD CONSTRAINT [FK_GlobalPropertySubGroup_GlobalPropertyGroup] FOREIGN KEY ([GlobalPropertyGroup_Id]) REFERENCES [dbo].[GlobalPropertyGroups] ([Id]);
+ALTER TABLE [WellaNor.Core].[GlobalPropertySubGroups] ADD CONSTRAINT [FK_GlobalPropertySubGroup_GlobalPropertyGroup] FOREIGN KEY ([GlobalPropertyGroup_Id]) REFERENCES [WellaNor.Core].[GlobalPropertyGroups] ([Id]);
 GO
-ALTER TABLE [dbo].[GlobalPropertyItems] ADD CONSTRAINT [FK_GlobalPropertyItem_GlobalPropertySubGroup] FOREIGN KEY ([GlobalPropertySubGroup_Id]) REFERENCES [dbo].[GlobalPropertySubGroups] ([Id]);
+ALTER TABLE [WellaNor.Core].[GlobalPropertyItem] ADD CONSTRAINT [FK_GlobalPropertyItem_GlobalPropertySubGroup] FOREIGN KEY ([GlobalPropertySubGroup_Id]) REFERENCES [WellaNor.Core].[GlobalPropertySubGroups] ([Id]);
 GO

@@ -1,23 +1,25 @@
 -- Creates the tables of TrackingModelEntities (WellaNor.Repository.TrackingModel). Run on an empty catalog; statements are separated by GO.
 SET QUOTED_IDENTIFIER OFF;
 GO
+CREATE SCHEMA [WellaNor.Tracking];
+GO
 -- Creating table 'TrackingSources'
-CREATE TABLE [dbo].[TrackingSources] (
+CREATE TABLE [WellaNor.Tracking].[TrackingSources] (
     [Id] int NOT NULL,
     [Name] nvarchar(max) NOT NULL,
     CONSTRAINT [PK_TrackingSources] PRIMARY KEY ([Id])
 );
 GO
 -- Creating table 'TrackingCategories'
-CREATE TABLE [dbo].[TrackingCategories] (
-    [Id] int NOT NULL,
+CREATE TABLE [WellaNor.Tracking].[TrackingCategories] (
+    [Id] int IDENTITY(1,1) NOT NULL,
     [Name] nvarchar(max) NOT NULL,
     [IsCustom] bit NOT NULL,
     CONSTRAINT [PK_TrackingCategories] PRIMARY KEY ([Id])
 );
 GO
 -- Creating table 'TrackingLogItems'
-CREATE TABLE [dbo].[TrackingLogItems] (
+CREATE TABLE [WellaNor.Tracking].[TrackingLogItems] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [LogDatetimeUtc] datetime NOT NULL,
     [MachineName] nvarchar(max) NULL,
@@ -30,14 +32,14 @@ CREATE TABLE [dbo].[TrackingLogItems] (
 );
 GO
 -- Creating table 'AuditModules'
-CREATE TABLE [dbo].[AuditModules] (
+CREATE TABLE [WellaNor.Tracking].[AuditModules] (
     [Id] int NOT NULL,
     [Name] nvarchar(max) NOT NULL,
     CONSTRAINT [PK_AuditModules] PRIMARY KEY ([Id])
 );
 GO
 -- Creating table 'AuditModuleActions'
-CREATE TABLE [dbo].[AuditModuleActions] (
+CREATE TABLE [WellaNor.Tracking].[AuditModuleActions] (
     [Id] int NOT NULL,
     [Name] nvarchar(max) NOT NULL,
     [AuditModule_Id] int NULL,
@@ -45,7 +47,7 @@ CREATE TABLE [dbo].[AuditModuleActions] (
 );
 GO
 -- Creating table 'AuditLogItems'
-CREATE TABLE [dbo].[AuditLogItems] (
+CREATE TABLE [WellaNor.Tracking].[AuditLogItems] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [LogDatetimeUtc] datetime NOT NULL,
     [Message] nvarchar(max) NULL,
@@ -59,7 +61,7 @@ CREATE TABLE [dbo].[AuditLogItems] (
 );
 GO
 -- Creating table 'AuditLogItemProperties'
-CREATE TABLE [dbo].[AuditLogItemProperties] (
+CREATE TABLE [WellaNor.Tracking].[AuditLogItemProperties] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [Name] nvarchar(max) NOT NULL,
     [Value] nvarchar(max) NULL,
@@ -68,15 +70,15 @@ CREATE TABLE [dbo].[AuditLogItemProperties] (
     CONSTRAINT [PK_AuditLogItemProperties] PRIMARY KEY ([Id])
 );
 GO
-ALTER TABLE [dbo].[TrackingLogItems] ADD CONSTRAINT [FK_TrackingLogItem_TrackingSource] FOREIGN KEY ([TrackingSource_Id]) REFERENCES [dbo].[TrackingSources] ([Id]);
+ALTER TABLE [WellaNor.Tracking].[TrackingLogItems] ADD CONSTRAINT [FK_TrackingLogItem_TrackingSource] FOREIGN KEY ([TrackingSource_Id]) REFERENCES [WellaNor.Tracking].[TrackingSources] ([Id]);
 GO
-ALTER TABLE [dbo].[TrackingLogItems] ADD CONSTRAINT [FK_TrackingLogItem_TrackingCategory] FOREIGN KEY ([TrackingCategory_Id]) REFERENCES [dbo].[TrackingCategories] ([Id]);
+ALTER TABLE [WellaNor.Tracking].[TrackingLogItems] ADD CONSTRAINT [FK_TrackingLogItem_TrackingCategory] FOREIGN KEY ([TrackingCategory_Id]) REFERENCES [WellaNor.Tracking].[TrackingCategories] ([Id]);
 GO
-ALTER TABLE [dbo].[AuditModuleActions] ADD CONSTRAINT [FK_AuditModuleAction_AuditModule] FOREIGN KEY ([AuditModule_Id]) REFERENCES [dbo].[AuditModules] ([Id]);
+ALTER TABLE [WellaNor.Tracking].[AuditModuleActions] ADD CONSTRAINT [FK_AuditModuleAction_AuditModule] FOREIGN KEY ([AuditModule_Id]) REFERENCES [WellaNor.Tracking].[AuditModules] ([Id]);
 GO
-ALTER TABLE [dbo].[AuditLogItems] ADD CONSTRAINT [FK_AuditLogItem_TrackingSource] FOREIGN KEY ([TrackingSource_Id]) REFERENCES [dbo].[TrackingSources] ([Id]);
+ALTER TABLE [WellaNor.Tracking].[AuditLogItems] ADD CONSTRAINT [FK_AuditLogItem_TrackingSource] FOREIGN KEY ([TrackingSource_Id]) REFERENCES [WellaNor.Tracking].[TrackingSources] ([Id]);
 GO
-ALTER TABLE [dbo].[AuditLogItems] ADD CONSTRAINT [FK_AuditLogItem_AuditModuleAction] FOREIGN KEY ([AuditModuleAction_Id]) REFERENCES [dbo].[AuditModuleActions] ([Id]);
+ALTER TABLE [WellaNor.Tracking].[AuditLogItems] ADD CONSTRAINT [FK_AuditLogItem_AuditModuleAction] FOREIGN KEY ([AuditModuleAction_Id]) REFERENCES [WellaNor.Tracking].[AuditModuleActions] ([Id]);
 GO
-ALTER TABLE [dbo].[AuditLogItemProperties] ADD CONSTRAINT [FK_AuditLogItemProperty_AuditLogItem] FOREIGN KEY ([AuditLogItem_Id]) REFERENCES [dbo].[AuditLogItems] ([Id]);
+ALTER TABLE [WellaNor.Tracking].[AuditLogItemProperties] ADD CONSTRAINT [FK_AuditLogItemProperty_AuditLogItem] FOREIGN KEY ([AuditLogItem_Id]) REFERENCES [WellaNor.Tracking].[AuditLogItems] ([Id]);
 GO
