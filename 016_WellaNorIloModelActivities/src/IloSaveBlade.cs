@@ -129,7 +129,7 @@ namespace WellaNor.IloModel.Activities
                     VirtualMachineName = string.Empty,
                     PhysicalMachine = collectedMachine,
                     IsManaged = false,
-                    MachineType = (byte)MachineType.Physical
+                    MachineType = (byte)MachineTypeT.Physical
                 };
 
                 dataContext.AddToVirtualMachines(virtualMachine);

@@ -1,7 +1,7 @@
 namespace WellaNor.IdracModel.Interface
 {
     using Common;
-    using Common.Tracking;
+    using Repository.Tracking;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
