@@ -1,6 +1,12 @@
 #define CODE_ANALYSIS
 #pragma warning disable 1591
 
+[assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("WellaNor.EvteToModel", "FK_ReconfigureRequests_ReconfigureRequestNetworks_RequestId", "ReconfigureRequest", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(WellaNor.EvteToModel.ReconfigureRequest), "ReconfigureRequestNetwork", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(WellaNor.EvteToModel.ReconfigureRequestNetwork))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("WellaNor.EvteToModel", "FK_ReconfigureRequestStorages_ReconfigureRequests_RequestId", "ReconfigureRequest", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(WellaNor.EvteToModel.ReconfigureRequest), "ReconfigureRequestStorage", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(WellaNor.EvteToModel.ReconfigureRequestStorage))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("WellaNor.EvteToModel", "FK_ReconfigureRequestNetworkProperties_ReconfigureRequestNetworks_NetworkId", "ReconfigureRequestNetwork", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(WellaNor.EvteToModel.ReconfigureRequestNetwork), "ReconfigureRequestNetworkProperty", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(WellaNor.EvteToModel.ReconfigureRequestNetworkProperty))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("WellaNor.EvteToModel", "FK_ReconfigureRequestStorageProperties_ReconfigureRequestStorages_StorageId", "ReconfigureRequestStorage", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(WellaNor.EvteToModel.ReconfigureRequestStorage), "ReconfigureRequestStorageProperty", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(WellaNor.EvteToModel.ReconfigureRequestStorageProperty))]
+
 namespace WellaNor.EvteToModel
 {
     [global::System.Serializable()]

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
-using EvteTo.InstrumentedProxy;
 using EvteTo.vSphere;
 
 namespace WellaNor.EvteToModel.Interface

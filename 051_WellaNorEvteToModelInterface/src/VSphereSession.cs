@@ -127,6 +127,14 @@ namespace WellaNor.EvteToModel.Interface
         }
 
         /// <summary>
+        /// Gets a property of a managed object through this session.
+        /// </summary>
+        public TResult GetManagedObjectReferenceProperty<TResult>(ManagedObjectReference managedObjectRef, string propertyName)
+        {
+            return VSphereInterface.GetManagedObjectReferenceProperty<TResult>(this, managedObjectRef, propertyName);
+        }
+
+        /// <summary>
         /// Disconnects from vSphere.
         /// </summary>
         public void Disconnect()

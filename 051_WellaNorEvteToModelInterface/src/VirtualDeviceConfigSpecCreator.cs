@@ -162,6 +162,32 @@ namespace WellaNor.EvteToModel.Interface
         public void RefreshHardware() => this.Hardware = VSphereInterface.GetManagedObjectReferenceProperty<VirtualHardware>(this.Session, this.MachineRef, "config.hardware");
 
         /// <summary>
+        /// Locates the first device of the requested type whose backing carries the name or unique id: a disk by the
+        /// uuid of its file (the id the repository keeps as ExternalDiskID), a network adapter by its network name
+        /// or by the key of its distributed port group.
+        /// </summary>
+        /// <typeparam name="T">Device type to locate.</typeparam>
+        /// <param name="devices">Devices of the machine.</param>
+        /// <param name="name">Network name to match.</param>
+        /// <param name="uniqueId">Disk uuid or port group key to match.</param>
+        /// <returns>The device, or null when none matches.</returns>
+        protected T LocateDevice<T>(VirtualDevice[] devices, string name, string uniqueId) where T : VirtualDevice
+        {
+            foreach (VirtualDevice vd in devices)
+            {
+                if (IsDeviceOfType<T>(vd)
+                    && ((vd.backing is VirtualDiskFlatVer2BackingInfo disk && disk.uuid == uniqueId)
+                        || (vd.backing is VirtualEthernetCardNetworkBackingInfo network && network.deviceName == name)
+                        || (vd.backing is VirtualEthernetCardDistributedVirtualPortBackingInfo port && port.port.portgroupKey == uniqueId)))
+                {
+                    return (T)vd;
+                }
+            }
+
+            return null;
+        }
+
+        /// <summary>
         /// Determines whether the virtual device is of the requested device type.
         /// </summary>
         /// <typeparam name="T">Device type to check for.</typeparam>
