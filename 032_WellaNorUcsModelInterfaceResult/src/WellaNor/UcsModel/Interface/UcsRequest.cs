@@ -9,6 +9,7 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.IO;
 using WellaNor.Helpers.Xml;
+using WellaNor.UcsModel.Interface.Result;
 using System.Security.Cryptography.X509Certificates;
 
 namespace WellaNor.UcsModel.Interface
@@ -212,10 +213,7 @@ namespace WellaNor.UcsModel.Interface
 			{
 				using (StringWriter requestWriter = new StringWriter(CultureInfo.InvariantCulture))
 				{
-					// This serializer gets only the caller's knownTypes, while the two checks
-					// above use knownInputTypes, so a request holding a derived filter type may
-					// fail to serialize here.
-					XmlSerializer serializer = new XmlSerializer(typeof(T), knownTypes);
+					XmlSerializer serializer = new XmlSerializer(typeof(T), knownInputTypes);
 					serializer.Serialize(requestWriter, requestContent);
 					var errorCode = response.Root.Attributes().Where(a => a.Name == ErrorCode).FirstOrDefault();
 					if (errorCode != null)

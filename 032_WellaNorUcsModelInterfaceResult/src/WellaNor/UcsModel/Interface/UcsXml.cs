@@ -4,6 +4,8 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
+using WellaNor.UcsModel.Interface.Result;
+
 namespace WellaNor.UcsModel.Interface {
 
     [System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.17929")]

@@ -1,3 +1,5 @@
+using WellaNor.UcsModel.Interface.Result;
+
 namespace WellaNor.UcsModel.Interface
 {
     [System.Serializable]
