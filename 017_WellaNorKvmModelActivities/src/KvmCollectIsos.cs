@@ -5,12 +5,12 @@ using System.Activities;
 using System.Diagnostics.CodeAnalysis;
 using WellaNor.KvmModel.Interface;
 using WellaNor.ManagementModel;
+using Host = WellaNor.ManagementModel.Host;
 using WellaNor.KvmModel.Activities.Presentation;
 using WellaNor.KvmModel.Interface.Schemas;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
 using WellaNor.ManagementModel.DataCollection;
-using WellaNor.ManagementModel.Client.Services;
 using System.ComponentModel;
 using System.Net.Http;
 

@@ -192,9 +192,9 @@ namespace WellaNor.KvmModel.Activities
             // Add the new networks
             foreach (var newHostNetwork in machineNetworksBag)
             {
-                // The loop item supplies the value, but only the key at the running counter
-                // decides whether a card is added. Entries at indexes already used by existing
-                // NICs are not added again.
+                // The key at the running counter decides whether a card is added and names its
+                // host network. Entries at indexes already used by existing NICs are not added
+                // again.
                 var isNewNetwork = machineNetworksBag.Contains(PropertyBagKeys.FormatPropertyCount("VirtualMachine.Network{0}.Name", nicCounter));
 
                 if (isNewNetwork)
@@ -203,7 +203,7 @@ namespace WellaNor.KvmModel.Activities
                     {
                         IsNew = true,
                         NetworkCardName = "nic" + nicCounter,
-                        HostNetworkName = newHostNetwork.Value
+                        HostNetworkName = machineNetworksBag[nicCounter].Value
                     });
                 }
 

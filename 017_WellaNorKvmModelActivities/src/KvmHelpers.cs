@@ -42,15 +42,15 @@ namespace WellaNor.KvmModel.Activities
             host.HostProcessors = kvmHost.cpu.topology.sockets;
             host.HostProcessorSpeed = kvmHost.cpu.speedSpecified ? (int)kvmHost.cpu.speed : 0;
             host.HostProcessorType = kvmHost.cpu.name;
-            // Integer division truncates, so with BytesInMB as 1024*1024, 1,610,612,736 bytes
+            // Integer division truncates, so with ByteToMB as 1024*1024, 1,610,612,736 bytes
             // gives 1536 MB.
-            host.HostTotalMemoryMB = kvmHost.memory / Constants.BytesInMB;
+            host.HostTotalMemoryMB = kvmHost.memory / KvmInterfaceConstants.ByteToMB;
             // A missing "memory.used" statistic, or statistics with no values, throws here. The
             // failure is only traced and HostUsedMemoryMB keeps its default.
             try
             {
                 var memoryUsageStatistics = statistics.statistic.Where(s => s.name == "memory.used").FirstOrDefault();
-                host.HostUsedMemoryMB = (long)memoryUsageStatistics.values.value[0].datum / Constants.BytesInMB;
+                host.HostUsedMemoryMB = (long)memoryUsageStatistics.values.value[0].datum / KvmInterfaceConstants.ByteToMB;
             }
             catch (NullReferenceException)
             {
@@ -94,8 +94,8 @@ namespace WellaNor.KvmModel.Activities
             storage.StorageDevice = kvmStorageDomain.name;
             // Total is available plus used, so space the domain reports under neither heading is
             // left out. Both values are truncated to whole GB.
-            storage.StorageFreeCapacityGB = kvmStorageDomain.available / Constants.BytesInGB;
-            storage.StorageTotalCapacityGB = (kvmStorageDomain.available + kvmStorageDomain.used) / Constants.BytesInGB;
+            storage.StorageFreeCapacityGB = kvmStorageDomain.available / KvmInterfaceConstants.ByteToGB;
+            storage.StorageTotalCapacityGB = (kvmStorageDomain.available + kvmStorageDomain.used) / KvmInterfaceConstants.ByteToGB;
 
             return storage;
         }
@@ -164,7 +164,7 @@ namespace WellaNor.KvmModel.Activities
             vm.RecCreationTime = kvmTemplate.creation_time;
 
             if (kvmTemplate.memorySpecified)
-                vm.VMTotalMemoryMB = kvmTemplate.memory / Constants.BytesInMB;
+                vm.VMTotalMemoryMB = kvmTemplate.memory / KvmInterfaceConstants.ByteToMB;
 
             if (kvmTemplate.cpu != null && kvmTemplate.cpu.topology != null)
             {
@@ -213,7 +213,7 @@ namespace WellaNor.KvmModel.Activities
             virtualMachine.VirtualMachineName = (vm.name);
             virtualMachine.Notes = (vm.description);
             virtualMachine.VMCPUs = (vm.cpu.topology.cores*vm.cpu.topology.sockets);
-            virtualMachine.VMTotalMemoryMB = (vm.memory/Constants.BytesInMB);
+            virtualMachine.VMTotalMemoryMB = (vm.memory/KvmInterfaceConstants.ByteToMB);
             virtualMachine.VMUniqueID =(vm.id);
 
             virtualMachine.VirtualMachineID = Guid.NewGuid();
@@ -255,8 +255,8 @@ namespace WellaNor.KvmModel.Activities
             var hardware = new VMDiskHardware();
 
             // Both sizes are truncated to whole GB, so disks under 1 GB add 0 to the totals.
-            hardware.Capacity = disk.size/Constants.BytesInGB;
-            hardware.UsedCapacity = disk.provisioned_size/Constants.BytesInGB;
+            hardware.Capacity = disk.size/KvmInterfaceConstants.ByteToGB;
+            hardware.UsedCapacity = disk.provisioned_size/KvmInterfaceConstants.ByteToGB;
             hardware.DiskName = disk.name;
             hardware.VMToStorageID = Guid.NewGuid();
             hardware.ExternalDiskID = disk.id.ToString();

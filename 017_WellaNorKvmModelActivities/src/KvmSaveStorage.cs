@@ -144,7 +144,7 @@ namespace WellaNor.KvmModel.Activities
                         foreach (var hts in existingStorage.HostToStorages)
                         {
                             var reservationNames = GenerateReservationNamesList(hts);
-                            Logs.WriteWarning(KvmStrings.FailedFindStorage, existingStorage.StorageName, reservationNames);
+                            Logs.WriteWarningFormatted(KvmStrings.FailedFindStorage, existingStorage.StorageName, reservationNames);
                             hts.Flags = 1;
                         }
                         dataContext.UpdateObject(existingStorage);

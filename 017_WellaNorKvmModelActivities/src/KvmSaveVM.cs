@@ -6,6 +6,7 @@ namespace WellaNor.KvmModel.Activities
     using WellaNor.KvmModel.Interface;
     using WellaNor.KvmModel.Interface.Schemas;
     using WellaNor.ManagementModel;
+    using Host = WellaNor.ManagementModel.Host;
     using WellaNor.ManagementModel.DataCollection;
     using WellaNor.Repository;
     using WellaNor.Repository.Tracking;

@@ -9522,6 +9522,23 @@ namespace WellaNor.ManagementModel
             }
         }
         private int _HostToIsoID;
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsActive
+        {
+            get
+            {
+                return this._IsActive;
+            }
+            set
+            {
+                if (this._IsActive != value)
+                {
+                    this._IsActive = value;
+                    this.OnPropertyChanged("IsActive");
+                }
+            }
+        }
+        private System.Nullable<bool> _IsActive;
         #endregion
         #region Complex Properties
 

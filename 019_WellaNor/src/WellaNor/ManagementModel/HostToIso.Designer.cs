@@ -52,6 +52,30 @@ namespace WellaNor.ManagementModel
         private int _HostToIsoID;
         partial void OnHostToIsoIDChanging(int value);
         partial void OnHostToIsoIDChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMember()]
+        public global::System.Nullable<bool> IsActive
+        {
+            get
+            {
+                return _IsActive;
+            }
+            set
+            {
+                OnIsActiveChanging(value);
+                ReportPropertyChanging("IsActive");
+                _IsActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("IsActive");
+                OnIsActiveChanged();
+            }
+        }
+        private global::System.Nullable<bool> _IsActive;
+        partial void OnIsActiveChanging(global::System.Nullable<bool> value);
+        partial void OnIsActiveChanged();
 
         #endregion
 

@@ -1,0 +1,12 @@
+namespace WellaNor.KvmModel.Activities.Presentation
+{
+    public partial class KvmGetVMPowerStateDesigner
+    {
+        public KvmGetVMPowerStateDesigner()
+        {
+            this.InitializeComponent();
+            var resourceDictionary = (System.Windows.ResourceDictionary)System.Windows.Application.LoadComponent(new System.Uri("WellaNor.KvmModel.Activities;component/Presentation/KVM_Resources.xaml", System.UriKind.Relative));
+            this.Icon = resourceDictionary["KVM"] as System.Windows.Media.DrawingBrush;
+        }
+    }
+}
