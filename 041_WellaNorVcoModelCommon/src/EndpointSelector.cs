@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 
-using WellaNor.Common.Tracking;
+using WellaNor.Repository.Tracking;
 using WellaNor.ManagementModel;
 
 namespace WellaNor.VcoModel.Common

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 
-using WellaNor.Common.Tracking;
+using WellaNor.Repository.Tracking;
 using WellaNor.ManagementModel;
 
 namespace WellaNor.VcoModel.Common
