@@ -114,7 +114,12 @@ namespace System.Activities
         }
     }
 
-    public abstract class Activity<TResult> : Activity
+    public abstract class ActivityWithResult : Activity
+    {
+        internal ActivityWithResult() { }
+    }
+
+    public abstract class Activity<TResult> : ActivityWithResult
     {
         protected Activity() { }
 

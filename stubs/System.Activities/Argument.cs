@@ -27,6 +27,12 @@ namespace System.Activities
 
         public ArgumentDirection Direction { get; }
 
+        public ActivityWithResult Expression
+        {
+            get { return (ActivityWithResult)Expr; }
+            set { Expr = value; }
+        }
+
         public static Argument Create(Type type, ArgumentDirection direction)
         {
             var definition = direction == ArgumentDirection.In ? typeof(InArgument<>) : direction == ArgumentDirection.Out ? typeof(OutArgument<>) : typeof(InOutArgument<>);
@@ -61,7 +67,7 @@ namespace System.Activities
 
         public InArgument(Expression<Func<ActivityContext, T>> expression) : this() { Expr = new LambdaValue<T>(expression); }
 
-        public Activity<T> Expression
+        public new Activity<T> Expression
         {
             get { return (Activity<T>)Expr; }
             set { Expr = value; }
@@ -82,7 +88,7 @@ namespace System.Activities
 
         public OutArgument(Expression<Func<ActivityContext, T>> expression) : this() { Expr = new LambdaReference<T>(expression); }
 
-        public Activity<Location<T>> Expression
+        public new Activity<Location<T>> Expression
         {
             get { return (Activity<Location<T>>)Expr; }
             set { Expr = value; }
