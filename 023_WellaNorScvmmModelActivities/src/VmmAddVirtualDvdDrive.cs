@@ -2,7 +2,6 @@ namespace WellaNor.ScvmmModel.Activities {
     using System.Activities;
     using System;
     using System.Drawing;
-    using WellaNor.ScvmmModel.Activities.Properties;
     using WellaNor.Repository;
     using WellaNor.ScvmmModel.Activities.Presentation;
     using WellaNor.ScvmmModel.Interface;

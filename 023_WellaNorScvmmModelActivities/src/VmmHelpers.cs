@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using WellaNor.ManagementModel;
 using Microsoft.SystemCenter.VirtualMachineManager;
-using Microsoft.VirtualManager.Remoting;
 using Microsoft.VirtualManager.Utils;
 using Host = WellaNor.ManagementModel.Host;
 

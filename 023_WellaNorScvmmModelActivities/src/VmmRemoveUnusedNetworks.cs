@@ -3,7 +3,6 @@ namespace WellaNor.ScvmmModel.Activities {
     using System.Collections.ObjectModel;
     using System;
     using System.Drawing;
-    using WellaNor.ScvmmModel.Activities.Properties;
     using WellaNor.ManagementModel;
     using WellaNor.Repository;
     using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Activities;
 using System.Drawing;
 using WellaNor.Repository;
-using WellaNor.ScvmmModel.Client;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Services.Client;

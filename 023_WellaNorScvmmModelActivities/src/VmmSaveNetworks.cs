@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using WellaNor.Repository;
 using WellaNor.ScvmmModel.Activities.Presentation;
-using WellaNor.ScvmmModel.Client;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Services.Client;

@@ -9,7 +9,6 @@ using System.Data.Services.Client;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
 using WellaNor.ManagementModel;
-using WellaNor.ScvmmModel.Client.Wcf;
 using WellaNor.ScvmmModel.Interface;
 using System.Collections.ObjectModel;
 

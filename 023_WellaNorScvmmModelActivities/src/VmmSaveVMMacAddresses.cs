@@ -1,7 +1,6 @@
 namespace WellaNor.ScvmmModel.Activities {
     using System.Activities;
     using System.Drawing;
-    using WellaNor.ScvmmModel.Activities.Properties;
     using WellaNor.Repository;
     using System.Collections.Generic;
     using WellaNor.ScvmmModel.Activities.Presentation;

@@ -15,6 +15,7 @@ using System.Xml.XPath;
 using Installer.Common.CustomAction;
 using Microsoft.VisualBasic;
 using Microsoft.Deployment.WindowsInstaller;
+using View = Microsoft.Deployment.WindowsInstaller.View;
 using Microsoft.Web.Administration;
 using Microsoft.Win32;
 namespace Vrm.Installer.CustomAction

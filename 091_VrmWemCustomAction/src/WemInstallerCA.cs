@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Microsoft.Deployment.WindowsInstaller;
+using View = Microsoft.Deployment.WindowsInstaller.View;
 using System.Diagnostics;
 using Microsoft.Win32;
 using System.IO;

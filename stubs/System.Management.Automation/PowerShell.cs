@@ -1,7 +1,9 @@
 // Stand-in for Windows PowerShell (System.Management.Automation), which Mono lacks: a PowerShell instance takes its
-// script, but invoking it reports that scripts can't run here. Holds only what the agents' PowerShell requests call.
+// script, but invoking it reports that scripts can't run here. Holds only what the agents' PowerShell requests and the
+// repository's PowerShell activities (run by the SCVMM interface, 024) call.
 using System.Collections;
 using System.Collections.ObjectModel;
+using System.Management.Automation.Runspaces;
 using System.Reflection;
 
 [assembly: AssemblyVersion("3.0.0.0")]
@@ -16,6 +18,8 @@ namespace System.Management.Automation
 
         public PSDataStreams Streams { get; } = new PSDataStreams();
 
+        public Runspace Runspace { get; set; }
+
         public static PowerShell Create()
         {
             return new PowerShell();
@@ -25,6 +29,22 @@ namespace System.Management.Automation
         {
             this.script = script;
             return this;
+        }
+
+        public PowerShell AddCommand(string cmdlet)
+        {
+            return AddScript(cmdlet);
+        }
+
+        public PowerShell AddArgument(object value)
+        {
+            script += " " + value;
+            return this;
+        }
+
+        public Collection<PSObject> Invoke()
+        {
+            return Invoke(null);
         }
 
         public Collection<PSObject> Invoke(IEnumerable input)
@@ -40,9 +60,18 @@ namespace System.Management.Automation
         public PSDataCollection<ErrorRecord> Error { get; } = new PSDataCollection<ErrorRecord>();
     }
 
-    public class PSDataCollection<T> : Collection<T> { }
+    public class PSDataCollection<T> : Collection<T>
+    {
+        public Collection<T> ReadAll()
+        {
+            return new Collection<T>(new System.Collections.Generic.List<T>(this));
+        }
+    }
 
-    public class ErrorRecord { }
+    public class ErrorRecord
+    {
+        public Exception Exception { get; }
+    }
 
     public class PSObject
     {
@@ -52,6 +81,11 @@ namespace System.Management.Automation
         }
 
         public object ImmediateBaseObject { get; }
+
+        public object BaseObject
+        {
+            get { return ImmediateBaseObject; }
+        }
     }
 
     public class RuntimeException : Exception { }

@@ -3,11 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System;
 using Microsoft.SystemCenter.VirtualMachineManager;
-using Microsoft.SystemCenter.VirtualMachineManager.Remoting;
 
 using WellaNor.ScvmmModel.Interface;
-using WellaNor.ScvmmModel.Client;
-using WellaNor.ManagementModel.Client;
 
 namespace WellaNor.ScvmmModel.Activities.Presentation 
 {

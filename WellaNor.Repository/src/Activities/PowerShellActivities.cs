@@ -114,7 +114,7 @@ namespace WellaNor.Repository.Activities
                     }
 
                     var output = shell.Invoke();
-                    foreach (var variable in this.powerShellVariables.Where(v => v.Value.Direction == ArgumentDirection.InOut))
+                    foreach (var variable in this.powerShellVariables.Where(v => v.Value.Direction != ArgumentDirection.In))
                     {
                         variable.Value.Set(context, runspace.SessionStateProxy.GetVariable(variable.Key));
                     }
