@@ -1,7 +1,7 @@
 namespace WellaNor.UcsModel
 {
     /// <summary>
-    /// The management endpoint (UCS controller) as the UCS model maps it: its key, its controller and its properties.
+    /// The management endpoint (UCS controller) as the UCS model maps it: its key, its controller, its properties and credential.
     /// </summary>
     [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="WellaNor.UcsModel", Name="ManagementEndpoint")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
@@ -62,5 +62,84 @@ namespace WellaNor.UcsModel
                 }
             }
         }
+
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("WellaNor.UcsModel", "FK_ManagementEndpointCredential", "ConnectionCredential")]
+        [global::System.Runtime.Serialization.DataMember()]
+        public ConnectionCredential Credential
+        {
+            get
+            {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ConnectionCredential>("WellaNor.UcsModel.FK_ManagementEndpointCredential", "ConnectionCredential").Value;
+            }
+            set
+            {
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ConnectionCredential>("WellaNor.UcsModel.FK_ManagementEndpointCredential", "ConnectionCredential").Value = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The credential an endpoint logs on to its controller with (the UCS workflows read it with the endpoint).
+    /// </summary>
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="WellaNor.UcsModel", Name="ConnectionCredential")]
+    [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
+    [global::System.Serializable()]
+    public class ConnectionCredential : global::System.Data.Objects.DataClasses.EntityObject
+    {
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMember()]
+        public global::System.Guid CredentialID
+        {
+            get
+            {
+                return _CredentialID;
+            }
+            set
+            {
+                if (_CredentialID != value)
+                {
+                    ReportPropertyChanging("CredentialID");
+                    _CredentialID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("CredentialID");
+                }
+            }
+        }
+        private global::System.Guid _CredentialID;
+
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMember()]
+        public global::System.String UserName
+        {
+            get
+            {
+                return _UserName;
+            }
+            set
+            {
+                ReportPropertyChanging("UserName");
+                _UserName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                ReportPropertyChanged("UserName");
+            }
+        }
+        private global::System.String _UserName;
+
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMember()]
+        public global::System.String Password
+        {
+            get
+            {
+                return _Password;
+            }
+            set
+            {
+                ReportPropertyChanging("Password");
+                _Password = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("Password");
+            }
+        }
+        private global::System.String _Password;
     }
 }

@@ -214,9 +214,9 @@ namespace WellaNor.UcsModel.Interface
             {
                 WellaNor.UcsModel.Interface.Result.storageLocalDisk disk = UcsRequest.Deserialize<WellaNor.UcsModel.Interface.Result.storageLocalDisk>(xDisk);
                 // The server returns every local disk in the system, and the list is narrowed here
-                // on the client. A disk is kept when its DN begins with bladeId, compared
-                // case-insensitively, so bladeId must be the blade's DN prefix.
-                if (disk.dn.StartsWith(bladeId, StringComparison.OrdinalIgnoreCase))
+                // on the client. A disk is kept when its DN lies under the blade's DN bladeId, compared
+                // case-insensitively.
+                if (disk.dn.StartsWith(bladeId + "/", StringComparison.OrdinalIgnoreCase))
                 {
                     disks.Add(disk);    
                 }

@@ -1,0 +1,15 @@
+using System;
+using System.Windows;
+
+namespace WellaNor.UcsModel.Activities.Presentation
+{
+    public partial class UcsCollectOrgsDesigner : System.Activities.Presentation.ActivityDesigner
+    {
+        public UcsCollectOrgsDesigner()
+        {
+            InitializeComponent();
+            ResourceDictionary resources = Application.LoadComponent(new Uri("WellaNor.UcsModel.Activities;component/Presentation/Ucs_Resources.xaml", UriKind.Relative)) as ResourceDictionary;
+            Icon = resources["ucs"] as System.Windows.Media.DrawingBrush;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows;
+
+namespace WellaNor.UcsModel.Activities.Presentation
+{
+    public partial class UcsGetVirtualMachineFromIdDesigner : System.Activities.Presentation.ActivityDesigner
+    {
+        public UcsGetVirtualMachineFromIdDesigner()
+        {
+            InitializeComponent();
+            ResourceDictionary resources = Application.LoadComponent(new Uri("WellaNor.UcsModel.Activities;component/Presentation/Ucs_Resources.xaml", UriKind.Relative)) as ResourceDictionary;
+            Icon = resources["ucs"] as System.Windows.Media.DrawingBrush;
+        }
+    }
+}
