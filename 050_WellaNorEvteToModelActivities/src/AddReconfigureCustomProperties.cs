@@ -71,10 +71,10 @@ namespace WellaNor.EvteToModel.Activities
                          .FirstOrDefault();
 
             // Get the list of all added disks
-            var addedDisks = request.ReconfigureRequestStorages.Where(d => d.Operation == (int)VirtualDeviceOperation.Add).ToList();
+            var addedDisks = request.ReconfigureRequestStorages.Where(d => d.Operation == (int)EvteTo.vSphere.VirtualDeviceConfigSpecOperation.add).ToList();
 
             // Get the list of all added network
-            var addedNetworks = request.ReconfigureRequestNetworks.Where(d => d.Operation == (int)VirtualDeviceOperation.Add).ToList();
+            var addedNetworks = request.ReconfigureRequestNetworks.Where(d => d.Operation == (int)EvteTo.vSphere.VirtualDeviceConfigSpecOperation.add).ToList();
 
             // The machine is loaded, and both contexts are saved, only when at least one disk or
             // network was added, so a request with only edits or removals writes nothing here.

@@ -60,7 +60,7 @@ namespace WellaNor.EvteToModel.Activities
                     .FirstOrDefault();
 
             // Loop through each added disk
-            var addedDisks = reconfReq.ReconfigureRequestStorages.Where(d => d.Operation == ReconfigureRequestDeviceOperation.Add).ToList();
+            var addedDisks = reconfReq.ReconfigureRequestStorages.Where(d => d.Operation == (int)EvteTo.vSphere.VirtualDeviceConfigSpecOperation.add).ToList();
             // Only disks with the Add operation count here. When the request has none, the machine
             // is not loaded and nothing is saved.
             if (addedDisks.Count > 0)

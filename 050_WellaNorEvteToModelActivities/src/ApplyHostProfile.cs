@@ -58,7 +58,7 @@ namespace WellaNor.EvteToModel.Activities
 
            if (!VSphereInterface.ApplyHostProfile(session, hostSystem, clusterComputeResource))
            {
-             throw Diagnostics.InvalidOperationException(EvteToStrings.ErrorNoProfileAssociate);
+             throw Diagnostics.InvalidOperationException(EvteToStrings.ErrorNoProfileAssociate, clusterComputeResource.Value);
            }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Activities;
 using System.Activities.Statements;
 using System.Drawing;
-using WellaNor.ManagementModel.Client;
 using System.Data.Services.Client;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;

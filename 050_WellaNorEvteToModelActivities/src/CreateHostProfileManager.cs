@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
-using WellaNor.EvteToModel.Client;
 using WellaNor.EvteToModel.Interface;
 using EvteTo.vSphere;
 

@@ -155,7 +155,7 @@ namespace WellaNor.EvteToModel.Activities {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to destroy { object in vSphere. Refer logs for details..
+        ///   Looks up a localized string similar to Unable to destroy object in vSphere. Refer logs for details..
         /// </summary>
         public static string ErrorDestroyingObject {
             get {
@@ -187,6 +187,15 @@ namespace WellaNor.EvteToModel.Activities {
         public static string ErrorReconnectHost {
             get {
                 return ResourceManager.GetString("ErrorReconnectHost", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} is a linked clone disk and can&apos;t be reconfigured..
+        /// </summary>
+        public static string ReconfigureCannotDeleteLinkedDisk {
+            get {
+                return ResourceManager.GetString("ReconfigureCannotDeleteLinkedDisk", resourceCulture);
             }
         }
         

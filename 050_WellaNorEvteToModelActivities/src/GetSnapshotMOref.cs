@@ -113,7 +113,7 @@ namespace WellaNor.EvteToModel.Activities
         /// <returns>The snapshot Oref, if it is found.  Otherwise, null.</returns>
         private ManagedObjectReference FindSnapshotInTree(VMSnapshot snapshotToFind, VirtualMachineSnapshotTree treeToSearch)
         {
-            if ((treeToSearch.id == snapshotToFind.ExternalSnapshotId) &&
+            if ((treeToSearch.id.ToString(System.Globalization.CultureInfo.InvariantCulture) == snapshotToFind.ExternalSnapshotId) &&
                 (treeToSearch.name == snapshotToFind.Name))
             {
                 return treeToSearch.snapshot;

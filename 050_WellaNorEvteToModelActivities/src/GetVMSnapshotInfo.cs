@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
-using WellaNor.EvteToModel.Client;
 using WellaNor.EvteToModel.Interface;
 using EvteTo.vSphere;
 
@@ -150,7 +149,7 @@ namespace WellaNor.EvteToModel.Activities
 
             var newSnapshot = new VMSnapshot
             {
-                ExternalSnapshotId = snapshotTree.id,
+                ExternalSnapshotId = snapshotTree.id.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 Name = snapshotTree.name,
                 Description = snapshotTree.description,
                 CreatedDatetime = snapshotTree.createTime.ToUniversalTime(),

@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Diagnostics.CodeAnalysis;
 using WellaNor.ManagementModel;
 using WellaNor.EvteToModel.Interface;
-using WellaNor.EvteToModel.Client;
 using WellaNor.EvteToModel.Common;
 using WellaNor.Repository.Tracking;
 using EvteTo.vSphere;

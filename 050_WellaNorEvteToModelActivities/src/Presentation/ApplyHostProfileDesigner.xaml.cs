@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Media;
-using WellaNor.EvteToModel.Client;
 using WellaNor.EvteToModel.Interface;
 using EvteTo.vSphere;
 

@@ -4,7 +4,6 @@ using System.Activities.Presentation.Model;
 using System.Activities.Presentation.View;
 using System.Windows;
 using System.Windows.Media;
-using WellaNor.EvteToModel.Client;
 using WellaNor.EvteToModel.Interface;
 using EvteTo.vSphere;
 
