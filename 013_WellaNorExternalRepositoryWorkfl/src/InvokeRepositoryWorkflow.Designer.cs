@@ -16,7 +16,7 @@ namespace WellaNor.External.RepositoryWorkflows
 
             this.setChangeStateErrorToFinished = new SetStateActivity();
             this.LogErrorChangeState = new CodeActivity();
-            this.setMasterWorkflowToFinalState = new VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity();
+            this.setMasterWorkflowToFinalState = new WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity();
             this.setCompleteErrorToChangeState = new SetStateActivity();
             this.LogErrorComplete = new CodeActivity();
             this.setFailedErrorToChangeState = new SetStateActivity();
@@ -69,7 +69,7 @@ namespace WellaNor.External.RepositoryWorkflows
             finalStateBind.Name = "InvokeRepositoryWorkflow";
             finalStateBind.Path = "FinalState";
             this.setMasterWorkflowToFinalState.Name = "setMasterWorkflowToFinalState";
-            this.setMasterWorkflowToFinalState.SetBinding(VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity.VMPSMasterWorkflowStateProperty, finalStateBind);
+            this.setMasterWorkflowToFinalState.SetBinding(WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity.VMPSMasterWorkflowStateProperty, finalStateBind);
 
             // setCompleteErrorToChangeState
             this.setCompleteErrorToChangeState.Name = "setCompleteErrorToChangeState";
@@ -267,7 +267,7 @@ namespace WellaNor.External.RepositoryWorkflows
 
         private SetStateActivity setChangeStateErrorToFinished;
         private CodeActivity LogErrorChangeState;
-        private VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity setMasterWorkflowToFinalState;
+        private WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity setMasterWorkflowToFinalState;
         private SetStateActivity setCompleteErrorToChangeState;
         private CodeActivity LogErrorComplete;
         private SetStateActivity setFailedErrorToChangeState;

@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using System.Workflow.Runtime;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Design;
@@ -14,7 +13,7 @@ using System.Data.Services.Client;
 using WellaNor.VMPS.Model;
 using WellaNor.Repository.Tracking;
 using WellaNor.VMPS.DataAccess;
-using WellaNor.VMPSMasterWorkflowExternalWorkflows;
+using WellaNor.VMPS.ManagerWorkflowLibrary;
 
 #endregion
 

@@ -14,7 +14,6 @@ using System.Workflow.ComponentModel.Design;
 
 using WellaNor.VMPS.Service;
 using WellaNor.VMPS.Model;
-using WellaNor.VMPS.CommonRuntime.Logging;
 
 #endregion
 

@@ -13,7 +13,6 @@ namespace WellaNor.Provisioning.Workflows
     using WellaNor.VMPS.Common.Workflow;
     using WellaNor.VMPS.Configuration;
     using WellaNor.VMPS.DataAccess;
-    using WellaNor.VMPS.Exceptions;
     using WellaNor.VMPS.Model;
     using WellaNor.VMPS.Service.Workflow;
     using WellaNor.VMPS.Workflow.Activities;

@@ -7,13 +7,9 @@ using WellaNor.VMPS.Workflow.Activities;
 using System.Workflow.Runtime;
 using System.Workflow.Runtime.Hosting;
 
-using WellaNor.VMPS.WorkflowLibrary;
-using WellaNor.VMPS.CommonRuntime;
-using WellaNor.VMPS.DataAccessLayer;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Service.Workflow;
 using WellaNor.Common.Enums;
-using WellaNor.Common.Enums.DataAccess;
 
 namespace WellaNor.Provisioning.Workflows
 {

@@ -5,7 +5,6 @@ namespace WellaNor.Provisioning.Workflows {
     using System.Workflow.ComponentModel.Compiler;
     using System.Workflow.ComponentModel.Serialization;
     using System.Workflow.Runtime;
-    using WellaNor.VMPS.CommonRuntime;
     using WellaNor.VMPS.Common.Workflow;
     using WellaNor.VMPS.Service.Workflow;
     using WellaNor.VMPS.Workflow.Activities;

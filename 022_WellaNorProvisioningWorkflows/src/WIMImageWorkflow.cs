@@ -11,14 +11,11 @@ namespace WellaNor.Provisioning.Workflows
     using System.Workflow.ComponentModel.Serialization;
     using System.Workflow.Runtime;
     using WellaNor.VMPS.Common.Workflow;
-    using WellaNor.VMPS.Common.WorkItem;
-    using WellaNor.VMPS.DataAccessLayer;
     using WellaNor.VMPS.Service.Workflow;
     using WellaNor.VMPS.Service;
     using WellaNor.VMPS.Workflow.Activities;
     using WellaNor.VMPS.Workflow;
     using System.Workflow.Activities.Rules;
-    using WellaNor.VMPS.Common.AgentTasks;
     using WellaNor.Common.Enums;
 
     public sealed partial class WIMImageWorkflow : WellaNor.VMPS.Common.Workflow.ProvisioningStateWorkflow

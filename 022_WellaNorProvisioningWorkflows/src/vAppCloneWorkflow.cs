@@ -16,12 +16,9 @@ using WellaNor.Common.Enums;
 using WellaNor.Common.WorkItems;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
-using WellaNor.VMPS.Common.Configuration;
 using WellaNor.VMPS.Common.Workflow;
 using WellaNor.VMPS.Configuration;
-using WellaNor.VMPS.DataAccessLayer;
 using WellaNor.VMPS.Model;
-using WellaNor.VMPS.Model.Enums;
 using WellaNor.VMPS.Service;
 using WellaNor.VMPS.Workflow.Activities;
 

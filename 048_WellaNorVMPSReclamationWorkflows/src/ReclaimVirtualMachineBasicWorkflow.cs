@@ -126,6 +126,15 @@ namespace WellaNor.VMPS.ReclamationWorkflows
             }
         }
 
+        /// <summary>
+        /// The end of the lease LeaseDurationOnExpiredWorkflow gives from now; the "Shorter Lease"
+        /// rule compares the machine's expiry with it.
+        /// </summary>
+        public DateTime LeaseEndOnExpiredWorkflow
+        {
+            get { return DateTime.Now + LeaseDurationOnExpiredWorkflow; }
+        }
+
         [Browsable(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Description("Email parameters. Is not saved by designer.")]

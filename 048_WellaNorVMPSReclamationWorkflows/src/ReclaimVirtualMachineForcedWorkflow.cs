@@ -76,6 +76,15 @@ namespace WellaNor.VMPS.ReclamationWorkflows
             }
         }
 
+        /// <summary>
+        /// The end of the lease LeaseDurationOnForcedWorkflow gives from now; the "IsLeaseShorter"
+        /// rule compares the machine's expiry with it.
+        /// </summary>
+        public System.DateTime LeaseEndOnForcedWorkflow
+        {
+            get { return System.DateTime.Now + LeaseDurationOnForcedWorkflow; }
+        }
+
         [Browsable(true)]
         [Description("Email parameters. Is not saved by designer.")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -12,36 +12,16 @@ namespace VMPSMasterWorkflowExternalWorkflows
     using System.Workflow.Runtime;
     using System.Workflow.Activities;
     using System.Workflow.Activities.Rules;
-    using WellaNor.Common.Workflow;
     using WellaNor.VMPS.Common.Workflow;
     using WellaNor.VMPS.Common.Workflow.Activities;
     using WellaNor.VMPS.ManagerWorkflowLibrary;
     using WorkflowExtensions;
     using WellaNor.Common;
-    using WellaNor.Common.EventSystem;
-    using WellaNor.Common.IO;
-    using WellaNor.Providers;
-    using WellaNor.Providers.ServiceModel;
     using WellaNor.Repository;
     using WellaNor.Repository.Tracking;
-    using WellaNor.VMPS.Agent.Service.Actions;
-    using WellaNor.VMPS.Agent.Service.Actions.Tasks;
-    using WellaNor.VMPS.Business;
-    using WellaNor.VMPS.Common.SecureConfig;
-    using WellaNor.VMPS.Common.Toolbox.PowerShellOperation;
-    using WellaNor.VMPS.Common.Utils;
-    using WellaNor.VMPS.Common.VMPSMasterWorkflowTypes;
     using WellaNor.VMPS.Configuration;
     using WellaNor.VMPS.Model;
-    using WellaNor.VMPS.Model.Permissions;
     using WellaNor.VMPS.Workflow.Activities;
-    using WellaNor.VMPS.Workflow.ExternalDataExchangeServices.VMPSManagementDataExchange;
-    using WellaNor.VMPS.Workflow.FileUploads;
-    using WellaNor.VMPS.Workflow.Mail;
-    using WellaNor.VMPS.Workflow.WorkflowDataTypes;
-    using WellaNor.VMPS.Workflow.WorkflowLibrary;
-    using PrisaRa.VMPS.Business;
-    using PrisaRa.VMPS.Business.ManagementDataExchange;
     
     
     [System.Workflow.ComponentModel.Compiler.WorkflowMarkupSourceAttribute(@"C:\Builds\71\VRM\Burma-Yangon-release-build\Source\src\legacy\managerService\VMPSMasterWorkflowExternalWorkflows\VDIRegisterWorkflow.xoml", "ED338C3EE8804E97A9E7C5407202A193")]
@@ -155,7 +135,7 @@ namespace VMPSMasterWorkflowExternalWorkflows
             activitybind1.Name = "VDIRegisterWorkflow";
             activitybind1.Path = "FromUser";
             this.VdiRegisterActivity.SetBinding(WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.FromUserProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind1)));
-            this.VdiRegisterActivity.VdiTaskTypeChoice = WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.VdiTaskType.Registration;
+            this.VdiRegisterActivity.VdiTaskTypeChoice = WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.VdiTaskType.VdiRegister;
             activitybind2.Name = "VDIRegisterWorkflow";
             activitybind2.Path = "ToUser";
             this.VdiRegisterActivity.SetBinding(WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.ToUserProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind2)));

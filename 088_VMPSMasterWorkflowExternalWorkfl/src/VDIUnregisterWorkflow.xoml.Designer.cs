@@ -56,7 +56,7 @@ namespace VMPSMasterWorkflowExternalWorkflows
             activitybind4.Path = "IsUserDrivenEvent";
             this.VdiUnregisterActivity.Description = "Perform VDI activity specified in VdiTaskTypeChoice";
             this.VdiUnregisterActivity.Name = "VdiUnregisterActivity";
-            this.VdiUnregisterActivity.VdiTaskTypeChoice = WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.VdiTaskType.Unregister;
+            this.VdiUnregisterActivity.VdiTaskTypeChoice = WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.VdiTaskType.VdiUnregister;
             this.VdiUnregisterActivity.SetBinding(WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.FromUserProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind)));
             this.VdiUnregisterActivity.SetBinding(WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.ToUserProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
             this.VdiUnregisterActivity.SetBinding(WellaNor.VMPS.Common.Workflow.Activities.VirtualMachineVdiOperationActivity.VirtualMachineProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));

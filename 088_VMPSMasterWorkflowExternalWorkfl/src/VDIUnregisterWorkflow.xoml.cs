@@ -13,12 +13,10 @@ namespace VMPSMasterWorkflowExternalWorkflows
     using WellaNor.Repository;
     using WellaNor.Common.Exceptions;
     using WellaNor.VMPS.Common;
-    using WellaNor.VMPS.Common.Configuration;
     using WellaNor.VMPS.Common.Workflow;
     using WellaNor.VMPS.Common.Workflow.Activities;
     using WorkflowExtensions;
     using WellaNor.VMPS.Model;
-    using WellaNor.VMPS.Model.Common;
 
     public partial class VDIUnregisterWorkflow : VMPSMasterWorkflowSequentialSubWorkflow
     {

@@ -1,6 +1,3 @@
-using WellaNor.VMPS.Common.Contracts.Interfaces;
-using WellaNor.VMPS.Data;
-using WellaNor.VMPS.Model.Objects;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
@@ -8,15 +5,9 @@ using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.ComponentModel.Design;
 using System.Workflow.Runtime;
 using System.Workflow.Runtime.Hosting;
-using ops = WellaNor.VMPS.DataService;
 using ws = WellaNor.VMPS.Service;
-using ew = WellaNor.VMPS.ExternalWorkflow;
-using wl = WellaNor.VMPS.WorkflowLibrary;
-using WellaNor.VMPS.EnterpriseService;
-using WellaNor.VMPS.Common.Configuration;
 using WellaNor.VMPS.Model;
 using System.Workflow.Runtime.Tracking;
-using WellaNor.VMPS.MasterWorkflowLibrary;
 
 
 namespace VMPSMasterWorkflowExternalWorkflows

@@ -7,8 +7,6 @@ using WellaNor.Common.Tasks;
 using WellaNor.Common.WorkItems;
 using WellaNor.VMPS.ExternalWorkflows;
 using WellaNor.VMPS.Workflow.Activities;
-using WellaNor.VMPS.WorkflowActivity;
-using WellaNor.VMPS.WorkflowLibrary;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;

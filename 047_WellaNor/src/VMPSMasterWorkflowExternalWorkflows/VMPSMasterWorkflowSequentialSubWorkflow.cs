@@ -9,7 +9,6 @@ using WellaNor.Repository.Tracking;
 using WellaNor.Common;
 using WellaNor.VMPS.Model;
 using WellaNor.VMPS.DataAccess;
-using WellaNor.VMPS.ObjectAuthorization;
 using WorkflowExtensions;
 
 using WellaNor.VMPS.Configuration;

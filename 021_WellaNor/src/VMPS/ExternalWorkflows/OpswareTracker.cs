@@ -7,7 +7,6 @@ using WellaNor.VMPS.Service;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Model;
 using WellaNor.Common.Enums;
-using WellaNor.Common.ErrorMessages;
 using WellaNor.Common.Exceptions;
 using WellaNor.Common;
 

@@ -11,8 +11,8 @@ namespace WellaNor.Vrm.ApprovalWorkflow
         private void InitializeComponent()
         {
             this.CanModifyActivities = true;
-            this.setVMMasterWFToRejected = new VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity();
-            this.setVMMasterWFApproved = new VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity();
+            this.setVMMasterWFToRejected = new WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity();
+            this.setVMMasterWFApproved = new WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity();
             this.ifElseBranchRejected = new System.Workflow.Activities.IfElseBranchActivity();
             this.ifElseBranchApproved = new System.Workflow.Activities.IfElseBranchActivity();
             this.faultHandlersActivity4 = new System.Workflow.ComponentModel.FaultHandlersActivity();
@@ -31,7 +31,7 @@ namespace WellaNor.Vrm.ApprovalWorkflow
             this.faultHandlersActivity1 = new System.Workflow.ComponentModel.FaultHandlersActivity();
             this.ExecuteActivitiesOnAwaitingState = new System.Workflow.Activities.SequenceActivity();
             this.codeHandleFault = new System.Workflow.Activities.CodeActivity();
-            this.SetVMMasterWFApprovedStateOnApprovalDisabled = new VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity();
+            this.SetVMMasterWFApprovedStateOnApprovalDisabled = new WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity();
             this.saveApprovalResult = new System.Workflow.Activities.CodeActivity();
             this.EmailResultToUser = new System.Workflow.Activities.IfElseActivity();
             this.AwaitingAllApprovalsToComplete = new System.Workflow.Activities.WhileActivity();
@@ -50,7 +50,7 @@ namespace WellaNor.Vrm.ApprovalWorkflow
             System.Workflow.ComponentModel.ActivityBind activitybind1 = new System.Workflow.ComponentModel.ActivityBind();
             activitybind1.Name = "VrmApprovalWorkflow";
             activitybind1.Path = "RejectedState";
-            this.setVMMasterWFToRejected.SetBinding(VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity.VMPSMasterWorkflowStateProperty, activitybind1);
+            this.setVMMasterWFToRejected.SetBinding(WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity.VMPSMasterWorkflowStateProperty, activitybind1);
             // 
             // setVMMasterWFApproved
             // 
@@ -59,7 +59,7 @@ namespace WellaNor.Vrm.ApprovalWorkflow
             System.Workflow.ComponentModel.ActivityBind activitybind2 = new System.Workflow.ComponentModel.ActivityBind();
             activitybind2.Name = "VrmApprovalWorkflow";
             activitybind2.Path = "ApprovedState";
-            this.setVMMasterWFApproved.SetBinding(VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity.VMPSMasterWorkflowStateProperty, activitybind2);
+            this.setVMMasterWFApproved.SetBinding(WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity.VMPSMasterWorkflowStateProperty, activitybind2);
             // 
             // ifElseBranchRejected
             // 
@@ -253,7 +253,7 @@ namespace WellaNor.Vrm.ApprovalWorkflow
             System.Workflow.ComponentModel.ActivityBind activitybind18 = new System.Workflow.ComponentModel.ActivityBind();
             activitybind18.Name = "VrmApprovalWorkflow";
             activitybind18.Path = "ApprovedState";
-            this.SetVMMasterWFApprovedStateOnApprovalDisabled.SetBinding(VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity.VMPSMasterWorkflowStateProperty, activitybind18);
+            this.SetVMMasterWFApprovedStateOnApprovalDisabled.SetBinding(WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity.VMPSMasterWorkflowStateProperty, activitybind18);
             // 
             // saveApprovalResult
             // 
@@ -340,12 +340,12 @@ namespace WellaNor.Vrm.ApprovalWorkflow
 
         #endregion
 
-        private VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity setVMMasterWFApproved;
+        private WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity setVMMasterWFApproved;
         private System.Workflow.Activities.CodeActivity saveApprovalResult;
         private System.Workflow.ComponentModel.FaultHandlerActivity faultHandlerActivity1;
         private System.Workflow.Activities.CodeActivity codeHandleFault;
         private System.Workflow.Activities.IfElseBranchActivity ElseIfApprovedStateSet;
-        private VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity SetVMMasterWFApprovedStateOnApprovalDisabled;
+        private WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity SetVMMasterWFApprovedStateOnApprovalDisabled;
         private System.Workflow.Activities.IfElseBranchActivity IfApprovalEnabled;
         private System.Workflow.ComponentModel.FaultHandlersActivity faultHandlersActivity6;
         private System.Workflow.Activities.IfElseActivity CheckApprovalEnabled;
@@ -355,7 +355,7 @@ namespace WellaNor.Vrm.ApprovalWorkflow
         private System.Workflow.Activities.IfElseBranchActivity ifElseBranchApproved;
         private System.Workflow.Activities.IfElseActivity ifElseApproved;
         private System.Workflow.ComponentModel.FaultHandlersActivity faultHandlersActivity5;
-        private VMPSMasterWorkflowExternalWorkflows.SetVMPSMasterWorkflowStateActivity setVMMasterWFToRejected;
+        private WellaNor.VMPS.ManagerWorkflowLibrary.SetVMPSMasterWorkflowStateActivity setVMMasterWFToRejected;
         private WellaNor.VMPS.Workflow.Activities.EmailActivity EmailOwner_Approved;
         private WellaNor.VMPS.Workflow.Activities.EmailActivity EmailOwner_Rejected;
         private System.Workflow.ComponentModel.FaultHandlersActivity faultHandlersActivity3;

@@ -306,7 +306,7 @@ namespace WellaNor.VMPS.ManagerWorkflowLibrary
                 return val;
             }
 
-            if (VirtualMachine.Template.MachineType == MachineType.VirtualMachine)
+            if (VirtualMachine.Template.MachineType == (byte)MachineType.VirtualMachine)
             {//use int because the memoryTotal(mb) only covers about 8 petabytes of physcial memory
                 // Requested memory plus memory already used in the reservation must not exceed its
                 // size, e.g. 4096 + 12288 = 16384 passes against a 16384 MB reservation, while

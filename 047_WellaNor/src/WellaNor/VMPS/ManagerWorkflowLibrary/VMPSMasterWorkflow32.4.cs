@@ -19,7 +19,6 @@ using WellaNor.VMPS.Workflow.Activities;
 using WellaNor.VMPS.Service.Workflow;
 using WellaNor.VMPS.Service.Workflow.Activities;
 using WellaNor.VMPS.Service;
-using WellaNor.VMPS.ManagerRuntime;
 
 namespace WellaNor.VMPS.ManagerWorkflowLibrary
 {

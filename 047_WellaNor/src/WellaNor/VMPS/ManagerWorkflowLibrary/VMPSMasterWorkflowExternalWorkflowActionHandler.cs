@@ -10,7 +10,6 @@ using WellaNor.Common;
 using WellaNor.VMPS.Model;
 using WellaNor.Repository.Tracking;            
 using WellaNor.VMPS.DataAccess;
-using WellaNor.VMPS.ObjectAuthorization;
 using WorkflowExtensions;
 using System.Workflow.Activities;
 using WellaNor.VMPS.Service;

@@ -12,9 +12,7 @@ using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
 using WellaNor.Vrm.ApprovalWorkflow;
 using WellaNor.VMPS.Service;
-using WellaNor.VMPS.Common.Configuration;
 
-using WellaNor.Vrm.CommonServices;
 using System.Threading;
 
 namespace WellaNor.Approval.WorkflowService.Communication {
