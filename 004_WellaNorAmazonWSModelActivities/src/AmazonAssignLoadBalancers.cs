@@ -10,7 +10,6 @@ namespace WellaNor.AmazonWSModel.Activities
     using System.Linq;
     using Amazon.ElasticLoadBalancing;
     using WellaNor.AmazonWSModel.Interface;
-    using WellaNor.AmazonWSModel.Properties;
 	using WellaNor.Core.Common.Helpers;
 	using WellaNor.ManagementModel;
     using WellaNor.Repository;

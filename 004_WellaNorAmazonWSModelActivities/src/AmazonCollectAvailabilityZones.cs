@@ -11,7 +11,7 @@ namespace WellaNor.AmazonWSModel.Activities
     using AmazonEC2 = Amazon.EC2.AmazonEC2;
     using WellaNor.AmazonWSModel.Activities.Presentation;
     using WellaNor.Repository;
-    using WellaNor.Common.Tracking;
+    using WellaNor.Repository.Tracking;
 
     /// <summary>
     /// This activity will collect all the available Availability Zones.

@@ -5,7 +5,6 @@ using System.Linq;
 using Amazon.ElasticLoadBalancing;
 using Amazon.ElasticLoadBalancing.Model;
 using WellaNor.AmazonWSModel.Activities.Presentation;
-using WellaNor.Repository.Themes;
 using WellaNor.Repository.Tracking;
 using System.Activities;
 using System.ComponentModel;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Drawing;
 using System.ComponentModel;
 using System.Activities;
-using WellaNor.Common.Tracking;
+using WellaNor.Repository.Tracking;
 using Amazon.EC2;
 using Amazon.EC2.Model;
 using WellaNor.AmazonWSModel.Activities.Presentation;

@@ -1,3 +1,7 @@
+using System.Drawing;
+using Amazon.EC2;
+using Amazon.EC2.Model;
+
 namespace WellaNor.AmazonWSModel.Activities
 {
     #region Using Directives
@@ -15,10 +19,6 @@ namespace WellaNor.AmazonWSModel.Activities
     using WellaNor.ManagementModel;
     using WellaNor.Repository;
     using WellaNor.Repository.Tracking;
-    using WellaNor.Repository.Themes;
-    using System.Drawing;
-    using Amazon.EC2;
-    using Amazon.EC2.Model;
 
     #endregion
 

@@ -41,9 +41,9 @@ namespace WellaNor.AmazonWSModel.Activities
 
             DescribeRegionsResponse response = ec2.DescribeRegions(request);
 
-            IEnumerable<WellaNor.AmazonWSModel.Activities.Region> regions
+            IEnumerable<Region> regions
                 = from Region in response.DescribeRegionsResult.Region
-                  select new WellaNor.AmazonWSModel.Activities.Region
+                  select new Region
                   {
                       ServiceUrl = HttpsPrefix + Region.Endpoint,
                       Name = Region.RegionName,

@@ -9,7 +9,6 @@ using System.Linq;
 using Amazon.EC2;
 using Amazon.EC2.Model;
 using WellaNor.Repository;
-using WellaNor.Repository.Collections;
 using WellaNor.Repository.Tracking;
 
 namespace WellaNor.AmazonWSModel.Activities

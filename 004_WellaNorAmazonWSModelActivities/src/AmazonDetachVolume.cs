@@ -5,11 +5,11 @@ namespace WellaNor.AmazonWSModel.Activities
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using Region = WellaNor.AmazonWSModel.Region;
     using System.Globalization;
     using Amazon.EC2;
     using WellaNor.AmazonWSModel.Activities.Presentation;
     using WellaNor.AmazonWSModel.Interface;
-    using WellaNor.AmazonWSModel.Properties;
     using WellaNor.Core.Common.Helpers;
 	using WellaNor.ManagementModel;
     using WellaNor.Repository;

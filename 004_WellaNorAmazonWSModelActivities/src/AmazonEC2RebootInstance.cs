@@ -6,6 +6,7 @@ using Amazon.EC2;
 using Amazon.EC2.Model;
 using WellaNor.AmazonWSModel.Activities.Presentation;
 using WellaNor.ManagementModel;
+using WellaNor.Common.Authentication.Model;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
 
@@ -49,7 +50,7 @@ namespace WellaNor.AmazonWSModel.Activities
             Result.Set(context, response);
             // The audit entry is written only after RebootInstances returns, so a call that throws
             // leaves no audit record and no Result.
-            ActivitiesCommon.LogActionToAuditLog(context, (int)AuditLogEvent.ActionRebootInstance, string.Format(CultureInfo.InvariantCulture, AmazonStrings.InstanceRebootFinished,
+            ActivitiesCommon.LogActionToAuditLog(context, (int)Actions.AmazonEc2InstanceRebooted, string.Format(CultureInfo.InvariantCulture, AmazonStrings.InstanceRebootFinished,
                                                                                                                   virtualMachine.VirtualMachineName,
                                                                                                                   instanceId), virtualMachine.GetType().Name,
                                                  virtualMachine.VirtualMachineID.ToString(), virtualMachine.VirtualMachineName);

@@ -3,6 +3,7 @@ namespace WellaNor.AmazonWSModel.Activities
     using System.Activities;
     using System.ComponentModel;
     using System.Drawing;
+    using Region = WellaNor.AmazonWSModel.Region;
     using System.Globalization;
     using System.Resources;
     using Amazon;

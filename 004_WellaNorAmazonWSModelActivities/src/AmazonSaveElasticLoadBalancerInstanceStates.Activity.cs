@@ -4,12 +4,12 @@ namespace WellaNor.AmazonWSModel.Activities
     using System.Activities;
     using System.ComponentModel;
     using System.Drawing;
+    using Region = WellaNor.AmazonWSModel.Region;
     using System.Globalization;
     using System.Linq;
 
     using WellaNor.AmazonWSModel.Activities.Presentation;
     using WellaNor.Repository;
-    using WellaNor.Repository.Themes;
     using WellaNor.Repository.Tracking;
     using System.Collections.Generic;
 

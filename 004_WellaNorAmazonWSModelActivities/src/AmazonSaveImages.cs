@@ -5,12 +5,13 @@ namespace WellaNor.AmazonWSModel.Activities
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using Image = WellaNor.AmazonWSModel.Image;
+    using Region = WellaNor.AmazonWSModel.Region;
     using System.Globalization;
     using System.Linq;
     using WellaNor.AmazonWSModel.Activities.Presentation;
     using WellaNor.Repository;
     using WellaNor.Repository.Tracking;
-    using CdkVisible = WellaNor.Repository.CdkVisibleAttribute;
 
     /// <summary>
     /// Workflow step that syncs one region's machine images into the data store: adds new ones,

@@ -104,7 +104,7 @@ namespace WellaNor.AmazonWSModel.Activities
 
                     // Each new region gets its own VM host on the management endpoint, named
                     // endpoint name, dash, region name.
-                    ManagementModel.Host host = new ManagementModel.Host { HostID = Guid.NewGuid(), MachineType = (byte)HardwareType.VM };
+                    ManagementModel.Host host = new ManagementModel.Host { HostID = Guid.NewGuid(), MachineType = (byte)MachineTypeT.Virtual };
                     managementDataContext.AddToHosts(host);
                     managementEndpoint.Hosts.Add(host);
                     managementDataContext.SetLink(host, h => h.ManagementEndpoint, managementEndpoint);

@@ -5,12 +5,12 @@ namespace WellaNor.AmazonWSModel.Activities
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using Region = WellaNor.AmazonWSModel.Region;
     using System.Globalization;
     using System.Linq;
     using WellaNor.AmazonWSModel.Activities.Presentation;
     using WellaNor.Repository;
     using WellaNor.Repository.Tracking;
-    using CdkVisible = WellaNor.Repository.CdkVisibleAttribute;
 
     /// <summary>
     /// Workflow step that syncs security groups for a region and for all of its virtual private

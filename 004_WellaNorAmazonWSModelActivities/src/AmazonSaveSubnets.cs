@@ -5,6 +5,7 @@ namespace WellaNor.AmazonWSModel.Activities
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using Region = WellaNor.AmazonWSModel.Region;
     using System.Globalization;
     using System.Linq;
     using WellaNor.AmazonWSModel.Activities.Presentation;

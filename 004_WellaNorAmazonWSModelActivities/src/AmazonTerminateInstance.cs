@@ -84,7 +84,8 @@ namespace WellaNor.AmazonWSModel.Activities
 			{
 				// Only successful terminations reach the audit log, keyed by the virtual machine's
 				// type, ID and name.
-				context.LogActionToAuditLog(
+				ActivitiesCommon.LogActionToAuditLog(
+					context,
 					10037,
 					string.Format(CultureInfo.InvariantCulture, AmazonStrings.InstanceTerminateFinished, vm.VirtualMachineName, instanceId),
 					vm.GetType().Name,

@@ -8,7 +8,6 @@ namespace WellaNor.AmazonWSModel.Activities
     using WellaNor.AmazonWSModel.Activities.Presentation;
     using WellaNor.AmazonWSModel.Interface;
     using WellaNor.Repository;
-    using WellaNor.Repository.ActivityHelpers;
     using WellaNor.Repository.Tracking;
 
     /// <summary>

@@ -9,7 +9,6 @@ using System.Threading;
 using Amazon.EC2;
 using WellaNor.AmazonWSModel.Interface;
 using WellaNor.Repository;
-using WellaNor.Repository.Collections;
 using WellaNor.Repository.Tracking;
 
 namespace WellaNor.AmazonWSModel.Activities

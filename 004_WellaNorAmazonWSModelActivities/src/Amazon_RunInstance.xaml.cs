@@ -9,6 +9,7 @@ using WellaNor.ManagementModel;
 using WellaNor.AmazonWSModel.Activities.Presentation;
 using WellaNor.AmazonWSModel.Interface;
 using Amazon.EC2;
+using WellaNor.Common.Authentication.Model;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
 
@@ -84,7 +85,7 @@ namespace WellaNor.AmazonWSModel.Activities
             // when every earlier step succeeds.
             amazonEC2Services.SetInstanceProperties(instance.AmazonInstanceId, virtualMachine);
             ActivitiesCommon.LogActionToAuditLog(context, 
-                (int)AuditLogEntryIds.InstanceLaunchFinished, 
+                (int)Actions.AmazonEc2InstanceProvisioned, 
                 string.Format(CultureInfo.InvariantCulture, AmazonStrings.InstanceLaunchFinished, instance.AmazonInstanceId, virtualMachine.VirtualMachineName), 
                 virtualMachine.GetType().Name, 
                 virtualMachine.VirtualMachineID.ToString(), 

@@ -7,6 +7,7 @@ using WellaNor.AmazonWSModel.Activities.Presentation;
 using Amazon.EC2;
 using Amazon.EC2.Model;
 using WellaNor.ManagementModel;
+using WellaNor.Common.Authentication.Model;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
 
@@ -49,7 +50,7 @@ namespace WellaNor.AmazonWSModel.Activities
             // The entry records that the request was accepted, not that the instance has reached
             // the running state.
             ActivitiesCommon.LogActionToAuditLog(context, 
-                (int)AuditLogEntryIds.InstanceStartFinished, 
+                (int)Actions.AmazonEc2InstancePoweredOn, 
                 string.Format(CultureInfo.InvariantCulture, AmazonStrings.InstanceStartFinished, virtualMachine.VirtualMachineName, instanceId), 
                 virtualMachine.GetType().Name, 
                 virtualMachine.VirtualMachineID.ToString(), 

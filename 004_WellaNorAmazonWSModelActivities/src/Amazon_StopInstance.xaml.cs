@@ -6,6 +6,7 @@ using System.Globalization;
 using Amazon.EC2;
 using Amazon.EC2.Model;
 using WellaNor.AmazonWSModel.Activities.Presentation;
+using WellaNor.Common.Authentication.Model;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
 using WellaNor.ManagementModel;
@@ -54,7 +55,7 @@ namespace WellaNor.AmazonWSModel.Activities
             // This is written only after StopInstances returns; it records the request, not a
             // confirmed stopped state.
             ActivitiesCommon.LogActionToAuditLog(context, 
-                (int)AuditLogEntryIds.InstanceStopFinished, 
+                (int)Actions.AmazonEc2InstancePoweredOff, 
                 string.Format(CultureInfo.InvariantCulture, AmazonStrings.InstanceStopFinished, virtualMachine.VirtualMachineName, instanceId), 
                 virtualMachine.GetType().Name,
                 virtualMachine.VirtualMachineID.ToString(),

@@ -18188,6 +18188,40 @@ namespace WellaNor.ManagementModel
         }
         private string _VMUniqueID;
         [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string AmazonInstanceId
+        {
+            get
+            {
+                return this._AmazonInstanceId;
+            }
+            set
+            {
+                if (this._AmazonInstanceId != value)
+                {
+                    this._AmazonInstanceId = value;
+                    this.OnPropertyChanged("AmazonInstanceId");
+                }
+            }
+        }
+        private string _AmazonInstanceId;
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.Guid> DataSourceId
+        {
+            get
+            {
+                return this._DataSourceId;
+            }
+            set
+            {
+                if (this._DataSourceId != value)
+                {
+                    this._DataSourceId = value;
+                    this.OnPropertyChanged("DataSourceId");
+                }
+            }
+        }
+        private System.Nullable<System.Guid> _DataSourceId;
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PlatformDetails
         {
             get

@@ -227,6 +227,40 @@ namespace WellaNor.ManagementModel
     
         [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
+        public global::System.String AmazonInstanceId
+        {
+            get
+            {
+                return _AmazonInstanceId;
+            }
+            set
+            {
+                ReportPropertyChanging("AmazonInstanceId");
+                _AmazonInstanceId = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("AmazonInstanceId");
+            }
+        }
+        private global::System.String _AmazonInstanceId;
+    
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public Nullable<global::System.Guid> DataSourceId
+        {
+            get
+            {
+                return _DataSourceId;
+            }
+            set
+            {
+                ReportPropertyChanging("DataSourceId");
+                _DataSourceId = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("DataSourceId");
+            }
+        }
+        private Nullable<global::System.Guid> _DataSourceId;
+    
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
         public global::System.String PlatformDetails
         {
             get

@@ -1,0 +1,14 @@
+namespace WellaNor.AmazonWSModel.Client
+{
+    /// <summary>
+    /// How a reservation or blueprint chooses the key pair a machine is launched with (stored by name in their
+    /// KeyPairSelection).
+    /// </summary>
+    public enum KeyPairSelection
+    {
+        UseVirtualMachineSetting,
+        SpecificKeyPair,
+        SpecificKeyPairPerProvisioningGroup,
+        SpecificKeyPairPerMachine
+    }
+}
