@@ -43,7 +43,13 @@ namespace WellaNor.Setup.Upgrade.FeatureDetection
         SelfServicePortalWebApp,
 
         /// <summary>Detecting the SMTP Configuration</summary>
-        ManagerServiceSmtp
+        ManagerServiceSmtp,
+
+        /// <summary>The product's web site (admin application)</summary>
+        VcacHostWebsite,
+
+        /// <summary>The reports web site</summary>
+        ReportsWebsite
     }
 
     /// <summary> 
