@@ -7,7 +7,6 @@ using System.Threading;
 using System.Data.Services.Client;
 using WellaNor.ManagementModel;
 using WellaNor.ManagementModel.Shim;
-using WellaNor.ManagementModel.Client.Shim;
 using System.Collections.ObjectModel;
 using WellaNor.ManagementModel.Common.Shim;
 using WellaNor.Repository;

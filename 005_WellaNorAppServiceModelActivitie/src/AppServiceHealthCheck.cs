@@ -7,7 +7,6 @@ namespace WellaNor.AppServiceModel.Activities
     using System.Globalization;
     using System.Linq;
 
-    using WellaNor.AppServiceModel.Client;
     using WellaNor.ManagementModel;
     using WellaNor.Repository.Tracking;
 

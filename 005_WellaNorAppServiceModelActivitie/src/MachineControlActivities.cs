@@ -5,7 +5,6 @@ using System.Activities;
 using WellaNor.Repository;
 using WellaNor.Repository.Tracking;
 using WellaNor.ManagementModel;
-using WellaNor.AppServiceModel.Client;
 using System.Globalization;
 
 namespace WellaNor.AppServiceModel.Activities

@@ -10,7 +10,6 @@ namespace WellaNor.AppServiceModel.Activities
     using System.Xml;
     using System.ComponentModel;
     using System.CodeDom.Compiler;
-    using WellaNor.AppServiceModel.Client;
     using WellaNor.ManagementModel;
     using WellaNor.ManagementModel.Common.Shim;
     using WellaNor.Repository;

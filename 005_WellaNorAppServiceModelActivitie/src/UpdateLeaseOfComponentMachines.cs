@@ -4,7 +4,6 @@ namespace WellaNor.AppServiceModel.Activities
     using System.Diagnostics.CodeAnalysis;
     using System.Globalization;
 
-    using WellaNor.AppServiceModel.Client;
     using WellaNor.ManagementModel;
     using WellaNor.ManagementModel.Common.Shim;
     using WellaNor.Repository.Tracking;

@@ -8,12 +8,10 @@ namespace WellaNor.AppServiceModel.Activities
 	using System.Collections.Generic;
 	using System.Data.Services.Client;
 	using System.Globalization;
-	using WellaNor.AppServiceModel.Client;
 	using WellaNor.ManagementModel;
 	using WellaNor.ManagementModel.Common;
 	using WellaNor.ManagementModel.Shim;
 	using WellaNor.Repository;
-	using WellaNor.Repository.ServerAccess;
 	using WellaNor.Repository.Tracking;
     /// <summary>
     /// Updates the owners of all components of the parameter machine
