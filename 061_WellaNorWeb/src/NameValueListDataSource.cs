@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using WellaNor.Common;
+using WellaNor.Common.Entity;
 using WellaNor.Repository;
 using WellaNor.VMPS.Model;
 using WellaNor.Web.Properties;
@@ -97,7 +98,8 @@ namespace WellaNor.Web
                 existingProperty.Name,
                 existingProperty.Value,
                 existingProperty.IsEncrypted,
-                existingProperty.IsRuntime);
+                existingProperty.IsRuntime,
+                false);
 
             HydrateProperty(item, newValues);
 
@@ -155,8 +157,8 @@ namespace WellaNor.Web
                 // The unchanged value is scrambled in place when encryption is turned on.
                 if (isEncrypted && !item.IsEncrypted)
                 {
-                    ((IScrambleable) item).Scramble(ScramblerHelpersClient.Scramble);
                     item.IsEncrypted = true;
+                    ((IScrambleable) item).Scramble(ScramblerHelpersClient.Scramble);
                 }
                 else if (!isEncrypted && item.IsEncrypted)
                 {
@@ -173,8 +175,8 @@ namespace WellaNor.Web
                 item.IsEncrypted = false;
                 if (isEncrypted)
                 {
-                    ((IScrambleable) item).Scramble(ScramblerHelpersClient.Scramble);
                     item.IsEncrypted = true;
+                    ((IScrambleable) item).Scramble(ScramblerHelpersClient.Scramble);
                 }
             }
 

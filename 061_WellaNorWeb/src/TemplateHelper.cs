@@ -41,7 +41,7 @@ namespace WellaNor.Web {
                     RequestID = Guid.NewGuid(),
                     VirtualMachine = machine,
                     VirtualMachineTemplate = machine.VirtualMachineTemplate,
-                    RequestTypeT = type,
+                    RequestTypeID = (byte)type,
                     RequestDate = DateTime.Now
                 };
             // The request must be added to the context before SetLink, since links can only be set

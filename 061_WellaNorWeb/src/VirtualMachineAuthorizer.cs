@@ -6,6 +6,8 @@ using System.Security.Principal;
 using WellaNor.ManagementModel;
 using WellaNor.Common.Enums;
 using WellaNor.VMPS.Model;
+using Request = WellaNor.ManagementModel.Request;
+using VirtualMachine = WellaNor.ManagementModel.VirtualMachine;
 
 namespace WellaNor.Web
 {

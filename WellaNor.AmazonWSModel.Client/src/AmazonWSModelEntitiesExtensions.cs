@@ -294,5 +294,19 @@ namespace WellaNor.AmazonWSModel
             context.AmazonVirtualMachineTemplates.ToList().Where(t => !templateIds.Contains(t.VirtualMachineTemplateId)).ToList().ForEach(context.DeleteObject);
             context.SaveChanges();
         }
+
+        /// <summary>
+        /// The address to connect to a cloud machine: its elastic IP, else its DNS name, else the instance's private IP.
+        /// </summary>
+        public static string GetConnectionAddress(this AmazonWSModelEntities context, VirtualMachine machine)
+        {
+            var instance = context.Instances.Expand(i => i.ElasticIpAddress).Where(i => i.VirtualMachineId == machine.VirtualMachineID).FirstOrDefault();
+            if (instance != null && instance.ElasticIpAddress != null)
+            {
+                return instance.ElasticIpAddress.Address;
+            }
+
+            return string.IsNullOrEmpty(machine.VMDNSName) && instance != null ? instance.PrivateIPAddress : machine.VMDNSName;
+        }
     }
 }

@@ -12,6 +12,10 @@ namespace WellaNor.ManagementModel
         AppService = 3,
         vApp = 4,
 
+        /// <summary>The names the portal (061) gives the multi-machine service and the cluster host.</summary>
+        Container = AppService,
+        Cluster = vApp,
+
         /// <summary>Machines 020's usage counts leave out of the desktops; no caller gives the values.</summary>
         Server = 7,
         Appliance = 8,

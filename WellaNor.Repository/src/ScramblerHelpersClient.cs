@@ -12,9 +12,14 @@ namespace WellaNor.Repository
         /// <summary>
         /// Scrambles a value; null and empty values are returned as they are.
         /// </summary>
+        public static string Scramble(this string value)
+        {
+            return ScramblerHelpers.Scramble(value);
+        }
+
         /// <param name="value">The plain value.</param>
         /// <param name="normalizeLineEndings">True to keep multi-line text (key material) with CR LF line ends.</param>
-        public static string Scramble(this string value, bool normalizeLineEndings = false)
+        public static string Scramble(this string value, bool normalizeLineEndings)
         {
             if (normalizeLineEndings && value != null)
             {

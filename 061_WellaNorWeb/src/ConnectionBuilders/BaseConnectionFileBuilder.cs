@@ -46,7 +46,7 @@ namespace WellaNor.Web.ConnectionBuilders {
           // Relative to the subclass's template folder; a missing file silently falls back to the
           // defaults.
           customFilename = Path.Combine(ConnectionFileTemplatePath, customFilename);
-          if (File.Exists(customFilename)) {
+          if (System.IO.File.Exists(customFilename)) {
             connectionProperties = ParseConnectionFile(customFilename);
           }
         }
@@ -88,7 +88,7 @@ namespace WellaNor.Web.ConnectionBuilders {
         return string.Format("{0}.{1}", VirtualMachine.VMDNSName, nameCompletion);
       }
 
-      if (VirtualMachine.MachineType == (int)MachineType.VirtualManagementSystem_AWS) {
+      if (VirtualMachine.MachineType == (int)MachineTypeT.Cloud) {
         var service = Repository.HttpContextExtensions.GetServiceContext<WellaNor.AmazonWSModel.AmazonWSModelEntities>(System.Web.HttpContext.Current);
         return service.GetConnectionAddress(this.VirtualMachine);
       }

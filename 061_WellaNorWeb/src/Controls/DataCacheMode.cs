@@ -37,6 +37,13 @@ namespace WellaNor.Web.Controls
         /// <summary>
         /// Enables the stored data to be automatically updated on the filter control changes.
         /// </summary>
-        FilterSensitiveOption = 0x10
+        FilterSensitiveOption = 0x10,
+        // The names the grid (060) uses for the modes and options above.
+        CacheWhenCallback = CallbackMode,
+        CacheWhenPostBack = PostbackMode,
+        CacheWhenNormal = NobackMode,
+        DataCacheModes = AllModes,
+        UseWeakReference = WeakReferenceOption,
+        FilterExpression = FilterSensitiveOption
     }
 }

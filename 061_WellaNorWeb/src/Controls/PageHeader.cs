@@ -29,7 +29,7 @@ namespace WellaNor.Web.Controls {
             LogoAbout = new ImageProperties();
 
             //max logo height is not theme-able so set here
-            MaxLogoHeight = AppAppearance.MaxLogoHeight;
+            MaxLogoHeight = WellaNor.VMPS.Model.AppAppearance.MaxLogoHeight;
 
             //show logout link by default
             ShowLogout = true;

@@ -9,6 +9,7 @@ namespace WellaNor.Web.Controls
     {
         Error = 0,
         Warning = 1,
-        Info = 2
+        Info = 2,
+        Success = 3
     }
 }

@@ -13,6 +13,8 @@ namespace WellaNor.Web.Data
 		MB,
 		GB,
 		TB,
-		PB
+		PB,
+		None = Unspecified,
+		Gigabyte = GB
 	}
 }

@@ -9,6 +9,8 @@ namespace WellaNor.Web.Model
 		Clone,
 		Create,
 		Reclaim,
-		Physical
+		Physical,
+		Request,
+		Blueprint
 	}
 }
