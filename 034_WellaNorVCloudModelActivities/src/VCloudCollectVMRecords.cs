@@ -9,7 +9,6 @@ using WellaNor.VCloudModel.Interface;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using com.evteto.vcloud.api.rest.schema;
-using Microsoft.Data.Extensions;
 using WellaNor.ManagementModel.DataCollection;
 using WellaNor.Repository.Tracking;
 using System.Globalization;

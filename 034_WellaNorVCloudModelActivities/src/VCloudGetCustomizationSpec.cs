@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Activities;
 using System.Drawing;
 using System.Globalization;using WellaNor.ManagementModel;
-using WellaNor.ManagementModel.Common;
+using CustomProperties = WellaNor.ManagementModel.Common.CustomProperties;
 using WellaNor.ManagementModel.DataCollection;
 using WellaNor.VCloudModel.Common;using WellaNor.Repository.Tracking;using WellaNor.Repository;using WellaNor.VCloudModel.Client;
 

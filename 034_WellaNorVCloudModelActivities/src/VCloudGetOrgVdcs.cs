@@ -79,7 +79,7 @@ namespace WellaNor.VCloudModel.Activities
 
                 foreach (Vdc vDC in dataContext.GetOrgVdcs(orgName, isUserSysAdmin))
                 {
-                    Organization org = dataContext.GetOrganizationFromOrgVdc(vDC, orgName);
+                    com.evteto.vcloud.sdk.Organization org = dataContext.GetOrganizationFromOrgVdc(vDC, orgName);
                     String hostName = org.Resource.name;
                     // The parent host is matched by the org id taken from the href. When no parent
                     // matches, parentHost is null and the VDC is created without a parent.

@@ -57,7 +57,7 @@ namespace WellaNor.VCloudModel.Activities
                 Collection<Host> hosts = new Collection<Host>();
 
                 // Which organizations are returned depends on both the name and the admin flag.
-                foreach (Organization organization in dataContext.GetOrganizations(organizationName, isUserVcdSysAdmin))
+                foreach (com.evteto.vcloud.sdk.Organization organization in dataContext.GetOrganizations(organizationName, isUserVcdSysAdmin))
                 {
                     Host host = VCloudHelpers.CreateParentHost(organization);
                     hosts.Add(host);

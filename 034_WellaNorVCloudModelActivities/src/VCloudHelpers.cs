@@ -37,7 +37,7 @@ namespace WellaNor.VCloudModel.Activities
         /// Organization-level cluster host; the datacenter hosts created by CreateHost point to it
         /// as their ClusterHost.
         /// </summary>
-        internal static Host CreateParentHost(Organization org)
+        internal static Host CreateParentHost(com.evteto.vcloud.sdk.Organization org)
         {
             var host = new Host
             {
@@ -54,12 +54,12 @@ namespace WellaNor.VCloudModel.Activities
         }
 
         internal static Host CreateHost(Vdc vdc, string organizationName,
-            List<QueryResultOrgVdcStorageProfileRecordType> vdcStorageProfiles, Host parentHost)
+            List<QueryResultOrgVdcStorageProfileRecordType> vdcStorageProfiles, Host parentHost = null)
         {
             // When AllocationModel does not parse, allocationType stays at its default and
             // AllocationType below is stored as null, while the two capacity ternaries still
             // compare against that default value.
-            AllocationType allocationType;
+            AllocationTypeT allocationType;
             bool isParsed = Enum.TryParse(vdc.Resource.AllocationModel, out allocationType);
 
             Host host = new Host
@@ -70,11 +70,11 @@ namespace WellaNor.VCloudModel.Activities
                 HostDNSName = vdc.Resource.name,
                 HostProcessors = null,
                 HostProcessorSpeed = (int)vdc.Resource.ComputeCapacity.Cpu.Limit,
-                HostTotalStorageGB = ((AllocationType)allocationType == AllocationType.AllocationVApp)
+                HostTotalStorageGB = ((AllocationTypeT)allocationType == AllocationTypeT.AllocationVApp)
                     ? null
                     : new long?(GetTotalStorageGB(vdcStorageProfiles)),
                 HostUsedStorageGB = GetUsedStorageGB(vdcStorageProfiles),
-                HostTotalMemoryMB = (allocationType == AllocationType.AllocationVApp)
+                HostTotalMemoryMB = (allocationType == AllocationTypeT.AllocationVApp)
                     ? null
                     : new long?(vdc.Resource.ComputeCapacity.Memory.Limit),
                 HostUsedMemoryMB = vdc.Resource.ComputeCapacity.Memory.Used,
@@ -413,6 +413,16 @@ namespace WellaNor.VCloudModel.Activities
                 machineList.Add(machine);
             }
             return machineList;
+        }
+
+        /// <summary>
+        /// The stored host with the collected host's unique id (a collected host has a new HostID), with its
+        /// storage; null when none is stored.
+        /// </summary>
+        internal static Host ReloadHost(ManagementModelEntities dataContext, Host collectedHost)
+        {
+            return dataContext.Hosts.Expand(h => h.HostToStorages.First().Storage)
+                .Where(h => h.HostUniqueID == collectedHost.HostUniqueID).FirstOrDefault();
         }
 
         internal static VCloudTemplate GetVCloudTemplates(string uniqueId, bool isPublic, string orgHref)

@@ -59,7 +59,7 @@ namespace WellaNor.VCloudModel.Activities
             {
                 // The id is resolved to a live VM before customizing; the false flag is passed
                 // through as given to GetEntity.
-                VM vm = vCloudManagementServices.GetEntity(VMUniqueId.Get(context), false);
+                VM vm = (VM)vCloudManagementServices.GetEntity(VMUniqueId.Get(context), false);
                 CustomizationSpec customizationSpec = MachineCustomSpec.Get(context);
                 // The spec is applied as built by VCloudReconfigureGetCustomizationSpec; this step
                 // adds no checks of its own on CPU, memory or disks.

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Activities;
 
-using Microsoft.Data.Extensions;
 using WellaNor.ManagementModel.DataCollection;
 using WellaNor.ManagementModel;
 using System.Collections.ObjectModel;

@@ -5,7 +5,6 @@ namespace WellaNor.VCloudModel.Activities
     using System.Collections.Generic;
     using System.Linq;
     using com.evteto.vcloud.api.rest.schema;
-    using com.evteto.vcloud.sdk;
     using WellaNor.VCloudModel.Interface;
     using WellaNor.Repository;
     using System.Data.Services.Client;

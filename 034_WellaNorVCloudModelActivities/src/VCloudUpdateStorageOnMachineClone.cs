@@ -44,7 +44,7 @@ namespace WellaNor.VCloudModel.Activities
                 // The host's HostUniqueID is used as the org vDC id; the machine must have its
                 // Host loaded.
                 Vdc vdc = vcloudManagementService.GetOrgVdcById(virtualMachine.Host.HostUniqueID);
-                OrgVdcStorageProfileListType listType = vcloudManagementService.GetOrgVdcStorageProfileRecords(vdc.Resource.href, IsUserVcdSysAdmin.Get(context));
+                var listType = vcloudManagementService.GetOrgVdcStorageProfileRecords(vdc.Resource.href, IsUserVcdSysAdmin.Get(context));
                 // Builds a host from live vDC and storage profile data; ReloadHost then gets the
                 // matching stored host.
                 var collectedHost = VCloudHelpers.CreateHost(vdc, null, listType);

@@ -102,7 +102,7 @@ namespace WellaNor.VCloudModel.Interface
 
             double timeout = 1800; // Default timeout is set to 30 minutes. Value is stored in seconds.
             CoreModelEntities modelContext = ModelContextFactory.CreateModelContext<CoreModelEntities>();
-            var timeoutProperty = modelContext.GlobalPropertyItems.FirstOrDefault(t => t.Name == "vCloud.Director.VappActivityTaskTimeout");
+            var timeoutProperty = modelContext.GlobalPropertyItems.Where(t => t.Name == "vCloud.Director.VappActivityTaskTimeout").FirstOrDefault();
             if (timeoutProperty != null)
             {
                 TimeSpan ts;

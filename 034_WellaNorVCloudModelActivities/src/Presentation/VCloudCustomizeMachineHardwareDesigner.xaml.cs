@@ -11,9 +11,7 @@ using System.Diagnostics.CodeAnalysis;
 
 using com.evteto.vcloud.sdk;
 using WellaNor.VCloudModel.Common;
-using vmw = WellaNor.EvteToModel.Client;
 using dop = WellaNor.Repository;
-using com.evteto.vcloud.api.rest.schema_v1_5;
 using com.evteto.vcloud.sdk.constants;
 
 namespace WellaNor.VCloudModel.Activities.Presentation

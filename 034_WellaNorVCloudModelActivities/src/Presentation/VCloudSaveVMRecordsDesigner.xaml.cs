@@ -5,7 +5,6 @@ using System.Activities.Presentation.View;
 
 using dop = WellaNor.Repository;
 using WellaNor.ManagementModel;
-using WellaNor.ManagementModel.Client;
 
 namespace WellaNor.VCloudModel.Activities.Presentation
 {
