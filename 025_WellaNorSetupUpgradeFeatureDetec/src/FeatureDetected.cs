@@ -49,7 +49,22 @@ namespace WellaNor.Setup.Upgrade.FeatureDetection
         VcacHostWebsite,
 
         /// <summary>The reports web site</summary>
-        ReportsWebsite
+        ReportsWebsite,
+
+        /// <summary>The product login web application</summary>
+        ProductLoginWeb,
+
+        /// <summary>The report web application</summary>
+        ReportWeb,
+
+        /// <summary>The model manager web application</summary>
+        ModelManagerWeb,
+
+        /// <summary>The earlier product's installation (its folder holds the XML authorization store)</summary>
+        vCAC,
+
+        /// <summary>The SMTP configuration of an earlier virtual cloud manager</summary>
+        VirtualCloudManagerSmtp
     }
 
     /// <summary> 

@@ -21,13 +21,6 @@ namespace WellaNor.Setup.Wizard
     /// </summary>
     public partial class VCAConfigMainForm : Form
     {
-        #region Fields
-        /// <summary>
-        /// the silentMode flag
-        /// </summary>
-        private static bool silentMode;
-        #endregion Fields
-        public static ConfigurationMode ConfigMode { get; set; }
         #region Methods
         /// <summary>
         ///     The main entry point for the application.
