@@ -1,7 +1,6 @@
 // What the XAML build task generates beside XAML-defined activities, which the SDK build has no task for: the schema
 // context that VcClassActivities' InitializeComponent reads its X.g.xaml with, and VCloudSetMachineState's
-// InitializeComponent. The activities' XAML bodies are not in the first commit, so initializing one of them fails
-// with "Resource not found".
+// InitializeComponent. Their bodies are src/*.xaml, embedded as <Namespace>.<Class>.g.xaml.
 namespace WellaNor.VCloudModel.Activities.XamlStaticHelperNamespace
 {
     internal static class _XamlStaticHelper

@@ -2,6 +2,9 @@
 // XAML workflows are built from.
 using System.Activities.Expressions;
 using System.Collections.ObjectModel;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Linq.Expressions;
 using System.Windows.Markup;
 
@@ -99,6 +102,56 @@ namespace System.Activities.Statements
         {
             scope.Runner.Stopped.WaitOne((TimeSpan)scope.Find(Duration).Boxed);
             scope.Runner.Check();
+        }
+    }
+
+    // Calls the method of TargetType (static) or of TargetObject that takes the Parameters' types, with their values.
+    [ContentProperty("Parameters")]
+    public sealed class InvokeMethod : Activity
+    {
+        public Type TargetType { get; set; }
+
+        public InArgument TargetObject { get; set; }
+
+        public string MethodName { get; set; }
+
+        public Collection<Argument> Parameters { get; } = new Collection<Argument>();
+
+        internal override void RunBody(Scope scope)
+        {
+            Call(scope, TargetType, TargetObject, MethodName, Parameters);
+        }
+
+        internal static object Call(Scope scope, Type type, InArgument target, string name, Collection<Argument> parameters)
+        {
+            var instance = target == null ? null : scope.Find(target).Boxed;
+            var method = (type ?? instance.GetType()).GetMethod(name, parameters.Select(p => p.ArgumentType).ToArray());
+            try
+            {
+                return method.Invoke(instance, parameters.Select(p => Evaluate(p.Expr, scope, scope.Runner)).ToArray());
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+    }
+
+    [ContentProperty("Parameters")]
+    public sealed class InvokeMethod<TResult> : Activity<TResult>
+    {
+        public Type TargetType { get; set; }
+
+        public InArgument TargetObject { get; set; }
+
+        public string MethodName { get; set; }
+
+        public Collection<Argument> Parameters { get; } = new Collection<Argument>();
+
+        internal override void RunBody(Scope scope)
+        {
+            scope.Find(Result).Boxed = InvokeMethod.Call(scope, TargetType, TargetObject, MethodName, Parameters);
         }
     }
 }

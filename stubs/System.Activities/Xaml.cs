@@ -116,6 +116,7 @@ namespace System.Activities.XamlIntegration
                     else if (dot < 0 && (Known(c.Name) || c.Name.Namespace == X)) Put(o, content, new[] { c }, null, e);
                 }
                 if (text.Length > 0) Put(o, content, Enumerable.Empty<XElement>(), text, e);
+                (o as System.ComponentModel.ISupportInitialize)?.EndInit();
                 return o;
             }
 
