@@ -71,6 +71,27 @@ namespace WellaNor.AmazonWSModel
             }
         }
 
+        /// <summary>
+        /// The storage (GB) the reservation's machines may use; null for no limit.
+        /// </summary>
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public int? StorageQuota
+        {
+            get
+            {
+                return _StorageQuota;
+            }
+            set
+            {
+                this.ReportPropertyChanging("StorageQuota");
+                this._StorageQuota = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("StorageQuota");
+            }
+        }
+
+        private int? _StorageQuota;
+
         #endregion
 
         #region Navigation Properties
@@ -109,6 +130,25 @@ namespace WellaNor.AmazonWSModel
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Subnet>("WellaNor.AmazonWSModel.CloudReservationSubnet", "Subnet", value);
+                }
+            }
+        }
+
+        [DataMember]
+        [XmlIgnore]
+        [SoapIgnore]
+        [EdmRelationshipNavigationProperty("WellaNor.AmazonWSModel", "CloudReservationElasticLoadBalancer", "ElasticLoadBalancer")]
+        public EntityCollection<ElasticLoadBalancer> ElasticLoadBalancers
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ElasticLoadBalancer>("WellaNor.AmazonWSModel.CloudReservationElasticLoadBalancer", "ElasticLoadBalancer");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ElasticLoadBalancer>("WellaNor.AmazonWSModel.CloudReservationElasticLoadBalancer", "ElasticLoadBalancer", value);
                 }
             }
         }

@@ -71,6 +71,27 @@ namespace WellaNor.AmazonWSModel
             }
         }
 
+        /// <summary>
+        /// Whether users who are not group managers may choose where a machine goes (VPC, subnet, security groups).
+        /// </summary>
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember]
+        public bool EnableAdvandedCapabilities
+        {
+            get
+            {
+                return _EnableAdvandedCapabilities;
+            }
+            set
+            {
+                this.ReportPropertyChanging("EnableAdvandedCapabilities");
+                this._EnableAdvandedCapabilities = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("EnableAdvandedCapabilities");
+            }
+        }
+
+        private bool _EnableAdvandedCapabilities;
+
         #endregion
 
         #region Navigation Properties

@@ -525,6 +525,23 @@ namespace WellaNor.AmazonWSModel
             }
         }
         private string _KeyPairSelection;
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> StorageQuota
+        {
+            get
+            {
+                return this._StorageQuota;
+            }
+            set
+            {
+                if (this._StorageQuota != value)
+                {
+                    this._StorageQuota = value;
+                    this.OnPropertyChanged("StorageQuota");
+                }
+            }
+        }
+        private System.Nullable<int> _StorageQuota;
         #endregion
         #region Complex Properties
 
@@ -556,6 +573,22 @@ namespace WellaNor.AmazonWSModel
                 if ((value != null))
                 {
                     this._Subnets = value;
+                }
+            }
+        }
+
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Collections.ObjectModel.Collection<ElasticLoadBalancer> ElasticLoadBalancers
+        {
+            get
+            {
+                return this._ElasticLoadBalancers;
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    this._ElasticLoadBalancers = value;
                 }
             }
         }
@@ -603,6 +636,8 @@ namespace WellaNor.AmazonWSModel
         private global::System.Collections.ObjectModel.Collection<AvailabilityZone> _AvailabilityZones = new System.Collections.ObjectModel.Collection<AvailabilityZone>();
 
         private global::System.Collections.ObjectModel.Collection<Subnet> _Subnets = new System.Collections.ObjectModel.Collection<Subnet>();
+
+        private global::System.Collections.ObjectModel.Collection<ElasticLoadBalancer> _ElasticLoadBalancers = new System.Collections.ObjectModel.Collection<ElasticLoadBalancer>();
 
         private global::System.Collections.ObjectModel.Collection<SecurityGroup> _SecurityGroups = new System.Collections.ObjectModel.Collection<SecurityGroup>();
     }
@@ -668,6 +703,23 @@ namespace WellaNor.AmazonWSModel
             }
         }
         private string _KeyPairSelection;
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool EnableAdvandedCapabilities
+        {
+            get
+            {
+                return this._EnableAdvandedCapabilities;
+            }
+            set
+            {
+                if (this._EnableAdvandedCapabilities != value)
+                {
+                    this._EnableAdvandedCapabilities = value;
+                    this.OnPropertyChanged("EnableAdvandedCapabilities");
+                }
+            }
+        }
+        private bool _EnableAdvandedCapabilities;
         #endregion
         #region Complex Properties
 

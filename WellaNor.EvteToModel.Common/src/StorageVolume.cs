@@ -1,3 +1,5 @@
+using System.Collections.ObjectModel;
+
 namespace WellaNor.EvteToModel.Common
 {
     /// <summary>
@@ -14,5 +16,26 @@ namespace WellaNor.EvteToModel.Common
         public string StoragePath { get; set; }
 
         public string StoragePolicy { get; set; }
+
+        /// <summary>
+        /// The drive letter or mount point the disk is given.
+        /// </summary>
+        public string Device { get; set; }
+
+        public Collection<RequestCustomProperty> CustomProperties { get; } = new Collection<RequestCustomProperty>();
+    }
+
+    /// <summary>
+    /// A custom property that a reconfigure request sets on a disk.
+    /// </summary>
+    public class RequestCustomProperty
+    {
+        public string PropertyName { get; set; }
+
+        public string PropertyValue { get; set; }
+
+        public bool IsEncrypted { get; set; }
+
+        public bool IsRuntime { get; set; }
     }
 }

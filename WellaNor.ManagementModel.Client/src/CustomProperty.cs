@@ -70,6 +70,37 @@ namespace WellaNor.ManagementModel
             return new CustomProperty { PropertyName = p.Name, PropertyValue = p.Value, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
         }
 
+        // The reverse casts: a property edited in the client becomes a new entity property of that name and value.
+        public static explicit operator VirtualMachineProperty(CustomProperty p)
+        {
+            return new VirtualMachineProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator ProvisioningGroupProperty(CustomProperty p)
+        {
+            return new ProvisioningGroupProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator GlobalProfileProperty(CustomProperty p)
+        {
+            return new GlobalProfileProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator HostReservationProperty(CustomProperty p)
+        {
+            return new HostReservationProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator HostProperty(CustomProperty p)
+        {
+            return new HostProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
+        public static explicit operator ManagementEndpointProperty(CustomProperty p)
+        {
+            return new ManagementEndpointProperty { Name = p.PropertyName, Value = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
         /// <summary>
         /// Merges properties into a list: a property replaces the one of the same name (any case) already
         /// there, so later sources override earlier ones. The merged properties are marked with the use.

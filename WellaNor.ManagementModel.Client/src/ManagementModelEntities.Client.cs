@@ -22170,6 +22170,23 @@ namespace WellaNor.ManagementModel
             }
         }
         private string _OperationName;
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> Pending
+        {
+            get
+            {
+                return this._Pending;
+            }
+            set
+            {
+                if (this._Pending != value)
+                {
+                    this._Pending = value;
+                    this.OnPropertyChanged("Pending");
+                }
+            }
+        }
+        private System.Nullable<bool> _Pending;
         #endregion
         #region Complex Properties
 

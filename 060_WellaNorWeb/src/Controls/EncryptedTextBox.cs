@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxPanel;
-using WellaNor.Web.Resources;
+using Resources;
 
 namespace WellaNor.Web.Controls {
 

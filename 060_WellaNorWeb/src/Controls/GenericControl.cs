@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxEditors;
 using WellaNor.Web;
-using WellaNor.Web.Utilities;
 using WellaNor.Web.Extensions.ManagementModel;
 using WellaNor.ManagementModel;
 using Resources;

@@ -16,9 +16,7 @@ using DevExpress.Web.ASPxGridView.Rendering;
 using DevExpress.Web.ASPxEditors.FilterControl;
 using DevExpress.Data.Filtering;
 
-using WellaNor.Common.Interfaces;
 using WellaNor.Web.Paging;
-using WellaNor.Web.Common.Logic;
 using SortOrder = WellaNor.Web.Paging.SortOrder;
 
 namespace WellaNor.Web.Controls

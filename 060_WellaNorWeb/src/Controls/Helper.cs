@@ -10,11 +10,9 @@ using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxTabControl;
 using DevExpress.Web.ASPxTreeList;
 using WellaNor.ManagementModel;
-using WellaNor.ManagementModel.Permissions;
-using WellaNor.ManagementModel.Role;
 using WellaNor.Repository;
 using WellaNor.Web.Controls.Panels;
-using WellaNor.Web.Resources;
+using Resources;
 using Button = System.Web.UI.WebControls.Button;
 using TextBox = System.Web.UI.WebControls.TextBox;
 
@@ -197,10 +195,10 @@ namespace WellaNor.Web.Controls
 			// These ids are checked before the endpoint type is used, so they take precedence over
 			// it. Any other id is cast directly from the EndpointType number.
 			if (interfaceType.InterfaceTypeId == "MultiMachine")
-				return MachineTypeT.MultiMachine;
+				return MachineTypeT.AppService;
 
             if (interfaceType.InterfaceTypeId == "vCloud" || interfaceType.InterfaceTypeId == "vCloudComponent")
-                return MachineTypeT.VCloud;
+                return MachineTypeT.vApp;
 
             return (MachineTypeT)interfaceType.EndpointType;
 		}
@@ -225,7 +223,7 @@ namespace WellaNor.Web.Controls
 
 		public static bool HasUnlimitedResources(this Host host)
 		{
-			return host.AllocationTypeT == AllocationTypeT.UnlimitedResources;
+			return host.AllocationTypeT == AllocationTypeT.AllocationVApp;
 		}
 	}
 

@@ -6,7 +6,6 @@ using System.Web;
 using DevExpress.Web;
 using DevExpress.Web.ASPxEditors;
 
-using WellaNor.Common.Distributed;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web;

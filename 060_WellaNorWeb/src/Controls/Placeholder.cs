@@ -2,7 +2,6 @@ using System.Web;
 using System.Web.UI;
 
 using DevExpress.Web;
-using WellaNor.Web.Logic;
 
 namespace WellaNor.Web.Controls
 {

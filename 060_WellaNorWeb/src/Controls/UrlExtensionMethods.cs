@@ -1,7 +1,4 @@
 using WellaNor.Common.Enums;
-using WellaNor.Common.Parsing.Query;
-using WellaNor.Web.Filters;
-using WellaNor.Web.Filters.VM;
 
 namespace WellaNor.Web.Controls
 {

@@ -69,7 +69,7 @@ namespace WellaNor.Web.Discovery
 				{
 					var menu = e.Cell.FindChildControl<ASPxMenu>("MachineMenu");
 
-					var newItem = new MenuItem(bulkImport.Machine, null, VirtualMachineMenu.GetMachineIcon((MachineTypeT)bulkImport.MachineType, BlueprintTypeT.Primary));
+					var newItem = new MenuItem(bulkImport.Machine, null, VirtualMachineMenu.GetMachineIcon((MachineTypeT)bulkImport.MachineType, BlueprintTypeT.GeneralWorkstation));
 					menu.Items.Add(newItem);
 				}
 				else if (e.DataColumn.FieldName == "Details" && bulkImport.Details)

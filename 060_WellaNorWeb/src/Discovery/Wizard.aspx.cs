@@ -187,7 +187,7 @@ namespace WellaNor.Web.Discovery
 				}
 				catch (Exception ex)
 				{
-					Controls.Banner.AddLine(ex);
+					Banner.AddLine(ex);
 				}
 			}
 
@@ -388,7 +388,7 @@ namespace WellaNor.Web.Discovery
 				}
 				catch (Exception ex)
 				{
-					Controls.Banner.AddLine(ex);
+					Banner.AddLine(ex);
 				}
 			}
 		}
@@ -401,7 +401,7 @@ namespace WellaNor.Web.Discovery
 			{
 				var vms = WizardInstanceData.Context.VirtualMachines.Where(vm => vm.Host.HostID == host.HostID)
 					.Where(vm => !vm.IsManaged && !vm.IsMissing && !vm.IsTemplate)
-					.Where(vm => vm.MachineType == (int)WellaNor.ManagementModel.MachineTypeT.Device ||
+					.Where(vm => vm.MachineType == (int)WellaNor.ManagementModel.MachineTypeT.Virtual ||
 					(vm.MachineType == (int)WellaNor.ManagementModel.MachineTypeT.AppService && !vm.IsComponent));
 
 				foreach (var vm in vms)
@@ -780,8 +780,8 @@ namespace WellaNor.Web.Discovery
                 //// Open the groupand set the row's templates list based on the host's provisioning group
                 case GridViewRowType.EditForm:
                     //// Cache the virtual machine edit row template combobox for validation for wrong policy types
-                    ASPxComboBox ddlVirtualMachineTemplate = Controls.Helper.GetEditRowControl<ASPxComboBox>(registeredVMsGrid, Resources.Titles.VMTemplate, "ddlVirtualMachineTemplate");
-                    var blueprintPopup = Controls.Helper.GetEditRowControl<HtmlTable>(registeredVMsGrid, Resources.Titles.VMTemplate, "BlueprintPopup");
+                    ASPxComboBox ddlVirtualMachineTemplate = WellaNor.Web.Controls.Helper.GetEditRowControl<ASPxComboBox>(registeredVMsGrid, Resources.Titles.VMTemplate, "ddlVirtualMachineTemplate");
+                    var blueprintPopup = WellaNor.Web.Controls.Helper.GetEditRowControl<HtmlTable>(registeredVMsGrid, Resources.Titles.VMTemplate, "BlueprintPopup");
                     if (ddlVirtualMachineTemplate != null && blueprintPopup != null)
                     {
                         ddlVirtualMachineTemplate.ClientVisible = vm.MachineTypeT != MachineTypeT.AppService;
@@ -789,9 +789,9 @@ namespace WellaNor.Web.Discovery
 
                         if (vm.MachineTypeT == MachineTypeT.AppService)
                         {
-                            var blueprint = Controls.Helper.GetEditRowControl<ASPxTextBox>(registeredVMsGrid, Resources.Titles.VMTemplate, "Blueprint");
-                            var blueprintId = Controls.Helper.GetEditRowControl<DevExpress.Web.ASPxHiddenField.ASPxHiddenField>(registeredVMsGrid, Resources.Titles.VMTemplate, "BlueprintId");
-                            var popupButton = Controls.Helper.GetEditRowControl<Controls.CoolButton>(registeredVMsGrid, Resources.Titles.VMTemplate, "PopupButton");
+                            var blueprint = WellaNor.Web.Controls.Helper.GetEditRowControl<ASPxTextBox>(registeredVMsGrid, Resources.Titles.VMTemplate, "Blueprint");
+                            var blueprintId = WellaNor.Web.Controls.Helper.GetEditRowControl<DevExpress.Web.ASPxHiddenField.ASPxHiddenField>(registeredVMsGrid, Resources.Titles.VMTemplate, "BlueprintId");
+                            var popupButton = WellaNor.Web.Controls.Helper.GetEditRowControl<WellaNor.Web.Controls.CoolButton>(registeredVMsGrid, Resources.Titles.VMTemplate, "PopupButton");
 
                             // The session key lets the popup page reach this wizard's state for
                             // the given machine.
@@ -814,7 +814,7 @@ namespace WellaNor.Web.Discovery
                         {
                             // Only enabled Device templates from the machine's mapped group are
                             // offered, sorted by name.
-                            var orderedTemplates = WizardInstanceData.VirtualMachineToProvisioningGroupMap[vm.VirtualMachineID].VirtualMachineTemplates.Where(vmt => vmt.MachineType == (int)WellaNor.ManagementModel.MachineTypeT.Device).Where(vmt => vmt.Enabled).OrderBy(vmt => vmt.VirtualMachineTemplateName).ToList();
+                            var orderedTemplates = WizardInstanceData.VirtualMachineToProvisioningGroupMap[vm.VirtualMachineID].VirtualMachineTemplates.Where(vmt => vmt.MachineType == (int)WellaNor.ManagementModel.MachineTypeT.Virtual).Where(vmt => vmt.Enabled).OrderBy(vmt => vmt.VirtualMachineTemplateName).ToList();
 
                             ddlVirtualMachineTemplate.DataSource = orderedTemplates;
                             ddlVirtualMachineTemplate.DataBind();
@@ -837,7 +837,7 @@ namespace WellaNor.Web.Discovery
                         // own host are offered.
                         var orderedReservations = WizardInstanceData.VirtualMachineToProvisioningGroupMap[vm.VirtualMachineID].HostReservations.Where(hr => hr.Host != null && hr.Host.HostID == vm.Host.HostID).Where(hr => hr.Enabled.GetValueOrDefault()).OrderBy(hr => hr.HostReservationName).ToList();
 
-                        WellaNor.Web.Controls.Helper.DataBind(ddlHostReservation, orderedReservations, "HostReservationID", "HostReservationName");
+                        WellaNor.Web.Controls.Helper.DataBind<Guid>(ddlHostReservation, orderedReservations, "HostReservationID", "HostReservationName");
 
                         if (String.IsNullOrEmpty(ddlHostReservation.Text))
                         {
@@ -949,7 +949,7 @@ namespace WellaNor.Web.Discovery
 			var ddlOwner = (ASPxComboBox)registeredVMsGrid.FindEditRowCellTemplateControl(registeredVMsGrid.Columns[Resources.Titles.Owner] as GridViewDataColumn, "ddlOwner");
 			if (ddlOwner.Value != null)
 			{
-				var error = Controls.Editors.UserPicker.ValidateUser(ddlOwner);
+				var error = WellaNor.Web.Controls.Editors.UserPicker.ValidateUser(ddlOwner);
 				if (error != null)
 				{
 					ddlOwner.IsValid = false;
@@ -1005,7 +1005,7 @@ namespace WellaNor.Web.Discovery
 				}
 			}
 
-			int flags = 0;
+			long flags = 0;
 			var chkGrowReservation = registeredVMsGrid.FindEditRowCellTemplateControl(registeredVMsGrid.Columns[Resources.Titles.GrowAllocations] as GridViewDataColumn, "cboGrowReservation") as ASPxCheckBox;
 			if (chkGrowReservation != null && chkGrowReservation.Checked)
 			{
@@ -1088,7 +1088,7 @@ namespace WellaNor.Web.Discovery
 					}
 					else if (!context.CheckTemplateIsLicensedRequest(vm.VirtualMachineTemplate.VirtualMachineTemplateID))
 					{
-						if (vm.VirtualMachineTemplate.BlueprintTypeT == BlueprintTypeT.Workstation)
+						if (vm.VirtualMachineTemplate.BlueprintTypeT == BlueprintTypeT.GeneralWorkstation)
 						{
 							wizard.Banner.AddError(Resources.Messages.WorkstationNotLicensed);
 						}

@@ -3,8 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-using WellaNor.Common.Repository;
-using WellaNor.Common.Messaging.Wcf;
 using WellaNor.ManagementModel;
 using WellaNor.Web.MasterPages;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using WellaNor.Configuration;
 using WellaNor.Repository;
 using WellaNor.Repository.SecurityModel;
 using WellaNor.Web;
@@ -74,7 +73,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 {
                     // Clearing first leaves only this error when OK is clicked repeatedly.
                     Banner.Lines.Clear();
-                    Banner.AddError(WellaNor.Web.Resources.Messages.ErrorDeletingApprovalGroup, approvalGroup.GroupName, policiesUsingGroupCount);
+                    Banner.AddError(Resources.Messages.ErrorDeletingApprovalGroup, approvalGroup.GroupName, policiesUsingGroupCount);
                 }
             }
             catch (Exception ex)

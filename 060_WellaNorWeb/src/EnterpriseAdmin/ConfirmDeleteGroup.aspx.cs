@@ -49,7 +49,7 @@ namespace WellaNor.Web.EnterpriseAdmin
       try
       {
         // Count server reservations
-        var nReservations = group.HostReservations.Where( res => res.MachineType != MachineTypes.VirtualMachine ).Count();
+        var nReservations = group.HostReservations.Where( res => res.MachineTypeT != MachineTypeT.Virtual ).Count();
 
         // Count templates
         var nTemplates = group.VirtualMachineTemplates.Count;

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using WellaNor.Common;
 using WellaNor.ManagementModel;
-using WellaNor.VMPS.Model;
 using WellaNor.Repository;
 using WellaNor.Licensing;
 using WellaNor.Web.Controls;

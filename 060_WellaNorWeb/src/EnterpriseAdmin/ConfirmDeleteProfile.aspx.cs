@@ -4,7 +4,6 @@ using System.Web.UI.WebControls;
 using WellaNor.Common;
 using WellaNor.ManagementModel;
 using WellaNor.Web.Controls;
-using WellaNor.VMPS.Model;
 using WellaNor.Repository;
 using System.Linq;
 

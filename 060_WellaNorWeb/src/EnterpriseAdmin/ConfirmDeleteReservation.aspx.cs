@@ -27,7 +27,7 @@ namespace WellaNor.Web.EnterpriseAdmin
 
             if (hostReservation == null)
             {
-                Banner.AddError(WellaNor.Web.Resources.Messages.CannotFindReservation, hostReservationID);
+                Banner.AddError(Resources.Messages.CannotFindReservation, hostReservationID);
                 lblConfirm.Visible = false;
                 buttonBar.ErrorMode = true;
                 return;
@@ -35,7 +35,7 @@ namespace WellaNor.Web.EnterpriseAdmin
 
             if (hostReservation.MachineTypeT == MachineTypeT.Cloud)
             {
-                lblConfirm.Text = WellaNor.Web.Resources.Messages.ConfirmDeleteReservationCloud;
+                lblConfirm.Text = Resources.Messages.ConfirmDeleteReservationCloud;
             }
 
             lblConfirm.Args.Add(new LiteralArg { Bold = true, Value = hostReservation.HostReservationName });
@@ -109,7 +109,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 {
                     // The message lists the reservation name and the number of managed machines
                     // that block the delete.
-                    Banner.AddError(WellaNor.Web.Resources.Messages.ErrorDeletingReservation, hostReservation.HostReservationName, hostReservation.VirtualMachines.Count(vm => vm.IsManaged));
+                    Banner.AddError(Resources.Messages.ErrorDeletingReservation, hostReservation.HostReservationName, hostReservation.VirtualMachines.Count(vm => vm.IsManaged));
                     return;
                 }
             }

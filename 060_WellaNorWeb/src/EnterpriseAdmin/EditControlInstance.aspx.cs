@@ -5,13 +5,10 @@ namespace WellaNor.Web.EnterpriseAdmin
     using System.IO;
     using System.Linq;
     using DevExpress.Web.ASPxGridView;
-    using WellaNor.Web.Common.HttpRequestExtensions;
     using WellaNor.Web.Common.Utilities;
     using WellaNor.ManagementModel;
-    using WellaNor.ManagementModel.Client;
     using WellaNor.Repository;
     using WellaNor.Web.Controls;
-    using WellaNor.Web.Controls.Dialogs;
     using WellaNor.Web.Controls.Panels;
 
     public class EditControlInstance : VmpsPage

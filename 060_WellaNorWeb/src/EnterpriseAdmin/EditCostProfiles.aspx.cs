@@ -61,7 +61,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 // itself and is not reported. A new row conflicts with any match.
                 if (e.IsNewRow || duplicateProfile.CostProfileID != new Guid(e.Keys["CostProfileID"].ToString()))
                 {
-                    e.Errors[this.costGrid.Columns["CostProfileName"]] = WellaNor.Web.Resources.Messages.NameAlreadyInUse;
+                    e.Errors[this.costGrid.Columns["CostProfileName"]] = Resources.Messages.NameAlreadyInUse;
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             }
             else
             {
-                throw new InvalidOperationException(String.Format(WellaNor.Web.Resources.Messages.CannotDeleteCostProfile, objectCount));
+                throw new InvalidOperationException(String.Format(Resources.Messages.CannotDeleteCostProfile, objectCount));
             }
             this.BindDataGrid();
             // Cancel stops the grid's own data operation, because the change was already saved
@@ -179,7 +179,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             {
                 if (e.IsNewRow || duplicateProfile.Id != new Guid(e.Keys["Id"].ToString()))
                 {
-                    e.Errors[this.storageGrid.Columns["Name"]] = WellaNor.Web.Resources.Messages.NameAlreadyInUse;
+                    e.Errors[this.storageGrid.Columns["Name"]] = Resources.Messages.NameAlreadyInUse;
                 }
             }
         }
@@ -205,7 +205,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             }
             else
             {
-                throw new InvalidOperationException(String.Format(WellaNor.Web.Resources.Messages.CannotDeleteCostProfile, objectCount));
+                throw new InvalidOperationException(String.Format(Resources.Messages.CannotDeleteCostProfile, objectCount));
             }
             this.BindStorageDataGrid();
             e.Cancel = true;

@@ -133,7 +133,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 Where(gp => profileId == Guid.Empty || gp.GlobalProfileID != profileId).FirstOrDefault();
             if (profile != null)
             {
-                Banner.AddError(WellaNor.Web.Resources.Messages.NameAlreadyInUse);
+                Banner.AddError(Resources.Messages.NameAlreadyInUse);
                 return;
             }
 
@@ -207,11 +207,11 @@ namespace WellaNor.Web.EnterpriseAdmin
                 // added, and two errors are recorded. Name comparison is case-sensitive.
                 if (null != newProps.Where(ep => ep.PropertyName == newProperty.Name).FirstOrDefault())
                 {
-                    populateErrors.Add(string.Format(WellaNor.Web.Resources.Messages.PropertySetDuplicateProperty, HttpUtility.HtmlEncode(newProperty.Name)));
+                    populateErrors.Add(string.Format(Resources.Messages.PropertySetDuplicateProperty, HttpUtility.HtmlEncode(newProperty.Name)));
                 }
                 else if (null != propBag.Properties.Where(ep => ep.PropertyName == newProperty.Name).FirstOrDefault())
                 {
-                    populateErrors.Add(string.Format(WellaNor.Web.Resources.Messages.PropertySetAlreadyDefined, HttpUtility.HtmlEncode(newProperty.Name)));
+                    populateErrors.Add(string.Format(Resources.Messages.PropertySetAlreadyDefined, HttpUtility.HtmlEncode(newProperty.Name)));
                 }
                 else
                 {

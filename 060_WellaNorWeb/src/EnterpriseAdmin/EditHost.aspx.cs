@@ -8,7 +8,7 @@ using DevExpress.Web.ASPxGridView;
 using WellaNor.ManagementModel;
 using WellaNor.Web.Controls;
 using WellaNor.Web.UserControls;
-using WellaNor.Web.EnterpriseAdmin.Resources;
+using Resources;
 using WellaNor.Repository;
 
 namespace WellaNor.Web.EnterpriseAdmin
@@ -63,7 +63,7 @@ namespace WellaNor.Web.EnterpriseAdmin
 
                 // Only virtual machines and their containers carry cost profiles. Other machine
                 // types skip the cost tab, the location and the storage grid.
-                hasCostProfile = (host.MachineTypeT == MachineTypeT.VirtualMachine || host.MachineTypeT == MachineTypeT.VirtualMachineContainer);
+                hasCostProfile = (host.MachineTypeT == MachineTypeT.Virtual || host.MachineTypeT == MachineTypeT.Cluster);
                 if (hasCostProfile)
                 {
                     // The lookup lists are cached in session so that later callbacks can resolve
@@ -83,7 +83,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 // The location row is shown only for VirtualMachine. LoadLocations still runs for
                 // containers, so a location already stored on a container can be saved back
                 // unchanged.
-                LocationRow.Visible = host.MachineTypeT == MachineTypeT.VirtualMachine;
+                LocationRow.Visible = host.MachineTypeT == MachineTypeT.Virtual;
 
                 if (host.Agent != null)
                 {

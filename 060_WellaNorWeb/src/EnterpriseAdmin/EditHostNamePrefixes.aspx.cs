@@ -37,7 +37,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 // Matching the row's own key during an edit is not a conflict.
                 if (e.IsNewRow || existingHostNamePrefix.HostnamePrefixID != new Guid(e.Keys["HostnamePrefixID"].ToString()))
                 {
-                    e.Errors[this.prefixGrid.Columns["MachinePrefix"]] = WellaNor.Web.Resources.Messages.NameAlreadyInUse;
+                    e.Errors[this.prefixGrid.Columns["MachinePrefix"]] = Resources.Messages.NameAlreadyInUse;
                 }
             }
 
@@ -47,7 +47,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             int machineNumberLength = int.Parse(e.NewValues["MachineNumberLength"].ToString());
             if (machineNumberLength < currentMachineNumberLength)
             {
-                e.Errors[this.prefixGrid.Columns["NextMachineNo"]] = WellaNor.Web.Resources.Messages.NextMachineNumberToBig;
+                e.Errors[this.prefixGrid.Columns["NextMachineNo"]] = Resources.Messages.NextMachineNumberToBig;
             }
         }
 
@@ -95,7 +95,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             }
             else
             {
-                throw new InvalidOperationException(String.Format(WellaNor.Web.Resources.Messages.CannotDeleteMachinePrefix, prefixCount));
+                throw new InvalidOperationException(String.Format(Resources.Messages.CannotDeleteMachinePrefix, prefixCount));
             }
             this.BindDataGrid();
             e.Cancel = true;

@@ -7,7 +7,6 @@ using System.Data.Services.Client;
 
 using DevExpress.Web.Data;
 
-using WellaNor.Common.Messaging.Wcf;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 
@@ -41,7 +40,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 // allowed.
                 if (e.IsNewRow || check.HostStorageReservationPolicyID != new Guid(e.Keys["HostStorageReservationPolicyID"].ToString()))
                 {
-                    e.Errors[this.storagePolicyGrid.Columns["Name"]] = WellaNor.Web.Resources.Messages.NameAlreadyInUse;
+                    e.Errors[this.storagePolicyGrid.Columns["Name"]] = Resources.Messages.NameAlreadyInUse;
                 }
             }
         }
@@ -128,7 +127,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             {
                 // A policy still linked to hosts is refused; the message receives the number of
                 // links.
-                throw new InvalidOperationException(string.Format(WellaNor.Web.Resources.Messages.CannotDeleteStorageReservationPolicy, policy.HostToStorages.Count()));
+                throw new InvalidOperationException(string.Format(Resources.Messages.CannotDeleteStorageReservationPolicy, policy.HostToStorages.Count()));
             }
 
             // Delete from the datbase
@@ -159,7 +158,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 // columns.
                 if (e.IsNewRow || check.id != new Guid(e.Keys["id"].ToString()))
                 {
-                    e.Errors[this.policyGrid.Columns["name"]] = WellaNor.Web.Resources.Messages.NameAlreadyInUse;
+                    e.Errors[this.policyGrid.Columns["name"]] = Resources.Messages.NameAlreadyInUse;
                 }
             }
         }
@@ -237,7 +236,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             {
                 // A policy that still has host reservations is refused; the message receives the
                 // count.
-                throw new InvalidOperationException(string.Format(WellaNor.Web.Resources.Messages.CannotDeleteReservationPolicy, policy.HostReservations.Count()));
+                throw new InvalidOperationException(string.Format(Resources.Messages.CannotDeleteReservationPolicy, policy.HostReservations.Count()));
             }
 
             // Delete from the datbase

@@ -8,12 +8,10 @@ namespace WellaNor.Web.EnterpriseAdmin
     using DevExpress.Web.ASPxEditors;
     using DevExpress.Web.ASPxGridView;
     using WellaNor.Web.Controls;
-    using WellaNor.Web.Controls.Dialogs;
+    using Literal = WellaNor.Web.Controls.Literal;
     using WellaNor.Web.Controls.Panels;
-    using WellaNor.Web.Common.HttpRequestExtensions;
     using WellaNor.Web.Common.Utilities;
     using WellaNor.ManagementModel;
-    using WellaNor.ManagementModel.Client;
     using WellaNor.Repository;
 
     public class EditPropertyAttribute : VmpsPage

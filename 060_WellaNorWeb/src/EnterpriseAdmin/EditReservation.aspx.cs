@@ -7,6 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxEditors;
 using WellaNor.AmazonWSModel;
+using WellaNor.AmazonWSModel.Client;
 using WellaNor.ManagementModel;
 using WellaNor.ManagementModel.Common.Constants;
 using WellaNor.Repository;
@@ -205,7 +206,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                     policyPicker.SelectedPolicyGuid = specifiedReservation.HostReservationPolicy != null ? specifiedReservation.HostReservationPolicy.id : Guid.Empty;
                     var properties = specifiedReservation.HostReservationProperties.ToList();
 
-                    if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.Hvm)
+                    if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.vApp)
                     {
                         cboEnableFlexCloning.Checked = specifiedReservation.IsFileLevelCloningEnabled.GetValueOrDefault();
                         UpdateHostDisplay(specifiedReservation.Host, specifiedReservation);
@@ -284,7 +285,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 if (machineType != MachineTypeT.Physical && cmbHostName.Items.Count == 0)
                 {
                     Banner.AddPrerequisiteWarning(
-                        Resources.Messages.NoHostsToCreateReservation
+                        Resources.Messages.NoHostsToCreateReservation, null, null, null
                     );
                 }
             }
@@ -419,7 +420,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             // match the ValueType set in RefreshRegionDependencies.
             var setting = amazonReservation.KeyPairSelection.ToEnumType<KeyPairSelection>();
             KeyPairType.Value = (byte)setting;
-            if (setting == KeyPairSelection.Existing)
+            if (setting == KeyPairSelection.SpecificKeyPair)
             {
                 KeyPairRow.Visible = true;
                 var kp = amazonReservation.KeyPair;
@@ -469,10 +470,10 @@ namespace WellaNor.Web.EnterpriseAdmin
             KeyPairType.Items.Clear();
             KeyPairType.ValueType = typeof (byte);
 
-            KeyPairType.Items.Add(new ListEditItem(KeyPairSelection.Generate.Localize(), (byte) KeyPairSelection.Generate));
-            KeyPairType.Items.Add(new ListEditItem(KeyPairSelection.CreateOrUseExisting.Localize(), (byte) KeyPairSelection.CreateOrUseExisting));
-            KeyPairType.Items.Add(new ListEditItem(KeyPairSelection.Import.Localize(), (byte)KeyPairSelection.Import));
-            KeyPairType.Items.Add(new ListEditItem(KeyPairSelection.Existing.Localize(), (byte) KeyPairSelection.Existing));
+            KeyPairType.Items.Add(new ListEditItem(KeyPairSelection.UseVirtualMachineSetting.Localize(), (byte) KeyPairSelection.UseVirtualMachineSetting));
+            KeyPairType.Items.Add(new ListEditItem(KeyPairSelection.SpecificKeyPairPerProvisioningGroup.Localize(), (byte) KeyPairSelection.SpecificKeyPairPerProvisioningGroup));
+            KeyPairType.Items.Add(new ListEditItem(KeyPairSelection.SpecificKeyPairPerMachine.Localize(), (byte)KeyPairSelection.SpecificKeyPairPerMachine));
+            KeyPairType.Items.Add(new ListEditItem(KeyPairSelection.SpecificKeyPair.Localize(), (byte) KeyPairSelection.SpecificKeyPair));
 
             // Index 1 is CreateOrUseExisting, the second item added above. Calling the change
             // handler next hides the key pair picker, which is only shown for Existing.
@@ -502,7 +503,7 @@ namespace WellaNor.Web.EnterpriseAdmin
         protected void KeyPair_SelectedIndexChanged(object sender, EventArgs e)
         {
             var type = (KeyPairSelection) KeyPairType.Value;
-            KeyPairRow.Visible = (type == KeyPairSelection.Existing);
+            KeyPairRow.Visible = (type == KeyPairSelection.SpecificKeyPair);
         }
 
         /// <summary>
@@ -794,7 +795,7 @@ namespace WellaNor.Web.EnterpriseAdmin
         // Check if the resource alerts, such as storageAlert, memoryAlert and cpuAlert, should be showed on the page.
         protected bool ShouldShowResourceAlerts(MachineTypeT machType)
         {
-            return machType == MachineTypeT.Virtual || machType == MachineTypeT.Hvm;
+            return machType == MachineTypeT.Virtual || machType == MachineTypeT.vApp;
         }
 
         protected void EditAlert(bool IsNew, HostReservation hostReservation)
@@ -953,8 +954,8 @@ namespace WellaNor.Web.EnterpriseAdmin
                     HostReservationID = Guid.NewGuid(),
                     CurrentNetworkAllocationIndex = 0,
                     CurrentStorageAllocationIndex = 0,
-                    StorageAllocationPolicyID = (byte)StorageAllocationPolicy.Even,
-                    MachineTypeT = machineType,
+                    StorageAllocationPolicyID = (byte)WellaNor.VMPS.Model.StorageAllocationPolicy.Even,
+                    MachineType = (byte)machineType,
                 };
 
                 if (machineType == MachineTypeT.Physical)
@@ -979,7 +980,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             UpdateMain(hostReservation, name, isNew);
             EditAlert(isNew, hostReservation);
 
-            if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.Hvm)
+            if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.vApp)
             {
                 // Save the virtual machine information
                 if (!SaveVirtual(hostReservation, isNew))
@@ -1220,7 +1221,7 @@ namespace WellaNor.Web.EnterpriseAdmin
             
             var type = (KeyPairSelection) KeyPairType.Value;
             amazonReservation.KeyPairSelection = type.ToEnumString();
-            if (type == KeyPairSelection.Existing)
+            if (type == KeyPairSelection.SpecificKeyPair)
             {
                 int keyPairId = 0;
                 int.TryParse(KeyPair.ValueId, out keyPairId);
@@ -1487,7 +1488,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 Guid hostID = (Guid)cmbHostName.Value;
                 UpdateHostDisplayItems(GetHost(hostID), false);
 
-                if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.Hvm)
+                if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.vApp)
                 {
                     hns1.RebindDataSource();
                     hms1.InitDisplay();
@@ -1517,7 +1518,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                 cmbHostName.Value = hostReservation.Host.HostID;
                 UpdateHostDisplay(hostReservation.Host, hostReservation);
 
-                if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.Hvm)
+                if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.vApp)
                 {
                     hms1.InitDisplay();
                     hsps1.RemoveHostReservationIDAndRebind();
@@ -1692,10 +1693,10 @@ namespace WellaNor.Web.EnterpriseAdmin
         /// <param name="hr">Host reservation to use</param>
         private void UpdateHostDisplay(Host host, HostReservation hr)
         {
-            if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.Hvm)
+            if (machineType == MachineTypeT.Virtual || machineType == MachineTypeT.vApp)
             {
                 // Update host-provided values
-                bool frost = host.AllocationTypeT == AllocationTypeT.Frost && host.AllocationTypeT.HasValue;
+                bool frost = host.AllocationTypeT == AllocationTypeT.AllocationVApp && host.AllocationTypeT.HasValue;
                 double? reservedMemory = frost ? null : (double?)0;
 
                 // See if we have existing reservations

@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using WellaNor.Common;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
-using WellaNor.VMPS.Model;
 using WellaNor.Licensing;
 using WellaNor.Web.UserControls;
 using System.Linq;
@@ -72,7 +71,7 @@ namespace WellaNor.Web.EnterpriseAdmin
 				.Expand(hr => hr.Host.HostExt.InterfaceType)
 				.Expand(hr => hr.ProvisioningGroup)
 				.Where(hr => hr.ProvisioningGroup.GroupID == groupID)
-				.Where(hr => hr.MachineType != (int)MachineType.Physical)
+				.Where(hr => hr.MachineType != (int)MachineTypeT.Physical)
 				.ToList();
 	
 			// Copies the templates into view objects the template grid binds to.

@@ -126,7 +126,7 @@ namespace WellaNor.Web.EnterpriseAdmin
                     volumesGrid.CancelEdit();
 
                     // The owner workflow is queued only after the owner change has been saved.
-                    Context.GetServiceContext<ManagementModelEntities>().CreateWorkflowOperation("AmazonEC2UpdateVolumeOwner", new[] { new WorkflowOperationArgument { Name = "VolumeId", Value = targetVolume.Id.ToString() } }, true);
+                    OperationHelpers.CreateWorkflowOperation(Context.GetServiceContext<ManagementModelEntities>(), "AmazonEC2UpdateVolumeOwner", new[] { new WorkflowOperationArgument { Name = "VolumeId", Value = targetVolume.Id.ToString() } }, true);
                 }
                 else
                 {

@@ -17,7 +17,6 @@ using System.IO;
 using System.Xml.Serialization;
 using Resources;
 using WellaNor.Web.Common;
-using WellaNor.Web.Logic;
 using WellaNor.Repository;
 using WellaNor.ManagementModel;
 using WellaNor.Web.Controls;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxMenu;
-using WellaNor.Configuration;
 using WellaNor.Repository;
 using WellaNor.Repository.SecurityModel;
 using WellaNor.Web;

@@ -2,10 +2,7 @@ using System;
 using System.Web;
 using WellaNor.ManagementModel;
 using WellaNor.Web.Controls;
-using WellaNor.Common.Repository;
 using System.Web.UI;
-using WellaNor.Web.Services;
-using WellaNor.Web.UserControls.Dialogs;
 
 namespace WellaNor.Web.EnterpriseAdmin
 {

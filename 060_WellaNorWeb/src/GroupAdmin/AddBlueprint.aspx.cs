@@ -7,7 +7,7 @@ using System.Linq;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Resources;
+using Resources;
 using WellaNor.Common;
 using DevExpress.Web.ASPxGridView;
 
@@ -98,7 +98,7 @@ namespace WellaNor.Web.GroupAdmin
             var blueprints = context.CreateQuery<BlueprintView>("VirtualMachineTemplates".ToString());
             // Containers, orchestration machines and component blueprints are excluded, and only
             // blueprints whose global flag matches the current mode are kept.
-            result = blueprints.Expand(vmt => vmt.ProvisioningGroups).Where(vmt => vmt.MachineType != (int)WellaNor.Common.MachineTypeT.Container && vmt.MachineType != (int)WellaNor.Common.MachineTypeT.Orchestration && vmt.IsGlobal == Global && vmt.BlueprintType != (int)BlueprintType.Component).ToList();
+            result = blueprints.Expand(vmt => vmt.ProvisioningGroups).Where(vmt => vmt.MachineType != (int)MachineTypeT.Container && vmt.MachineType != (int)MachineTypeT.vApp && vmt.IsGlobal == Global && vmt.BlueprintType != (int)BlueprintTypeT.Component).ToList();
             if (!this.Global) //NOTE: if this is global operation, show all global blueprints. if this is NOT global operation, limit bp show to ones in current group.
             {
                 // Outside global mode, only blueprints assigned to exactly one group, the current

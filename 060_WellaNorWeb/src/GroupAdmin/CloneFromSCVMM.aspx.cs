@@ -3,7 +3,6 @@ using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
 using WellaNor.Web.Controls.Panels;
-using WellaNor.Web.Helpers;
 using System.Linq;
 using Resources;
 

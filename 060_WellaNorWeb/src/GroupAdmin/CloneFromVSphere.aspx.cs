@@ -1,5 +1,6 @@
 using System;
 using WellaNor.ManagementModel;
+using VirtualMachine = WellaNor.ManagementModel.VirtualMachine;
 using WellaNor.Web.Controls;
 using WellaNor.Web.UserControls;
 using Resources;
@@ -8,10 +9,8 @@ using DevExpress.Web.ASPxEditors;
 using WellaNor.Repository;
 using WellaNor.ScvmmModel;
 using WellaNor.UcsModel;
-using WellaNor.ScvmmModel.Shim;
 using WellaNor.VCloudModel;
 using WellaNor.VCNSModel;
-using WellaNor.UcsModel.Shim;
 
 namespace WellaNor.Web.GroupAdmin
 {

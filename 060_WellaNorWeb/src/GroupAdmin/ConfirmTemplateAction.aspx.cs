@@ -90,7 +90,7 @@ namespace WellaNor.Web.GroupAdmin
                     // one save.
                     DeleteLinkedCloneParentSnapshotIfNecessary();
 
-                    if (template.MachineTypeT == MachineTypeT.SystemTemplate || template.InterfaceTypeId == "vCloud")
+                    if (template.MachineTypeT == MachineTypeT.AppService || template.InterfaceTypeId == "vCloud")
                     {
                         DeleteMultiMachineEntities();
                     }
@@ -156,7 +156,7 @@ namespace WellaNor.Web.GroupAdmin
                     machineOfSnapshot = this.managementContext.VirtualMachines.Expand(vm => vm.VMSnapshots).Where(vm => vm.VirtualMachineName == vmName).FirstOrDefault();
                     if (machineOfSnapshot != null)
                     {
-                        return machineOfSnapshot.VMSnapshots.Where(snap => snap.ExternalSnapshotId == snapshotEvteToId).FirstOrDefault();
+                        return machineOfSnapshot.VMSnapshots.Where(snap => snap.ExternalSnapshotId == snapshotEvteToId.ToString()).FirstOrDefault();
                     }
                 }
             }

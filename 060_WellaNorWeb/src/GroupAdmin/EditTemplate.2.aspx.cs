@@ -50,16 +50,16 @@ namespace WellaNor.Web.GroupAdmin
         {
             // Reads the current choice before the items are cleared, falling back to SingleMachine
             // on the first load, so the selection can be restored after the list is rebuilt.
-            var selectedValue = (byte?)ddBlueprintType.Value ?? (byte)BlueprintTypeT.SingleMachine;
+            var selectedValue = (byte?)ddBlueprintType.Value ?? (byte)BlueprintTypeT.GeneralWorkstation;
             ddBlueprintType.Items.Clear();
 
             ddBlueprintType.ValueType = typeof(byte);
-            ddBlueprintType.Items.Add(new ListEditItem(BlueprintTypeT.SingleMachine.Localize(), (byte)BlueprintTypeT.SingleMachine));
-            ddBlueprintType.Items.Add(new ListEditItem(BlueprintTypeT.MultiMachine.Localize(), (byte)BlueprintTypeT.MultiMachine));
+            ddBlueprintType.Items.Add(new ListEditItem(BlueprintTypeT.GeneralWorkstation.Localize(), (byte)BlueprintTypeT.GeneralWorkstation));
+            ddBlueprintType.Items.Add(new ListEditItem(BlueprintTypeT.GeneralServer.Localize(), (byte)BlueprintTypeT.GeneralServer));
 
             if (machineType == MachineTypeT.Physical && !IsPartOfMultiMachineOrVApp)
             {
-                ddBlueprintType.Items.Add(new ListEditItem(BlueprintTypeT.vApp.Localize(), (byte)BlueprintTypeT.vApp));
+                ddBlueprintType.Items.Add(new ListEditItem(BlueprintTypeT.Hypervisor.Localize(), (byte)BlueprintTypeT.Hypervisor));
             }
 
             // If the kept value is vApp and vApp is no longer offered, IndexOfValue gives -1 and
@@ -98,11 +98,11 @@ namespace WellaNor.Web.GroupAdmin
                     }
 
                     break;
-                case MachineTypeT.AmazonMachine:
+                case MachineTypeT.Cloud:
                     wfToShow = wfToShow.Where(wf => wf.WorkflowBuildTagType == BuildTagType.Amazon.ToString());
                     selectByName = "CloudProvisioningWorkflow";
                     break;
-                case MachineTypeT.Application:
+                case MachineTypeT.AppService:
                     wfToShow = wfToShow.Where(wf => wf.WorkflowBuildTagType == BuildTagType.Application.ToString());
                     // No default is set when no Application workflow exists, leaving selectByName
                     // empty.

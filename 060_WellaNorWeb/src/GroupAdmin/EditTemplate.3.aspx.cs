@@ -13,13 +13,8 @@ using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.VMPS.Model;
 using WellaNor.VMPS.Model.Audit.Entities.Cloud;
-using WellaNor.VMPS.Model.Entities.Cloud;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Cms;
-using WellaNor.Web.Common.JavaScript;
-using LumenWorks.Framework.IO.Csv;
 using System.IO;
-using WellaNor.Web.UI;
 
 namespace WellaNor.Web.GroupAdmin
 {
@@ -39,7 +34,7 @@ namespace WellaNor.Web.GroupAdmin
             {
                 // A new physical blueprint starts as a full clone; every other new blueprint
                 // starts with the create action.
-                if (machineType == MachineTypeT.physical)
+                if (machineType == MachineTypeT.Physical)
                 {
                     this.SelectAction(Actions.FullClone);
                 }
@@ -240,7 +235,7 @@ namespace WellaNor.Web.GroupAdmin
                 }
                 else
                 {
-                    var defaultAction = this.machineType == MachineTypeT.physical ? Actions.FullClone : Actions.Create;
+                    var defaultAction = this.machineType == MachineTypeT.Physical ? Actions.FullClone : Actions.Create;
                     this.SelectAction(defaultAction);
                 }
 
@@ -265,7 +260,7 @@ namespace WellaNor.Web.GroupAdmin
                     else if (nv.PropertyName == "__menusecurity_snapshotmanagement") chkSnapshotManager.Checked = val;
                     else if (nv.PropertyName == "__menusecurity_connect") chkConnect.Checked = val;
                     else if (nv.PropertyName == "__menusecurity_connectVdi") chkConnectVdi.Checked = val;
-                    else if (template.MachineTypeT == MachineTypeT.multiMachine && nv.PropertyName == "__menusecurity_addmachines") chkAddMachines.Checked = val;
+                    else if (template.MachineTypeT == MachineTypeT.AppService && nv.PropertyName == "__menusecurity_addmachines") chkAddMachines.Checked = val;
 
                     // This is recomputed on every pass, so only the state after the last property
                     // counts. Reboot/reset is on only when both power off and power on are on.
@@ -290,7 +285,7 @@ namespace WellaNor.Web.GroupAdmin
                     chkDisplayLocation.Checked = boolValue;
                 }
                 LoadSCVMMProperties(hiddenProperties);
-                if (this.machineType == MachineTypeT.multiMachine || this.IsVCloud)
+                if (this.machineType == MachineTypeT.AppService || this.IsVCloud)
                 {
                     LoadAppServiceData(template, hiddenProperties);
                 }
@@ -303,7 +298,7 @@ namespace WellaNor.Web.GroupAdmin
                     ddISO.Value = isoProperty.PropertyValue;
                 }
 
-                if (this.machineType == MachineTypeT.cloud)
+                if (this.machineType == MachineTypeT.Cloud)
                 {
                     LoadCloud(template);
                 }
@@ -431,7 +426,7 @@ namespace WellaNor.Web.GroupAdmin
 
             // Other machine types return here with their panels unchanged. The flags above are
             // still computed for them.
-            if (machineType != MachineTypeT.@virtual
+            if (machineType != MachineTypeT.Virtual
                 && !IsVCloudComponent)
             {
                 return;

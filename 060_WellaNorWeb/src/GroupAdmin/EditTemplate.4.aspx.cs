@@ -9,7 +9,6 @@ using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
 using WellaNor.Web.Controls.Editors;
-using WellaNor.Web.GlobalAdmin;
 using WellaNor.Web.UserControls;
 using Resources;
 using HelperResource = WellaNor.Web.Shared.Resources;
@@ -155,7 +154,7 @@ namespace WellaNor.Web.GroupAdmin
 
             // Single-machine hardware limits are checked only for non-composite, non-vCloud
             // blueprints.
-            if ((this.machineType != Enums.MachineType.MultiMachineService) && !IsVCloud)
+            if ((this.machineType != MachineTypeT.AppService) && !IsVCloud)
             {
                 // int.Parse throws on blank or non-numeric text, so this assumes the minimum
                 // fields always hold a number whenever a maximum is entered; min must be strictly
@@ -166,7 +165,7 @@ namespace WellaNor.Web.GroupAdmin
                     areInputValid = false;
                 }
 
-                if (this.machineType == Enums.MachineType.Virtual || this.IsVCloudComponent)
+                if (this.machineType == MachineTypeT.Virtual || this.IsVCloudComponent)
                 {
                     // A virtual or vCloud component blueprint needs a disk size; the max check
                     // applies only when its field is shown and filled.
@@ -215,7 +214,7 @@ namespace WellaNor.Web.GroupAdmin
             }
 
             // Prevent saving composite machine without component machines
-            if (machineType == Enums.MachineType.MultiMachineService &&
+            if (machineType == MachineTypeT.AppService &&
                 ComponentMachinesGrid.ComponentMachines.Count < 1)
             {
                 Banner.AddLine(Severity.Error, Messages.MustAddComponentMachine);
@@ -262,7 +261,7 @@ namespace WellaNor.Web.GroupAdmin
 
                 template.VirtualMachineTemplateID = Guid.NewGuid();
                 ctx.AddToVirtualMachineTemplates(template);
-                template.MachineTypeT = machineType;
+                template.MachineType = (byte)machineType;
                 template.RecCreationTime = DateTime.Now;
             }
             else
@@ -313,13 +312,13 @@ namespace WellaNor.Web.GroupAdmin
             ctx.SaveChanges();
 
             // Stores AppService stuff
-            if (machineType == Enums.MachineType.MultiMachineService || this.IsVCloud)
+            if (machineType == MachineTypeT.AppService || this.IsVCloud)
             {
                 this.SaveAppServiceData(template, templateProperties);
             }
 
             // Stores Cloud
-            if (template.MachineTypeT == Enums.MachineType.Cloud)
+            if (template.MachineTypeT == MachineTypeT.Cloud)
             {
                 this.SaveCloud(template);
             }

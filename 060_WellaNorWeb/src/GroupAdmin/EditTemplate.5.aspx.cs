@@ -45,7 +45,7 @@ namespace WellaNor.Web.GroupAdmin
                 ctx.SetLink( template, "WorkflowInfo", workflow );
 
             //Only Evteto will have a Mem\Disk\CPU section
-            if ( machineType != MachineTypeT.DesktopCloud && !IsVCloud )
+            if ( machineType != MachineTypeT.Cloud && !IsVCloud )
             {
                 template.DiskSize0GB = string.IsNullOrEmpty( txtDiskSize.Text ) ? 0 : long.Parse( txtDiskSize.Text ); //Default not null so replication works
                 template.DiskSizeMaxGB = !string.IsNullOrEmpty( txtDiskSizeMax.Text ) ? long.Parse( txtDiskSizeMax.Text ) : ( long? ) null;
@@ -62,7 +62,7 @@ namespace WellaNor.Web.GroupAdmin
             template.MachinePrefix = ( ddPrefixOverride.SelectedItem != null && ddPrefixOverride.SelectedIndex != 0 ) ? ddPrefixOverride.SelectedItem.Text : String.Empty;
 
             // Container blueprints always get the Container type, whatever the dropdown shows.
-            template.BlueprintType = IsContainer ? ( byte ) BlueprintTypeT.Container : ( byte ) ddBlueprintType.Value;
+            template.BlueprintType = IsContainer ? ( byte ) BlueprintTypeT.GeneralServer : ( byte ) ddBlueprintType.Value;
 
             // IsGlobal is set on create or when the user holds both rights. If only the global
             // right is held, the result is always global. Otherwise the stored value stays as is.
@@ -118,7 +118,7 @@ namespace WellaNor.Web.GroupAdmin
                 AddProperty( templateProps, "__matching_cpu", MatchCpu.SelectedIndex.ToString( ), true );
                 AddProperty( templateProps, "__matching_memory", MatchMemory.SelectedIndex.ToString( ), true );
             }
-            if ( template.MachineTypeT == MachineTypeT.AmazonWebSvc)
+            if ( template.MachineTypeT == MachineTypeT.Cloud)
             {
                 AddProperty(templateProps, "__max_ebssize", txtEbsSizeMax.Text, true);
             }
@@ -170,9 +170,9 @@ namespace WellaNor.Web.GroupAdmin
             AddCheckboxProperty( templateProps, "__menusecurity_turnoff", chkPowerOff, true );
             AddCheckboxProperty( templateProps, "__menusecurity_turnon", chkPowerOn, true );
             AddCheckboxProperty(templateProps, "__menusecurity_expire", chkExpire, true);
-            if ( template.BlueprintTypeT == BlueprintTypeT.DesktopCloudAppliance )
+            if ( template.BlueprintTypeT == BlueprintTypeT.Hypervisor )
                 AddProperty( templateProps, "__menusecurity_joinvc", "true", true );
-            if ( template.MachineTypeT == MachineTypeT.WmvHost )
+            if ( template.MachineTypeT == MachineTypeT.AppService )
                 AddCheckboxProperty( templateProps, "__menusecurity_addmachines", chkAddMachines, true );
             else
             {

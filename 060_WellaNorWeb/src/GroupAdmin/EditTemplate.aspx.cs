@@ -11,10 +11,10 @@ using WellaNor.Repository;
 using WellaNor.Web.Controls;
 using WellaNor.Web.Controls.Panels;
 using WellaNor.Web.UserControls;
-using HelpText = WellaNor.Web.Resources.HelpText;
-using Labels = WellaNor.Web.Resources.Labels;
-using Messages = WellaNor.Web.Resources.Messages;
-using Titles = WellaNor.Web.Resources.Titles;
+using HelpText = Resources.HelpText;
+using Labels = Resources.Labels;
+using Messages = Resources.Messages;
+using Titles = Resources.Titles;
 using UCS = WellaNor.UcsModel;
 
 namespace WellaNor.Web.GroupAdmin
@@ -254,7 +254,7 @@ namespace WellaNor.Web.GroupAdmin
 		/// </summary>
 		protected bool IsPartOfMultiMachineOrVApp
 		{
-			get { return machineType != MachineTypeT.AppServiceTemplate &&
+			get { return machineType != MachineTypeT.AppService &&
 						 template != null && 
 						 template.AppServiceComponentTemplates.Count > 0; }
 
@@ -331,7 +331,7 @@ namespace WellaNor.Web.GroupAdmin
 
 			// Cloud, application service and vCloud blueprints do not require minimum resource
 			// values.
-			if (machineType == MachineTypeT.CloudTemplate || machineType == MachineTypeT.AppServiceTemplate || IsVCloud)
+			if (machineType == MachineTypeT.Cloud || machineType == MachineTypeT.AppService || IsVCloud)
 				this.MinimumLabel.IsRequired = false;
 
 			buildProfile.Popup.ContentUrl = "~/GroupAdmin/PreviewGlobalProfile.aspx?";
@@ -346,15 +346,15 @@ namespace WellaNor.Web.GroupAdmin
 			if (!IsPostBack)
 			{
 				this.txtName.Focus();
-				if (machineType == MachineTypeT.PhysicalTemplate)
+				if (machineType == MachineTypeT.Physical)
 					this.PreparePhysical();
-				else if (machineType == MachineTypeT.CloudTemplate)
+				else if (machineType == MachineTypeT.Cloud)
 					this.PrepareCloud();
-				else if (machineType == MachineTypeT.AppServiceTemplate)
+				else if (machineType == MachineTypeT.AppService)
 					this.PrepareAppService();
 				else if (machineType == MachineTypeT.vApp)
 					this.PrepareVapp();
-				else if (machineType == MachineTypeT.VirtualTemplate)
+				else if (machineType == MachineTypeT.Virtual)
 					this.PrepareVirtual();
 
 				// Clears the component machine list before loading so a list left over from an
@@ -378,7 +378,7 @@ namespace WellaNor.Web.GroupAdmin
 				UpdateResourceFields(false);
 			}
 
-			if (machineType == MachineTypeT.PhysicalTemplate)
+			if (machineType == MachineTypeT.Physical)
 			{
 				ResourceMatching.Visible = true;
 			}
@@ -395,7 +395,7 @@ namespace WellaNor.Web.GroupAdmin
 
 			List<ProvisioningGroup> availableGroups = LoadGroups();
 
-			if (machineType == MachineTypeT.AppServiceTemplate)
+			if (machineType == MachineTypeT.AppService)
 			{
 				gridComponentMachines.GridType = ComponentMachineGridType.MultiMachine;
 				chkPowerOff.Text = Labels.PowerOffApplicationService;

@@ -7,13 +7,10 @@ using DevExpress.Web.ASPxClasses;
 using DevExpress.Web.ASPxEditors;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
-using WellaNor.Utility;
 using WellaNor.Web.Common;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Controls.GridViewsAndPager;
 using WellaNor.Web.Controls.Panels;
 using Resources;
-using WellaNor.Web.Logic;
 using WellaNor.Web.UserControls;
 
 namespace WellaNor.Web.GroupAdmin

@@ -2,7 +2,6 @@ namespace WellaNor.Web.GroupAdmin
 {
     using DevExpress.Web.ASPxEditors;
     using WellaNor.ManagementModel;
-    using WellaNor.VMPS.Model;
     using WellaNor.Web.Controls;
     using WellaNor.Web.Controls.Wizards;
     using WellaNor.Web.UserControls;

@@ -2,7 +2,6 @@ using System.Web.UI;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Controls.DataSources;
 using WellaNor.Web.Controls.Panels;
 using WellaNor.Web.UserControls;
 

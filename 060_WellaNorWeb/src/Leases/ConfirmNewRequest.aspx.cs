@@ -751,6 +751,17 @@ namespace WellaNor.Web.Leases
 			InitMachineCount(CurrentTemplateId, txtMachineCount, IsComponent);
 		}
 
+		// Keeps the form's values in the current template, where LoadRequestValues reads them back: the machine count,
+		// the provisioning target and the request properties, merged over the template's own.
+		protected void StoreRequestValues()
+		{
+			CurrentTemplate.NumberOfMachines = Convert.ToInt32(txtMachineCount.Value);
+			CurrentTemplate.ProvisionInto = Convert.ToByte(ProvisionInto.Value);
+			var properties = new List<CustomProperty>(CurrentTemplate.Properties ?? new List<CustomProperty>());
+			CustomProperty.MergeProperties(properties, GetProperties(), CustomProperty.PropertyType.Submitted);
+			CurrentTemplate.Properties = properties;
+		}
+
 		protected void LoadRequestValues()
 		{
 			txtNotes.Value = GetPropertyValue(RequestPropertyName_Notes);
@@ -953,7 +964,7 @@ namespace WellaNor.Web.Leases
 
 					// The rename is saved before registration so the registered machine carries
 					// the edited name.
-					ctx.RegisterExistingMachine(templateId, machine.VirtualMachineID, token, machine.HostReservation.HostReservationID, Guid.Empty, normalizedAssignTo);
+					OperationHelpers.RegisterExistingMachine(ctx, templateId, machine.VirtualMachineID, token, machine.HostReservation.HostReservationID, Guid.Empty, normalizedAssignTo);
 				}
 				else
 				{
@@ -1236,11 +1247,11 @@ namespace WellaNor.Web.Leases
 			var templateIsLicensed = context.CheckTemplateIsLicensedRequest(CurrentTemplate.VirtualMachineTemplateID);
 			if (!templateIsLicensed)
 			{
-				if (CurrentTemplate.BlueprintTypeT == BlueprintTypeT.Lab || CurrentTemplate.BlueprintTypeT == BlueprintTypeT.Production)
+				if (CurrentTemplate.BlueprintTypeT == BlueprintTypeT.GeneralServer || CurrentTemplate.BlueprintTypeT == BlueprintTypeT.Hypervisor)
 				{
 					AddBannerError(Resources.Messages.ServerNotLicensed);
 				}
-				else if (CurrentTemplate.BlueprintTypeT == BlueprintTypeT.Desktop)
+				else if (CurrentTemplate.BlueprintTypeT == BlueprintTypeT.GeneralWorkstation)
 				{
 					AddBannerError(Resources.Messages.WorkstationNotLicensed);
 				}
@@ -2040,7 +2051,7 @@ namespace WellaNor.Web.Leases
 
 		protected bool ShowSoftwarePicker(string fileName)
 		{
-			if (!File.Exists(fileName))
+			if (!System.IO.File.Exists(fileName))
 				return false;
 
 			var prop = CurrentTemplate.OriginalProperties.Where(ep => string.Compare(ep.PropertyName, "LoadSoftware", true) == 0).FirstOrDefault();

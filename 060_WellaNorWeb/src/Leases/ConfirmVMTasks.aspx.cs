@@ -180,7 +180,7 @@ namespace WellaNor.Web.Leases
         {
             // Components inside multi-tier machines are checked too, so a hypervisor inside a
             // multi-tier machine still triggers the warning.
-            return MachinesAndComponents.Any(m => m.BlueprintTypeT == WellaNor.ManagementModel.BlueprintTypeT.Switch);
+            return MachinesAndComponents.Any(m => m.BlueprintTypeT == WellaNor.ManagementModel.BlueprintTypeT.Hypervisor);
         }
 
         private bool EbsVolumesExist()
@@ -230,8 +230,8 @@ namespace WellaNor.Web.Leases
         public IEnumerable<VirtualMachine> GetMachinesAndComponents(IEnumerable<VirtualMachine> machines)
         {
             // return the non-multitier vms followed by the components of the multitier vms
-            return machines.Where(m => m.MachineTypeT != MachineTypeT.MultiTier)
-                .Concat(machines.Where(m => m.MachineTypeT == MachineTypeT.MultiTier)
+            return machines.Where(m => m.MachineTypeT != MachineTypeT.AppService)
+                .Concat(machines.Where(m => m.MachineTypeT == MachineTypeT.AppService)
                     .SelectMany(m => m.Components)
                     .Select(c => c.VirtualMachine));
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using WellaNor.Web.Common.Services;
 using WellaNor.Web.Common.Utilities;
 using WellaNor.Web.Controls;
 using WellaNor.Common.Utils;
@@ -157,7 +156,7 @@ namespace WellaNor.Web.Leases
             }
             catch (Exception ex)
             {
-                LoggingService.LogException(ex);
+                WellaNor.Repository.Tracking.Logs.WriteError(ex);
             }
 
             if (string.IsNullOrEmpty(ticket))

@@ -193,7 +193,7 @@ namespace WellaNor.Web.Leases
 
 
 
-                WorkflowOperation operation = ctx.CreateWorkflowOperation("CreateSnapshot", args, true);
+                WorkflowOperation operation = OperationHelpers.CreateWorkflowOperation(ctx, "CreateSnapshot", args, true);
 
                 // The timer finds the workflow by this id; only once it no longer exists does it
                 // look for the snapshot.

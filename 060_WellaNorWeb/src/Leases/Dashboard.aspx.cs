@@ -131,6 +131,14 @@ namespace WellaNor.Web.Leases
             if (isEnterpriseAdmin) StyleBarChart(chartEnterpriseVmsByReservation);
         }
 
+        /// <summary>
+        /// A bar chart has one series, so it shows no legend.
+        /// </summary>
+        private static void StyleBarChart(WebChartControl chart)
+        {
+            chart.Legend.Visible = false;
+        }
+
         protected enum VmState
         {
             Unmanaged,

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using WellaNor.AmazonWSModel.Client.ServiceReference;
 using WellaNor.Web.Controls;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using WellaNor.Common.Classes.Authorization;
 using WellaNor.ManagementModel;
 using WellaNor.ManagementModel.Shim;
 using WellaNor.Repository;

@@ -17,7 +17,6 @@ using DevExpress.Web.ASPxCallback;
 using WellaNor.Web.EnterpriseAdmin;
 using System.Globalization;
 using WellaNor.Web.Common;
-using WellaNor.Web.Common.Resources;
 using GridView = WellaNor.Web.Controls.GridView;
 using Literal = WellaNor.Web.Controls.Literal;
 using Panel = System.Web.UI.WebControls.Panel;
@@ -96,7 +95,7 @@ namespace WellaNor.Web.Leases
                     Resources.Messages.ApprovalRequiredEmail,
                     ApproverEmail,
                     (machineType == 3 ?
-                        Common.Resources.Enums.MachineType_AppService : Titles.MachineName),
+                        Resources.Enums.MachineType_AppService : Titles.MachineName),
                     MachineName,
                     RequestType.ToLower());
             }
@@ -196,7 +195,7 @@ namespace WellaNor.Web.Leases
                 get
                 {
                     return (Request.ProvisioningGroup.GroupID ==
-                         ProvisioningGroup.OwnerApprovalGroupGuid);
+                         WellaNor.VMPS.Model.ApprovalGroup.OwnerGroupGuid);
                 }
             }
 
@@ -401,7 +400,7 @@ namespace WellaNor.Web.Leases
         /// <summary>
         /// The User Log panel on the page
         /// </summary>
-        protected UserLog userLog;
+        protected UserControls.UserLog userLog;
 
         /// <summary>
         /// Process Load event during ViewState restoration
@@ -600,7 +599,7 @@ function SetApproveReject(type, requestID)
             // If we can't find this request, or if the request isn't in the owner approval group, bail
             bool isOwnerApproval =
                 (request != null) &&
-                (request.ProvisioningGroup.GroupID == ProvisioningGroup.OwnerApprovalGroupGuid);
+                (request.ProvisioningGroup.GroupID == WellaNor.VMPS.Model.ApprovalGroup.OwnerGroupGuid);
             if (!isOwnerApproval)
             {
                 return;

@@ -1,6 +1,5 @@
 using System;
 using System.Web.UI.HtmlControls;
-using WellaNor.Common.Classes.Authorization;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
 

@@ -19,7 +19,7 @@ namespace Resources
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Resources.CustomControls", global::System.Reflection.Assembly.Load("App_GlobalResources"));
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Resources.CustomControls", typeof(CustomControls).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -12,7 +12,6 @@ using DevExpress.Web.ASPxGridLookup;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Controls.DataSources;
 using WellaNor.Web.Controls.Panels;
 
 namespace WellaNor.Web.UserControls
@@ -39,7 +38,7 @@ namespace WellaNor.Web.UserControls
 			var context1 = Repository.HttpContextExtensions.GetServiceContext<ManagementModelEntities>(context, new String[2] { "Manage Virtual Reservations","Manage Endpoints" });
 			// Only virtual machines with no host reservation are loaded, with extension and
 			// endpoint data expanded so the grid needs no further queries.
-			var allServers = context1.VirtualMachines.Expand(vm => vm.VirtualMachineExt).Expand(vm => vm.PhysicalMachine.PhysicalController.ManagementEndpoint).Where(vm => vm.MachineType == (int)MachineType.Virtual && vm.HostReservation == null).ToList();
+			var allServers = context1.VirtualMachines.Expand(vm => vm.VirtualMachineExt).Expand(vm => vm.PhysicalMachine.PhysicalController.ManagementEndpoint).Where(vm => vm.MachineType == (int)MachineTypeT.Virtual && vm.HostReservation == null).ToList();
 			context.Session[PropertiesSessionKey] = allServers;
 		}
 

@@ -88,7 +88,7 @@ namespace WellaNor.Web.UserControls
             var ret = new List<ProvisioningGroup>();
             // Only approval groups with null Flags are considered; a group is kept if the user is
             // a direct approver or appears as someone's delegate.
-            foreach (var ag in ManagementModelCtx.ProvisioningGroups.Where(ap => ap.GroupType == ProvisioningGroup.ProvisioningGroupType.Approval && ap.Flags == null))
+            foreach (var ag in ManagementModelCtx.ProvisioningGroups.Where(ap => ap.GroupType == (int)ProvisioningGroupTypeT.Approval && ap.Flags == null))
                 if (UserIsAMemberOfAGroup(user, ag) || UserIsADelegateOfAGroup(user, ag))
                     ret.Add(ag);
 

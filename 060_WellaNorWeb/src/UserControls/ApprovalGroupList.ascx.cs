@@ -77,7 +77,7 @@ namespace WellaNor.Web.UserControls
 			List<ApprovalView> list = this.Context.GetServiceContext<ManagementModelEntities>().
 				CreateQuery<ApprovalView>(
 				"ProvisioningGroups").
-                Where(pg => pg.GroupType == (int)ProvisioningGroupType.Approver && pg.Flags == null).ToList<ApprovalView>();
+                Where(pg => pg.GroupType == (int)ProvisioningGroupTypeT.Approval && pg.Flags == null).ToList<ApprovalView>();
 
 			foreach(var approvalGroup in list)
 			{

@@ -1,5 +1,4 @@
 using WellaNor.ManagementModel;
-using WellaNor.Web.Logic.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,8 +3,6 @@ using System.Web.UI.WebControls;
 using System.Linq;
 using System.Web;
 using System.Linq.Expressions;
-using WellaNor.Common.Methods;
-using WellaNor.Common.Interfaces.Model;
 using WellaNor.Web.Common.Utilities;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;

@@ -474,7 +474,7 @@ namespace WellaNor.Web.UserControls
             volume.Name = Helper.ToSafeString(newValues["Name"]);
             volume.Device = Helper.ToSafeString(deviceEditor.Value);
             volume.Owner = ownerValue;
-            volume.Size = Convert.ToDecimal(sizeEditor.Value);
+            volume.Size = Convert.ToInt32(sizeEditor.Value);
             volume.Description = Helper.ToSafeString(newValues["Description"]);
         }
 

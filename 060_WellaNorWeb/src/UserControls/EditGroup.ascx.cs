@@ -125,7 +125,7 @@ namespace WellaNor.Web.UserControls
                 pnlTopic.Title = Resources.SiteMap.EnterpriseAdmin_EditGroup_New;
                 lblDescription.Text = Resources.HelpText.CreateProvisioningGroup;
                 // Only enterprise-only groups are offered as copy sources.
-                ddCopyGroup.DataSource = managementContext.ProvisioningGroups.Where(pg => pg.GroupType == (byte)ProvisionGroupType.EnterpriseOnly).OrderBy(pg => pg.GroupName).ToList();
+                ddCopyGroup.DataSource = managementContext.ProvisioningGroups.Where(pg => pg.GroupType == (byte)ProvisioningGroupTypeT.Group).OrderBy(pg => pg.GroupName).ToList();
                 ddCopyGroup.DataBind();
             }
             else
@@ -258,7 +258,7 @@ namespace WellaNor.Web.UserControls
                             AdministratorEmail = emails,
                             AdContainer = GetADContainer(),
                             HostNamePrefix = hostNamePrefix,
-                            GroupType = ((byte)ProvisionGroupType.EnterpriseOnly)
+                            GroupType = ((byte)ProvisioningGroupTypeT.Group)
                         };
                         CreateProvisioningGroup(provisioningGroup, txtAdminRole.Principals, txtSupportRole.Principals, txtUserRole.Principals);
                     }

@@ -104,7 +104,7 @@ namespace WellaNor.Web.UserControls
             {
                 groupManagers = securityContext.GetGroupMembersForRoleAssignment("VMPS", AdminName, "Enterprise Administrator");
                 groupManagers.Sort();
-                var hostNames = Hosts.Where(h => h.MachineType != MachineSubtype.ORM).Select(h => h.HostName).OrderBy(s => s).ToList();
+                var hostNames = Hosts.Where(h => h.MachineType != (byte)MachineTypeT.Appliance).Select(h => h.HostName).OrderBy(s => s).ToList();
                 this.HostNames = string.Join(Resources.Labels.ListItemSeparator, hostNames);
             }
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
-using WellaNor.Common.Formatting;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 
@@ -42,9 +41,9 @@ namespace WellaNor.Web.UserControls
             string requiredPrivilege = null;
             // Support-user mode needs a support user set; any other case without a matching
             // privilege leaves the grid unbound.
-            if (QueryMode == Common.Enums.VMQueryModeType.SupportUser && !string.IsNullOrEmpty(TemplateHelper.SupportUser))
+            if (QueryMode == WellaNor.Common.Enums.VMQueryModeType.SupportUser && !string.IsNullOrEmpty(TemplateHelper.SupportUser))
                 requiredPrivilege = "Operate On Behalf Of User";
-            else if (QueryMode == Common.Enums.VMQueryModeType.AllMachines)
+            else if (QueryMode == WellaNor.Common.Enums.VMQueryModeType.AllMachines)
                 requiredPrivilege = "Manage Virtual Machine";
 
             if (requiredPrivilege == null)
@@ -54,7 +53,7 @@ namespace WellaNor.Web.UserControls
             var entities = this.Context.GetServiceContext<ManagementModelEntities>(requiredPrivilege);
             var vms = entities.CreateQuery<VirtualMachine>("VirtualMachines").Where(vm => vm.Expires > DateTime.Now && vm.Expires <= expirationTime);
 
-            if (QueryMode == Common.Enums.VMQueryModeType.SupportUser)
+            if (QueryMode == WellaNor.Common.Enums.VMQueryModeType.SupportUser)
             {
                 var user = TemplateHelper.SupportUser;
                 // The filter reads TemplateHelper.SupportUser again when the query is built; the

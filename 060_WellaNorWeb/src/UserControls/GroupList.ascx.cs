@@ -141,7 +141,7 @@ namespace WellaNor.Web.UserControls
 			List<GroupListView> groups = context.CreateQuery<GroupListView>("ProvisioningGroups")
 				.Expand(pg => pg.HostReservations.First().Host)
 				.Expand(pg => pg.HostReservations.First().HostReservationStats)
-				.Where(pg => pg.GroupType == (int?)GroupTypeT.Infrastructure)
+				.Where(pg => pg.GroupType == (int?)ProvisioningGroupTypeT.Group)
 				.ToList();
 
 			foreach (GroupListView group in groups)
@@ -357,7 +357,7 @@ namespace WellaNor.Web.UserControls
 						TotalPmAvailable += hostReservation.HostReservationStats.MachinesTotal;
 						PhysicalQuotaAllocated += hostReservation.HostReservationStats.MachinesAllocated;
 					}
-					else if (hostReservation.MachineTypeT == MachineTypeT.Cloud || hostReservation.MachineTypeT == MachineTypeT.AmazonWebServices)
+					else if (hostReservation.MachineTypeT == MachineTypeT.Cloud || hostReservation.MachineTypeT == MachineTypeT.vApp)
 					{
 						CloudQuotaTotalAvailable = (hostReservation.MaxVMsPowerOn.GetValueOrDefault() == 0) ? float.PositiveInfinity : CloudQuotaTotalAvailable + hostReservation.MaxVMsPowerOn.GetValueOrDefault();
 						TotalCmAvailable += hostReservation.HostReservationStats.MachinesTotal;

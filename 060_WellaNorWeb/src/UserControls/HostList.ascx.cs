@@ -35,7 +35,7 @@ namespace WellaNor.Web.UserControls
             // Hypervisors are never listed. A non-cluster row shows only when it has no
             // ClusterHost, and a cluster row only when it has one, so cluster members don't appear
             // on their own.
-            var objects = expandedRepository.Where(h => h.MachineType != MachineType.Hypervisor).Where(h => (h.ClusterHost == null && h.MachineType != MachineType.Cluster) || (h.ClusterHost != null && h.MachineType == MachineType.Cluster)).ToList();
+            var objects = expandedRepository.Where(h => h.MachineType != (byte)MachineTypeT.Server).Where(h => (h.ClusterHost == null && h.MachineType != (byte)MachineTypeT.Cluster) || (h.ClusterHost != null && h.MachineType == (byte)MachineTypeT.Cluster)).ToList();
             // Initialize runs on every row before binding, so the row handlers can read values
             // that depend on it, such as Icon, HasAgent and CollectData.
             objects.ForEach(h => h.Initialize());
@@ -55,7 +55,7 @@ namespace WellaNor.Web.UserControls
         {
             // Only virtual servers need memory and storage figures. Every other machine type
             // passes the check.
-            if (host.MachineTypeT == MachineTypeT.VirtualServer)
+            if (host.MachineTypeT == MachineTypeT.Virtual)
             {
                 // A null total fails here too, because a lifted comparison with null is false.
                 return (host.HostTotalMemoryMB > 0) && (host.HostTotalStorageGB > 0);
@@ -216,7 +216,7 @@ namespace WellaNor.Web.UserControls
                     // Hardware rows appear only for virtual servers that pass the memory and
                     // storage check. Other types show just the name, allocation model and
                     // hypervisor.
-                    if (host.MachineTypeT == MachineTypeT.VirtualServer)
+                    if (host.MachineTypeT == MachineTypeT.Virtual)
                     {
                         if (hostResourceIsValid)
                         {
@@ -269,7 +269,7 @@ namespace WellaNor.Web.UserControls
                         text.Append(CreateHostInformationPopupRow(Resources.Labels.ClusterMembers, "No members", true));
                     }
 
-                    if (host.MachineTypeT == MachineTypeT.VirtualServer)
+                    if (host.MachineTypeT == MachineTypeT.Virtual)
                     {
                         if (hostResourceIsValid)
                         {

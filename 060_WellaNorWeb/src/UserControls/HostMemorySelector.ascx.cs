@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using WellaNor.Web.Controls;
 using WellaNor.ManagementModel;
 using System.Data.Services.Client;
-using WellaNor.Web.Logic;
 
 namespace WellaNor.Web.UserControls
 {
@@ -105,7 +104,7 @@ namespace WellaNor.Web.UserControls
 
             if (host != null)
             {
-                var unlimited = (host.AllocationTypeT == AllocationTypeT.Unlimited);
+                var unlimited = (host.AllocationTypeT == AllocationTypeT.AllocationVApp);
                 // Host figures are in MB and are shown in GB to one decimal, e.g. 6144 MB displays
                 // as 6.
                 litTotalMB.Text = unlimited ? Resources.Labels.Unlimited : DivideSafely(host.HostTotalMemoryMB.GetValueOrDefault(), 1024);

@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using WellaNor.Web.Controls;
 using WellaNor.ManagementModel;
-using WellaNor.Web.Logic;
 using WellaNor.Web.UserControls;
 using WellaNor.Repository;
 using Resources;

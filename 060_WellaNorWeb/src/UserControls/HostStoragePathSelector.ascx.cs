@@ -361,7 +361,7 @@ namespace WellaNor.Web.UserControls
                         if (numOtherReservationsUsingHost > 0)
                         {
                             cmbEndpoint.Enabled = false;
-                            cmbEndpoint.ToolTip = string.Format(WellaNor.Web.Resources.HelpText.Tooltip_EndpointUsedInReservations, numOtherReservationsUsingHost);
+                            cmbEndpoint.ToolTip = string.Format(Resources.HelpText.Tooltip_EndpointUsedInReservations, numOtherReservationsUsingHost);
                         }
                     }
                 }

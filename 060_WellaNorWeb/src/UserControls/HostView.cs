@@ -43,8 +43,8 @@ namespace WellaNor.Web.UserControls
         {
             // Only virtual machine hosts and logical servers get memory and storage figures. For
             // other types the resource properties stay null.
-            if (MachineTypeT == ManagementModel.MachineTypeT.VirtualMachineHost ||
-                (MachineTypeT == ManagementModel.MachineTypeT.LogicalServer))
+            if (MachineTypeT == ManagementModel.MachineTypeT.Virtual ||
+                (MachineTypeT == ManagementModel.MachineTypeT.Cluster))
             {
                 HasResources = true;
                 HasAgent = (Agent != null);

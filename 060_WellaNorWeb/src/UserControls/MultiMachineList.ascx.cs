@@ -15,7 +15,7 @@ namespace WellaNor.Web.UserControls
     {
         internal const string MultiMachineSessionKey = "3D033D0B-0C2E-4239-9A7B-82B66574AD50"; 
         protected Controls.MultiSelectComboBox lstVMs;
-        public Common.Enums.MachineAction Action { get; set; }
+        public WellaNor.Common.Enums.MachineAction Action { get; set; }
         public string EventName { get; set; }
         public string MachineOperation { get; set; }
         public VirtualMachine OneMachine { get; set; }
@@ -33,7 +33,7 @@ namespace WellaNor.Web.UserControls
 
         public MultiMachineList()
         {
-            Action = Common.Enums.MachineAction.None;
+            Action = WellaNor.Common.Enums.MachineAction.None;
         }
 
         private List<VirtualMachine> Machines
@@ -74,13 +74,13 @@ namespace WellaNor.Web.UserControls
                     var authorizer = new VirtualMachineAuthorizer(Page.User, vm);
                     // Only the first set criterion applies: Action, then EventName, then
                     // MachineOperation; with none set every machine is allowed.
-                    if (Action != Common.Enums.MachineAction.None)
+                    if (Action != WellaNor.Common.Enums.MachineAction.None)
                     {
                         flag = authorizer.CanPerformAction(Action);
                     }
                     else if (EventName != null)
                     {
-                        flag = authorizer.CanPerformAction(EventName, Common.Enums.BuildTagType.Event);
+                        flag = authorizer.CanPerformAction(EventName, WellaNor.Common.Enums.BuildTagType.Event);
                     }
                     else if (MachineOperation != null)
                     {

@@ -8,14 +8,10 @@ using DevExpress.Web.ASPxGridView;
 using WellaNor.Web.Common;
 using WellaNor.Web.Controls;
 using WellaNor.Web.Model;
-using WellaNor.Web.Utilities;
-using WellaNor.Web.TenantExtension;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
-using WellaNor.Common.Authorization;
 using WellaNor.Web.SharedResources;
 using WellaNor.Common.Enums;
-using WellaNor.VMPS.Model;
 
 namespace WellaNor.Web.UserControls
 {
@@ -66,7 +62,7 @@ namespace WellaNor.Web.UserControls
                             .Expand(r => r.RequestUser)
                             .Expand(r => r.RequestAudits)
                             .Expand(r => r.RequestProperties)
-                            .Where(r => r.RequestTypeID == (int)RequestType.ReclaimVM).ToList();
+                            .Where(r => r.RequestTypeID == (int)WellaNor.VMPS.Model.RequestType.ReclaimVM).ToList();
             // Initialize must run on every row before binding, because the LastAction* properties
             // read the audit picked there.
             requests.ForEach(delegate(RequestView rq) { rq.Initialize(); });
@@ -267,7 +263,7 @@ namespace WellaNor.Web.UserControls
                 {
                     // True when any property with this name parses as true. Boolean.Parse throws
                     // on values other than "true" or "false", ignoring case.
-                    return this.RequestProperties.Any(prop => prop.PropertyName == ReclamationRequest.HiddenProperty_SendNotificationsToPGM && Boolean.Parse(prop.PropertyValue));
+                    return this.RequestProperties.Any(prop => prop.PropertyName == WellaNor.VMPS.Model.ReclamationRequest.HiddenProperty_SendNotificationsToPGM && Boolean.Parse(prop.PropertyValue));
                 }
             }
         }

@@ -7,7 +7,6 @@ using WellaNor.Web.Common.Utilities;
 using WellaNor.Web.Controls;
 using WellaNor.Web.Controls.Panels;
 using WellaNor.ManagementModel;
-using WellaNor.VMPS.Model;
 using System.Data.Services.Client;
 using System.Web;
 using System.Web.UI;
@@ -149,7 +148,7 @@ namespace WellaNor.Web.UserControls
                 // Import offers only enabled virtual desktop templates whose interface type
                 // matches the machine's management endpoint.
                 var templates = pg.VirtualMachineTemplates
-                                .Where(vmt => vmt.MachineType == (int)MachineTypeT.VirtualDesktop && vmt.Enabled)
+                                .Where(vmt => vmt.MachineType == (int)MachineTypeT.Virtual && vmt.Enabled)
                                 .Where(vmt => vmt.InterfaceTypeId == machine.PhysicalMachine.PhysicalController.ManagementEndpoint.InterfaceType);
                 var mcc = new MachineCostCalculator(context, pg);
 
@@ -197,7 +196,7 @@ namespace WellaNor.Web.UserControls
             if (DataHelper.IsJustBasicUser(Page.User))
             {
                 var uiCustomization = ManagementModelCache.GetUICustomization();
-                var listOfAvailableColumns = new RequestVirtualMachineAvailableFields().AvailableFields;
+                var listOfAvailableColumns = VMPSAdmin.CustomizePage.RequestVirtualMachineAvailableFields;
                 // The shown field list is a comma separated string; a name outside it hides that
                 // column.
                 var listOfVisibleColumns = uiCustomization.requestvmshownfields.Split(',');
@@ -258,7 +257,7 @@ namespace WellaNor.Web.UserControls
                             UrlBuilder urlBuilder;
                             // Application service templates link by their app service template and
                             // are always sent as new requests, never imports.
-                            if (template.MachineTypeT == MachineTypeT.ApplicationService || template.MachineTypeT == MachineTypeT.ApplicationServiceVirtualDesktop) 
+                            if (template.MachineTypeT == MachineTypeT.AppService || template.MachineTypeT == MachineTypeT.vApp) 
                             {
                                 urlBuilder = new UrlBuilder("~/Leases/ConfirmNewRequest.aspx");
                                 urlBuilder.AddParam("Import", 0);
@@ -344,7 +343,7 @@ namespace WellaNor.Web.UserControls
             get
             {
                 // Expiry applies only to plain virtual machines; other types show an empty cell.
-                if (Template.MachineTypeT != MachineTypeT.VirtualMachine)
+                if (Template.MachineTypeT != MachineTypeT.Virtual)
                     return null;
 
                 return Template.ExpireDays;
@@ -354,7 +353,7 @@ namespace WellaNor.Web.UserControls
         {
             get
             {
-                if (Template.MachineTypeT == MachineTypeT.ApplicationService)
+                if (Template.MachineTypeT == MachineTypeT.AppService)
                 {
                     return null;
                 }
@@ -367,7 +366,7 @@ namespace WellaNor.Web.UserControls
         {
             get
             {
-                if (Template.MachineTypeT == MachineTypeT.VirtualDesktop || Template.MachineTypeT == MachineTypeT.ApplicationService)
+                if (Template.MachineTypeT == MachineTypeT.Cloud || Template.MachineTypeT == MachineTypeT.AppService)
                 {
                     return null;
                 }
@@ -379,7 +378,7 @@ namespace WellaNor.Web.UserControls
         {
             get
             {
-                if (Template.MachineTypeT == MachineTypeT.ApplicationService)
+                if (Template.MachineTypeT == MachineTypeT.AppService)
                 {
                     return null;
                 }

@@ -283,7 +283,7 @@ namespace WellaNor.Web.UserControls
                 var snapshotView = (VMSnapshotView) node.DataItem;
                 if (snapshotView != null)
                 {
-                    return snapshotView.ExternalSnapshotId;
+                    return Convert.ToInt32(snapshotView.ExternalSnapshotId);
                 }
             }
 

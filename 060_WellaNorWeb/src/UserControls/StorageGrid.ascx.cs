@@ -16,10 +16,9 @@ using DevExpress.Web.Data;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.EvteToModel.Common;
-using WellaNor.Web.Common.ActionLogViewModel;
 using WellaNor.Web.Common.Utilities;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Resources;
+using Resources;
 using WellaNor.ScvmmModel;
 
 namespace WellaNor.Web.UserControls
@@ -432,7 +431,7 @@ namespace WellaNor.Web.UserControls
                 var volumeId = PropertyHelper.GetProperty(properties, ReconfigurePropertyBag.FormDiskDeviceIDKey(id));
                 // Physical machines use the machine's single storage path for every disk; others
                 // read it per disk.
-                var storagePath = machine.MachineTypeT == MachineTypeT.Machine ? machine.StoragePath : PropertyHelper.GetProperty(properties, ReconfigurePropertyBag.FormDiskStorageKey(id));
+                var storagePath = machine.MachineTypeT == MachineTypeT.Physical ? machine.StoragePath : PropertyHelper.GetProperty(properties, ReconfigurePropertyBag.FormDiskStorageKey(id));
                 var storagePolicy = PropertyHelper.GetProperty(properties, ReconfigurePropertyBag.FormDiskStorageReservationPolicyKey(id));
 
                 var isFixedString = PropertyHelper.GetProperty(properties, ReconfigurePropertyBag.FormDiskIsFixedKey(id));
@@ -516,7 +515,7 @@ namespace WellaNor.Web.UserControls
                     CapacityInGB = storage.Capacity,
                     Device = storage.Device,
                     Label = storage.Label,
-                    StoragePath = machine.MachineTypeT == MachineTypeT.Machine ? machine.StoragePath : storage.StoragePath,
+                    StoragePath = machine.MachineTypeT == MachineTypeT.Physical ? machine.StoragePath : storage.StoragePath,
                     StoragePolicy = storage.StoragePolicy,
                 };
 

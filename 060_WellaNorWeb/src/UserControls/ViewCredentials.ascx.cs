@@ -8,7 +8,6 @@ using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
 using WellaNor.Web.Controls.Panels;
-using WellaNor.Web.Helpers;
 using Res = Resources.Messages;
 using WellaNor.ManagementModel.Common;
 

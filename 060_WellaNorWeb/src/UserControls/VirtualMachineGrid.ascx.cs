@@ -318,7 +318,7 @@ namespace WellaNor.Web.UserControls
             {               
                 // The normalized name is handed in as args[0], and each delegate below passes it
                 // on as the user name to filter by.
-                var userName = this.Context.User.Identity.Name.NormalizePrincipal();
+                var userName = SecurityModelContext.NormalizePrincipal(this.Context.User.Identity.Name);
 
                 // Some of the queries below assume group membership check needs to be satisfied but the member 
                 // roles are not imposed beyond that.  This may be something to revisit when we add security groups

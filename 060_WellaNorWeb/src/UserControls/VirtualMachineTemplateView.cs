@@ -72,7 +72,7 @@ namespace WellaNor.Web.UserControls
             {
                 
                 // Archive days only apply to VM blueprints; for other types the cell stays empty.
-                if (MachineTypeT != MachineTypeT.VM)
+                if (MachineTypeT != MachineTypeT.Virtual)
                 {
                     return null;
                 }
@@ -86,7 +86,7 @@ namespace WellaNor.Web.UserControls
             get
             {
                 // Management function blueprints show no type text.
-                if (BlueprintTypeT == BlueprintTypeT.ManagementFunction)
+                if (BlueprintTypeT == BlueprintTypeT.Hypervisor)
                 {
                     return null;
                 }

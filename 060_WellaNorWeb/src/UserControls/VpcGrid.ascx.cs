@@ -8,12 +8,8 @@ using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxGridView.Export;
 using DevExpress.Web.ASPxClasses;
 using DevExpress.Web.ASPxCallbackPanel;
-using WellaNor.Web.Logic;
 using WellaNor.AmazonWSModel;
-using WellaNor.Web.Common.Logic;
 using WellaNor.Web.Common;
-using LumenWorks.Framework.IO.Csv;
-using WellaNor.Repository.Query;
 using WellaNor.Web.Controls;
 
 namespace WellaNor.Web.UserControls
@@ -196,7 +192,7 @@ namespace WellaNor.Web.UserControls
 			VpcView currentVpc = GetCurrentVpc(subnetList);
 
 			// Use special text field for display
-			var subnetItems = currentVpc.Vpc.Subnets.Select(sn => new fr<int, string>(sn.Id, VpcView.SubnetName(sn))).OrderBy(sn => sn.Name);
+			var subnetItems = currentVpc.Vpc.Subnets.Select(sn => new { Id = sn.Id, Name = VpcView.SubnetName(sn) }).OrderBy(sn => sn.Name);
 			subnetList.DataBind<int>(subnetItems, "Id", "Name");
 			subnetList.SetValues<int>(currentVpc.Subnets);
 

@@ -7,7 +7,6 @@ using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
 using WellaNor.Web.Controls.Panels;
-using WellaNor.Web.Helpers;
 using WellaNor.Common.Enums;
 
 
@@ -114,7 +113,7 @@ namespace WellaNor.Web.UserControls
                 EnsureChildControls(); 
                 // The filter selector uses a separate data source for each mode, for example
                 // "VMList_Self". This applies only to list panels.
-                if (this.PanelType == WellaNor.Web.UserControls.PanelType.List)
+                if (this.PanelType == WellaNor.Web.UserControls.PanelType.Machines)
                     mnuFilterSelector.DataSourceName = "VMList_" + value;
                 _queryMode = value; 
             }
@@ -181,7 +180,7 @@ namespace WellaNor.Web.UserControls
                                     .Expand(vm => vm.VirtualMachineTemplate.MachineOperations);
 
             // Only managed machines or VDI machines are listed, and templates are always left out.
-            var queryWithUserFilter = query.Where(vm => (vm.IsManaged || vm.MachineType == (int)WellaNor.Common.MachineType.VDI) && vm.IsTemplate == false);
+            var queryWithUserFilter = query.Where(vm => (vm.IsManaged || vm.MachineType == (int)WellaNor.VMPS.Model.MachineType.VDI) && vm.IsTemplate == false);
 
             if (QueryMode == VMQueryModeType.OnBehalfOf)
             {
@@ -197,7 +196,7 @@ namespace WellaNor.Web.UserControls
                     else
                         queryWithUserFilter = query.Where(vm => false);
                     break;
-                case WellaNor.Web.UserControls.PanelType.List:
+                case WellaNor.Web.UserControls.PanelType.Machines:
                     queryWithUserFilter = queryWithUserFilter.Where(vm => vm.IsComponent == false);
                     break;
             }

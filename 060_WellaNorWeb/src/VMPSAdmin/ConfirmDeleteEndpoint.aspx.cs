@@ -5,8 +5,7 @@ using DevExpress.Web.ASPxEditors;
 using WellaNor.ManagementModel;
 using WellaNor.VCNSModel;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Logic;
-using WellaNor.Web.Resources;
+using Resources;
 using WellaNor.Repository;
 using WellaNor.Common;
 
@@ -99,7 +98,7 @@ namespace WellaNor.Web.VMPSAdmin
                         return;
                     }
                 }
-                else if (endpoint.EndpointTypeT == EndpointTypeT.Standalone)
+                else if (endpoint.EndpointTypeT == EndpointTypeT.Host)
                 {
                     // A reservation on any host blocks the delete of a standalone endpoint.
                     int reservationCount = endpoint.Hosts.Sum(h => h.HostReservations.Count);

@@ -13,7 +13,6 @@ using DevExpress.Web.ASPxClasses;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxHtmlEditor;
 using DevExpress.Web.ASPxUploadControl;
-using WellaNor.Common.Extensions;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
@@ -130,7 +129,7 @@ namespace WellaNor.Web.VMPSAdmin
 		/// </summary>
 		protected readonly List<ManagementModel.Announcement> updatedAnnouncements = new List<ManagementModel.Announcement>();
 
-		static string[] RequestVirtualMachineAvailableFields =
+		internal static string[] RequestVirtualMachineAvailableFields =
 		{
 			"Type", "LeaseInDays", "ArchiveInDays", "MemoryInMB", "StorageInGB",
 			"NumCpus", "CostDaily", "Description"
@@ -251,8 +250,8 @@ namespace WellaNor.Web.VMPSAdmin
 		/// </summary>
 		protected void FillLists()
 		{
-			GridDefaultColumns.DataBind(VirtualMachineGridDefaultColumns.Select(c => new lt<string, string>(c, Resources.Titles.ResourceManager.GetString(c))), "Value", "Name");
-			RequestVMDefaultColumns.DataBind(RequestVirtualMachineAvailableFields.Select(c => new lt<string, string>(c, Resources.Titles.ResourceManager.GetString(c))), "Value", "Name");
+			GridDefaultColumns.DataBind<string>(VirtualMachineGridDefaultColumns.Select(c => new { Value = c, Name = Resources.Titles.ResourceManager.GetString(c) }), "Value", "Name");
+			RequestVMDefaultColumns.DataBind<string>(RequestVirtualMachineAvailableFields.Select(c => new { Value = c, Name = Resources.Titles.ResourceManager.GetString(c) }), "Value", "Name");
 
 			rblDefaultInitialPage.Items.Clear();
 			rblDefaultInitialPage.Items.Add(new ListEditItem(Resources.Titles.MyMachines, 1));

@@ -12,7 +12,6 @@ using WellaNor.Repository;
 using WellaNor.Repository.RepositoryModel;
 using WellaNor.VCNSModel;
 using WellaNor.VcoModel.Common;
-using WellaNor.Web.Common.Extensions;
 using WellaNor.Web.Controls;
 using WellaNor.Web.Controls.Panels;
 using WellaNor.Web.UserControls;
@@ -29,7 +28,7 @@ namespace WellaNor.Web.VMPSAdmin
 
         private bool IsPhysical
         {
-            get { return Endpoint.EndpointTypeT == EndpointTypeT.Physical; }
+            get { return Endpoint.EndpointTypeT == EndpointTypeT.PhysicalController; }
         }
 
         private bool IsAmazon
@@ -211,7 +210,7 @@ namespace WellaNor.Web.VMPSAdmin
 
                     // The redirect is reached only after everything is committed. When validation
                     // fails, the page stays and shows the banner errors.
-                    Response.Redirect(this.Context.GetReturnUrl());
+                    Response.Redirect(DataHelper.GetReturnUrl(this.Context));
                 }
             }
             catch (DataServiceQueryException dsqex)

@@ -8,11 +8,12 @@ namespace WellaNor.Web.VMPSAdmin
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using DevExpress.Web.ASPxEditors;
+    using WellaNor.Repository;
     using WellaNor.Repository.SecurityModel;
     using WellaNor.Web.Controls;
     using WellaNor.Web.Controls.Editors;
     using WellaNor.Web.Controls.Panels;
-    using WellaNor.Web.Resources;
+    using Resources;
     using WellaNor.Web.UserControls;
     using ManagementModel;
     #endregion
@@ -68,8 +69,8 @@ namespace WellaNor.Web.VMPSAdmin
             // name, and that order fixes the indexes sent in cpDisabled.
             this.allHosts = Context.GetServiceContext<ManagementModelEntities>(new string[] { "Manage Enterprise Admins" })
                 .CreateQuery<HostView>("Hosts").Expand(h => h.ManagementEndpoint.InterfaceTypeInfo)
-                .Where(h => (h.MachineType != (int)MachinesTypes.ClusterNode) && (h.MachineType != (int)MachinesTypes.Appliance))
-                .Where(h => (h.ClusterHost == null && h.MachineType != (int)MachinesTypes.Cluster) || (h.ClusterHost != null && h.MachineType == (int)MachinesTypes.Cluster))
+                .Where(h => (h.MachineType != (int)MachineTypeT.Server) && (h.MachineType != (int)MachineTypeT.Appliance))
+                .Where(h => (h.ClusterHost == null && h.MachineType != (int)MachineTypeT.Cluster) || (h.ClusterHost != null && h.MachineType == (int)MachineTypeT.Cluster))
                 .OrderBy(h => h.HostName).ToList();
             // Binding runs in OnInit, before view state loads, so the picker's posted selection
             // can be restored onto the bound items.
@@ -294,7 +295,7 @@ namespace WellaNor.Web.VMPSAdmin
 
         protected List<Host> GetAddedHosts(EnterpriseAdminGroup entGroup)
         {
-            List<Host> dbHosts = this.Ctx.Hosts.Where(h => (h.ClusterHost == null && h.MachineType != (int)MachinesTypes.Cluster) || (h.ClusterHost != null && h.MachineType == (int)MachinesTypes.Cluster)).ToList();
+            List<Host> dbHosts = this.Ctx.Hosts.Where(h => (h.ClusterHost == null && h.MachineType != (int)MachineTypeT.Cluster) || (h.ClusterHost != null && h.MachineType == (int)MachineTypeT.Cluster)).ToList();
             List<Host> addedHosts = new List<Host>();
             // get selected hosts ids
             List<Guid> selectedIds = this.Hosts.GetValues<Guid>();
@@ -322,7 +323,7 @@ namespace WellaNor.Web.VMPSAdmin
             List<Host> allHosts = this.Ctx.Hosts.Expand(h => h.ClusterHost).ToList();
             // Treats a host as a cluster parent when IsCluster is true but MachineType is not
             // Cluster, or IsCluster is not true but MachineType is Cluster.
-            List<Host> parentHosts = allHosts.Where(h => (h.IsCluster == true && h.MachineType != (int)MachinesTypes.Cluster) || (h.IsCluster != true && h.MachineType == (int)MachinesTypes.Cluster)).ToList();
+            List<Host> parentHosts = allHosts.Where(h => (h.IsCluster == true && h.MachineType != (int)MachineTypeT.Cluster) || (h.IsCluster != true && h.MachineType == (int)MachineTypeT.Cluster)).ToList();
             List<Host> childrenHosts = new List<Host>();
             // find selected cluster hosts
             foreach (var hostID in selectedHosts)

@@ -3,7 +3,6 @@ using System.Linq;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Controls.WizardSteps;
 using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxEditors;
 using System.Web.UI;

@@ -325,7 +325,7 @@ namespace WellaNor.Web.VMPSAdmin
                 var host = new WellaNor.ManagementModel.Host()
                 {
                     HostID = Guid.NewGuid(),
-                    MachineTypeT = MachineTypeT.PhysicalHost,
+                    MachineType = (byte)MachineTypeT.Physical,
                     HostName = managementEndpoint.ManagementEndpointName
                 };
                 this.managementContext.AddToHosts(host);

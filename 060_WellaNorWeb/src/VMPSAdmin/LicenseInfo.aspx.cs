@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using WellaNor.ManagementModel;
-using WellaNor.Model.Licensing.Impl;
 using WellaNor.Repository;
 using WellaNor.Repository.RepositoryModel;
 using WellaNor.Web.Controls.Panels;
@@ -320,19 +319,19 @@ namespace WellaNor.Web.VMPSAdmin
             if (licenseEdition == (int)LicenseEdition.Express)
             {   // Count managed component servers and other non-cluster managed machines with blueprint type 0
                 // Servers count only when they are components; clusters are never counted.
-                int servers = ctx.VirtualMachines.Where(vm => vm.IsManaged && vm.MachineType == (int)Enums.MachineType.Server && vm.IsComponent && vm.BlueprintType == 0).Count();
-                int vms = ctx.VirtualMachines.Where(vm => vm.IsManaged && vm.MachineType != (int)Enums.MachineType.Cluster && vm.MachineType != (int)Enums.MachineType.Server && vm.BlueprintType == 0).Count();
+                int servers = ctx.VirtualMachines.Where(vm => vm.IsManaged && vm.MachineType == (int)MachineTypeT.Server && vm.IsComponent && vm.BlueprintType == 0).Count();
+                int vms = ctx.VirtualMachines.Where(vm => vm.IsManaged && vm.MachineType != (int)MachineTypeT.Cluster && vm.MachineType != (int)MachineTypeT.Server && vm.BlueprintType == 0).Count();
 
                 return servers + vms;
             }
             else if (licenseEdition == (int)LicenseEdition.ExpressV3 ||
                 (licenseEdition == (int)LicenseEdition.Corporate && !containsModernEditionLicense))
             {   // Count managed component servers and other non-cluster managed machines with blueprint type 1 or 2
-                int servers = ctx.VirtualMachines.Where(vm => vm.IsManaged && vm.MachineType == (int)Enums.MachineType.Server && vm.IsComponent &&
+                int servers = ctx.VirtualMachines.Where(vm => vm.IsManaged && vm.MachineType == (int)MachineTypeT.Server && vm.IsComponent &&
                                                              (vm.BlueprintType == 1 || vm.BlueprintType == 2))
                                                           .Count();
 
-                int vms = ctx.VirtualMachines.Where(vm => vm.IsManaged && vm.MachineType != (int)Enums.MachineType.Cluster && vm.MachineType != (int)Enums.MachineType.Server &&
+                int vms = ctx.VirtualMachines.Where(vm => vm.IsManaged && vm.MachineType != (int)MachineTypeT.Cluster && vm.MachineType != (int)MachineTypeT.Server &&
                                                          (vm.BlueprintType == 1 || vm.BlueprintType == 2))
                                                       .Count();
 

@@ -9,7 +9,6 @@ using DevExpress.Web.ASPxMenu;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Repository.RepositoryModel;
-using Menu = WellaNor.Common.Menu.Menu;
 using MenuItem = DevExpress.Web.ASPxMenu.MenuItem;
 using WellaNor.Web.Controls.Panels;
 using WellaNor.Web.Controls;

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Menu = WellaNor.Common.Menu.Menu;
 using MenuItem = DevExpress.Web.ASPxMenu.MenuItem;
 using MenuItemCollection = DevExpress.Web.ASPxMenu.MenuItemCollection;
 using WellaNor.Web.Controls.Panels;

@@ -25,7 +25,7 @@ namespace WellaNor.Web.Reports.Model
 	
   [Serializable()]
   public enum AlignType {
-    None, LeftBottom, TopRight
+    None, LeftBottom, TopRight, NoAlign
   }
   
   [Serializable()]

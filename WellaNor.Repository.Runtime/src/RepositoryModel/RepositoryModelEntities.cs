@@ -363,6 +363,7 @@ namespace WellaNor.Repository.Runtime.RepositoryModel
         public bool IsOnline { get; set; }
         public bool IsOrchestrator { get; set; }
         public DateTime? LastPing { get; set; }
+        public DateTime? LastCompletedWorkflowDatetime { get; set; }
         public Guid? SessionId { get; set; }
 
         public ICollection<DEMActiveOrchestrator> DEMActiveOrchestrators { get; set; } = new List<DEMActiveOrchestrator>();

@@ -82,6 +82,7 @@ CREATE TABLE [dbo].[DEMs] (
     [IsOnline] bit NOT NULL,
     [IsOrchestrator] bit NOT NULL,
     [LastPing] datetime NULL,
+    [LastCompletedWorkflowDatetime] datetime NULL,
     [SessionId] uniqueidentifier NULL,
     CONSTRAINT [PK_DEMs] PRIMARY KEY ([Id])
 );

@@ -1359,6 +1359,23 @@ namespace WellaNor.Repository.RepositoryModel
         }
         private System.Nullable<System.DateTime> _LastPing;
         [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> LastCompletedWorkflowDatetime
+        {
+            get
+            {
+                return this._LastCompletedWorkflowDatetime;
+            }
+            set
+            {
+                if (this._LastCompletedWorkflowDatetime != value)
+                {
+                    this._LastCompletedWorkflowDatetime = value;
+                    this.OnPropertyChanged("LastCompletedWorkflowDatetime");
+                }
+            }
+        }
+        private System.Nullable<System.DateTime> _LastCompletedWorkflowDatetime;
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public System.Nullable<System.Guid> SessionId
         {
             get

@@ -66,6 +66,22 @@ namespace WellaNor.ManagementModel {
             }
         }
         private global::System.String _OperationName;
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [DataMemberAttribute()]
+        [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        public global::System.Nullable<global::System.Boolean> Pending {
+            get {
+                return _Pending;
+            }
+            set {
+                this.ReportPropertyChanging("Pending");
+                this._Pending = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("Pending");
+            }
+        }
+        private global::System.Nullable<global::System.Boolean> _Pending;
         #endregion
         #region Navigation Properties
         /// <summary>

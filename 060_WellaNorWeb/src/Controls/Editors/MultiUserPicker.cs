@@ -115,10 +115,10 @@ namespace WellaNor.Web.Controls.Editors
 					}
 					e.IsValid = false;
 					if (unvalidatedPrincipals.Count == 1) {
-						e.ErrorText = String.Format(WellaNor.Web.Resources.Messages.UserOrGroupDoesNotExist, unvalidatedPrincipals[0]);
+						e.ErrorText = String.Format(Resources.Messages.UserOrGroupDoesNotExist, unvalidatedPrincipals[0]);
 					}
 					else {
-						e.ErrorText = String.Format(WellaNor.Web.Resources.Messages.UsersDoNotExist, GroupMembershipUtility.JoinMembers(unvalidatedPrincipals, Resources.Labels.ListItemSeparator));
+						e.ErrorText = String.Format(Resources.Messages.UsersDoNotExist, GroupMembershipUtility.JoinMembers(unvalidatedPrincipals, Resources.Labels.ListItemSeparator));
 					}
 				}
 				normalizedPrincipals.ToList().Sort();

@@ -95,7 +95,7 @@ namespace WellaNor.Web.Controls.Editors
             e.ErrorText = errorText;
         }
 
-        public static string ValidateUser(ASPxComboBox dropdown, bool sameGroup)
+        public static string ValidateUser(ASPxComboBox dropdown, bool sameGroup = false)
         {
             string errorText = null;
 
@@ -166,7 +166,7 @@ namespace WellaNor.Web.Controls.Editors
         {
             // Get the provisioning groups visible to this context
             return context.ProvisioningGroups
-                    .Where(pg => pg.GroupType == ProvisioningGroupType.Provisioning)
+                    .Where(pg => pg.GroupType == (int)ProvisioningGroupTypeT.Group)
                     .ToList()
                     .Select<ProvisioningGroup, Guid>(pg => pg.GroupID);
         }

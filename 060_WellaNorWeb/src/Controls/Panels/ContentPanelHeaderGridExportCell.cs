@@ -6,6 +6,7 @@ using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxGridView.Export;
 using DevExpress.Web.ASPxMenu;
 using DevExpress.XtraPrinting;
+using MenuItem = DevExpress.Web.ASPxMenu.MenuItem;
 
 namespace WellaNor.Web.Controls.Panels
 {

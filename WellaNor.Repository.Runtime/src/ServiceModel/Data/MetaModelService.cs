@@ -12,13 +12,18 @@ namespace WellaNor.Repository.Runtime.ServiceModel.Data
     public class MetaModelService : RepositoryDataService<RepositoryModelEntities, RepositoryModelEntities>
     {
         /// <summary>
-        /// Marks the DEM online as of now.
+        /// Marks the DEM online as of now, with the time of its last completed workflow (0 minutes: none known).
         /// </summary>
         [WebGet]
         public int DEMSetPingDate(int demId, double minutesSinceLastCompletedWorkflow)
         {
             var dem = this.CurrentDataSource.DEMs.First(d => d.Id == demId);
             dem.LastPing = DateTime.UtcNow;
+            if (minutesSinceLastCompletedWorkflow > 0)
+            {
+                dem.LastCompletedWorkflowDatetime = dem.LastPing.Value.AddMinutes(-minutesSinceLastCompletedWorkflow);
+            }
+
             dem.IsOnline = true;
             return this.CurrentDataSource.SaveChanges();
         }

@@ -5,7 +5,6 @@ using DevExpress.Web.ASPxGridView.Export;
 using DevExpress.Web.ASPxGridView.Export.Helper;
 using DevExpress.XtraPrinting;
 using WellaNor.Web.Controls;
-using WellaNor.Web.Helpers;
 using DevExpress.Web.ASPxGridView.Data;
 
 namespace DevExpress.Web.ASPxGridView.Export

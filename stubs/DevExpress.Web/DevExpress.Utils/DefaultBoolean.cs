@@ -1,0 +1,5 @@
+// Stand-in for DevExpress.Utils.DefaultBoolean (DevExpress.Utils): a setting that is on, off or left to its default.
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+}
