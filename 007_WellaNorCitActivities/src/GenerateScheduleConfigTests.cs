@@ -58,8 +58,7 @@ namespace WellaNor.Cit.Activities
 					workflow = workflowName,
 					Item = new scheduleConfigScheduleWorkflowRecurringSchedule
 					{
-						interval = DateTime.UtcNow.Subtract(DateTime.UtcNow.TimeOfDay)
-							.AddMinutes(recurringMinutes),
+						interval = DateTime.UtcNow.Date.AddMinutes(recurringMinutes),
 					}
 				};
 				scheduleConfig.scheduleWorkflow[1] = recurringSchedule;
