@@ -76,6 +76,11 @@ namespace WellaNor.ManagementModel
             return new VirtualMachineProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
         }
 
+        public static explicit operator VirtualMachineTemplateProperty(CustomProperty p)
+        {
+            return new VirtualMachineTemplateProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };
+        }
+
         public static explicit operator ProvisioningGroupProperty(CustomProperty p)
         {
             return new ProvisioningGroupProperty { PropertyName = p.PropertyName, PropertyValue = p.PropertyValue, IsEncrypted = p.IsEncrypted, IsHidden = p.IsHidden, IsRuntime = p.IsRuntime };

@@ -120,6 +120,11 @@ namespace WellaNor.ManagementModel
 
     public partial class VirtualMachineTemplate
     {
+        /// <summary>
+        /// The approval choice "the group manager approves" (no approval policy), beside the policies' ids.
+        /// </summary>
+        public static readonly System.Guid ApprovalProfileGroupAdminValuePropertyValue = new System.Guid("00000000-0000-0000-0000-000000000001");
+
         /// <summary>Gets MachineType as its enum.</summary>
         public MachineTypeT MachineTypeT
         {
@@ -131,6 +136,12 @@ namespace WellaNor.ManagementModel
         {
             get { return (BlueprintTypeT)this.BlueprintType; }
         }
+    }
+
+    public partial class DisplayIcon
+    {
+        /// <summary>The icon of a blueprint that has none chosen.</summary>
+        public static readonly System.Guid DefaultIconId = new System.Guid("00000000-0000-0000-0000-000000000001");
     }
 
     public partial class Host

@@ -32,5 +32,13 @@ namespace WellaNor.Web.EnterpriseAdmin
                 return new Guid[0];
             }
         }
+
+        /// <summary>
+        /// True for an approval group that marks where external approvers are inserted (bit 4 of Flags).
+        /// </summary>
+        public static bool IsGroupInsertionPoint(ProvisioningGroup group)
+        {
+            return (group.Flags.GetValueOrDefault() & 4) == 4;
+        }
     }
 }

@@ -9,11 +9,11 @@ using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxTreeList;
 using WellaNor.AmazonWSModel;
+using WellaNor.AmazonWSModel.Client;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
-using WellaNor.VMPS.Model;
-using WellaNor.VMPS.Model.Audit.Entities.Cloud;
 using WellaNor.Web.Controls;
+using SecurityModel = WellaNor.Repository.SecurityModel;
 using System.IO;
 
 namespace WellaNor.Web.GroupAdmin

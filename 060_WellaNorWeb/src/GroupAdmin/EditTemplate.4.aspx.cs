@@ -11,7 +11,6 @@ using WellaNor.Web.Controls;
 using WellaNor.Web.Controls.Editors;
 using WellaNor.Web.UserControls;
 using Resources;
-using HelperResource = WellaNor.Web.Shared.Resources;
 
 namespace WellaNor.Web.GroupAdmin
 {
@@ -29,7 +28,7 @@ namespace WellaNor.Web.GroupAdmin
                 // Continue to Load storage grid with empty data (default rows)
                 // if ComponentMachine is not selected
                 StorageGrid.LoadStorages(template
-                                       , template.VirtualMachineTemplateProperties.Select(p => p as CustomProperty)
+                                       , template.VirtualMachineTemplateProperties.Select(p => (CustomProperty)p)
                                        , false);
 
                 UpdateStorageMinimum();
@@ -55,7 +54,7 @@ namespace WellaNor.Web.GroupAdmin
                 template.EnableStoragePolicy = EnableStoragePolicy.Checked;
 
                 List<CustomProperty> storages = StorageGrid.GetStorages();
-                properties.AddRange(storages.Select(p => p as VirtualMachineTemplateProperty));
+                properties.AddRange(storages.Select(p => (VirtualMachineTemplateProperty)p));
             }
 
             if (showReconfigure)
@@ -106,11 +105,11 @@ namespace WellaNor.Web.GroupAdmin
                                                                 var newComponentItem = new AppServiceComponentTemplate()
                                                                 {
                                                                     VirtualMachineTemplate = componentItem.VirtualMachineTemplate,
-                                                                    StartOrder = componentItem.StartOrder,
+                                                                    StartupOrder = componentItem.StartupOrder,
                                                                     ShutdownOrder = componentItem.ShutdownOrder,
-                                                                    Skippable = componentItem.Skippable,
+                                                                    MinimumInstances = componentItem.MinimumInstances, MaximumInstances = componentItem.MaximumInstances,
                                                                     // Now ComponentNewName = ComponentOldName_new
-                                                                    AppServiceComponentTemplateName = (count++ == 0) ? componentItem.AppServiceComponentTemplateName : componentItem.AppServiceComponentTemplateName + "_new",
+                                                                    Name = (count++ == 0) ? componentItem.Name : componentItem.Name + "_new",
                                                                 };
                                                                 return newComponentItem;
                                                             })

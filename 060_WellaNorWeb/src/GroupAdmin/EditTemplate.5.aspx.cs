@@ -4,6 +4,7 @@ using System.Linq;
 using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxEditors;
 using WellaNor.AmazonWSModel;
+using WellaNor.AmazonWSModel.Client;
 using WellaNor.ManagementModel;
 using WellaNor.Web.Controls;
 using Image = WellaNor.AmazonWSModel.Image;
@@ -246,9 +247,9 @@ namespace WellaNor.Web.GroupAdmin
             var newInstances = InstanceTypesGrid.GetSelectedIds();
 
             // add only new types
-            foreach ( var value in newInstances.Where( value => amazonBlueprint.InstanceTypes.All( it => ( int ) it.InstanceTypeInd != value ) ) )
+            foreach ( var value in newInstances.Where( value => amazonBlueprint.InstanceTypes.All( it => it.Id != value ) ) )
             {
-                var type = possibleValues.FirstOrDefault( it => it.InstanceTypeInd == value );
+                var type = possibleValues.FirstOrDefault( it => it.Id == value );
                 if ( type != null )
                 {
                     // The type comes from the grid, not this context, so it is attached before
@@ -259,7 +260,7 @@ namespace WellaNor.Web.GroupAdmin
             }
 
             // delete removed types
-            foreach ( var instanceType in amazonBlueprint.InstanceTypes.Where( instanceType => newInstances.All( it => it != ( int ) instanceType.InstanceTypeInd ) ) )
+            foreach ( var instanceType in amazonBlueprint.InstanceTypes.Where( instanceType => newInstances.All( it => it != instanceType.Id ) ) )
                 amazonContext.DeleteLink( amazonBlueprint, abp => abp.InstanceTypes, instanceType );
 
             amazonContext.UpdateObject( amazonBlueprint );

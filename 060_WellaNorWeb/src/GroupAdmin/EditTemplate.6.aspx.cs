@@ -179,7 +179,7 @@ namespace WellaNor.Web.GroupAdmin
                         }
 
                         // Groups next - filter out and add the approval groups for display
-                        var groups = this.ctx.ProvisioningGroups.Where(pg => pg.GroupType == ProvisioningGroup_GroupType.Approval).ToList();
+                        var groups = this.ctx.ProvisioningGroups.Where(pg => pg.GroupType == (byte)ProvisioningGroupTypeT.Approval).ToList();
                         foreach (var approvalId in approvalIds)
                         {
                             var group = groups.Where(pg => pg.GroupID == approvalId).FirstOrDefault();
@@ -480,7 +480,7 @@ namespace WellaNor.Web.GroupAdmin
 
         protected virtual void PostRequestAction(VirtualMachineTemplate template)
         {
-            var returnUrl = this.Context.GetReturnUrl();
+            var returnUrl = DataHelper.GetReturnUrl(this.Context);
 
             // Returns to the template list are rebuilt with a Global flag. The flag is 1 only when
             // both the template and this page are global. Any other return URL is used as given.

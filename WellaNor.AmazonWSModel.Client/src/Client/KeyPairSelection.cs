@@ -4,7 +4,7 @@ namespace WellaNor.AmazonWSModel.Client
     /// How a reservation or blueprint chooses the key pair a machine is launched with (stored by name in their
     /// KeyPairSelection).
     /// </summary>
-    public enum KeyPairSelection
+    public enum KeyPairSelection : byte
     {
         UseVirtualMachineSetting,
         SpecificKeyPair,
