@@ -279,6 +279,14 @@ namespace Installer.Common.CustomAction
         /// <summary>Stops a service and deletes it (sc.exe delete); returns what happened.</summary>
         public static string RemoveWindowsService(string serviceName)
         {
+            string message;
+            RemoveWindowsService(serviceName, timeOutInSeconds, out message);
+            return message;
+        }
+
+        /// <summary>Stops a service and deletes it (sc.exe delete); true when sc deleted it. The message tells what happened.</summary>
+        public static bool RemoveWindowsService(string serviceName, double timeoutInSeconds, out string message)
+        {
             try
             {
                 using (var service = new ServiceController(serviceName))
@@ -286,27 +294,38 @@ namespace Installer.Common.CustomAction
                     if (service.Status != ServiceControllerStatus.Stopped)
                     {
                         service.Stop();
-                        service.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(timeOutInSeconds));
+                        service.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(timeoutInSeconds));
                     }
                 }
-
-                return RunTool("sc.exe", string.Format("delete \"{0}\"", serviceName));
             }
             catch (Exception ex)
             {
-                return string.Format("Unable to remove service {0}: {1}", serviceName, ex.Message);
+                message = string.Format("Unable to remove service {0}: {1}", serviceName, ex.Message);
+                return false;
             }
+
+            return RunTool("sc.exe", string.Format("delete \"{0}\"", serviceName), out message);
         }
 
-        /// <summary>Backs up or restores IIS's configuration under the name backupId (appcmd).</summary>
+        /// <summary>Backs up or restores IIS's configuration under the name backupId (appcmd); returns what happened.</summary>
         public static string MakeIISConfigBackupRestore(string backupId, IISCONFIGACTION action)
         {
-            return RunTool(AppCmd, string.Format(action == IISCONFIGACTION.Backup ? "add backup \"{0}\"" : "restore backup \"{0}\"", backupId));
+            string message;
+            MakeIISConfigBackupRestore(backupId, action, out message);
+            return message;
+        }
+
+        /// <summary>Backs up or restores IIS's configuration under the name backupId (appcmd); true when appcmd succeeded.</summary>
+        public static bool MakeIISConfigBackupRestore(string backupId, IISCONFIGACTION action, out string message)
+        {
+            return RunTool(AppCmd, string.Format(action == IISCONFIGACTION.Backup ? "add backup \"{0}\"" : "restore backup \"{0}\"", backupId), out message);
         }
 
         public static string ConfigAppPool(string poolName, CONFIGTYPE configType)
         {
-            return RunTool(AppCmd, string.Format("delete apppool /apppool.name:\"{0}\"", poolName));
+            string message;
+            RunTool(AppCmd, string.Format("delete apppool /apppool.name:\"{0}\"", poolName), out message);
+            return message;
         }
 
         public static T ConvertFromDBVal<T>(this object obj)
@@ -316,21 +335,27 @@ namespace Installer.Common.CustomAction
 
         private static string AppCmd => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), @"inetsrv\appcmd.exe");
 
-        private static string RunTool(string fileName, string arguments)
+        /// <summary>
+        /// Runs a tool and waits for it; true on exit code 0. The message holds its output or why it could not start (not the
+        /// arguments, which may hold passwords).
+        /// </summary>
+        public static bool RunTool(string fileName, string arguments, out string message)
         {
             try
             {
-                var startInfo = new ProcessStartInfo(fileName, arguments) { UseShellExecute = false, CreateNoWindow = true, RedirectStandardOutput = true };
+                var startInfo = new ProcessStartInfo(fileName, arguments) { UseShellExecute = false, CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true };
                 using (Process process = Process.Start(startInfo))
                 {
-                    string output = process.StandardOutput.ReadToEnd();
+                    string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
                     process.WaitForExit();
-                    return string.Format("{0} {1}: exit code {2}. {3}", fileName, arguments, process.ExitCode, output.Trim());
+                    message = string.Format("{0}: exit code {1}. {2}", fileName, process.ExitCode, output.Trim());
+                    return process.ExitCode == 0;
                 }
             }
             catch (Exception ex)
             {
-                return string.Format("{0} {1} failed: {2}", fileName, arguments, ex.Message);
+                message = string.Format("{0} could not be run: {1}", fileName, ex.Message);
+                return false;
             }
         }
 

@@ -29,6 +29,7 @@ namespace WellaNor.VMPS.Model
 
         public Guid HostNamePrefixID { get; set; }
         public HostNamePrefix Prefix { get; set; }
+        public string MachinePrefix { get { return Prefix.MachinePrefix; } }
         public string AdContainer { get; set; }
         public PropertyList Properties { get; set; }
         public List<GroupSecurity> SecurityInfo { get; set; }

@@ -12,7 +12,7 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
 {
-    public enum SummaryRunning { None, Group, Report, Page }
+    public enum SummaryRunning { None, Group }
 
     public class StyleUsing
     {

@@ -20,8 +20,7 @@ namespace LumenWorks.Framework.IO.Csv
     {
         None = 0,
         UnquotedOnly = 1,
-        QuotedOnly = 2,
-        All = UnquotedOnly | QuotedOnly
+        QuotedOnly = 2
     }
 
     public class CsvReader : IDisposable

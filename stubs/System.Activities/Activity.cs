@@ -221,8 +221,6 @@ namespace System.Activities
         public void SetValue<T>(InArgument<T> argument, T value) { argument.Set(this, value); }
 
         public void SetValue<T>(OutArgument<T> argument, T value) { argument.Set(this, value); }
-
-        public void SetValue(Argument argument, object value) { argument.Set(this, value); }
     }
 
     public class CodeActivityContext : ActivityContext

@@ -67,12 +67,6 @@ namespace System.Activities
 
         public InArgument(Expression<Func<ActivityContext, T>> expression) : this() { Expr = new LambdaValue<T>(expression); }
 
-        public new Activity<T> Expression
-        {
-            get { return (Activity<T>)Expr; }
-            set { Expr = value; }
-        }
-
         public T Get(ActivityContext context) { return (T)context.Scope.Find(this).Boxed; }
 
         public void Set(ActivityContext context, T value) { context.Scope.Find(this).Boxed = value; }

@@ -1,5 +1,5 @@
 // Stand-in for System.Activities (WF4), which Mono lacks: the expression activities behind arguments. Lambdas are
-// compiled and run; text expressions from XAML ([...], VisualBasicValue, CSharpValue) are plain ones only: a
+// compiled and run; text expressions from XAML ([...], VisualBasicValue) are plain ones only: a
 // literal, or the name of a variable or argument in scope followed by property names.
 using System.Globalization;
 using System.Linq;
@@ -95,7 +95,7 @@ namespace Microsoft.VisualBasic.Activities
     using System.Activities;
 
     [ContentProperty("ExpressionText")]
-    internal class VisualBasicValue<T> : CodeActivity<T>
+    internal sealed class VisualBasicValue<T> : CodeActivity<T>
     {
         public VisualBasicValue() { }
 
@@ -131,7 +131,7 @@ namespace Microsoft.VisualBasic.Activities
     }
 
     [ContentProperty("ExpressionText")]
-    internal class VisualBasicReference<T> : CodeActivity<Location<T>>
+    internal sealed class VisualBasicReference<T> : CodeActivity<Location<T>>
     {
         public VisualBasicReference() { }
 
@@ -140,18 +140,5 @@ namespace Microsoft.VisualBasic.Activities
         public string ExpressionText { get; set; }
 
         protected override Location<T> Execute(CodeActivityContext context) { return (Location<T>)context.Scope.Parent.Find(ExpressionText.Trim()); }
-    }
-}
-
-namespace Microsoft.CSharp.Activities
-{
-    using Microsoft.VisualBasic.Activities;
-
-    internal sealed class CSharpValue<T> : VisualBasicValue<T>
-    {
-    }
-
-    internal sealed class CSharpReference<T> : VisualBasicReference<T>
-    {
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for the runspaces of Windows PowerShell (System.Management.Automation.Runspaces), which Mono lacks: a runspace
-// keeps its modules and variables in memory and opens and closes; scripts run in it fail as PowerShell.Invoke does.
+// Stand-in for the runspaces of Windows PowerShell (System.Management.Automation.Runspaces), which Mono lacks: a session
+// state keeps its modules, a runspace its variables, in memory, and opens and closes; scripts run in it fail as
+// PowerShell.Invoke does.
 using System.Collections.Generic;
 
 namespace System.Management.Automation.Runspaces
@@ -20,7 +21,7 @@ namespace System.Management.Automation.Runspaces
 
         public static Runspace CreateRunspace(InitialSessionState initialSessionState)
         {
-            return new Runspace(initialSessionState);
+            return new Runspace();
         }
     }
 
@@ -69,12 +70,9 @@ namespace System.Management.Automation.Runspaces
     {
         RunspaceState state = RunspaceState.BeforeOpen;
 
-        internal Runspace(InitialSessionState initialSessionState)
+        internal Runspace()
         {
-            InitialSessionState = initialSessionState;
         }
-
-        public InitialSessionState InitialSessionState { get; }
 
         public SessionStateProxy SessionStateProxy { get; } = new SessionStateProxy();
 

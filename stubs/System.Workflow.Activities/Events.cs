@@ -19,9 +19,7 @@ namespace System.Workflow.Activities
     [Serializable]
     public class ExternalDataEventArgs : EventArgs
     {
-        public ExternalDataEventArgs() { }
         public ExternalDataEventArgs(Guid instanceId) { InstanceId = instanceId; }
-        public ExternalDataEventArgs(Guid instanceId, IPendingWork workHandler, object workItem) : this(instanceId, workHandler, workItem, false) { }
         public ExternalDataEventArgs(Guid instanceId, IPendingWork workHandler, object workItem, bool waitForIdle)
         {
             InstanceId = instanceId;
@@ -32,7 +30,6 @@ namespace System.Workflow.Activities
         public Guid InstanceId { get; set; }
         public object WorkItem { get; set; }
         public IPendingWork WorkHandler { get; set; }
-        public string Identity { get; set; }
         public bool WaitForIdle { get; set; }
     }
 
@@ -42,8 +39,6 @@ namespace System.Workflow.Activities
     [Serializable]
     public sealed class EventDeliveryFailedException : SystemException
     {
-        public EventDeliveryFailedException() { }
-        public EventDeliveryFailedException(string message) : base(message) { }
         public EventDeliveryFailedException(string message, Exception innerException) : base(message, innerException) { }
     }
 
@@ -209,9 +204,6 @@ namespace System.Workflow.Activities
         public static readonly DependencyProperty TimeoutDurationProperty = DependencyProperty.Register("TimeoutDuration", typeof(TimeSpan), typeof(DelayActivity));
 
         Guid queueName = Guid.NewGuid();
-
-        public DelayActivity() { }
-        public DelayActivity(string name) : base(name) { }
 
         public TimeSpan TimeoutDuration
         {

@@ -26,21 +26,10 @@ namespace System.Workflow.Activities
 
     public class SequentialWorkflowActivity : SequenceActivity
     {
-        public SequentialWorkflowActivity() { }
-        public SequentialWorkflowActivity(string name) : base(name) { }
-
-        public ActivityCondition DynamicUpdateCondition
-        {
-            get { return (ActivityCondition)GetValue(WorkflowChanges.ConditionProperty); }
-            set { SetValue(WorkflowChanges.ConditionProperty, value); }
-        }
     }
 
     public sealed class CodeActivity : Activity
     {
-        public CodeActivity() { }
-        public CodeActivity(string name) : base(name) { }
-
         public event EventHandler ExecuteCode;
 
         protected internal sealed override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext)
@@ -53,8 +42,6 @@ namespace System.Workflow.Activities
 
     public sealed class ConditionalEventArgs : EventArgs
     {
-        public ConditionalEventArgs() { }
-        public ConditionalEventArgs(bool result) { Result = result; }
         public bool Result { get; set; }
     }
 
@@ -75,9 +62,6 @@ namespace System.Workflow.Activities
     {
         public static readonly DependencyProperty ConditionProperty = DependencyProperty.Register("Condition", typeof(ActivityCondition), typeof(IfElseBranchActivity));
 
-        public IfElseBranchActivity() { }
-        public IfElseBranchActivity(string name) : base(name) { }
-
         public ActivityCondition Condition
         {
             get { return (ActivityCondition)GetValue(ConditionProperty); }
@@ -88,9 +72,6 @@ namespace System.Workflow.Activities
     // Runs the first branch whose condition holds; a branch without a condition is the else branch.
     public sealed class IfElseActivity : CompositeActivity, IActivityEventListener<ActivityExecutionStatusChangedEventArgs>
     {
-        public IfElseActivity() { }
-        public IfElseActivity(string name) : base(name) { }
-
         protected internal override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext)
         {
             foreach (IfElseBranchActivity branch in EnabledActivities.OfType<IfElseBranchActivity>())
@@ -112,9 +93,6 @@ namespace System.Workflow.Activities
     public sealed class WhileActivity : CompositeActivity, IActivityEventListener<ActivityExecutionStatusChangedEventArgs>
     {
         public static readonly DependencyProperty ConditionProperty = DependencyProperty.Register("Condition", typeof(ActivityCondition), typeof(WhileActivity));
-
-        public WhileActivity() { }
-        public WhileActivity(string name) : base(name) { }
 
         public ActivityCondition Condition
         {

@@ -17,22 +17,15 @@ namespace System.Workflow.Activities
 
     public sealed class StateInitializationActivity : SequenceActivity
     {
-        public StateInitializationActivity() { }
-        public StateInitializationActivity(string name) : base(name) { }
     }
 
     public sealed class StateFinalizationActivity : SequenceActivity
     {
-        public StateFinalizationActivity() { }
-        public StateFinalizationActivity(string name) : base(name) { }
     }
 
     public sealed class SetStateActivity : Activity
     {
         public static readonly DependencyProperty TargetStateNameProperty = DependencyProperty.Register("TargetStateName", typeof(string), typeof(SetStateActivity), new PropertyMetadata(DependencyPropertyOptions.Metadata));
-
-        public SetStateActivity() { }
-        public SetStateActivity(string name) : base(name) { }
 
         public string TargetStateName
         {
@@ -104,9 +97,6 @@ namespace System.Workflow.Activities
         string target;
         bool busy;
         internal string next;
-
-        public StateMachineWorkflowActivity() { }
-        public StateMachineWorkflowActivity(string name) : base(name) { }
 
         public string InitialStateName
         {
@@ -306,8 +296,6 @@ namespace System.Workflow.Activities
 
         public StateMachineWorkflowActivity StateMachineWorkflow { get; private set; }
         public WorkflowInstance WorkflowInstance { get; private set; }
-        public Guid InstanceId { get { return WorkflowInstance.InstanceId; } }
-        public string CurrentStateName { get { return StateMachineWorkflow.CurrentStateName; } }
 
         public void SetState(StateActivity targetState) { SetState(targetState.Name); }
 
@@ -316,11 +304,6 @@ namespace System.Workflow.Activities
         {
             StateMachineWorkflow.FindState(targetStateName);
             WorkflowInstance.EnqueueItemOnIdle(StateMachineWorkflowActivity.SetStateQueueName, new SetStateEventArgs(targetStateName), null, null);
-        }
-
-        public void EnqueueItem(IComparable queueName, object item, IPendingWork pendingWork, object workItem)
-        {
-            WorkflowInstance.EnqueueItem(queueName, item, pendingWork, workItem);
         }
     }
 }

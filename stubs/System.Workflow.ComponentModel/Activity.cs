@@ -8,8 +8,6 @@ namespace System.Workflow.ComponentModel
 {
     public enum ActivityExecutionStatus { Initialized, Executing, Canceling, Closed, Compensating, Faulting }
 
-    public enum ActivityExecutionResult { None, Succeeded, Canceled, Compensated, Faulted, Uninitialized }
-
     public interface IActivityEventListener<T> where T : EventArgs
     {
         void OnEvent(object sender, T e);
@@ -27,10 +25,8 @@ namespace System.Workflow.ComponentModel
         {
             Activity = activity;
             ExecutionStatus = activity.ExecutionStatus;
-            ExecutionResult = activity.ExecutionResult;
         }
         public ActivityExecutionStatus ExecutionStatus { get; private set; }
-        public ActivityExecutionResult ExecutionResult { get; private set; }
         public Activity Activity { get; private set; }
     }
 
@@ -51,7 +47,6 @@ namespace System.Workflow.ComponentModel
 
     public class WorkflowTerminatedException : Exception
     {
-        public WorkflowTerminatedException() { }
         public WorkflowTerminatedException(string message) : base(message) { }
     }
 
@@ -77,7 +72,6 @@ namespace System.Workflow.ComponentModel
         internal string declaredName;
         internal CompositeActivity parent;
         internal ActivityExecutionStatus status;
-        internal ActivityExecutionResult result;
         internal WorkflowExecutor executor;
         internal IActivityEventListener<ActivityExecutionStatusChangedEventArgs> closeListener;
         internal Exception fault;
@@ -96,7 +90,6 @@ namespace System.Workflow.ComponentModel
         public bool Enabled { get; set; }
         public CompositeActivity Parent { get { return parent; } }
         public ActivityExecutionStatus ExecutionStatus { get { return status; } }
-        public ActivityExecutionResult ExecutionResult { get { return result; } }
         protected Guid WorkflowInstanceId { get { return Root.executor == null ? Guid.Empty : Root.executor.InstanceId; } }
 
         public event EventHandler<ActivityExecutionStatusChangedEventArgs> Closed;

@@ -17,7 +17,6 @@ namespace System.Workflow.ComponentModel
     public class PropertyMetadata
     {
         public PropertyMetadata() { }
-        public PropertyMetadata(object defaultValue) { DefaultValue = defaultValue; }
         public PropertyMetadata(DependencyPropertyOptions options) { Options = options; }
         public object DefaultValue { get; set; }
         public DependencyPropertyOptions Options { get; set; }
@@ -127,13 +126,10 @@ namespace System.Workflow.ComponentModel
     public sealed class ActivityBind
     {
         public ActivityBind() { }
-        public ActivityBind(string name) { Name = name; }
         public ActivityBind(string name, string path) { Name = name; Path = path; }
 
         public string Name { get; set; }
         public string Path { get; set; }
-
-        public object GetRuntimeValue(Activity activity) { return GetRuntimeValue(activity, null); }
 
         public object GetRuntimeValue(Activity activity, Type targetType)
         {

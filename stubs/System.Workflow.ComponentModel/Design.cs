@@ -13,16 +13,13 @@ namespace System.Workflow.ComponentModel.Compiler
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface, AllowMultiple = true)]
     public sealed class ActivityValidatorAttribute : Attribute
     {
-        public ActivityValidatorAttribute(Type validatorType) { ValidatorTypeName = validatorType == null ? null : validatorType.AssemblyQualifiedName; }
-        public string ValidatorTypeName { get; private set; }
+        public ActivityValidatorAttribute(Type validatorType) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class WorkflowMarkupSourceAttribute : Attribute
     {
-        public WorkflowMarkupSourceAttribute(string fileName, string md5Digest) { FileName = fileName; MD5Digest = md5Digest; }
-        public string FileName { get; private set; }
-        public string MD5Digest { get; private set; }
+        public WorkflowMarkupSourceAttribute(string fileName, string md5Digest) { }
     }
 }
 
@@ -39,7 +36,6 @@ namespace System.Workflow.ComponentModel.Design
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ActivityDesignerThemeAttribute : Attribute
     {
-        public ActivityDesignerThemeAttribute(Type designerThemeType) { DesignerThemeType = designerThemeType; }
-        public Type DesignerThemeType { get; private set; }
+        public ActivityDesignerThemeAttribute(Type designerThemeType) { }
     }
 }

@@ -6,9 +6,6 @@ namespace System.Workflow.ComponentModel
     // Runs the first handler whose FaultType the fault is an instance of.
     public sealed class FaultHandlersActivity : CompositeActivity, IActivityEventListener<ActivityExecutionStatusChangedEventArgs>
     {
-        public FaultHandlersActivity() { }
-        public FaultHandlersActivity(string name) : base(name) { }
-
         internal Exception Fault;
 
         internal FaultHandlerActivity Match(Exception exception)
@@ -36,9 +33,6 @@ namespace System.Workflow.ComponentModel
         public static readonly DependencyProperty FaultTypeProperty = DependencyProperty.Register("FaultType", typeof(Type), typeof(FaultHandlerActivity));
         internal static readonly DependencyProperty FaultProperty = DependencyProperty.Register("Fault", typeof(Exception), typeof(FaultHandlerActivity));
 
-        public FaultHandlerActivity() { }
-        public FaultHandlerActivity(string name) : base(name) { }
-
         public Type FaultType
         {
             get { return (Type)GetValue(FaultTypeProperty); }
@@ -62,9 +56,6 @@ namespace System.Workflow.ComponentModel
     {
         public static readonly DependencyProperty FaultProperty = DependencyProperty.Register("Fault", typeof(Exception), typeof(ThrowActivity));
         public static readonly DependencyProperty FaultTypeProperty = DependencyProperty.Register("FaultType", typeof(Type), typeof(ThrowActivity));
-
-        public ThrowActivity() { }
-        public ThrowActivity(string name) : base(name) { }
 
         public Exception Fault
         {

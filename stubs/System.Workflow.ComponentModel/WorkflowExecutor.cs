@@ -70,7 +70,6 @@ namespace System.Workflow.ComponentModel
 
         internal void Execute(Activity activity)
         {
-            activity.result = ActivityExecutionResult.None;
             Changed(activity, ActivityExecutionStatus.Executing);
             Post(activity, () => Finish(activity, activity.Execute(new ActivityExecutionContext(activity))));
         }
@@ -124,11 +123,8 @@ namespace System.Workflow.ComponentModel
                 }
             }
             bool handled = activity.faultHandling == 1;
-            ActivityExecutionStatus was = activity.status;
             activity.fault = null;
             activity.faultHandling = 0;
-            activity.result = exception != null ? ActivityExecutionResult.Faulted
-                : was == ActivityExecutionStatus.Canceling ? ActivityExecutionResult.Canceled : ActivityExecutionResult.Succeeded;
             Changed(activity, ActivityExecutionStatus.Closed);
             activity.RaiseClosed(this);
             if (exception != null && !handled)

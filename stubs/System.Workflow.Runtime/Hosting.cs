@@ -9,8 +9,6 @@ using System.Workflow.ComponentModel;
 
 namespace System.Workflow.Runtime.Hosting
 {
-    public enum WorkflowRuntimeServiceState { Stopped, Starting, Started, Stopping }
-
     public abstract class WorkflowRuntimeService
     {
         WorkflowRuntime runtime;
@@ -18,10 +16,9 @@ namespace System.Workflow.Runtime.Hosting
         protected WorkflowRuntimeService() { }
 
         protected WorkflowRuntime Runtime { get { return runtime; } }
-        protected WorkflowRuntimeServiceState State { get; private set; }
 
-        protected internal virtual void Start() { State = WorkflowRuntimeServiceState.Started; }
-        protected internal virtual void Stop() { State = WorkflowRuntimeServiceState.Stopped; }
+        protected internal virtual void Start() { }
+        protected internal virtual void Stop() { }
         protected virtual void OnStarted() { }
         protected virtual void OnStopped() { }
 

@@ -25,7 +25,6 @@ namespace System.Workflow.Runtime
         readonly List<KeyValuePair<TrackingProfile, TrackingChannel>> tracking = new List<KeyValuePair<TrackingProfile, TrackingChannel>>();
         Thread runner;
         bool scheduled;
-        int eventOrder;
         internal WorkflowStatus status = WorkflowStatus.Created;
         internal readonly WorkBatch batch = new WorkBatch();
 
@@ -72,7 +71,7 @@ namespace System.Workflow.Runtime
                 TrackingProfile profile;
                 if (!service.TryGetProfile(executor.Root.GetType(), out profile) || profile == null) continue;
                 if (profile.WorkflowTrackPoints.Count == 0 && profile.ActivityTrackPoints.Count == 0) continue;
-                TrackingParameters parameters = new TrackingParameters(InstanceId, executor.Root.GetType(), executor.Root, new List<string>(), Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
+                TrackingParameters parameters = new TrackingParameters(executor.Root.GetType());
                 tracking.Add(new KeyValuePair<TrackingProfile, TrackingChannel>(profile, service.GetTrackingChannel(parameters)));
             }
         }
@@ -248,11 +247,7 @@ namespace System.Workflow.Runtime
             foreach (KeyValuePair<TrackingProfile, TrackingChannel> t in tracking)
                 foreach (WorkflowTrackPoint point in t.Key.WorkflowTrackPoints)
                     if (point.MatchingLocation != null && point.MatchingLocation.Events.Contains(trackingEvent))
-                    {
-                        WorkflowTrackingRecord record = new WorkflowTrackingRecord(trackingEvent, DateTime.UtcNow, Interlocked.Increment(ref eventOrder), EventArgs.Empty);
-                        record.Annotations.AddRange(point.Annotations);
-                        t.Value.Send(record);
-                    }
+                        t.Value.Send(new WorkflowTrackingRecord { TrackingWorkflowEvent = trackingEvent });
         }
 
         void TrackActivity(Activity activity)
@@ -260,15 +255,12 @@ namespace System.Workflow.Runtime
             foreach (KeyValuePair<TrackingProfile, TrackingChannel> t in tracking)
                 foreach (ActivityTrackPoint point in t.Key.ActivityTrackPoints)
                 {
-                    if (!point.MatchingLocations.Any(l => l.Matches(activity)) || point.ExcludedLocations.Any(l => l.Matches(activity))) continue;
-                    ActivityTrackingRecord record = new ActivityTrackingRecord(activity.GetType(), activity.QualifiedName, Guid.Empty, Guid.Empty,
-                        activity.ExecutionStatus, DateTime.UtcNow, Interlocked.Increment(ref eventOrder), EventArgs.Empty);
-                    record.Annotations.AddRange(point.Annotations);
+                    if (!point.MatchingLocations.Any(l => l.Matches(activity))) continue;
+                    ActivityTrackingRecord record = new ActivityTrackingRecord { ActivityType = activity.GetType(), ExecutionStatus = activity.ExecutionStatus };
                     foreach (TrackingExtract extract in point.Extracts)
                     {
                         TrackingDataItem item = new TrackingDataItem { FieldName = extract.Member };
                         item.Data = Members.Get(extract is WorkflowDataTrackingExtract ? executor.Root : activity, extract.Member);
-                        item.Annotations.AddRange(extract.Annotations);
                         record.Body.Add(item);
                     }
                     t.Value.Send(record);
@@ -430,11 +422,6 @@ namespace System.Workflow.Runtime
                 if (items.Count == 0) throw new InvalidOperationException(string.Format("Queue '{0}' is empty.", QueueName));
                 return items.Dequeue();
             }
-        }
-
-        public object Peek()
-        {
-            lock (items) return items.Count == 0 ? null : items.Peek();
         }
     }
 }

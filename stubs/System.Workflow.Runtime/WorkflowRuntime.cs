@@ -24,7 +24,6 @@ namespace System.Workflow.Runtime
 
     public interface IPendingWork
     {
-        bool MustCommit(ICollection items);
         void Commit(Transaction transaction, ICollection items);
         void Complete(bool succeeded, ICollection items);
     }

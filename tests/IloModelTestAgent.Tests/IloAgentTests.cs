@@ -2,50 +2,19 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
 using System.Security.Authentication;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 using System.Xml.Serialization;
 using WellaNor.IloModel.Activities.Common;
-using WellaNor.IloModel.TestAgent;
 using Xunit;
 
 namespace IloModelTestAgent.Tests
 {
-    /// <summary>The agent program started as the README starts it: a folder with a fresh ilo.cer, name ilo1, a free localhost port.</summary>
-    public sealed class AgentProgram : IDisposable
+    public sealed partial class AgentProgram
     {
-        public static readonly string Exe = typeof(SinkWorkItemService).Assembly.Location;
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        public readonly int Port;
-        private readonly Process process;
-
-        public AgentProgram()
-        {
-            Directory.CreateDirectory(Folder);
-            Start("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout ilo.key -out ilo.crt -subj /CN=localhost -days 1").WaitForExit();
-            Start("openssl", "pkcs12 -export -in ilo.crt -inkey ilo.key -out ilo.cer -passout pass: -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1").WaitForExit();
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            process = Start(Exe, "ilo1 " + Port);
-        }
-
-        public Process Start(string file, string arguments)
-        {
-            var p = Process.Start(new ProcessStartInfo(file, arguments) { WorkingDirectory = Folder, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            p.OutputDataReceived += delegate { };
-            p.ErrorDataReceived += delegate { };
-            p.BeginOutputReadLine();
-            p.BeginErrorReadLine();
-            return p;
-        }
-
         /// <summary>Sends one RIBCL request over SSL (TLS 1.0, as the agent accepts) and returns the answer without its BOM and end bytes.</summary>
         public string Send(object command, string mode)
         {
@@ -55,38 +24,21 @@ namespace IloModelTestAgent.Tests
                 : (object)new RIBCLLOGINSERVER_INFO { Item = command, MODE = mode };
             var request = new StringWriter();
             new XmlSerializer(typeof(RIBCL)).Serialize(request, new RIBCL { VERSION = "2.0", LOGIN = login });
-            for (int attempt = 0; ; attempt++)
+            using (var client = new TcpClient("localhost", Port))
+            using (var ssl = new SslStream(client.GetStream(), false, (s, c, ch, e) => true))
             {
-                try
-                {
-                    using (var client = new TcpClient("localhost", Port))
-                    using (var ssl = new SslStream(client.GetStream(), false, (s, c, ch, e) => true))
-                    {
-                        ssl.AuthenticateAsClient("localhost", null, SslProtocols.Tls, false);
-                        var bytes = Encoding.UTF8.GetBytes(request.ToString());
-                        ssl.Write(bytes, 0, bytes.Length);
-                        var answer = new MemoryStream();
-                        ssl.CopyTo(answer);
-                        return Encoding.UTF8.GetString(answer.ToArray()).Trim('\uFEFF', '\0');
-                    }
-                }
-                catch (SocketException) when (attempt < 100)
-                {
-                    Thread.Sleep(100);
-                }
+                ssl.AuthenticateAsClient("localhost", null, SslProtocols.Tls, false);
+                var bytes = Encoding.UTF8.GetBytes(request.ToString());
+                ssl.Write(bytes, 0, bytes.Length);
+                var answer = new MemoryStream();
+                ssl.CopyTo(answer);
+                return Encoding.UTF8.GetString(answer.ToArray()).Trim('\uFEFF', '\0');
             }
         }
 
         public T Send<T>(object command, string mode)
         {
             return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(Send(command, mode)));
-        }
-
-        public void Dispose()
-        {
-            process.Kill();
-            process.WaitForExit();
-            Directory.Delete(Folder, true);
         }
     }
 

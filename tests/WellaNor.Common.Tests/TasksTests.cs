@@ -7,6 +7,8 @@ using WellaNor.Common.Tasks;
 using WellaNor.Common.WorkItems;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class TasksTests
 {
     class MemoryTaskDatabase : ITaskDatabase

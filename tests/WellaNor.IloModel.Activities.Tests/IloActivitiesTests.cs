@@ -1,88 +1,41 @@
 using System;
 using System.Activities;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
+using IloModelTestAgent.Tests;
 using WellaNor.IloModel.Activities;
-using WellaNor.IloModel.TestAgent;
 using WellaNor.ManagementModel;
 using Xunit;
 
-/// <summary>The simulated iLO (078) started as its README starts it: a fresh ilo.cer in its folder, name ilo1, a free localhost port.</summary>
-public sealed class SimulatedIlo : IDisposable
+/// <summary>The activities against the simulated iLO (078).</summary>
+public class IloActivitiesTests : IClassFixture<AgentProgram>
 {
-    public readonly string Address;
-    private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-    private readonly Process agent;
+    private readonly AgentProgram ilo;
 
-    public SimulatedIlo()
-    {
-        Directory.CreateDirectory(folder);
-        Start("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout ilo.key -out ilo.crt -subj /CN=localhost -days 1").WaitForExit();
-        Start("openssl", "pkcs12 -export -in ilo.crt -inkey ilo.key -out ilo.cer -passout pass: -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1").WaitForExit();
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        agent = Start(typeof(SinkWorkItemService).Assembly.Location, "ilo1 " + port);
-        Address = "localhost:" + port;
-        for (int attempt = 0; attempt < 100 && !Listening(port); attempt++) System.Threading.Thread.Sleep(100);
-    }
-
-    private static bool Listening(int port)
-    {
-        try { new TcpClient("localhost", port).Close(); return true; } catch (SocketException) { return false; }
-    }
-
-    private Process Start(string file, string arguments)
-    {
-        var p = Process.Start(new ProcessStartInfo(file, arguments) { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-        p.OutputDataReceived += delegate { };
-        p.ErrorDataReceived += delegate { };
-        p.BeginOutputReadLine();
-        p.BeginErrorReadLine();
-        return p;
-    }
-
-    /// <summary>Runs an activity signed in to the simulated iLO, as iLO 2 (what IloGetInterfaceVersion finds it to be).</summary>
-    public IDictionary<string, object> Run(Activity activity, string version = "iLO2", params KeyValuePair<string, object>[] more)
-    {
-        var inputs = new Dictionary<string, object> { { "UserName", "admin" }, { "Password", "secret" }, { "IPAddress", Address }, { "Version", version } };
-        foreach (var input in more) inputs.Add(input.Key, input.Value);
-        return WorkflowInvoker.Invoke(activity, inputs);
-    }
-
-    public void Dispose()
-    {
-        agent.Kill();
-        agent.WaitForExit();
-        Directory.Delete(folder, true);
-    }
-}
-
-public class IloActivitiesTests : IClassFixture<SimulatedIlo>
-{
-    private readonly SimulatedIlo ilo;
-
-    public IloActivitiesTests(SimulatedIlo ilo)
+    public IloActivitiesTests(AgentProgram ilo)
     {
         this.ilo = ilo;
     }
 
+    /// <summary>Runs an activity signed in to the simulated iLO, as iLO 2 (what IloGetInterfaceVersion finds it to be).</summary>
+    private IDictionary<string, object> Run(Activity activity, string version = "iLO2", params KeyValuePair<string, object>[] more)
+    {
+        var inputs = new Dictionary<string, object> { { "UserName", "admin" }, { "Password", "secret" }, { "IPAddress", ilo.Address }, { "Version", version } };
+        foreach (var input in more) inputs.Add(input.Key, input.Value);
+        return WorkflowInvoker.Invoke(activity, inputs);
+    }
+
     private bool HostPower()
     {
-        return (bool)ilo.Run(new IloGetBladePower())["HostPowerState"];
+        return (bool)Run(new IloGetBladePower())["HostPowerState"];
     }
 
     [Fact]
     public void PowerOnAndOffChangeThePowerStateThatGetBladePowerReads()
     {
-        ilo.Run(new IloPowerOn());
+        Run(new IloPowerOn());
         Assert.True(HostPower());
-        ilo.Run(new IloPowerOff());
+        Run(new IloPowerOff());
         Assert.False(HostPower());
     }
 
@@ -93,15 +46,15 @@ public class IloActivitiesTests : IClassFixture<SimulatedIlo>
 
         Assert.Equal("iLO2", version);
         var cdRom = new KeyValuePair<string, object>("BootDevice", IloModelConstants.CDRomBootDevice);
-        Assert.Equal("The iLO 2 at " + ilo.Address + " can't set the boot order.", Assert.Throws<InvalidOperationException>(() => ilo.Run(new IloSetBootOrder(), version, cdRom)).Message);
+        Assert.Equal("The iLO 2 at " + ilo.Address + " can't set the boot order.", Assert.Throws<InvalidOperationException>(() => Run(new IloSetBootOrder(), version, cdRom)).Message);
         // Another spelling of the version goes through, and the simulated iLO refuses the command.
-        Assert.Equal("Could not set the boot order of the host through the iLO at " + ilo.Address + ".", Assert.Throws<InvalidOperationException>(() => ilo.Run(new IloSetBootOrder(), "ilo2", cdRom)).Message);
+        Assert.Equal("Could not set the boot order of the host through the iLO at " + ilo.Address + ".", Assert.Throws<InvalidOperationException>(() => Run(new IloSetBootOrder(), "ilo2", cdRom)).Message);
     }
 
     [Fact]
     public void CollectBladeReadsTheHostDataIntoAPhysicalMachine()
     {
-        var blade = (PhysicalMachine)ilo.Run(new IloCollectBlade())["CollectedBlade"];
+        var blade = (PhysicalMachine)Run(new IloCollectBlade())["CollectedBlade"];
 
         Assert.Equal("ilo1", blade.ServiceTag);
         Assert.Equal("Hewlett-Packard", blade.Vendor);
@@ -115,8 +68,8 @@ public class IloActivitiesTests : IClassFixture<SimulatedIlo>
     public void VirtualMediaActivitiesRefuseAnEmptyPathAndInsertAGivenImage()
     {
         var iso = new KeyValuePair<string, object>("IsoPath", "");
-        Assert.Equal("The path of the ISO image is null or empty.", Assert.Throws<InvalidOperationException>(() => ilo.Run(new IloMountVirtualMedia(), "iLO2", iso)).Message);
-        ilo.Run(new IloMountVirtualMedia(), "iLO2", new KeyValuePair<string, object>("IsoPath", "http://localhost/boot.iso"));
-        ilo.Run(new IloSetVirtualMedia());
+        Assert.Equal("The path of the ISO image is null or empty.", Assert.Throws<InvalidOperationException>(() => Run(new IloMountVirtualMedia(), "iLO2", iso)).Message);
+        Run(new IloMountVirtualMedia(), "iLO2", new KeyValuePair<string, object>("IsoPath", "http://localhost/boot.iso"));
+        Run(new IloSetVirtualMedia());
     }
 }

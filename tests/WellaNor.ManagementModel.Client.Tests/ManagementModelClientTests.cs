@@ -22,21 +22,6 @@ namespace WellaNor.ManagementModel.Client.Tests
         }
 
         [Fact]
-        public void TypedEnumsReadTheStoredColumns()
-        {
-            var template = new VirtualMachineTemplate { MachineType = 1, BlueprintType = 2 };
-            var host = new Host { MachineType = 4 };
-            var endpoint = new ManagementEndpoint { InterfaceTypeInfo = new InterfaceType { EndpointType = 1 } };
-
-            Assert.Equal(MachineTypeT.Physical, template.MachineTypeT);
-            Assert.Equal(BlueprintTypeT.Hypervisor, template.BlueprintTypeT);
-            Assert.Equal(MachineTypeT.vApp, host.MachineTypeT);
-            Assert.Null(host.AllocationTypeT);
-            Assert.Equal(EndpointTypeT.PhysicalController, endpoint.EndpointTypeT);
-            Assert.Equal(EndpointTypeT.Unknown, new ManagementEndpoint().EndpointTypeT);
-        }
-
-        [Fact]
         public void MergedPropertiesOverrideProfileBlueprintGroupThenMachine()
         {
             var profile = new GlobalProfile { GlobalProfileID = Guid.NewGuid() };
@@ -135,8 +120,8 @@ namespace WellaNor.ManagementModel.Client.Tests
             Assert.Equal("new", stored.HostName);
             Assert.Equal(EntityStates.Added, context.GetEntityDescriptor(collected[1]).State);
             Assert.Same(endpoint, collected[1].ManagementEndpoint);
-            Assert.Equal(HostProcessor.MissingHostState, gone.HostStateID);
-            Assert.NotEqual(HostProcessor.MissingHostState, stored.HostStateID);
+            Assert.Equal((byte)ObjectState.Missing, gone.HostStateID);
+            Assert.NotEqual((byte)ObjectState.Missing, stored.HostStateID);
         }
 
         [Fact]

@@ -134,10 +134,8 @@ namespace WellaNor.VMPS.Configuration
         public TimeSpan EjectCDTimeout { get { return this["EjectCDTimeout"]; } }
         public TimeSpan EpiRegisterTimeout { get { return this["EpiRegisterTimeout"]; } }
         public TimeSpan EpiUnregisterTimeout { get { return this["EpiUnregisterTimeout"]; } }
-        public TimeSpan fileCopyTimeout { get { return this["fileCopyTimeout"]; } }
         public TimeSpan InitialPowerOnTimeout { get { return this["InitialPowerOnTimeout"]; } }
         public TimeSpan InstallOSTimeout { get { return this["InstallOSTimeout"]; } }
-        public TimeSpan InstallSoftwareTimeout { get { return this["InstallSoftwareTimeout"]; } }
         public TimeSpan InstallToolsTimeout { get { return this["InstallToolsTimeout"]; } }
         public TimeSpan InventoryTimeout { get { return this["InventoryTimeout"]; } }
         public TimeSpan PerformanceTimeout { get { return this["PerformanceTimeout"]; } }

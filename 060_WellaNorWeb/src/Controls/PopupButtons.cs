@@ -6,7 +6,6 @@ namespace WellaNor.Web.Controls
     public enum PopupButtons
     {
         OkCancel = 0,
-        Ok = 1,
         NoButtons = 2
     }
 }

@@ -33,7 +33,6 @@ namespace Resources {
         internal static string AllocatedMemory { get { return ResourceManager.GetString("AllocatedMemory", resourceCulture); } }
         internal static string AppAnnouncements { get { return ResourceManager.GetString("AppAnnouncements", resourceCulture); } }
         internal static string AuditLogItemProperties { get { return ResourceManager.GetString("AuditLogItemProperties", resourceCulture); } }
-        internal static string CloudProductName { get { return ResourceManager.GetString("CloudProductName", resourceCulture); } }
         internal static string Cluster { get { return ResourceManager.GetString("Cluster", resourceCulture); } }
         internal static string ClusterMembers { get { return ResourceManager.GetString("ClusterMembers", resourceCulture); } }
         internal static string ConfirmationFormatString { get { return ResourceManager.GetString("ConfirmationFormatString", resourceCulture); } }
@@ -50,21 +49,14 @@ namespace Resources {
         internal static string Hypervisor { get { return ResourceManager.GetString("Hypervisor", resourceCulture); } }
         internal static string InProgress { get { return ResourceManager.GetString("InProgress", resourceCulture); } }
         internal static string InQueue { get { return ResourceManager.GetString("InQueue", resourceCulture); } }
-        internal static string InvalidLicense { get { return ResourceManager.GetString("InvalidLicense", resourceCulture); } }
         internal static string KeyPairBeingCreated { get { return ResourceManager.GetString("KeyPairBeingCreated", resourceCulture); } }
-        internal static string LicenseMachinesLicensed { get { return ResourceManager.GetString("LicenseMachinesLicensed", resourceCulture); } }
-        internal static string LicenseMachinesUsed { get { return ResourceManager.GetString("LicenseMachinesUsed", resourceCulture); } }
-        internal static string LicenseNeverExpires { get { return ResourceManager.GetString("LicenseNeverExpires", resourceCulture); } }
         internal static string LicensesUnlimited { get { return ResourceManager.GetString("LicensesUnlimited", resourceCulture); } }
         internal static string ListItemSeparator { get { return ResourceManager.GetString("ListItemSeparator", resourceCulture); } }
         internal static string ListNone { get { return ResourceManager.GetString("ListNone", resourceCulture); } }
-        internal static string MachineLicenseUnit { get { return ResourceManager.GetString("MachineLicenseUnit", resourceCulture); } }
         internal static string MachineReconfiguration { get { return ResourceManager.GetString("MachineReconfiguration", resourceCulture); } }
         internal static string Manufacturer { get { return ResourceManager.GetString("Manufacturer", resourceCulture); } }
-        internal static string NA { get { return ResourceManager.GetString("NA", resourceCulture); } }
         internal static string Never { get { return ResourceManager.GetString("Never", resourceCulture); } }
         internal static string New { get { return ResourceManager.GetString("New", resourceCulture); } }
-        internal static string NfrLicense { get { return ResourceManager.GetString("NfrLicense", resourceCulture); } }
         internal static string No { get { return ResourceManager.GetString("No", resourceCulture); } }
         internal static string None { get { return ResourceManager.GetString("None", resourceCulture); } }
         internal static string NotApplicable { get { return ResourceManager.GetString("NotApplicable", resourceCulture); } }
@@ -76,7 +68,6 @@ namespace Resources {
         internal static string Pending { get { return ResourceManager.GetString("Pending", resourceCulture); } }
         internal static string PerpetualLicense { get { return ResourceManager.GetString("PerpetualLicense", resourceCulture); } }
         internal static string PhysicalMemory { get { return ResourceManager.GetString("PhysicalMemory", resourceCulture); } }
-        internal static string PhysicalProductName { get { return ResourceManager.GetString("PhysicalProductName", resourceCulture); } }
         internal static string PhysicalStorage { get { return ResourceManager.GetString("PhysicalStorage", resourceCulture); } }
         internal static string PowerOffApplicationService { get { return ResourceManager.GetString("PowerOffApplicationService", resourceCulture); } }
         internal static string ProcessorSpeed { get { return ResourceManager.GetString("ProcessorSpeed", resourceCulture); } }
@@ -86,7 +77,6 @@ namespace Resources {
         internal static string ReservedStorage { get { return ResourceManager.GetString("ReservedStorage", resourceCulture); } }
         internal static string SelectItemToCopy { get { return ResourceManager.GetString("SelectItemToCopy", resourceCulture); } }
         internal static string SocketCount { get { return ResourceManager.GetString("SocketCount", resourceCulture); } }
-        internal static string SocketLicenseUnit { get { return ResourceManager.GetString("SocketLicenseUnit", resourceCulture); } }
         internal static string Succeeded { get { return ResourceManager.GetString("Succeeded", resourceCulture); } }
         internal static string TotalPhysicalMemory { get { return ResourceManager.GetString("TotalPhysicalMemory", resourceCulture); } }
         internal static string TotalPhysicalStorage { get { return ResourceManager.GetString("TotalPhysicalStorage", resourceCulture); } }
@@ -99,15 +89,12 @@ namespace Resources {
         internal static string Unlimited { get { return ResourceManager.GetString("Unlimited", resourceCulture); } }
         internal static string UseDefaultPrefix { get { return ResourceManager.GetString("UseDefaultPrefix", resourceCulture); } }
         internal static string UseDefaultPrefixWithName { get { return ResourceManager.GetString("UseDefaultPrefixWithName", resourceCulture); } }
-        internal static string UserLicenseUnit { get { return ResourceManager.GetString("UserLicenseUnit", resourceCulture); } }
         internal static string VCDAllocationModel { get { return ResourceManager.GetString("VCDAllocationModel", resourceCulture); } }
         internal static string ValuePercent { get { return ResourceManager.GetString("ValuePercent", resourceCulture); } }
         internal static string ValuePortion { get { return ResourceManager.GetString("ValuePortion", resourceCulture); } }
         internal static string ValueRange { get { return ResourceManager.GetString("ValueRange", resourceCulture); } }
         internal static string ValueWithLabel { get { return ResourceManager.GetString("ValueWithLabel", resourceCulture); } }
         internal static string ViewLogs { get { return ResourceManager.GetString("ViewLogs", resourceCulture); } }
-        internal static string VirtualDesktopProductName { get { return ResourceManager.GetString("VirtualDesktopProductName", resourceCulture); } }
-        internal static string VirtualServerProductName { get { return ResourceManager.GetString("VirtualServerProductName", resourceCulture); } }
         internal static string Yes { get { return ResourceManager.GetString("Yes", resourceCulture); } }
     }
 }

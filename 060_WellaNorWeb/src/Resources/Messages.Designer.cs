@@ -123,9 +123,7 @@ namespace Resources {
         internal static string InvalidWebURL { get { return ResourceManager.GetString("InvalidWebURL", resourceCulture); } }
         internal static string KeyPairNoSecretKey { get { return ResourceManager.GetString("KeyPairNoSecretKey", resourceCulture); } }
         internal static string LeaseExtensionRequestsPendingApproval { get { return ResourceManager.GetString("LeaseExtensionRequestsPendingApproval", resourceCulture); } }
-        internal static string LicenseCloudMachines90PercentAverageWarning { get { return ResourceManager.GetString("LicenseCloudMachines90PercentAverageWarning", resourceCulture); } }
         internal static string LicenseExpired { get { return ResourceManager.GetString("LicenseExpired", resourceCulture); } }
-        internal static string LicenseLimitExceeded { get { return ResourceManager.GetString("LicenseLimitExceeded", resourceCulture); } }
         internal static string LicenseLimitedRemaining { get { return ResourceManager.GetString("LicenseLimitedRemaining", resourceCulture); } }
         internal static string LicenseReportDesc { get { return ResourceManager.GetString("LicenseReportDesc", resourceCulture); } }
         internal static string LicenseWarning_ChangingExpirationDate { get { return ResourceManager.GetString("LicenseWarning_ChangingExpirationDate", resourceCulture); } }
@@ -190,7 +188,6 @@ namespace Resources {
         internal static string ReservationStorageNoRemove { get { return ResourceManager.GetString("ReservationStorageNoRemove", resourceCulture); } }
         internal static string ResourcePolicyNotMatch { get { return ResourceManager.GetString("ResourcePolicyNotMatch", resourceCulture); } }
         internal static string RoleDelegationForUsernameAlreadyExists { get { return ResourceManager.GetString("RoleDelegationForUsernameAlreadyExists", resourceCulture); } }
-        internal static string RollingAverageToolTip { get { return ResourceManager.GetString("RollingAverageToolTip", resourceCulture); } }
         internal static string SecurityGroupMemberIncorrect { get { return ResourceManager.GetString("SecurityGroupMemberIncorrect", resourceCulture); } }
         internal static string SelectAnAmi { get { return ResourceManager.GetString("SelectAnAmi", resourceCulture); } }
         internal static string SelectAtLeastOneMachine { get { return ResourceManager.GetString("SelectAtLeastOneMachine", resourceCulture); } }

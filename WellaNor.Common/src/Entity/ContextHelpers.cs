@@ -1,5 +1,4 @@
 using System;
-using System.Data.EntityClient;
 using System.Data.Metadata.Edm;
 using System.Data.Objects;
 using System.Data.SqlClient;
@@ -70,14 +69,7 @@ namespace WellaNor.Common.Entity
                 sql.Password = password ?? string.Empty;
             }
 
-            var entity = new EntityConnectionStringBuilder
-            {
-                Provider = "System.Data.SqlClient",
-                ProviderConnectionString = sql.ConnectionString,
-                Metadata = "res://" + contextType.Assembly.FullName + "/"
-            };
-
-            return (ObjectContext)Activator.CreateInstance(contextType, entity.ConnectionString);
+            return (ObjectContext)Activator.CreateInstance(contextType, ConnectionFactory.GetModelConnection(contextType, sql.ConnectionString));
         }
     }
 }

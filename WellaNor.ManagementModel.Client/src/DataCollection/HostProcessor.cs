@@ -11,11 +11,6 @@ namespace WellaNor.ManagementModel.DataCollection
     public static class HostProcessor
     {
         /// <summary>
-        /// The HostStateID of a stored host that the endpoint no longer reports.
-        /// </summary>
-        public const byte MissingHostState = 1;
-
-        /// <summary>
         /// Updates the stored host of the same HostUniqueID from the collected one, or adds the collected
         /// host (with its properties) under the endpoint and its cluster host.
         /// </summary>
@@ -64,7 +59,7 @@ namespace WellaNor.ManagementModel.DataCollection
             var collectedIds = new HashSet<string>(collectedHosts.Select(h => h.HostUniqueID));
             foreach (var host in existingHosts.Where(h => !collectedIds.Contains(h.HostUniqueID)))
             {
-                host.HostStateID = MissingHostState;
+                host.HostStateID = (byte)ObjectState.Missing;
                 context.UpdateObject(host);
             }
         }

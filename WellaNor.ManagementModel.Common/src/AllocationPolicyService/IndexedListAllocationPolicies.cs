@@ -62,7 +62,7 @@ namespace WellaNor.ManagementModel.Common.AllocationPolicyService
             this.position = null;
         }
 
-        public virtual void Sort(List<T> items)
+        public void Sort(List<T> items)
         {
             items.Sort(this.comparer);
         }
@@ -72,7 +72,7 @@ namespace WellaNor.ManagementModel.Common.AllocationPolicyService
             return items.Count;
         }
 
-        public virtual T GetNext(List<T> items, AllocationPolicyNextIndex getNextIndex)
+        public T GetNext(List<T> items, AllocationPolicyNextIndex getNextIndex)
         {
             if (items.Count == 0)
             {

@@ -64,12 +64,6 @@ namespace WellaNor.Repository.Runtime.Configuration
             return GetRepositoryConnectionString(section.Server, section.Database, section.User, section.Password);
         }
 
-        public static string GetTrackingConnectionString()
-        {
-            var section = Current;
-            return GetTrackingConnectionString(section.Server, section.Database, section.User, section.Password);
-        }
-
         public static string GetCoreConnectionString()
         {
             var section = Current;
@@ -123,7 +117,7 @@ namespace WellaNor.Repository.Runtime.Configuration
         /// Gets the entity connection string of a model whose metadata (name.csdl, .ssdl, .msl) this
         /// assembly embeds.
         /// </summary>
-        public static string GetEntityConnectionString(string modelName, string providerConnectionString)
+        private static string GetEntityConnectionString(string modelName, string providerConnectionString)
         {
             return new EntityConnectionStringBuilder
             {

@@ -11,6 +11,7 @@ namespace WellaNor.Setup.Helper
     using System.Security.Cryptography.X509Certificates;
     using System.Xml;
     using System.Xml.Linq;
+    using Installer.Common.CustomAction;
     using Microsoft.Win32;
     using WellaNor.Setup.Logger;
 
@@ -189,7 +190,8 @@ namespace WellaNor.Setup.Helper
         public static bool PerformIisAdministrativeOperation(IisOperation operation, VcacLogger logger, ConfigurationStatusHelpers configHelper, string backupName, bool verbose)
         {
             string message;
-            return ProcessRunner.Run(Path.Combine(Environment.SystemDirectory, @"inetsrv\appcmd.exe"), string.Format(CultureInfo.InvariantCulture, operation == IisOperation.Backup ? "add backup \"{0}\"" : "restore backup \"{0}\"", backupName), out message, logger, configHelper);
+            bool succeeded = CommonCA.MakeIISConfigBackupRestore(backupName, operation == IisOperation.Backup ? CommonCA.IISCONFIGACTION.Backup : CommonCA.IISCONFIGACTION.Restore, out message);
+            return ProcessRunner.Report(succeeded, message, logger, configHelper);
         }
 
         /// <summary>Whether something on this machine listens on the TCP port.</summary>

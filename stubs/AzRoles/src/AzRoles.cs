@@ -66,7 +66,6 @@ namespace Microsoft.Interop.Security.AzRoles
         IAzApplicationGroup CreateApplicationGroup(string bstrGroupName, object varReserved = null);
         void DeleteApplicationGroup(string bstrGroupName, object varReserved = null);
         IAzClientContext InitializeClientContextFromName(string ClientName, string DomainName = null, object varReserved = null);
-        IAzClientContext InitializeClientContextFromStringSid(string SidString, int lOptions, object varReserved = null);
         void Submit(int lFlags = 0, object varReserved = null);
     }
 

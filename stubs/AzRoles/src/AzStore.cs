@@ -234,9 +234,6 @@ namespace Microsoft.Interop.Security.AzRoles
             string name = string.IsNullOrEmpty(DomainName) ? ClientName : DomainName + "\\" + ClientName;
             return new AzClientContext(this, name, Try(() => new NTAccount(name).Translate(typeof(SecurityIdentifier)).Value));
         }
-
-        public IAzClientContext InitializeClientContextFromStringSid(string SidString, int lOptions, object varReserved) =>
-            new AzClientContext(this, Try(() => new SecurityIdentifier(SidString).Translate(typeof(NTAccount)).Value) ?? SidString, SidString);
     }
 
     internal class AzOperationObject : AzObject, IAzOperation

@@ -63,7 +63,6 @@ namespace DevExpress.Web.ASPxEditors
         public bool CausesValidation { get; set; } = true;
         public string ValidationGroup { get; set; }
         public bool ClientEnabled { get; set; } = true;
-        public ClientSideEvents ClientSideEvents { get; } = new ClientSideEvents();
 
         public event EventHandler Click;
 

@@ -177,5 +177,5 @@ namespace DevExpress.Web.ASPxEditors
 
     public enum ErrorDisplayMode { ImageWithTooltip, Text }
 
-    public enum Display { Static, Dynamic }
+    public enum Display { Dynamic }
 }

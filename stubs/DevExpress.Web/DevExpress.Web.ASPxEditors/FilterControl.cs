@@ -94,7 +94,6 @@ namespace DevExpress.Web.ASPxEditors.FilterControl
         public string PropertyName { get; set; }
         public string DisplayName { get; set; }
         public virtual EditPropertiesBase PropertiesEdit { get; set; }
-        public Type PropertyType => GetPropertyType();
 
         protected virtual Type GetPropertyType()
         {

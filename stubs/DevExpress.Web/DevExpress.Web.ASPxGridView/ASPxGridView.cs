@@ -690,8 +690,6 @@ namespace DevExpress.Web.ASPxGridView
 
         private List<object> Keys => (List<object>)(_grid.ViewStateOf["Selection"] ?? (_grid.ViewStateOf["Selection"] = new List<object>()));
 
-        public int Count => Keys.Count;
-
         private object KeyOf(int visibleIndex) => string.IsNullOrEmpty(_grid.KeyFieldName) ? visibleIndex : _grid.GetRowValues(visibleIndex, _grid.KeyFieldName);
 
         public bool IsRowSelected(int visibleIndex) => IsRowSelectedByKey(KeyOf(visibleIndex));
@@ -708,7 +706,5 @@ namespace DevExpress.Web.ASPxGridView
             if (selected)
                 Keys.Add(key);
         }
-
-        public void UnselectAll() => Keys.Clear();
     }
 }

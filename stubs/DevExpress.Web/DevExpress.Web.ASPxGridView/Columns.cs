@@ -42,15 +42,6 @@ namespace DevExpress.Web.ASPxGridView
 
     public class GridViewDataColumn : GridViewColumn
     {
-        public GridViewDataColumn()
-        {
-        }
-
-        public GridViewDataColumn(string fieldName)
-        {
-            FieldName = fieldName;
-        }
-
         public string FieldName { get; set; }
         public bool ReadOnly { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
@@ -238,7 +229,6 @@ namespace DevExpress.Web.ASPxGridView
         public ASPxGridView Grid { get; }
         public int VisibleIndex { get; }
         public object DataItem => Grid.GetRow(VisibleIndex);
-        public object KeyValue => Grid.GetRowValues(VisibleIndex, Grid.KeyFieldName);
         public string ValidationGroup => Grid.EditorsValidationGroup;
         int IDataItemContainer.DataItemIndex => VisibleIndex;
         int IDataItemContainer.DisplayIndex => VisibleIndex;
@@ -261,7 +251,6 @@ namespace DevExpress.Web.ASPxGridView
         }
 
         public GridViewDataColumn Column { get; }
-        public string GroupText => Column.FormatValue(Grid.GetRowValues(VisibleIndex, Column.FieldName));
     }
 
     public class GridViewEditFormTemplateContainer : GridViewBaseRowTemplateContainer

@@ -74,7 +74,6 @@ namespace DevExpress.Web.ASPxGridView
 
         public GridViewDataColumn Column { get; }
         public ASPxEditBase Editor { get; }
-        public object Value => Editor.Value;
     }
 
     public delegate void ASPxGridViewEditorEventHandler(object sender, ASPxGridViewEditorEventArgs e);

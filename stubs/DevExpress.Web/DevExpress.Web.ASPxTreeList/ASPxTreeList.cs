@@ -192,7 +192,6 @@ namespace DevExpress.Web.ASPxTreeList
         }
 
         public TreeListNode Node { get; }
-        public string NodeKey => Node.Key;
         public object DataItem => Node.DataItem;
         int IDataItemContainer.DataItemIndex => 0;
         int IDataItemContainer.DisplayIndex => 0;

@@ -16,16 +16,13 @@ using DevExpress.Utils;
 namespace DevExpress.XtraCharts
 {
     public enum NumericFormat { General, Scientific, FixedPoint, Currency, Percent, Number }
-    public enum PointView { Argument, Values, ArgumentAndValues, SeriesName, Undefined }
-    public enum PaletteScaleMode { Repeat, Extrapolate }
-    public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
-    public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
-    public enum LegendDirection { TopToBottom, BottomToTop, LeftToRight, RightToLeft }
-    public enum PieSeriesLabelPosition { Outside, Inside, TwoColumns, Radial, Tangent }
-    public enum ViewType { Bar, Line }
-    public enum ScaleType { Numerical, DateTime }
-    public enum MarkerKind { Circle, Plus }
-    public enum DashStyle { Solid, Dash }
+    public enum PointView { Values, ArgumentAndValues }
+    public enum PaletteScaleMode { Repeat }
+    public enum LegendAlignmentHorizontal { Center, RightOutside }
+    public enum LegendAlignmentVertical { TopOutside }
+    public enum LegendDirection { LeftToRight }
+    public enum PieSeriesLabelPosition { TwoColumns }
+    public enum ViewType { Bar }
 
     /// <summary>Chart parts take designer batching; the stand-in applies every setting at once.</summary>
     public abstract class ChartElement : ISupportInitialize
@@ -79,15 +76,7 @@ namespace DevExpress.XtraCharts
     {
     }
 
-    public abstract class XYDiagram2D : Diagram
-    {
-        public bool EnableAxisXZooming { get; set; }
-        public bool EnableAxisYZooming { get; set; }
-        public bool EnableAxisXScrolling { get; set; }
-        public bool EnableAxisYScrolling { get; set; }
-    }
-
-    public class XYDiagram : XYDiagram2D
+    public class XYDiagram : Diagram
     {
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
@@ -103,22 +92,6 @@ namespace DevExpress.XtraCharts
     public class SideBySideBarSeriesView : SeriesViewBase
     {
         public bool ColorEach { get; set; }
-    }
-
-    public class LineSeriesView : SeriesViewBase
-    {
-        public MarkerOptions LineMarkerOptions { get; } = new MarkerOptions();
-        public LineStyle LineStyle { get; } = new LineStyle();
-    }
-
-    public class MarkerOptions
-    {
-        public MarkerKind Kind { get; set; }
-    }
-
-    public class LineStyle
-    {
-        public DashStyle DashStyle { get; set; }
     }
 
     public class StackedBarSeriesView : SeriesViewBase
@@ -210,13 +183,11 @@ namespace DevExpress.XtraCharts
         public Series(string name, ViewType viewType)
         {
             Name = name;
-            View = viewType == ViewType.Line ? new LineSeriesView() : (SeriesViewBase)new SideBySideBarSeriesView();
+            View = new SideBySideBarSeriesView();
         }
 
         public string Name { get; set; }
         public string LegendText { get; set; }
-        public ScaleType ArgumentScaleType { get; set; }
-        public ScaleType ValueScaleType { get; set; }
         public List<SeriesPoint> Points { get; } = new List<SeriesPoint>();
     }
 
@@ -301,7 +272,6 @@ namespace DevExpress.XtraCharts.Web
         }
 
         public SeriesCollection Series { get; } = new SeriesCollection();
-        public Diagram Diagram { get; } = new XYDiagram();
         public Legend Legend { get; } = new Legend();
 
         protected override void RenderContents(HtmlTextWriter writer)

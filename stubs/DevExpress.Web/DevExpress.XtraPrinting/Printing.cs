@@ -18,7 +18,7 @@ namespace DevExpress.XtraPrinting
 
     public enum PageInfo
     {
-        None, Number, NumberOfTotal, DateTime
+        Number, NumberOfTotal, DateTime
     }
 
     public struct PaddingInfo

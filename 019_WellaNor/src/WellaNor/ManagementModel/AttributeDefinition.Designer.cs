@@ -10,23 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public partial class AttributeDefinition : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new AttributeDefinition object.
-        /// </summary>
-        /// <param name="id">Initial value of the Id property.</param>
-        /// <param name="isScrambled">Initial value of the IsScrambled property.</param>
-        public static AttributeDefinition CreateAttributeDefinition(global::System.Int32 id, global::System.Boolean isScrambled)
-        {
-            AttributeDefinition attributeDefinition = new AttributeDefinition();
-            attributeDefinition.Id = id;
-            attributeDefinition.IsScrambled = isScrambled;
-            return attributeDefinition;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

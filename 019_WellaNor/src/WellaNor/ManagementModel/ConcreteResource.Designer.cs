@@ -10,25 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public partial class ConcreteResource : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new ConcreteResource object.
-        /// </summary>
-        /// <param name="id">Initial value of the Id property.</param>
-        /// <param name="name">Initial value of the Name property.</param>
-        /// <param name="isScrambled">Initial value of the IsScrambled property.</param>
-        public static ConcreteResource CreateConcreteResource(global::System.Int32 id, global::System.String name, global::System.Boolean isScrambled)
-        {
-            ConcreteResource concreteResource = new ConcreteResource();
-            concreteResource.Id = id;
-            concreteResource.Name = name;
-            concreteResource.IsScrambled = isScrambled;
-            return concreteResource;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

@@ -10,25 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public class ManagementEndpoint : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new ManagementEndpoint object.
-        /// </summary>
-        /// <param name="managementEndpointID">Initial value of the ManagementEndpointID property.</param>
-        /// <param name="managementEndpointName">Initial value of the ManagementEndpointName property.</param>
-        /// <param name="interfaceType">Initial value of the InterfaceType property.</param>
-        public static ManagementEndpoint CreateManagementEndpoint(global::System.Guid managementEndpointID, global::System.String managementEndpointName, global::System.String interfaceType)
-        {
-            ManagementEndpoint managementEndpoint = new ManagementEndpoint();
-            managementEndpoint.ManagementEndpointID = managementEndpointID;
-            managementEndpoint.ManagementEndpointName = managementEndpointName;
-            managementEndpoint.InterfaceType = interfaceType;
-            return managementEndpoint;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

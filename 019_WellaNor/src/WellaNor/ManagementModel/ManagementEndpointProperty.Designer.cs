@@ -10,31 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public class ManagementEndpointProperty : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new ManagementEndpointProperty object.
-        /// </summary>
-        /// <param name="managementEndpointPropertyID">Initial value of the ManagementEndpointPropertyID property.</param>
-        /// <param name="id">Initial value of the Id property.</param>
-        /// <param name="name">Initial value of the Name property.</param>
-        /// <param name="isEncrypted">Initial value of the IsEncrypted property.</param>
-        /// <param name="isHidden">Initial value of the IsHidden property.</param>
-        /// <param name="isRuntime">Initial value of the IsRuntime property.</param>
-        public static ManagementEndpointProperty CreateManagementEndpointProperty(global::System.Guid managementEndpointPropertyID, global::System.Int32 id, global::System.String name, global::System.Boolean isEncrypted, global::System.Boolean isHidden, global::System.Boolean isRuntime)
-        {
-            ManagementEndpointProperty managementEndpointProperty = new ManagementEndpointProperty();
-            managementEndpointProperty.ManagementEndpointPropertyID = managementEndpointPropertyID;
-            managementEndpointProperty.Id = id;
-            managementEndpointProperty.Name = name;
-            managementEndpointProperty.IsEncrypted = isEncrypted;
-            managementEndpointProperty.IsHidden = isHidden;
-            managementEndpointProperty.IsRuntime = isRuntime;
-            return managementEndpointProperty;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

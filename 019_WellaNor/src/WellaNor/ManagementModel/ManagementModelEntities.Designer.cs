@@ -1,5 +1,4 @@
 using System;
-using System.Data.EntityClient;
 using System.Data.Metadata.Edm;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
@@ -151,25 +150,9 @@ namespace WellaNor.ManagementModel
         #region Constructors
     
         /// <summary>
-        /// Initializes a new ManagementModelEntities object using the connection string found in the 'ManagementModelEntities' section of the application configuration file.
-        /// </summary>
-        public ManagementModelEntities() : base("name=ManagementModelEntities", "ManagementModelEntities")
-        {
-            OnContextCreated();
-        }
-    
-        /// <summary>
         /// Initialize a new ManagementModelEntities object.
         /// </summary>
         public ManagementModelEntities(string connectionString) : base(connectionString, "ManagementModelEntities")
-        {
-            OnContextCreated();
-        }
-    
-        /// <summary>
-        /// Initialize a new ManagementModelEntities object.
-        /// </summary>
-        public ManagementModelEntities(EntityConnection connection) : base(connection, "ManagementModelEntities")
         {
             OnContextCreated();
         }
@@ -205,92 +188,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<Alert> Alerts
-        {
-            get { return _alerts ?? (_alerts = base.CreateObjectSet<Alert>("Alerts")); }
-        }
-        private ObjectSet<Alert> _alerts;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<AlertEmailAddress> AlertEmailAddresses
-        {
-            get { return _alertEmailAddresses ?? (_alertEmailAddresses = base.CreateObjectSet<AlertEmailAddress>("AlertEmailAddresses")); }
-        }
-        private ObjectSet<AlertEmailAddress> _alertEmailAddresses;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<AlertItem> AlertItems
-        {
-            get { return _alertItems ?? (_alertItems = base.CreateObjectSet<AlertItem>("AlertItems")); }
-        }
-        private ObjectSet<AlertItem> _alertItems;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Announcement> Announcements
-        {
-            get { return _announcements ?? (_announcements = base.CreateObjectSet<Announcement>("Announcements")); }
-        }
-        private ObjectSet<Announcement> _announcements;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<AppAppearance> AppAppearances
-        {
-            get { return _appAppearances ?? (_appAppearances = base.CreateObjectSet<AppAppearance>("AppAppearances")); }
-        }
-        private ObjectSet<AppAppearance> _appAppearances;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<AppServiceComponent> AppServiceComponents
-        {
-            get { return _appServiceComponents ?? (_appServiceComponents = base.CreateObjectSet<AppServiceComponent>("AppServiceComponents")); }
-        }
-        private ObjectSet<AppServiceComponent> _appServiceComponents;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<AppServiceComponentTemplate> AppServiceComponentTemplates
         {
             get { return _appServiceComponentTemplates ?? (_appServiceComponentTemplates = base.CreateObjectSet<AppServiceComponentTemplate>("AppServiceComponentTemplates")); }
         }
         private ObjectSet<AppServiceComponentTemplate> _appServiceComponentTemplates;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<AppServiceTemplate> AppServiceTemplates
-        {
-            get { return _appServiceTemplates ?? (_appServiceTemplates = base.CreateObjectSet<AppServiceTemplate>("AppServiceTemplates")); }
-        }
-        private ObjectSet<AppServiceTemplate> _appServiceTemplates;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ApprovalDefinition> ApprovalDefinitions
-        {
-            get { return _approvalDefinitions ?? (_approvalDefinitions = base.CreateObjectSet<ApprovalDefinition>("ApprovalDefinitions")); }
-        }
-        private ObjectSet<ApprovalDefinition> _approvalDefinitions;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ApprovalInstance> ApprovalInstances
-        {
-            get { return _approvalInstances ?? (_approvalInstances = base.CreateObjectSet<ApprovalInstance>("ApprovalInstances")); }
-        }
-        private ObjectSet<ApprovalInstance> _approvalInstances;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -304,155 +206,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<ApprovalPolicy> ApprovalPolicies
-        {
-            get { return _approvalPolicies ?? (_approvalPolicies = base.CreateObjectSet<ApprovalPolicy>("ApprovalPolicies")); }
-        }
-        private ObjectSet<ApprovalPolicy> _approvalPolicies;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<AttributeDefinition> AttributeDefinitions
-        {
-            get { return _attributeDefinitions ?? (_attributeDefinitions = base.CreateObjectSet<AttributeDefinition>("AttributeDefinitions")); }
-        }
-        private ObjectSet<AttributeDefinition> _attributeDefinitions;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ChangeStateRequest> ChangeStateRequests
-        {
-            get { return _changeStateRequests ?? (_changeStateRequests = base.CreateObjectSet<ChangeStateRequest>("ChangeStateRequests")); }
-        }
-        private ObjectSet<ChangeStateRequest> _changeStateRequests;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ConcreteResource> ConcreteResources
-        {
-            get { return _concreteResources ?? (_concreteResources = base.CreateObjectSet<ConcreteResource>("ConcreteResources")); }
-        }
-        private ObjectSet<ConcreteResource> _concreteResources;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ConnectionCredential> ConnectionCredentials
-        {
-            get { return _connectionCredentials ?? (_connectionCredentials = base.CreateObjectSet<ConnectionCredential>("ConnectionCredentials")); }
-        }
-        private ObjectSet<ConnectionCredential> _connectionCredentials;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ControlInstance> ControlInstances
-        {
-            get { return _controlInstances ?? (_controlInstances = base.CreateObjectSet<ControlInstance>("ControlInstances")); }
-        }
-        private ObjectSet<ControlInstance> _controlInstances;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ControlLayout> ControlLayouts
-        {
-            get { return _controlLayouts ?? (_controlLayouts = base.CreateObjectSet<ControlLayout>("ControlLayouts")); }
-        }
-        private ObjectSet<ControlLayout> _controlLayouts;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ControlType> ControlTypes
-        {
-            get { return _controlTypes ?? (_controlTypes = base.CreateObjectSet<ControlType>("ControlTypes")); }
-        }
-        private ObjectSet<ControlType> _controlTypes;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<CostProfile> CostProfiles
-        {
-            get { return _costProfiles ?? (_costProfiles = base.CreateObjectSet<CostProfile>("CostProfiles")); }
-        }
-        private ObjectSet<CostProfile> _costProfiles;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<DataCollectionStatus> DataCollectionStatuses
-        {
-            get { return _dataCollectionStatuses ?? (_dataCollectionStatuses = base.CreateObjectSet<DataCollectionStatus>("DataCollectionStatuses")); }
-        }
-        private ObjectSet<DataCollectionStatus> _dataCollectionStatuses;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<DisplayIcon> DisplayIcons
-        {
-            get { return _displayIcons ?? (_displayIcons = base.CreateObjectSet<DisplayIcon>("DisplayIcons")); }
-        }
-        private ObjectSet<DisplayIcon> _displayIcons;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<EmailProfile> EmailProfiles
-        {
-            get { return _emailProfiles ?? (_emailProfiles = base.CreateObjectSet<EmailProfile>("EmailProfiles")); }
-        }
-        private ObjectSet<EmailProfile> _emailProfiles;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<EndpointUsageHistory> EndpointUsageHistory
-        {
-            get { return _endpointUsageHistory ?? (_endpointUsageHistory = base.CreateObjectSet<EndpointUsageHistory>("EndpointUsageHistory")); }
-        }
-        private ObjectSet<EndpointUsageHistory> _endpointUsageHistory;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<EnterpriseAdminGroup> EnterpriseAdminGroups
         {
             get { return _enterpriseAdminGroups ?? (_enterpriseAdminGroups = base.CreateObjectSet<EnterpriseAdminGroup>("EnterpriseAdminGroups")); }
         }
         private ObjectSet<EnterpriseAdminGroup> _enterpriseAdminGroups;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<File> Files
-        {
-            get { return _files ?? (_files = base.CreateObjectSet<File>("Files")); }
-        }
-        private ObjectSet<File> _files;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<FilterSpec> FilterSpecs
-        {
-            get { return _filterSpecs ?? (_filterSpecs = base.CreateObjectSet<FilterSpec>("FilterSpecs")); }
-        }
-        private ObjectSet<FilterSpec> _filterSpecs;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<FilterSpecGroup> FilterSpecGroups
-        {
-            get { return _filterSpecGroups ?? (_filterSpecGroups = base.CreateObjectSet<FilterSpecGroup>("FilterSpecGroups")); }
-        }
-        private ObjectSet<FilterSpecGroup> _filterSpecGroups;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -480,24 +238,6 @@ namespace WellaNor.ManagementModel
             get { return _hosts ?? (_hosts = base.CreateObjectSet<Host>("Hosts")); }
         }
         private ObjectSet<Host> _hosts;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<HostDiscovery> HostDiscoveries
-        {
-            get { return _hostDiscoveries ?? (_hostDiscoveries = base.CreateObjectSet<HostDiscovery>("HostDiscoveries")); }
-        }
-        private ObjectSet<HostDiscovery> _hostDiscoveries;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<HostExt> HostExts
-        {
-            get { return _hostExts ?? (_hostExts = base.CreateObjectSet<HostExt>("HostExts")); }
-        }
-        private ObjectSet<HostExt> _hostExts;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -592,47 +332,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<HostStorageReservationPolicy> HostStorageReservationPolicies
-        {
-            get { return _hostStorageReservationPolicies ?? (_hostStorageReservationPolicies = base.CreateObjectSet<HostStorageReservationPolicy>("HostStorageReservationPolicies")); }
-        }
-        private ObjectSet<HostStorageReservationPolicy> _hostStorageReservationPolicies;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<HostToIso> HostToIsoes
-        {
-            get { return _hostToIsoes ?? (_hostToIsoes = base.CreateObjectSet<HostToIso>("HostToIsoes")); }
-        }
-        private ObjectSet<HostToIso> _hostToIsoes;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<HostToStorage> HostToStorage
         {
             get { return _hostToStorage ?? (_hostToStorage = base.CreateObjectSet<HostToStorage>("HostToStorage")); }
         }
         private ObjectSet<HostToStorage> _hostToStorage;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<InterfaceType> InterfaceTypes
-        {
-            get { return _interfaceTypes ?? (_interfaceTypes = base.CreateObjectSet<InterfaceType>("InterfaceTypes")); }
-        }
-        private ObjectSet<InterfaceType> _interfaceTypes;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Iso> Isoes
-        {
-            get { return _isoes ?? (_isoes = base.CreateObjectSet<Iso>("Isoes")); }
-        }
-        private ObjectSet<Iso> _isoes;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -646,60 +350,6 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<MachineCostView> MachineCostViews
-        {
-            get { return _machineCostViews ?? (_machineCostViews = base.CreateObjectSet<MachineCostView>("MachineCostViews")); }
-        }
-        private ObjectSet<MachineCostView> _machineCostViews;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<MachineOperation> MachineOperations
-        {
-            get { return _machineOperations ?? (_machineOperations = base.CreateObjectSet<MachineOperation>("MachineOperations")); }
-        }
-        private ObjectSet<MachineOperation> _machineOperations;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<MachineStateHistory> MachineStateHistories
-        {
-            get { return _machineStateHistories ?? (_machineStateHistories = base.CreateObjectSet<MachineStateHistory>("MachineStateHistories")); }
-        }
-        private ObjectSet<MachineStateHistory> _machineStateHistories;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<MachineUsageByState> MachineUsageByStates
-        {
-            get { return _machineUsageByStates ?? (_machineUsageByStates = base.CreateObjectSet<MachineUsageByState>("MachineUsageByStates")); }
-        }
-        private ObjectSet<MachineUsageByState> _machineUsageByStates;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<MachineUsageHistory> MachineUsageHistories
-        {
-            get { return _machineUsageHistories ?? (_machineUsageHistories = base.CreateObjectSet<MachineUsageHistory>("MachineUsageHistories")); }
-        }
-        private ObjectSet<MachineUsageHistory> _machineUsageHistories;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ManagementEndpoint> ManagementEndpoints
-        {
-            get { return _managementEndpoints ?? (_managementEndpoints = base.CreateObjectSet<ManagementEndpoint>("ManagementEndpoints")); }
-        }
-        private ObjectSet<ManagementEndpoint> _managementEndpoints;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<ManagementEndpointProperty> ManagementEndpointProperties
         {
             get { return _managementEndpointProperties ?? (_managementEndpointProperties = base.CreateObjectSet<ManagementEndpointProperty>("ManagementEndpointProperties")); }
@@ -709,110 +359,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<PhysicalController> PhysicalControllers
-        {
-            get { return _physicalControllers ?? (_physicalControllers = base.CreateObjectSet<PhysicalController>("PhysicalControllers")); }
-        }
-        private ObjectSet<PhysicalController> _physicalControllers;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PhysicalMachine> PhysicalMachines
-        {
-            get { return _physicalMachines ?? (_physicalMachines = base.CreateObjectSet<PhysicalMachine>("PhysicalMachines")); }
-        }
-        private ObjectSet<PhysicalMachine> _physicalMachines;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<PhysicalMachineProperty> PhysicalMachineProperties
         {
             get { return _physicalMachineProperties ?? (_physicalMachineProperties = base.CreateObjectSet<PhysicalMachineProperty>("PhysicalMachineProperties")); }
         }
         private ObjectSet<PhysicalMachineProperty> _physicalMachineProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PhysicalNetwork> PhysicalNetworks
-        {
-            get { return _physicalNetworks ?? (_physicalNetworks = base.CreateObjectSet<PhysicalNetwork>("PhysicalNetworks")); }
-        }
-        private ObjectSet<PhysicalNetwork> _physicalNetworks;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PhysicalStorage> PhysicalStorages
-        {
-            get { return _physicalStorages ?? (_physicalStorages = base.CreateObjectSet<PhysicalStorage>("PhysicalStorages")); }
-        }
-        private ObjectSet<PhysicalStorage> _physicalStorages;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PropertyAttribute> PropertyAttributes
-        {
-            get { return _propertyAttributes ?? (_propertyAttributes = base.CreateObjectSet<PropertyAttribute>("PropertyAttributes")); }
-        }
-        private ObjectSet<PropertyAttribute> _propertyAttributes;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PropertyAttributeType> PropertyAttributeTypes
-        {
-            get { return _propertyAttributeTypes ?? (_propertyAttributeTypes = base.CreateObjectSet<PropertyAttributeType>("PropertyAttributeTypes")); }
-        }
-        private ObjectSet<PropertyAttributeType> _propertyAttributeTypes;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PropertyDefinition> PropertyDefinitions
-        {
-            get { return _propertyDefinitions ?? (_propertyDefinitions = base.CreateObjectSet<PropertyDefinition>("PropertyDefinitions")); }
-        }
-        private ObjectSet<PropertyDefinition> _propertyDefinitions;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PropertyDefinitionSet> PropertyDefinitionSets
-        {
-            get { return _propertyDefinitionSets ?? (_propertyDefinitionSets = base.CreateObjectSet<PropertyDefinitionSet>("PropertyDefinitionSets")); }
-        }
-        private ObjectSet<PropertyDefinitionSet> _propertyDefinitionSets;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PropertyGroup> PropertyGroups
-        {
-            get { return _propertyGroups ?? (_propertyGroups = base.CreateObjectSet<PropertyGroup>("PropertyGroups")); }
-        }
-        private ObjectSet<PropertyGroup> _propertyGroups;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PropertySetXml> PropertySetXml
-        {
-            get { return _propertySetXml ?? (_propertySetXml = base.CreateObjectSet<PropertySetXml>("PropertySetXml")); }
-        }
-        private ObjectSet<PropertySetXml> _propertySetXml;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PropertyValue> PropertyValues
-        {
-            get { return _propertyValues ?? (_propertyValues = base.CreateObjectSet<PropertyValue>("PropertyValues")); }
-        }
-        private ObjectSet<PropertyValue> _propertyValues;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -853,92 +404,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<RequestProperty> RequestProperties
-        {
-            get { return _requestProperties ?? (_requestProperties = base.CreateObjectSet<RequestProperty>("RequestProperties")); }
-        }
-        private ObjectSet<RequestProperty> _requestProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<ResourcePool> ResourcePools
         {
             get { return _resourcePools ?? (_resourcePools = base.CreateObjectSet<ResourcePool>("ResourcePools")); }
         }
         private ObjectSet<ResourcePool> _resourcePools;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ResourceRangeAttribute> ResourceRangeAttributes
-        {
-            get { return _resourceRangeAttributes ?? (_resourceRangeAttributes = base.CreateObjectSet<ResourceRangeAttribute>("ResourceRangeAttributes")); }
-        }
-        private ObjectSet<ResourceRangeAttribute> _resourceRangeAttributes;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ResourceResourceRange> ResourceResourceRanges
-        {
-            get { return _resourceResourceRanges ?? (_resourceResourceRanges = base.CreateObjectSet<ResourceResourceRange>("ResourceResourceRanges")); }
-        }
-        private ObjectSet<ResourceResourceRange> _resourceResourceRanges;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<StateOperation> StateOperations
-        {
-            get { return _stateOperations ?? (_stateOperations = base.CreateObjectSet<StateOperation>("StateOperations")); }
-        }
-        private ObjectSet<StateOperation> _stateOperations;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<StateOperationDefinition> StateOperationDefinitions
-        {
-            get { return _stateOperationDefinitions ?? (_stateOperationDefinitions = base.CreateObjectSet<StateOperationDefinition>("StateOperationDefinitions")); }
-        }
-        private ObjectSet<StateOperationDefinition> _stateOperationDefinitions;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<StateOperationDefinitionProperty> StateOperationDefinitionProperties
-        {
-            get { return _stateOperationDefinitionProperties ?? (_stateOperationDefinitionProperties = base.CreateObjectSet<StateOperationDefinitionProperty>("StateOperationDefinitionProperties")); }
-        }
-        private ObjectSet<StateOperationDefinitionProperty> _stateOperationDefinitionProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<StateOperationExecutionState> StateOperationExecutionStates
-        {
-            get { return _stateOperationExecutionStates ?? (_stateOperationExecutionStates = base.CreateObjectSet<StateOperationExecutionState>("StateOperationExecutionStates")); }
-        }
-        private ObjectSet<StateOperationExecutionState> _stateOperationExecutionStates;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<StateOperationProperty> StateOperationProperties
-        {
-            get { return _stateOperationProperties ?? (_stateOperationProperties = base.CreateObjectSet<StateOperationProperty>("StateOperationProperties")); }
-        }
-        private ObjectSet<StateOperationProperty> _stateOperationProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<StaticIPv4Address> StaticIPv4Addresses
-        {
-            get { return _staticIPv4Addresses ?? (_staticIPv4Addresses = base.CreateObjectSet<StaticIPv4Address>("StaticIPv4Addresses")); }
-        }
-        private ObjectSet<StaticIPv4Address> _staticIPv4Addresses;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -952,38 +422,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<StaticIPv4Range> StaticIPv4Ranges
-        {
-            get { return _staticIPv4Ranges ?? (_staticIPv4Ranges = base.CreateObjectSet<StaticIPv4Range>("StaticIPv4Ranges")); }
-        }
-        private ObjectSet<StaticIPv4Range> _staticIPv4Ranges;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<Storage> Storage
         {
             get { return _storage ?? (_storage = base.CreateObjectSet<Storage>("Storage")); }
         }
         private ObjectSet<Storage> _storage;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<StorageCostProfile> StorageCostProfiles
-        {
-            get { return _storageCostProfiles ?? (_storageCostProfiles = base.CreateObjectSet<StorageCostProfile>("StorageCostProfiles")); }
-        }
-        private ObjectSet<StorageCostProfile> _storageCostProfiles;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<UICustomization> UICustomizations
-        {
-            get { return _uICustomizations ?? (_uICustomizations = base.CreateObjectSet<UICustomization>("UICustomizations")); }
-        }
-        private ObjectSet<UICustomization> _uICustomizations;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -997,56 +440,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<UserFilter> UserFilters
-        {
-            get { return _userFilters ?? (_userFilters = base.CreateObjectSet<UserFilter>("UserFilters")); }
-        }
-        private ObjectSet<UserFilter> _userFilters;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<UserFilterExclusion> UserFilterExclusions
-        {
-            get { return _userFilterExclusions ?? (_userFilterExclusions = base.CreateObjectSet<UserFilterExclusion>("UserFilterExclusions")); }
-        }
-        private ObjectSet<UserFilterExclusion> _userFilterExclusions;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<UserLog> UserLogs
-        {
-            get { return _userLogs ?? (_userLogs = base.CreateObjectSet<UserLog>("UserLogs")); }
-        }
-        private ObjectSet<UserLog> _userLogs;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<VMDiskHardware> VMDiskHardwares
         {
             get { return _vMDiskHardwares ?? (_vMDiskHardwares = base.CreateObjectSet<VMDiskHardware>("VMDiskHardwares")); }
         }
         private ObjectSet<VMDiskHardware> _vMDiskHardwares;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<VMPerformance> VMPerformances
-        {
-            get { return _vMPerformances ?? (_vMPerformances = base.CreateObjectSet<VMPerformance>("VMPerformances")); }
-        }
-        private ObjectSet<VMPerformance> _vMPerformances;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<VMSnapshot> VMSnapshots
-        {
-            get { return _vMSnapshots ?? (_vMSnapshots = base.CreateObjectSet<VMSnapshot>("VMSnapshots")); }
-        }
-        private ObjectSet<VMSnapshot> _vMSnapshots;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -1065,33 +463,6 @@ namespace WellaNor.ManagementModel
             get { return _virtualMachines ?? (_virtualMachines = base.CreateObjectSet<VirtualMachine>("VirtualMachines")); }
         }
         private ObjectSet<VirtualMachine> _virtualMachines;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<VirtualMachineExt> VirtualMachineExts
-        {
-            get { return _virtualMachineExts ?? (_virtualMachineExts = base.CreateObjectSet<VirtualMachineExt>("VirtualMachineExts")); }
-        }
-        private ObjectSet<VirtualMachineExt> _virtualMachineExts;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<VirtualMachineHistory> VirtualMachineHistories
-        {
-            get { return _virtualMachineHistories ?? (_virtualMachineHistories = base.CreateObjectSet<VirtualMachineHistory>("VirtualMachineHistories")); }
-        }
-        private ObjectSet<VirtualMachineHistory> _virtualMachineHistories;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<VirtualMachineHistoryProperty> VirtualMachineHistoryProperties
-        {
-            get { return _virtualMachineHistoryProperties ?? (_virtualMachineHistoryProperties = base.CreateObjectSet<VirtualMachineHistoryProperty>("VirtualMachineHistoryProperties")); }
-        }
-        private ObjectSet<VirtualMachineHistoryProperty> _virtualMachineHistoryProperties;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -1123,38 +494,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<WorkItem> WorkItem
-        {
-            get { return _workItem ?? (_workItem = base.CreateObjectSet<WorkItem>("WorkItem")); }
-        }
-        private ObjectSet<WorkItem> _workItem;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<WorkflowInfo> WorkflowInfoes
         {
             get { return _workflowInfoes ?? (_workflowInfoes = base.CreateObjectSet<WorkflowInfo>("WorkflowInfoes")); }
         }
         private ObjectSet<WorkflowInfo> _workflowInfoes;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<WorkflowMap> WorkflowMaps
-        {
-            get { return _workflowMaps ?? (_workflowMaps = base.CreateObjectSet<WorkflowMap>("WorkflowMaps")); }
-        }
-        private ObjectSet<WorkflowMap> _workflowMaps;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<WorkflowOperation> WorkflowOperations
-        {
-            get { return _workflowOperations ?? (_workflowOperations = base.CreateObjectSet<WorkflowOperation>("WorkflowOperations")); }
-        }
-        private ObjectSet<WorkflowOperation> _workflowOperations;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -1195,195 +539,11 @@ namespace WellaNor.ManagementModel
         }
     
         /// <summary>
-        /// Deprecated Method for adding a new object to the Alerts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToAlerts(Alert alert)
-        {
-            base.AddObject("Alerts", alert);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the AlertEmailAddresses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToAlertEmailAddresses(AlertEmailAddress alertEmailAddress)
-        {
-            base.AddObject("AlertEmailAddresses", alertEmailAddress);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the AlertItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToAlertItems(AlertItem alertItem)
-        {
-            base.AddObject("AlertItems", alertItem);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the Announcements EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToAnnouncements(Announcement announcement)
-        {
-            base.AddObject("Announcements", announcement);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the AppAppearances EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToAppAppearances(AppAppearance appAppearance)
-        {
-            base.AddObject("AppAppearances", appAppearance);
-        }
-    
-        /// <summary>
         /// Deprecated Method for adding a new object to the AppServiceComponents EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
         public void AddToAppServiceComponents(AppServiceComponent appServiceComponent)
         {
             base.AddObject("AppServiceComponents", appServiceComponent);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the AppServiceComponentTemplates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToAppServiceComponentTemplates(AppServiceComponentTemplate appServiceComponentTemplate)
-        {
-            base.AddObject("AppServiceComponentTemplates", appServiceComponentTemplate);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the AppServiceTemplates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToAppServiceTemplates(AppServiceTemplate appServiceTemplate)
-        {
-            base.AddObject("AppServiceTemplates", appServiceTemplate);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ApprovalDefinitions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToApprovalDefinitions(ApprovalDefinition approvalDefinition)
-        {
-            base.AddObject("ApprovalDefinitions", approvalDefinition);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ApprovalInstances EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToApprovalInstances(ApprovalInstance approvalInstance)
-        {
-            base.AddObject("ApprovalInstances", approvalInstance);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ApprovalInstanceItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToApprovalInstanceItems(ApprovalInstanceItem approvalInstanceItem)
-        {
-            base.AddObject("ApprovalInstanceItems", approvalInstanceItem);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ApprovalPolicies EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToApprovalPolicies(ApprovalPolicy approvalPolicy)
-        {
-            base.AddObject("ApprovalPolicies", approvalPolicy);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the AttributeDefinitions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToAttributeDefinitions(AttributeDefinition attributeDefinition)
-        {
-            base.AddObject("AttributeDefinitions", attributeDefinition);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ChangeStateRequests EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToChangeStateRequests(ChangeStateRequest changeStateRequest)
-        {
-            base.AddObject("ChangeStateRequests", changeStateRequest);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ConcreteResources EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToConcreteResources(ConcreteResource concreteResource)
-        {
-            base.AddObject("ConcreteResources", concreteResource);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ConnectionCredentials EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToConnectionCredentials(ConnectionCredential connectionCredential)
-        {
-            base.AddObject("ConnectionCredentials", connectionCredential);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ControlInstances EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToControlInstances(ControlInstance controlInstance)
-        {
-            base.AddObject("ControlInstances", controlInstance);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ControlLayouts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToControlLayouts(ControlLayout controlLayout)
-        {
-            base.AddObject("ControlLayouts", controlLayout);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ControlTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToControlTypes(ControlType controlType)
-        {
-            base.AddObject("ControlTypes", controlType);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the CostProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToCostProfiles(CostProfile costProfile)
-        {
-            base.AddObject("CostProfiles", costProfile);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the DataCollectionStatuses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToDataCollectionStatuses(DataCollectionStatus dataCollectionStatus)
-        {
-            base.AddObject("DataCollectionStatuses", dataCollectionStatus);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the DisplayIcons EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToDisplayIcons(DisplayIcon displayIcon)
-        {
-            base.AddObject("DisplayIcons", displayIcon);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the EmailProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToEmailProfiles(EmailProfile emailProfile)
-        {
-            base.AddObject("EmailProfiles", emailProfile);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the EndpointUsageHistory EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToEndpointUsageHistory(EndpointUsageHistory endpointUsageHistory)
-        {
-            base.AddObject("EndpointUsageHistory", endpointUsageHistory);
         }
     
         /// <summary>
@@ -1395,67 +555,11 @@ namespace WellaNor.ManagementModel
         }
     
         /// <summary>
-        /// Deprecated Method for adding a new object to the Files EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToFiles(File file)
-        {
-            base.AddObject("Files", file);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the FilterSpecs EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToFilterSpecs(FilterSpec filterSpec)
-        {
-            base.AddObject("FilterSpecs", filterSpec);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the FilterSpecGroups EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToFilterSpecGroups(FilterSpecGroup filterSpecGroup)
-        {
-            base.AddObject("FilterSpecGroups", filterSpecGroup);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the GlobalProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToGlobalProfiles(GlobalProfile globalProfile)
-        {
-            base.AddObject("GlobalProfiles", globalProfile);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the GlobalProfileProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToGlobalProfileProperties(GlobalProfileProperty globalProfileProperty)
-        {
-            base.AddObject("GlobalProfileProperties", globalProfileProperty);
-        }
-    
-        /// <summary>
         /// Deprecated Method for adding a new object to the Hosts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
         public void AddToHosts(Host host)
         {
             base.AddObject("Hosts", host);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the HostDiscoveries EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToHostDiscoveries(HostDiscovery hostDiscovery)
-        {
-            base.AddObject("HostDiscoveries", hostDiscovery);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the HostExts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToHostExts(HostExt hostExt)
-        {
-            base.AddObject("HostExts", hostExt);
         }
     
         /// <summary>
@@ -1507,51 +611,11 @@ namespace WellaNor.ManagementModel
         }
     
         /// <summary>
-        /// Deprecated Method for adding a new object to the HostReservationProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToHostReservationProperties(HostReservationProperty hostReservationProperty)
-        {
-            base.AddObject("HostReservationProperties", hostReservationProperty);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the HostReservationStats EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToHostReservationStats(HostReservationStats hostReservationStats)
-        {
-            base.AddObject("HostReservationStats", hostReservationStats);
-        }
-    
-        /// <summary>
         /// Deprecated Method for adding a new object to the HostReservationToStorages EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
         public void AddToHostReservationToStorages(HostReservationToStorage hostReservationToStorage)
         {
             base.AddObject("HostReservationToStorages", hostReservationToStorage);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the HostReservationToStorageStats EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToHostReservationToStorageStats(HostReservationToStorageStats hostReservationToStorageStats)
-        {
-            base.AddObject("HostReservationToStorageStats", hostReservationToStorageStats);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the HostStorageReservationPolicies EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToHostStorageReservationPolicies(HostStorageReservationPolicy hostStorageReservationPolicy)
-        {
-            base.AddObject("HostStorageReservationPolicies", hostStorageReservationPolicy);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the HostToIsoes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToHostToIsoes(HostToIso hostToIso)
-        {
-            base.AddObject("HostToIsoes", hostToIso);
         }
     
         /// <summary>
@@ -1563,179 +627,11 @@ namespace WellaNor.ManagementModel
         }
     
         /// <summary>
-        /// Deprecated Method for adding a new object to the InterfaceTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToInterfaceTypes(InterfaceType interfaceType)
-        {
-            base.AddObject("InterfaceTypes", interfaceType);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the Isoes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToIsoes(Iso iso)
-        {
-            base.AddObject("Isoes", iso);
-        }
-    
-        /// <summary>
         /// Deprecated Method for adding a new object to the LicenseKeys EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
         public void AddToLicenseKeys(LicenseKey licenseKey)
         {
             base.AddObject("LicenseKeys", licenseKey);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the MachineCostViews EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToMachineCostViews(MachineCostView machineCostView)
-        {
-            base.AddObject("MachineCostViews", machineCostView);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the MachineOperations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToMachineOperations(MachineOperation machineOperation)
-        {
-            base.AddObject("MachineOperations", machineOperation);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the MachineStateHistories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToMachineStateHistories(MachineStateHistory machineStateHistory)
-        {
-            base.AddObject("MachineStateHistories", machineStateHistory);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the MachineUsageByStates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToMachineUsageByStates(MachineUsageByState machineUsageByState)
-        {
-            base.AddObject("MachineUsageByStates", machineUsageByState);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the MachineUsageHistories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToMachineUsageHistories(MachineUsageHistory machineUsageHistory)
-        {
-            base.AddObject("MachineUsageHistories", machineUsageHistory);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ManagementEndpoints EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToManagementEndpoints(ManagementEndpoint managementEndpoint)
-        {
-            base.AddObject("ManagementEndpoints", managementEndpoint);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ManagementEndpointProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToManagementEndpointProperties(ManagementEndpointProperty managementEndpointProperty)
-        {
-            base.AddObject("ManagementEndpointProperties", managementEndpointProperty);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PhysicalControllers EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPhysicalControllers(PhysicalController physicalController)
-        {
-            base.AddObject("PhysicalControllers", physicalController);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PhysicalMachines EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPhysicalMachines(PhysicalMachine physicalMachine)
-        {
-            base.AddObject("PhysicalMachines", physicalMachine);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PhysicalMachineProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPhysicalMachineProperties(PhysicalMachineProperty physicalMachineProperty)
-        {
-            base.AddObject("PhysicalMachineProperties", physicalMachineProperty);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PhysicalNetworks EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPhysicalNetworks(PhysicalNetwork physicalNetwork)
-        {
-            base.AddObject("PhysicalNetworks", physicalNetwork);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PhysicalStorages EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPhysicalStorages(PhysicalStorage physicalStorage)
-        {
-            base.AddObject("PhysicalStorages", physicalStorage);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PropertyAttributes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPropertyAttributes(PropertyAttribute propertyAttribute)
-        {
-            base.AddObject("PropertyAttributes", propertyAttribute);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PropertyAttributeTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPropertyAttributeTypes(PropertyAttributeType propertyAttributeType)
-        {
-            base.AddObject("PropertyAttributeTypes", propertyAttributeType);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PropertyDefinitions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPropertyDefinitions(PropertyDefinition propertyDefinition)
-        {
-            base.AddObject("PropertyDefinitions", propertyDefinition);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PropertyDefinitionSets EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPropertyDefinitionSets(PropertyDefinitionSet propertyDefinitionSet)
-        {
-            base.AddObject("PropertyDefinitionSets", propertyDefinitionSet);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PropertyGroups EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPropertyGroups(PropertyGroup propertyGroup)
-        {
-            base.AddObject("PropertyGroups", propertyGroup);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PropertySetXml EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPropertySetXml(PropertySetXml propertySetXml)
-        {
-            base.AddObject("PropertySetXml", propertySetXml);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the PropertyValues EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToPropertyValues(PropertyValue propertyValue)
-        {
-            base.AddObject("PropertyValues", propertyValue);
         }
     
         /// <summary>
@@ -1747,123 +643,11 @@ namespace WellaNor.ManagementModel
         }
     
         /// <summary>
-        /// Deprecated Method for adding a new object to the ProvisioningGroupProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToProvisioningGroupProperties(ProvisioningGroupProperty provisioningGroupProperty)
-        {
-            base.AddObject("ProvisioningGroupProperties", provisioningGroupProperty);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the Requests EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToRequests(Request request)
-        {
-            base.AddObject("Requests", request);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the RequestAudits EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToRequestAudits(RequestAudit requestAudit)
-        {
-            base.AddObject("RequestAudits", requestAudit);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the RequestProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToRequestProperties(RequestProperty requestProperty)
-        {
-            base.AddObject("RequestProperties", requestProperty);
-        }
-    
-        /// <summary>
         /// Deprecated Method for adding a new object to the ResourcePools EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
         public void AddToResourcePools(ResourcePool resourcePool)
         {
             base.AddObject("ResourcePools", resourcePool);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ResourceRangeAttributes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToResourceRangeAttributes(ResourceRangeAttribute resourceRangeAttribute)
-        {
-            base.AddObject("ResourceRangeAttributes", resourceRangeAttribute);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the ResourceResourceRanges EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToResourceResourceRanges(ResourceResourceRange resourceResourceRange)
-        {
-            base.AddObject("ResourceResourceRanges", resourceResourceRange);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the StateOperations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStateOperations(StateOperation stateOperation)
-        {
-            base.AddObject("StateOperations", stateOperation);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the StateOperationDefinitions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStateOperationDefinitions(StateOperationDefinition stateOperationDefinition)
-        {
-            base.AddObject("StateOperationDefinitions", stateOperationDefinition);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the StateOperationDefinitionProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStateOperationDefinitionProperties(StateOperationDefinitionProperty stateOperationDefinitionProperty)
-        {
-            base.AddObject("StateOperationDefinitionProperties", stateOperationDefinitionProperty);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the StateOperationExecutionStates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStateOperationExecutionStates(StateOperationExecutionState stateOperationExecutionState)
-        {
-            base.AddObject("StateOperationExecutionStates", stateOperationExecutionState);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the StateOperationProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStateOperationProperties(StateOperationProperty stateOperationProperty)
-        {
-            base.AddObject("StateOperationProperties", stateOperationProperty);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the StaticIPv4Addresses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStaticIPv4Addresses(StaticIPv4Address staticIPv4Address)
-        {
-            base.AddObject("StaticIPv4Addresses", staticIPv4Address);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the StaticIPv4NetworkProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStaticIPv4NetworkProfiles(StaticIPv4NetworkProfile staticIPv4NetworkProfile)
-        {
-            base.AddObject("StaticIPv4NetworkProfiles", staticIPv4NetworkProfile);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the StaticIPv4Ranges EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStaticIPv4Ranges(StaticIPv4Range staticIPv4Range)
-        {
-            base.AddObject("StaticIPv4Ranges", staticIPv4Range);
         }
     
         /// <summary>
@@ -1875,43 +659,11 @@ namespace WellaNor.ManagementModel
         }
     
         /// <summary>
-        /// Deprecated Method for adding a new object to the StorageCostProfiles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToStorageCostProfiles(StorageCostProfile storageCostProfile)
-        {
-            base.AddObject("StorageCostProfiles", storageCostProfile);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the UICustomizations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToUICustomizations(UICustomization uICustomization)
-        {
-            base.AddObject("UICustomizations", uICustomization);
-        }
-    
-        /// <summary>
         /// Deprecated Method for adding a new object to the Users EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
         public void AddToUsers(User user)
         {
             base.AddObject("Users", user);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the UserFilters EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToUserFilters(UserFilter userFilter)
-        {
-            base.AddObject("UserFilters", userFilter);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the UserFilterExclusions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToUserFilterExclusions(UserFilterExclusion userFilterExclusion)
-        {
-            base.AddObject("UserFilterExclusions", userFilterExclusion);
         }
     
         /// <summary>
@@ -1931,22 +683,6 @@ namespace WellaNor.ManagementModel
         }
     
         /// <summary>
-        /// Deprecated Method for adding a new object to the VMPerformances EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToVMPerformances(VMPerformance vMPerformance)
-        {
-            base.AddObject("VMPerformances", vMPerformance);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the VMSnapshots EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToVMSnapshots(VMSnapshot vMSnapshot)
-        {
-            base.AddObject("VMSnapshots", vMSnapshot);
-        }
-    
-        /// <summary>
         /// Deprecated Method for adding a new object to the VMToNetwork EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
         public void AddToVMToNetwork(VMToNetwork vMToNetwork)
@@ -1960,30 +696,6 @@ namespace WellaNor.ManagementModel
         public void AddToVirtualMachines(VirtualMachine virtualMachine)
         {
             base.AddObject("VirtualMachines", virtualMachine);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the VirtualMachineExts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToVirtualMachineExts(VirtualMachineExt virtualMachineExt)
-        {
-            base.AddObject("VirtualMachineExts", virtualMachineExt);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the VirtualMachineHistories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToVirtualMachineHistories(VirtualMachineHistory virtualMachineHistory)
-        {
-            base.AddObject("VirtualMachineHistories", virtualMachineHistory);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the VirtualMachineHistoryProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToVirtualMachineHistoryProperties(VirtualMachineHistoryProperty virtualMachineHistoryProperty)
-        {
-            base.AddObject("VirtualMachineHistoryProperties", virtualMachineHistoryProperty);
         }
     
         /// <summary>
@@ -2011,30 +723,6 @@ namespace WellaNor.ManagementModel
         }
     
         /// <summary>
-        /// Deprecated Method for adding a new object to the WorkItem EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToWorkItem(WorkItem workItem)
-        {
-            base.AddObject("WorkItem", workItem);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the WorkflowInfoes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToWorkflowInfoes(WorkflowInfo workflowInfo)
-        {
-            base.AddObject("WorkflowInfoes", workflowInfo);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the WorkflowMaps EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToWorkflowMaps(WorkflowMap workflowMap)
-        {
-            base.AddObject("WorkflowMaps", workflowMap);
-        }
-    
-        /// <summary>
         /// Deprecated Method for adding a new object to the WorkflowOperations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
         public void AddToWorkflowOperations(WorkflowOperation workflowOperation)
@@ -2048,14 +736,6 @@ namespace WellaNor.ManagementModel
         public void AddToWorkflowOperationArguments(WorkflowOperationArgument workflowOperationArgument)
         {
             base.AddObject("WorkflowOperationArguments", workflowOperationArgument);
-        }
-    
-        /// <summary>
-        /// Deprecated Method for adding a new object to the WorkflowStateEvents EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
-        /// </summary>
-        public void AddToWorkflowStateEvents(WorkflowStateEvent workflowStateEvent)
-        {
-            base.AddObject("WorkflowStateEvents", workflowStateEvent);
         }
 
         #endregion

@@ -10,21 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public class PhysicalController : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new PhysicalController object.
-        /// </summary>
-        /// <param name="physicalControllerID">Initial value of the PhysicalControllerID property.</param>
-        public static PhysicalController CreatePhysicalController(global::System.Guid physicalControllerID)
-        {
-            PhysicalController physicalController = new PhysicalController();
-            physicalController.PhysicalControllerID = physicalControllerID;
-            return physicalController;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

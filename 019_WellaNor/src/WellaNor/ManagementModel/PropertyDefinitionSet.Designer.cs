@@ -10,29 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public class PropertyDefinitionSet : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new PropertyDefinitionSet object.
-        /// </summary>
-        /// <param name="id">Initial value of the Id property.</param>
-        /// <param name="setName">Initial value of the SetName property.</param>
-        /// <param name="isReadOnly">Initial value of the IsReadOnly property.</param>
-        /// <param name="isEnabled">Initial value of the IsEnabled property.</param>
-        /// <param name="isDefault">Initial value of the IsDefault property.</param>
-        public static PropertyDefinitionSet CreatePropertyDefinitionSet(global::System.Int32 id, global::System.String setName, global::System.Boolean isReadOnly, global::System.Boolean isEnabled, global::System.Boolean isDefault)
-        {
-            PropertyDefinitionSet propertyDefinitionSet = new PropertyDefinitionSet();
-            propertyDefinitionSet.Id = id;
-            propertyDefinitionSet.SetName = setName;
-            propertyDefinitionSet.IsReadOnly = isReadOnly;
-            propertyDefinitionSet.IsEnabled = isEnabled;
-            propertyDefinitionSet.IsDefault = isDefault;
-            return propertyDefinitionSet;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

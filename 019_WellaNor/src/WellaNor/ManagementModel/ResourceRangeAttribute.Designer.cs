@@ -10,21 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public partial class ResourceRangeAttribute : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new ResourceRangeAttribute object.
-        /// </summary>
-        /// <param name="id">Initial value of the Id property.</param>
-        public static ResourceRangeAttribute CreateResourceRangeAttribute(global::System.Int32 id)
-        {
-            ResourceRangeAttribute resourceRangeAttribute = new ResourceRangeAttribute();
-            resourceRangeAttribute.Id = id;
-            return resourceRangeAttribute;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

@@ -10,21 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public partial class ResourceResourceRange : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new ResourceResourceRange object.
-        /// </summary>
-        /// <param name="id">Initial value of the Id property.</param>
-        public static ResourceResourceRange CreateResourceResourceRange(global::System.Int32 id)
-        {
-            ResourceResourceRange resourceResourceRange = new ResourceResourceRange();
-            resourceResourceRange.Id = id;
-            return resourceResourceRange;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

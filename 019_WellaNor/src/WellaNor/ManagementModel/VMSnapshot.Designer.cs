@@ -10,27 +10,6 @@ namespace WellaNor.ManagementModel
     [global::System.Serializable()]
     public class VMSnapshot : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region Factory Method
-    
-        /// <summary>
-        /// Create a new VMSnapshot object.
-        /// </summary>
-        /// <param name="id">Initial value of the Id property.</param>
-        /// <param name="externalSnapshotId">Initial value of the ExternalSnapshotId property.</param>
-        /// <param name="name">Initial value of the Name property.</param>
-        /// <param name="createdDatetime">Initial value of the CreatedDatetime property.</param>
-        public static VMSnapshot CreateVMSnapshot(global::System.Int32 id, global::System.String externalSnapshotId, global::System.String name, global::System.DateTime createdDatetime)
-        {
-            VMSnapshot vMSnapshot = new VMSnapshot();
-            vMSnapshot.Id = id;
-            vMSnapshot.ExternalSnapshotId = externalSnapshotId;
-            vMSnapshot.Name = name;
-            vMSnapshot.CreatedDatetime = createdDatetime;
-            return vMSnapshot;
-        }
-
-        #endregion
-
         #region Primitive Properties
     
         /// <summary>

@@ -4,6 +4,7 @@ using System.Data.Objects;
 using System.Data.Services;
 using System.Data.Services.Common;
 using System.Linq;
+using WellaNor.Common.Entity;
 using WellaNor.Repository.Runtime.Configuration;
 using WellaNor.Repository.Runtime.RepositoryModel;
 
@@ -79,13 +80,8 @@ namespace WellaNor.Repository.Runtime.ServiceModel.Data
 
         protected override TContext CreateDataSource()
         {
-            var connection = new EntityConnectionStringBuilder
-            {
-                Provider = "System.Data.SqlClient",
-                ProviderConnectionString = Model.ConnectionString ?? new EntityConnectionStringBuilder(RepositoryConfigurationSection.GetRepositoryConnectionString()).ProviderConnectionString,
-                Metadata = "res://" + typeof(TContext).Assembly.FullName + "/"
-            };
-            return (TContext)Activator.CreateInstance(typeof(TContext), connection.ConnectionString);
+            var providerConnectionString = Model.ConnectionString ?? new EntityConnectionStringBuilder(RepositoryConfigurationSection.GetRepositoryConnectionString()).ProviderConnectionString;
+            return (TContext)Activator.CreateInstance(typeof(TContext), ConnectionFactory.GetModelConnection(typeof(TContext), providerConnectionString));
         }
 
         protected override void OnStartProcessingRequest(ProcessRequestArgs args)

@@ -115,8 +115,6 @@ namespace DevExpress.Web.ASPxGridView.Data
 
         public int GetDataIndex(int visibleIndex) => _visible?[visibleIndex].DataIndex ?? visibleIndex;
 
-        public object GetDataRow(int dataIndex) => _rows[dataIndex];
-
         public object GetRow(int visibleIndex) => IsValidIndex(visibleIndex) ? _rows[GetDataIndex(visibleIndex)] : null;
 
         /// <summary>The visible index of the data row with the key, or -1.</summary>

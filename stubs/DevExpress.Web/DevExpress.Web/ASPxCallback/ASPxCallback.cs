@@ -10,8 +10,6 @@ namespace DevExpress.Web.ASPxCallback
     {
         private string _result;
 
-        public ClientSideEvents ClientSideEvents { get; } = new ClientSideEvents();
-
         public event CallbackEventHandler Callback;
 
         protected override void RaiseCallbackEvent(string eventArgument)

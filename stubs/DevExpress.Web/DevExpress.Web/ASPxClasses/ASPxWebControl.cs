@@ -170,15 +170,15 @@ namespace DevExpress.Web.ASPxClasses
 
     public delegate void CallbackEventHandlerBase(object source, CallbackEventArgsBase e);
 
-    public enum CloseAction { None, CloseButton, OuterMouseClick, MouseOut }
+    public enum CloseAction { MouseOut }
 
-    public enum ControlRenderMode { Classic, Lightweight }
+    public enum ControlRenderMode { Lightweight }
 
-    public enum ItemLinkMode { ContentBounds, TextOnly, TextAndImage }
+    public enum ItemLinkMode { ContentBounds }
 
-    public enum PopupAction { None, LeftMouseClick, RightMouseClick, MouseOver }
+    public enum PopupAction { MouseOver }
 
-    public enum PopupHorizontalAlign { NotSet, OutsideLeft, LeftSides, Center, RightSides, OutsideRight, WindowCenter }
+    public enum PopupHorizontalAlign { OutsideRight }
 
-    public enum PopupVerticalAlign { NotSet, Above, TopSides, Middle, BottomSides, Below, WindowCenter }
+    public enum PopupVerticalAlign { Below }
 }

@@ -15,10 +15,5 @@ namespace DevExpress.Web.ASPxHiddenField
         {
             this[propertyName] = propertyValue;
         }
-
-        public bool Contains(string propertyName)
-        {
-            return this[propertyName] != null;
-        }
     }
 }

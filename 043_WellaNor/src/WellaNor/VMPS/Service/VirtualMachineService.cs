@@ -461,12 +461,12 @@ namespace WellaNor.VMPS.Service
                 // prefixes, falls back to the group's prefix.
                 if (String.IsNullOrEmpty(appServiceMasterTemplate.MachinePrefix))
                 {
-                    appServiceMasterTemplate.MachinePrefix = group.Prefix.MachinePrefix;
+                    appServiceMasterTemplate.MachinePrefix = group.MachinePrefix;
                 }
                 List<HostNamePrefix> prefixList = DataAccessLayer.GetHostNamePrefixesWithRetry();
                 if (!prefixList.Exists(prefix => prefix.MachinePrefix == appServiceMasterTemplate.MachinePrefix))
                 {
-                    appServiceMasterTemplate.MachinePrefix = group.Prefix.MachinePrefix;
+                    appServiceMasterTemplate.MachinePrefix = group.MachinePrefix;
                 }
 
                 string hostName = null;
