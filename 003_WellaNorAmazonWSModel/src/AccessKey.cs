@@ -1,7 +1,6 @@
 namespace WellaNor.AmazonWSModel
 {
     using System;
-    using System.ComponentModel;
     using System.Data.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;

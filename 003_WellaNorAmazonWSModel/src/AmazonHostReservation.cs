@@ -1,7 +1,6 @@
 namespace WellaNor.AmazonWSModel
 {
     using System;
-    using System.ComponentModel;
     using System.Data.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
@@ -185,23 +184,6 @@ namespace WellaNor.AmazonWSModel
             set
             {
                 ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<KeyPair>("WellaNor.AmazonWSModel.AmazonHostReservationKeyPair", "KeyPair").Value = value;
-            }
-        }
-
-        [DataMember]
-        [Browsable(false)]
-        public EntityReference<KeyPair> KeyPairReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<KeyPair>("WellaNor.AmazonWSModel.AmazonHostReservationKeyPair", "KeyPair");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<KeyPair>("WellaNor.AmazonWSModel.AmazonHostReservationKeyPair", "KeyPair", value);
-                }
             }
         }
 

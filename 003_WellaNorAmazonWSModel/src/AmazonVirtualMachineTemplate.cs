@@ -1,7 +1,6 @@
 namespace WellaNor.AmazonWSModel
 {
     using System;
-    using System.ComponentModel;
     using System.Data.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
@@ -109,23 +108,6 @@ namespace WellaNor.AmazonWSModel
             set
             {
                 ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Image>("WellaNor.AmazonWSModel.CloudBlueprintImage", "Image").Value = value;
-            }
-        }
-
-        [DataMember]
-        [Browsable(false)]
-        public EntityReference<Image> ImageReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Image>("WellaNor.AmazonWSModel.CloudBlueprintImage", "Image");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Image>("WellaNor.AmazonWSModel.CloudBlueprintImage", "Image", value);
-                }
             }
         }
 

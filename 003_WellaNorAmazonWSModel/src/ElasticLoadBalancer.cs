@@ -1,7 +1,6 @@
 namespace WellaNor.AmazonWSModel
 {
     using System;
-    using System.ComponentModel;
     using System.Data.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
@@ -258,23 +257,6 @@ namespace WellaNor.AmazonWSModel
             set
             {
                 ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Region>("WellaNor.AmazonWSModel.RegionElasticLoadBalancer", "Region").Value = value;
-            }
-        }
-
-        [DataMember]
-        [Browsable(false)]
-        public EntityReference<Region> RegionReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Region>("WellaNor.AmazonWSModel.RegionElasticLoadBalancer", "Region");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Region>("WellaNor.AmazonWSModel.RegionElasticLoadBalancer", "Region", value);
-                }
             }
         }
 

@@ -1,7 +1,6 @@
 namespace WellaNor.AmazonWSModel
 {
     using System;
-    using System.ComponentModel;
     using System.Data.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
@@ -109,23 +108,6 @@ namespace WellaNor.AmazonWSModel
         }
 
         [DataMember]
-        [Browsable(false)]
-        public EntityReference<ElasticLoadBalancer> ElasticLoadBalancerReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ElasticLoadBalancer>("WellaNor.AmazonWSModel.ElasticLoadBalancerElasticLoadBalancerInstanceState", "ElasticLoadBalancer");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ElasticLoadBalancer>("WellaNor.AmazonWSModel.ElasticLoadBalancerElasticLoadBalancerInstanceState", "ElasticLoadBalancer", value);
-                }
-            }
-        }
-
-        [DataMember]
         [XmlIgnore]
         [SoapIgnore]
         [EdmRelationshipNavigationProperty("WellaNor.AmazonWSModel", "InstanceElasticLoadBalancerInstanceState", "Instance")]
@@ -138,23 +120,6 @@ namespace WellaNor.AmazonWSModel
             set
             {
                 ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Instance>("WellaNor.AmazonWSModel.InstanceElasticLoadBalancerInstanceState", "Instance").Value = value;
-            }
-        }
-
-        [DataMember]
-        [Browsable(false)]
-        public EntityReference<Instance> InstanceReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Instance>("WellaNor.AmazonWSModel.InstanceElasticLoadBalancerInstanceState", "Instance");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Instance>("WellaNor.AmazonWSModel.InstanceElasticLoadBalancerInstanceState", "Instance", value);
-                }
             }
         }
 

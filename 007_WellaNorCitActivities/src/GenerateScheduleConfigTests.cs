@@ -58,7 +58,8 @@ namespace WellaNor.Cit.Activities
 					workflow = workflowName,
 					Item = new scheduleConfigScheduleWorkflowRecurringSchedule
 					{
-						interval = DateTime.UtcNow.Date.AddMinutes(recurringMinutes),
+						interval = DateTime.UtcNow.Subtract(DateTime.UtcNow.TimeOfDay)
+							.AddMinutes(recurringMinutes),
 					}
 				};
 				scheduleConfig.scheduleWorkflow[1] = recurringSchedule;

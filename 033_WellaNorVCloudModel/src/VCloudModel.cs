@@ -81,6 +81,9 @@ namespace WellaNor.VCloudModel
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
+            // Without this convention, no EdmMetadata table is expected or written.
+            modelBuilder.Conventions.Remove<IncludeMetadataConvention>();
+
             // Map entity types to tables
             modelBuilder.Entity<VcloudServer>().ToTable("VcloudServers", "WellaNor.VCloudModel");
             modelBuilder.Entity<Organization>().ToTable("Organizations", "WellaNor.VCloudModel");

@@ -56,7 +56,7 @@ namespace WellaNor.VcoModel.Activities
                 // current VM.
                 vcoWorkflowInvoker.EventLogger = EventLogger;
                 var state = vcoWorkflowInvoker.GetVcoWorkflowExecutionState(token);
-                EventLogger.LogEvent(UserLogSeverity.Information, string.Format(CultureInfo.InvariantCulture, VcoStrings.GetVcoWorkflowExecutionStatusEnd, token, state));
+                EventLogger.LogEvent(UserLogSeverity.Info, string.Format(CultureInfo.InvariantCulture, VcoStrings.GetVcoWorkflowExecutionStatusEnd, token, state));
                 VcoWorkflowExecutionStatus.Set(context, state);
             }
             catch

@@ -60,7 +60,7 @@ namespace WellaNor.VcoModel.Activities
                 // value is up to the executor.
                 var executionDetails = executor.WaitForWorkflowCompletion(token, Timeout.Get(context));
                 WorkflowOutput.Set(context, executionDetails);
-                EventLogger.LogEvent(UserLogSeverity.Information, string.Format(CultureInfo.InvariantCulture, VcoStrings.WaitForWorkflowCompletionExitStatus, executionDetails.WorkflowName, executionDetails.State));
+                EventLogger.LogEvent(UserLogSeverity.Info, string.Format(CultureInfo.InvariantCulture, VcoStrings.WaitForWorkflowCompletionExitStatus, executionDetails.WorkflowName, executionDetails.State));
             }
             catch (Exception ex)
             {

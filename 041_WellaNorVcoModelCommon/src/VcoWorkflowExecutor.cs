@@ -370,7 +370,7 @@ namespace WellaNor.VcoModel.Common
 				// The event logger is optional; without it changes still go to the trace log.
 				if (this.EventLogger != null)
 				{
-					this.EventLogger.LogEvent(UserLogSeverity.Information, string.Format(VcoStrings.WorkflowBusinessStatusChanged, this.workflowName, jsonResponse.businessState));
+					this.EventLogger.LogEvent(UserLogSeverity.Info, string.Format(VcoStrings.WorkflowBusinessStatusChanged, this.workflowName, jsonResponse.businessState));
 				}
 			}
 

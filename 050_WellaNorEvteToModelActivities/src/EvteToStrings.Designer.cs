@@ -155,7 +155,7 @@ namespace WellaNor.EvteToModel.Activities {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to destroy object in vSphere. Refer logs for details..
+        ///   Looks up a localized string similar to Unable to destroy { object in vSphere. Refer logs for details..
         /// </summary>
         public static string ErrorDestroyingObject {
             get {

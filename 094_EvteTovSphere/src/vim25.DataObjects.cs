@@ -165,8 +165,6 @@ namespace EvteTo.vSphere {
         public string addressType { get; set; }
         public string macAddress { get; set; }
         public bool wakeOnLanEnabled { get; set; }
-        [XmlIgnore()]
-        public bool wakeOnLanEnabledSpecified { get; set; }
     }
 
     [GeneratedCode("wsdl", "4.0.30319.17929"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:vim25")]
@@ -205,8 +203,6 @@ namespace EvteTo.vSphere {
     public class VirtualDiskFlatVer2BackingInfo : VirtualDeviceFileBackingInfo {
         public string diskMode { get; set; }
         public bool split { get; set; }
-        [XmlIgnore()]
-        public bool splitSpecified { get; set; }
         public bool writeThrough { get; set; }
         [XmlIgnore()]
         public bool writeThroughSpecified { get; set; }
@@ -214,8 +210,6 @@ namespace EvteTo.vSphere {
         [XmlIgnore()]
         public bool thinProvisionedSpecified { get; set; }
         public bool eagerlyScrub { get; set; }
-        [XmlIgnore()]
-        public bool eagerlyScrubSpecified { get; set; }
         public string uuid { get; set; }
         public VirtualDiskFlatVer2BackingInfo parent { get; set; }
     }

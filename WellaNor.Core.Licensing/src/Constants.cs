@@ -22,7 +22,6 @@ namespace WellaNor.Core.Licensing
         /// </summary>
         public enum LicenseUnits
         {
-            NotSet = 0,
             ProcessorSocket = 1,
             VirtualMachine = 2
         }

@@ -14,7 +14,6 @@ namespace WellaNor.ManagementModel
     /// </summary>
     public enum ObjectState : byte
     {
-        Active = 0,
         Missing = 1
     }
 }

@@ -9,7 +9,10 @@ namespace WellaNor.ManagementModel
     {
         Information = 0,
         Warning = 1,
-        Error = 2
+        Error = 2,
+
+        // Callers spell the information level both ways.
+        Info = Information
     }
 
     /// <summary>

@@ -44,16 +44,25 @@ namespace WellaNor.ManagementModel
                 new MachineEventRequest { VirtualMachineId = virtualMachineId, EventName = eventName, RequestingUser = requestingUser });
         }
 
+        /// <summary>
+        /// Asks whether the licence covers the blueprint's machines.
+        /// </summary>
         public bool CheckTemplateIsLicensedRequest(Guid templateId)
         {
             return this.InvokeOperation<bool>("CheckTemplateIsLicensedRequest", templateId);
         }
 
+        /// <summary>
+        /// Asks whether the licence quota of the unit still has room.
+        /// </summary>
         public bool CheckLicenseQuotaRequest(byte licenseUnit)
         {
             return this.InvokeOperation<bool>("CheckLicenseQuotaRequest", licenseUnit);
         }
 
+        /// <summary>
+        /// Has the service look the key up; returns it with its edition, unit, expiry and quantity filled in.
+        /// </summary>
         public LicenseKey ValidateLicenseKeyRequest(LicenseKey licenseKey)
         {
             return this.InvokeOperation<LicenseKey>("ValidateLicenseKeyRequest", licenseKey);

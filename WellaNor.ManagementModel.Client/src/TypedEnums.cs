@@ -16,7 +16,7 @@ namespace WellaNor.ManagementModel
         Container = AppService,
         Cluster = vApp,
 
-        /// <summary>Machines 020's usage counts leave out of the desktops; no caller gives the values.</summary>
+        /// <summary>Machines that 020's usage counts and the portal (060) leave out of the desktops; no caller gives the values.</summary>
         Server = 7,
         Appliance = 8,
     }

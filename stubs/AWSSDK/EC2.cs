@@ -129,10 +129,6 @@ namespace Amazon.EC2
     public class AmazonEC2Config
     {
         public string ServiceURL { get; set; } = "https://ec2.amazonaws.com";
-        public string ProxyHost { get; set; }
-        public int ProxyPort { get; set; } = -1;
-        public string ProxyUsername { get; set; }
-        public string ProxyPassword { get; set; }
 
         public AmazonEC2Config WithServiceURL(string serviceURL)
         {
@@ -270,7 +266,6 @@ namespace Amazon.EC2
                     {
                         InstanceId = cloud.NewId("i"),
                         ReservationId = reservation.ReservationId,
-                        ImageId = request.ImageId,
                         InstanceType = request.InstanceType ?? "m1.small",
                         KeyName = request.KeyName,
                         SubnetId = request.SubnetId,
@@ -372,7 +367,7 @@ namespace Amazon.EC2
             {
                 string data;
                 cloud.Passwords.TryGetValue(cloud.Instance(request.InstanceId).InstanceId, out data);
-                return new GetPasswordDataResponse { GetPasswordDataResult = new GetPasswordDataResult { PasswordData = new PasswordData { InstanceId = request.InstanceId, Data = data ?? string.Empty } } };
+                return new GetPasswordDataResponse { GetPasswordDataResult = new GetPasswordDataResult { PasswordData = new PasswordData { Data = data ?? string.Empty } } };
             });
         }
 
@@ -500,7 +495,7 @@ namespace Amazon.EC2
                     throw new AmazonEC2Exception("Volume " + volume.VolumeId + " can't be attached to " + instance.InstanceId + " (" + volume.Status + ", " + volume.AvailabilityZone + ")", "IncorrectState");
                 }
 
-                var attachment = new Attachment { VolumeId = volume.VolumeId, InstanceId = instance.InstanceId, Device = request.Device, Status = "attached", AttachTime = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") };
+                var attachment = new Attachment { InstanceId = instance.InstanceId, Device = request.Device, AttachTime = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") };
                 volume.Attachment.Add(attachment);
                 volume.Status = "in-use";
                 return new AttachVolumeResponse { AttachVolumeResult = new AttachVolumeResult { Attachment = attachment } };
@@ -517,11 +512,9 @@ namespace Amazon.EC2
                     throw new AmazonEC2Exception("Volume " + volume.VolumeId + " is in the 'available' state.", "IncorrectState");
                 }
 
-                var attachment = volume.Attachment[0];
-                attachment.Status = "detached";
                 volume.Attachment.Clear();
                 volume.Status = "available";
-                return new DetachVolumeResponse { DetachVolumeResult = new DetachVolumeResult { Attachment = attachment } };
+                return new DetachVolumeResponse();
             });
         }
 
@@ -549,7 +542,7 @@ namespace Amazon.EC2
             {
                 var ids = request.Filter.Where(f => f.Name == "resource-id").SelectMany(f => f.Value).ToList();
                 var tags = cloud.Tags.Where(t => ids.Count == 0 || ids.Contains(t.Key))
-                    .SelectMany(t => t.Value.Select(v => new ResourceTag { ResourceId = t.Key, Key = v.Key, Value = v.Value }));
+                    .SelectMany(t => t.Value.Select(v => new ResourceTag { Key = v.Key, Value = v.Value }));
                 return new DescribeTagsResponse { DescribeTagsResult = new DescribeTagsResult { ResourceTag = tags.ToList() } };
             });
         }

@@ -12,7 +12,6 @@ namespace Amazon.EC2.Model
 
     public class ResourceTag
     {
-        public string ResourceId { get; set; }
         public string Key { get; set; }
         public string Value { get; set; }
     }
@@ -49,7 +48,6 @@ namespace Amazon.EC2.Model
     {
         public string InstanceId { get; set; }
         internal string ReservationId { get; set; }
-        public string ImageId { get; set; }
         public string InstanceType { get; set; }
         public string KeyName { get; set; }
         public string SubnetId { get; set; }
@@ -57,7 +55,6 @@ namespace Amazon.EC2.Model
         public string PrivateDnsName { get; set; }
         public string PrivateIpAddress { get; set; }
         public string PublicDnsName { get; set; }
-        public string IpAddress { get; set; }
         public string LaunchTime { get; set; }
         public Placement Placement { get; set; }
         public InstanceState InstanceState { get; set; }
@@ -149,10 +146,8 @@ namespace Amazon.EC2.Model
 
     public class Attachment
     {
-        public string VolumeId { get; set; }
         public string InstanceId { get; set; }
         public string Device { get; set; }
-        public string Status { get; set; }
         public string AttachTime { get; set; }
     }
 
@@ -169,7 +164,6 @@ namespace Amazon.EC2.Model
 
     public class PasswordData
     {
-        public string InstanceId { get; set; }
         public string Data { get; set; }
     }
 
@@ -489,14 +483,8 @@ namespace Amazon.EC2.Model
         public string VolumeId { get; set; }
     }
 
-    public class DetachVolumeResult
-    {
-        public Attachment Attachment { get; set; }
-    }
-
     public class DetachVolumeResponse
     {
-        public DetachVolumeResult DetachVolumeResult { get; set; }
     }
 
     public class CreateTagsRequest

@@ -12,20 +12,13 @@ namespace Amazon.ElasticLoadBalancing
     public class AmazonElasticLoadBalancingConfig
     {
         public string ServiceURL { get; set; } = "https://elasticloadbalancing.amazonaws.com";
-        public string ProxyHost { get; set; }
-        public int ProxyPort { get; set; } = -1;
-        public string ProxyUsername { get; set; }
-        public string ProxyPassword { get; set; }
     }
 
     public class AmazonElasticLoadBalancingException : Exception
     {
-        public AmazonElasticLoadBalancingException(string message, string errorCode) : base(message)
+        public AmazonElasticLoadBalancingException(string message) : base(message)
         {
-            ErrorCode = errorCode;
         }
-
-        public string ErrorCode { get; private set; }
     }
 
     public interface AmazonElasticLoadBalancing : IDisposable
@@ -63,7 +56,7 @@ namespace Amazon.ElasticLoadBalancing
                 LoadBalancerDescription balancer = null;
                 if (loadBalancerName != null && !cloud.LoadBalancers.TryGetValue(loadBalancerName, out balancer))
                 {
-                    throw new AmazonElasticLoadBalancingException("There is no ACTIVE Load Balancer named '" + loadBalancerName + "'", "LoadBalancerNotFound");
+                    throw new AmazonElasticLoadBalancingException("There is no ACTIVE Load Balancer named '" + loadBalancerName + "'");
                 }
 
                 return call(balancer);
@@ -76,7 +69,7 @@ namespace Amazon.ElasticLoadBalancing
             {
                 if (!cloud.Instances.Any(i => i.InstanceId == id && i.InstanceState.Code != 48))
                 {
-                    throw new AmazonElasticLoadBalancingException("EC2 instance " + id + " is not valid.", "InvalidInstance");
+                    throw new AmazonElasticLoadBalancingException("EC2 instance " + id + " is not valid.");
                 }
 
                 balancer.Instances.RemoveAll(i => i.InstanceId == id);

@@ -3,10 +3,6 @@ using System.Activities;
 using System.Collections.Generic;
 using System.Data.Services.Client;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using WellaNor.AppServiceModel.Activities;
 using WellaNor.ManagementModel;
 using WellaNor.ManagementModel.Common.Shim;
@@ -14,46 +10,6 @@ using Xunit;
 
 public class AppServiceActivitiesTests
 {
-    // The management model's data service on a local port: answers every GET with Feed, anything else with 204,
-    // and keeps the requests ("METHOD path").
-    sealed class LocalModel : IDisposable
-    {
-        readonly HttpListener listener = new HttpListener();
-        public readonly List<string> Requests = new List<string>();
-        public readonly string Uri;
-        public string Feed = "";
-
-        public LocalModel()
-        {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            Uri = "http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
-            listener.Prefixes.Add(Uri);
-            listener.Start();
-            Task.Run(() =>
-            {
-                while (true)
-                {
-                    var call = listener.GetContext();
-                    Requests.Add(call.Request.HttpMethod + " " + WebUtility.UrlDecode(call.Request.Url.PathAndQuery));
-                    call.Response.StatusCode = call.Request.HttpMethod == "GET" ? 200 : 204;
-                    if (call.Request.HttpMethod == "GET")
-                    {
-                        var reply = Encoding.UTF8.GetBytes("<feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:d=\"http://schemas.microsoft.com/ado/2007/08/dataservices\" xmlns:m=\"http://schemas.microsoft.com/ado/2007/08/dataservices/metadata\">" + Feed + "</feed>");
-                        call.Response.ContentType = "application/atom+xml";
-                        call.Response.OutputStream.Write(reply, 0, reply.Length);
-                    }
-                    call.Response.Close();
-                }
-            });
-        }
-
-        public ManagementModelEntities Context() { return new ManagementModelEntities(new Uri(Uri)); }
-
-        public void Dispose() { listener.Close(); }
-    }
-
     static string Entry(string id, string properties, params string[] links)
     {
         return "<entry><id>" + id + "</id>" + string.Concat(links) + "<content type=\"application/xml\"><m:properties>" + properties + "</m:properties></content></entry>";
@@ -108,6 +64,37 @@ public class AppServiceActivitiesTests
             Assert.False((bool)outputs["Result"]);
             Assert.Equal("Component web needs at least 2 machines On but has 1. Component db needs at least 1 machines On but has 0. ", outputs["HealthMessage"]);
             Assert.Contains("VirtualMachineState eq 'On'", model.Requests.Single());
+        }
+    }
+
+    [Fact]
+    public void SetTimeoutTakesTheMachinesWholeSecondsElseThirtyMinutes()
+    {
+        using (var model = new LocalModel())
+        {
+            var master = new VirtualMachine { VirtualMachineID = Guid.NewGuid(), VirtualMachineName = "svc" };
+            Func<TimeSpan> timeout = () => (TimeSpan)WorkflowInvoker.Invoke(new SetTimeout(), new Dictionary<string, object> { { "DataContext", model.Context() }, { "MasterMachine", master } })["TimeoutLength"];
+
+            model.Feed = Entry("http://localhost/VirtualMachineProperties(1)", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:PropertyValue>90</d:PropertyValue>");
+            Assert.Equal(TimeSpan.FromSeconds(90), timeout());
+            model.Feed = Entry("http://localhost/VirtualMachineProperties(1)", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:PropertyValue>1.5</d:PropertyValue>");
+            Assert.Equal(TimeSpan.FromMinutes(30), timeout());
+        }
+    }
+
+    [Fact]
+    public void RemoveComponentMachineMarksTheVolumesForDeletion()
+    {
+        using (var model = new LocalModel())
+        {
+            var context = model.Context();
+            var machine = new VirtualMachine { VirtualMachineID = Guid.NewGuid(), VirtualMachineName = "c1" };
+            context.AttachTo("VirtualMachines", machine);
+            var inputs = new Dictionary<string, object> { { "DataContext", context }, { "AppServiceComponent", new AppServiceComponent { VirtualMachine = machine } }, { "DeleteVolumes", true }, { "Destroy", false } };
+
+            WorkflowInvoker.Invoke(new RemoveComponentMachine(), inputs);
+
+            Assert.Contains(model.Requests, r => r.StartsWith("POST /VirtualMachineProperties"));
         }
     }
 

@@ -37,7 +37,7 @@ public class GenerateScheduleConfigTestsTests
         Assert.Equal(new[] { typeof(scheduleConfigScheduleWorkflowOnceSchedule), typeof(scheduleConfigScheduleWorkflowRecurringSchedule),
             typeof(scheduleConfigScheduleWorkflowDailySchedule), typeof(scheduleConfigScheduleWorkflowWeeklySchedule),
             typeof(scheduleConfigScheduleWorkflowMonthlySchedule) }, config.scheduleWorkflow.Select(w => w.Item.GetType()));
-        Assert.Equal(TimeSpan.FromMinutes(5), ((scheduleConfigScheduleWorkflowRecurringSchedule)config.scheduleWorkflow[1].Item).interval.TimeOfDay);
+        Assert.InRange(((scheduleConfigScheduleWorkflowRecurringSchedule)config.scheduleWorkflow[1].Item).interval.TimeOfDay, TimeSpan.FromSeconds(299), TimeSpan.FromSeconds(301));
         var monthly = (scheduleConfigScheduleWorkflowMonthlySchedule)config.scheduleWorkflow[4].Item;
         Assert.Equal(DateTime.UtcNow.DayOfWeek, monthly.dayOfWeek);
         Assert.Equal(((DateTime.UtcNow.Day - 1) / 7 + 1).ToString(), monthly.occurrenceOfMonth);

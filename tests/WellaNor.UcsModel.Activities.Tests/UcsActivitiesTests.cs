@@ -59,9 +59,9 @@ public class UcsActivitiesTests
         var uuid = Guid.NewGuid();
         const string blade = "<computeBlade dn=\"sys/chassis-1/blade-{0}\" originalUuid=\"{1}\" presence=\"equipped\" discovery=\"complete\" operability=\"{2}\" totalMemory=\"8192\" numOfCpus=\"2\" slotId=\"{0}\" serial=\"S{0}\"/>";
         using (var ucs = new LocalUcs(r => "<configResolveClass response=\"yes\"><outConfigs>" + ((string)r.Attribute("classId") == "computeBlade"
-            ? string.Format(blade, 1, uuid, "operable") + string.Format(blade, 2, Guid.NewGuid(), "inoperable")
+            ? string.Format(blade, 1, uuid, "operable") + string.Format(blade, 11, Guid.NewGuid(), "inoperable")
             : "<storageLocalDisk dn=\"sys/chassis-1/blade-1/board/storage-SAS-1/disk-1\" presence=\"equipped\" size=\"140000\"/>"
-              + "<storageLocalDisk dn=\"sys/chassis-1/blade-2/board/storage-SAS-1/disk-1\" presence=\"equipped\" size=\"70000\"/>") + "</outConfigs></configResolveClass>"))
+              + "<storageLocalDisk dn=\"sys/chassis-1/blade-11/board/storage-SAS-1/disk-1\" presence=\"equipped\" size=\"70000\"/>") + "</outConfigs></configResolveClass>"))
         {
             var machine = Assert.Single((Collection<PhysicalMachine>)Run(new UcsCollectBlades(), ucs)["CollectedBlades"]);
 

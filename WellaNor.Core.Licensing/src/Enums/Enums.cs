@@ -5,7 +5,6 @@ namespace WellaNor.Core.Licensing.Enums
     /// </summary>
     public enum LicenseEdition
     {
-        NotSet = 0,
         Express = 1,
         Corporate = 2,
         ExpressV3 = 3
@@ -16,7 +15,6 @@ namespace WellaNor.Core.Licensing.Enums
     /// </summary>
     public enum LicenseUnit
     {
-        NotSet = 0,
         ProcessorSocket = 1,
         VirtualMachine = 2
     }

@@ -26,10 +26,18 @@ namespace WellaNor.ManagementModel.Common.AllocationPolicyService
 
         public void Sort(List<T> items)
         {
+            SortByPriority(items, this.comparer, this.priorityGetter);
+        }
+
+        /// <summary>
+        /// Orders the items by priority, then by the comparer.
+        /// </summary>
+        internal static void SortByPriority(List<T> items, IComparer<T> comparer, IAllocationPolicyPriorityGetter<T> priorityGetter)
+        {
             items.Sort((x, y) =>
             {
-                int byPriority = this.priorityGetter.GetPriority(x).CompareTo(this.priorityGetter.GetPriority(y));
-                return byPriority != 0 ? byPriority : this.comparer.Compare(x, y);
+                int byPriority = priorityGetter.GetPriority(x).CompareTo(priorityGetter.GetPriority(y));
+                return byPriority != 0 ? byPriority : comparer.Compare(x, y);
             });
         }
 
@@ -109,11 +117,7 @@ namespace WellaNor.ManagementModel.Common.AllocationPolicyService
 
         public void Sort(List<T> items)
         {
-            items.Sort((x, y) =>
-            {
-                int byPriority = this.priorityGetter.GetPriority(x).CompareTo(this.priorityGetter.GetPriority(y));
-                return byPriority != 0 ? byPriority : this.comparer.Compare(x, y);
-            });
+            SequentialAllocationPolicy<T>.SortByPriority(items, this.comparer, this.priorityGetter);
         }
 
         public int IterationSize(List<T> items)

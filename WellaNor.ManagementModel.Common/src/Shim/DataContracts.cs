@@ -23,7 +23,6 @@ namespace WellaNor.ManagementModel.Common.Shim
     {
         Informational = 0,
         Warning = 1,
-        Error = 2,
         Failure = 3,
         Status = 4
     }

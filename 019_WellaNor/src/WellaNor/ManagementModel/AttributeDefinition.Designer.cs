@@ -56,9 +56,5 @@ namespace WellaNor.ManagementModel
         private global::System.Boolean _IsScrambled;
 
         #endregion
-    
-        #region Navigation Properties
-
-        #endregion
     }
 }

@@ -181,26 +181,6 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<ConnectionCredential> CredentialReference
-        {
-            get
-            {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ConnectionCredential>("WellaNor.ManagementModel.FK_ManagementEndpointCredential", "ConnectionCredential");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ConnectionCredential>("WellaNor.ManagementModel.FK_ManagementEndpointCredential", "ConnectionCredential", value);
-                }
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("WellaNor.ManagementModel", "FK_ManagementEndpoint_Host", "Host")]
@@ -236,26 +216,6 @@ namespace WellaNor.ManagementModel
             set
             {
                 ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InterfaceType>("WellaNor.ManagementModel.FK_ManagementEndpoint_InterfaceType", "InterfaceType").Value = value;
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<InterfaceType> InterfaceTypeInfoReference
-        {
-            get
-            {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InterfaceType>("WellaNor.ManagementModel.FK_ManagementEndpoint_InterfaceType", "InterfaceType");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InterfaceType>("WellaNor.ManagementModel.FK_ManagementEndpoint_InterfaceType", "InterfaceType", value);
-                }
             }
         }
     
@@ -319,26 +279,6 @@ namespace WellaNor.ManagementModel
             set
             {
                 ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PhysicalController>("WellaNor.ManagementModel.ManagementEndpointPhysicalController", "PhysicalController").Value = value;
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PhysicalController> PhysicalControllerReference
-        {
-            get
-            {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PhysicalController>("WellaNor.ManagementModel.ManagementEndpointPhysicalController", "PhysicalController");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PhysicalController>("WellaNor.ManagementModel.ManagementEndpointPhysicalController", "PhysicalController", value);
-                }
             }
         }
 

@@ -177,26 +177,6 @@ namespace WellaNor.ManagementModel
                 ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ManagementEndpoint>("WellaNor.ManagementModel.ManagementEndpointManagementEndpointProperty", "ManagementEndpoint").Value = value;
             }
         }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<ManagementEndpoint> ManagementEndpointReference
-        {
-            get
-            {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ManagementEndpoint>("WellaNor.ManagementModel.ManagementEndpointManagementEndpointProperty", "ManagementEndpoint");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ManagementEndpoint>("WellaNor.ManagementModel.ManagementEndpointManagementEndpointProperty", "ManagementEndpoint", value);
-                }
-            }
-        }
 
         #endregion
     }

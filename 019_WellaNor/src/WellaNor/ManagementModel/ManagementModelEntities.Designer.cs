@@ -154,14 +154,7 @@ namespace WellaNor.ManagementModel
         /// </summary>
         public ManagementModelEntities(string connectionString) : base(connectionString, "ManagementModelEntities")
         {
-            OnContextCreated();
         }
-    
-        #endregion
-    
-        #region Partial Methods
-    
-        partial void OnContextCreated();
     
         #endregion
     
@@ -179,56 +172,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<AgentCapability> AgentCapabilities
-        {
-            get { return _agentCapabilities ?? (_agentCapabilities = base.CreateObjectSet<AgentCapability>("AgentCapabilities")); }
-        }
-        private ObjectSet<AgentCapability> _agentCapabilities;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<AppServiceComponentTemplate> AppServiceComponentTemplates
-        {
-            get { return _appServiceComponentTemplates ?? (_appServiceComponentTemplates = base.CreateObjectSet<AppServiceComponentTemplate>("AppServiceComponentTemplates")); }
-        }
-        private ObjectSet<AppServiceComponentTemplate> _appServiceComponentTemplates;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ApprovalInstanceItem> ApprovalInstanceItems
-        {
-            get { return _approvalInstanceItems ?? (_approvalInstanceItems = base.CreateObjectSet<ApprovalInstanceItem>("ApprovalInstanceItems")); }
-        }
-        private ObjectSet<ApprovalInstanceItem> _approvalInstanceItems;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<EnterpriseAdminGroup> EnterpriseAdminGroups
         {
             get { return _enterpriseAdminGroups ?? (_enterpriseAdminGroups = base.CreateObjectSet<EnterpriseAdminGroup>("EnterpriseAdminGroups")); }
         }
         private ObjectSet<EnterpriseAdminGroup> _enterpriseAdminGroups;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<GlobalProfile> GlobalProfiles
-        {
-            get { return _globalProfiles ?? (_globalProfiles = base.CreateObjectSet<GlobalProfile>("GlobalProfiles")); }
-        }
-        private ObjectSet<GlobalProfile> _globalProfiles;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<GlobalProfileProperty> GlobalProfileProperties
-        {
-            get { return _globalProfileProperties ?? (_globalProfileProperties = base.CreateObjectSet<GlobalProfileProperty>("GlobalProfileProperties")); }
-        }
-        private ObjectSet<GlobalProfileProperty> _globalProfileProperties;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -269,15 +217,6 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<HostProperty> HostProperties
-        {
-            get { return _hostProperties ?? (_hostProperties = base.CreateObjectSet<HostProperty>("HostProperties")); }
-        }
-        private ObjectSet<HostProperty> _hostProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<HostReservation> HostReservations
         {
             get { return _hostReservations ?? (_hostReservations = base.CreateObjectSet<HostReservation>("HostReservations")); }
@@ -296,38 +235,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<HostReservationProperty> HostReservationProperties
-        {
-            get { return _hostReservationProperties ?? (_hostReservationProperties = base.CreateObjectSet<HostReservationProperty>("HostReservationProperties")); }
-        }
-        private ObjectSet<HostReservationProperty> _hostReservationProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<HostReservationStats> HostReservationStats
-        {
-            get { return _hostReservationStats ?? (_hostReservationStats = base.CreateObjectSet<HostReservationStats>("HostReservationStats")); }
-        }
-        private ObjectSet<HostReservationStats> _hostReservationStats;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<HostReservationToStorage> HostReservationToStorages
         {
             get { return _hostReservationToStorages ?? (_hostReservationToStorages = base.CreateObjectSet<HostReservationToStorage>("HostReservationToStorages")); }
         }
         private ObjectSet<HostReservationToStorage> _hostReservationToStorages;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<HostReservationToStorageStats> HostReservationToStorageStats
-        {
-            get { return _hostReservationToStorageStats ?? (_hostReservationToStorageStats = base.CreateObjectSet<HostReservationToStorageStats>("HostReservationToStorageStats")); }
-        }
-        private ObjectSet<HostReservationToStorageStats> _hostReservationToStorageStats;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -350,56 +262,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<ManagementEndpointProperty> ManagementEndpointProperties
-        {
-            get { return _managementEndpointProperties ?? (_managementEndpointProperties = base.CreateObjectSet<ManagementEndpointProperty>("ManagementEndpointProperties")); }
-        }
-        private ObjectSet<ManagementEndpointProperty> _managementEndpointProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<PhysicalMachineProperty> PhysicalMachineProperties
-        {
-            get { return _physicalMachineProperties ?? (_physicalMachineProperties = base.CreateObjectSet<PhysicalMachineProperty>("PhysicalMachineProperties")); }
-        }
-        private ObjectSet<PhysicalMachineProperty> _physicalMachineProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<ProvisioningGroup> ProvisioningGroups
         {
             get { return _provisioningGroups ?? (_provisioningGroups = base.CreateObjectSet<ProvisioningGroup>("ProvisioningGroups")); }
         }
         private ObjectSet<ProvisioningGroup> _provisioningGroups;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<ProvisioningGroupProperty> ProvisioningGroupProperties
-        {
-            get { return _provisioningGroupProperties ?? (_provisioningGroupProperties = base.CreateObjectSet<ProvisioningGroupProperty>("ProvisioningGroupProperties")); }
-        }
-        private ObjectSet<ProvisioningGroupProperty> _provisioningGroupProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Request> Requests
-        {
-            get { return _requests ?? (_requests = base.CreateObjectSet<Request>("Requests")); }
-        }
-        private ObjectSet<Request> _requests;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<RequestAudit> RequestAudits
-        {
-            get { return _requestAudits ?? (_requestAudits = base.CreateObjectSet<RequestAudit>("RequestAudits")); }
-        }
-        private ObjectSet<RequestAudit> _requestAudits;
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -485,38 +352,11 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public ObjectSet<VirtualMachineTemplateProperty> VirtualMachineTemplateProperties
-        {
-            get { return _virtualMachineTemplateProperties ?? (_virtualMachineTemplateProperties = base.CreateObjectSet<VirtualMachineTemplateProperty>("VirtualMachineTemplateProperties")); }
-        }
-        private ObjectSet<VirtualMachineTemplateProperty> _virtualMachineTemplateProperties;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         public ObjectSet<WorkflowInfo> WorkflowInfoes
         {
             get { return _workflowInfoes ?? (_workflowInfoes = base.CreateObjectSet<WorkflowInfo>("WorkflowInfoes")); }
         }
         private ObjectSet<WorkflowInfo> _workflowInfoes;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<WorkflowOperationArgument> WorkflowOperationArguments
-        {
-            get { return _workflowOperationArguments ?? (_workflowOperationArguments = base.CreateObjectSet<WorkflowOperationArgument>("WorkflowOperationArguments")); }
-        }
-        private ObjectSet<WorkflowOperationArgument> _workflowOperationArguments;
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<WorkflowStateEvent> WorkflowStateEvents
-        {
-            get { return _workflowStateEvents ?? (_workflowStateEvents = base.CreateObjectSet<WorkflowStateEvent>("WorkflowStateEvents")); }
-        }
-        private ObjectSet<WorkflowStateEvent> _workflowStateEvents;
 
         #endregion
 

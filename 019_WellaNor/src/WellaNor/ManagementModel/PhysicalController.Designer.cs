@@ -261,26 +261,6 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<ManagementEndpoint> ManagementEndpointReference
-        {
-            get
-            {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ManagementEndpoint>("WellaNor.ManagementModel.ManagementEndpointPhysicalController", "ManagementEndpoint");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ManagementEndpoint>("WellaNor.ManagementModel.ManagementEndpointPhysicalController", "ManagementEndpoint", value);
-                }
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("WellaNor.ManagementModel", "PhysicalControllerPhysicalMachine", "PhysicalMachine")]

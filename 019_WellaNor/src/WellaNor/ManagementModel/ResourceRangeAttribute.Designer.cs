@@ -36,9 +36,5 @@ namespace WellaNor.ManagementModel
         private global::System.Int32 _Id;
 
         #endregion
-    
-        #region Navigation Properties
-
-        #endregion
     }
 }

@@ -77,26 +77,6 @@ namespace WellaNor.ManagementModel
                 ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AttributeDefinition>("WellaNor.ManagementModel.FK_ResourceResourceRanges_AttributeDefinitions_AttributeDefinitionId", "AttributeDefinition").Value = value;
             }
         }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AttributeDefinition> AttributeDefinitionReference
-        {
-            get
-            {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AttributeDefinition>("WellaNor.ManagementModel.FK_ResourceResourceRanges_AttributeDefinitions_AttributeDefinitionId", "AttributeDefinition");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AttributeDefinition>("WellaNor.ManagementModel.FK_ResourceResourceRanges_AttributeDefinitions_AttributeDefinitionId", "AttributeDefinition", value);
-                }
-            }
-        }
 
         #endregion
     }

@@ -181,26 +181,6 @@ namespace WellaNor.ManagementModel
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<VirtualMachine> VirtualMachineReference
-        {
-            get
-            {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VirtualMachine>("WellaNor.ManagementModel.FK_VMSnapshots_VirtualMachine_VirtualMachineID", "VirtualMachine");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<VirtualMachine>("WellaNor.ManagementModel.FK_VMSnapshots_VirtualMachine_VirtualMachineID", "VirtualMachine", value);
-                }
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("WellaNor.ManagementModel", "FK_VMSnapshots_VMSnapshots_ParentId", "VMSnapshot")]
@@ -214,26 +194,6 @@ namespace WellaNor.ManagementModel
             set
             {
                 ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VMSnapshot>("WellaNor.ManagementModel.FK_VMSnapshots_VMSnapshots_ParentId", "VMSnapshot").Value = value;
-            }
-        }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<VMSnapshot> ParentReference
-        {
-            get
-            {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VMSnapshot>("WellaNor.ManagementModel.FK_VMSnapshots_VMSnapshots_ParentId", "VMSnapshot");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<VMSnapshot>("WellaNor.ManagementModel.FK_VMSnapshots_VMSnapshots_ParentId", "VMSnapshot", value);
-                }
             }
         }
     

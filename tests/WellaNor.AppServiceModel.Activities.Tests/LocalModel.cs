@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using WellaNor.ManagementModel;
+
+// The management model's data service on a local port: answers every GET with Feed, anything else with 204 (a
+// POST with the new entity's location), and keeps the requests ("METHOD path").
+sealed class LocalModel : IDisposable
+{
+    readonly HttpListener listener = new HttpListener();
+    public readonly List<string> Requests = new List<string>();
+    public readonly string Uri;
+    public string Feed = "";
+
+    public LocalModel()
+    {
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        Uri = "http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+        free.Stop();
+        listener.Prefixes.Add(Uri);
+        listener.Start();
+        Task.Run(() =>
+        {
+            while (true)
+            {
+                var call = listener.GetContext();
+                Requests.Add(call.Request.HttpMethod + " " + WebUtility.UrlDecode(call.Request.Url.PathAndQuery));
+                call.Response.StatusCode = call.Request.HttpMethod == "GET" ? 200 : 204;
+                if (call.Request.HttpMethod == "POST") call.Response.AddHeader("Location", Uri + "New(1)");
+                if (call.Request.HttpMethod == "GET")
+                {
+                    var reply = Encoding.UTF8.GetBytes("<feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:d=\"http://schemas.microsoft.com/ado/2007/08/dataservices\" xmlns:m=\"http://schemas.microsoft.com/ado/2007/08/dataservices/metadata\">" + Feed + "</feed>");
+                    call.Response.ContentType = "application/atom+xml";
+                    call.Response.OutputStream.Write(reply, 0, reply.Length);
+                }
+                call.Response.Close();
+            }
+        });
+    }
+
+    public ManagementModelEntities Context() { return new ManagementModelEntities(new Uri(Uri)); }
+
+    public void Dispose() { listener.Close(); }
+}
