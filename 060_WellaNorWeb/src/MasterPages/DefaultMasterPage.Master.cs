@@ -5,6 +5,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using WellaNor.Common.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.Repository.RepositoryModel;
 using WellaNor.Repository.SecurityModel;
@@ -57,10 +58,10 @@ namespace WellaNor.Web.MasterPages
 
 						// Count() > 0 is sent to the data service as a count query, so matching
 						// rows are not downloaded.
-						var hasNewRequests = modelContext.Requests.Where(r => r.RequestTypeID == 0).Count() > 0;
+						var hasNewRequests = modelContext.Requests.Where(r => r.RequestTypeID == RequestTypeOption.New).Count() > 0;
                         // Only pending items of the "ReconfigureVM.Standard" approval definition
                         // count; other approval types raise no banner.
-                        var hasPendingApprovals = modelContext.ApprovalInstanceItems.Where(aii => aii.ApprovalState == 1)
+                        var hasPendingApprovals = modelContext.ApprovalInstanceItems.Where(aii => aii.ApprovalState == ApprovalStateOption.Pending)
                              .Count(aii => aii.ApprovalInstance.ApprovalDefinition.Name == "ReconfigureVM.Standard") > 0;
 
                         if (hasNewRequests || hasPendingApprovals)
@@ -77,7 +78,7 @@ namespace WellaNor.Web.MasterPages
 							}							
                         }
 
-                        var hasLRs = modelContext.Requests.Where(r => r.RequestTypeID == 1).Count() > 0;
+                        var hasLRs = modelContext.Requests.Where(r => r.RequestTypeID == RequestTypeOption.Extend).Count() > 0;
 
                         if (hasLRs && !curContext.EndsWith("ViewLeaseExtensionRequests.aspx"))
                         {
@@ -203,8 +204,8 @@ namespace WellaNor.Web.MasterPages
 
             // CheckLicenseQuotaRequest returning false means the quota for that environment type
             // is exceeded.
-            var fartherOverServers = !context.CheckLicenseQuotaRequest((byte)WellaNor.Core.Licensing.Enums.LicenseUnit.ProcessorSocket);
-            var fartherOverDesktop = !context.CheckLicenseQuotaRequest((byte)WellaNor.Core.Licensing.Enums.LicenseUnit.VirtualMachine);
+            var fartherOverServers = !context.CheckLicenseQuotaRequest((byte)ComputingEnvironmentType.ServerVM);
+            var fartherOverDesktop = !context.CheckLicenseQuotaRequest((byte)ComputingEnvironmentType.DesktopVM);
 
             if (fartherOverServers)
             {

@@ -366,7 +366,7 @@ namespace WellaNor.Web.UserControls
         {
             get
             {
-                if (Template.MachineTypeT == MachineTypeT.Cloud || Template.MachineTypeT == MachineTypeT.AppService)
+                if (Template.MachineTypeT == MachineTypeT.Virtual || Template.MachineTypeT == MachineTypeT.AppService)
                 {
                     return null;
                 }

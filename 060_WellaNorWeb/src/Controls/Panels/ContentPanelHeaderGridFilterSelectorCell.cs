@@ -17,6 +17,11 @@ namespace WellaNor.Web.Controls.Panels
         private UserFilter selectedUserFilter;
         private bool selectedUserFilterLoaded;
 
+        public ContentPanelHeaderGridFilterSelectorCell() { }
+
+        public ContentPanelHeaderGridFilterSelectorCell(string tagName)
+            : this() { }
+
         /// <summary>
         /// The name the user's filters for this grid are saved under.
         /// </summary>

@@ -1,0 +1,43 @@
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class SiteTests
+{
+    [Fact]
+    public void LogonPageIsServedAndALogonGivesTheFormsCookie()
+    {
+        using (var model = new LocalModel())
+        {
+            model.Feed = "<entry><id>http://localhost/AppAppearances(1)</id><content type=\"application/xml\"><m:properties><d:Id m:type=\"Edm.Int32\">1</d:Id><d:AppName>Portal</d:AppName></m:properties></content></entry>";
+            var site = new Site(model.Uri);
+            var page = site.Request("GET", "/Logon/Logon.aspx");
+            Assert.True(page.Status == 200, Regex.Replace(page.Body, "<[^>]*>", ""));
+
+            var fields = Regex.Matches(page.Body, "<input[^>]*name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\"").Cast<Match>()
+                .Where(m => m.Groups[1].Value.StartsWith("__"))
+                .Select(m => m.Groups[1].Value + "=" + WebUtility.UrlEncode(WebUtility.HtmlDecode(m.Groups[2].Value)));
+            string Name(string id) => Regex.Match(page.Body, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value;
+            var form = string.Join("&", fields.Concat(new[]
+            {
+                WebUtility.UrlEncode(Name("rblUser")) + "=Custom",
+                WebUtility.UrlEncode(Name("txtUserName")) + "=" + WebUtility.UrlEncode(@"CORP\alice"),
+                WebUtility.UrlEncode(Name("btnLogon")) + "=Logon",
+            }));
+
+            var logon = site.Request("POST", "/Logon/Logon.aspx", form);
+            Assert.True(logon.Status == 302, logon.Body);
+            Assert.EndsWith("/Default.aspx", logon.Header("Location"));
+            Assert.Contains(logon.Headers, h => h.StartsWith("Set-Cookie: ") && h.Contains("AUTH="));
+        }
+    }
+
+    [Fact]
+    public void EveryPageControlAndHandlerOfTheSiteCompiles()
+    {
+        var site = new Site("http://localhost:9/repository/");
+        var failures = site.Markup().Where(f => f.Contains(System.Environment.GetEnvironmentVariable("SITE_MARKUP") ?? "")).Select(f => new { File = f, Error = site.Compile(f) }).Where(f => f.Error != null).ToList();
+        Assert.True(failures.Count == 0, string.Join("\n", failures.Select(f => f.File + ": " + f.Error)));
+    }
+}
