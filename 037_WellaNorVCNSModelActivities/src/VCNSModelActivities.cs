@@ -86,6 +86,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
             string edgeId = Edge.Get(context).ManagementObjectId;
             // The load balancer comes back from the client for the edge's ManagementObjectId. The
@@ -103,7 +104,7 @@ namespace WellaNor.VCNSModel.Activities
             }
 
             LoadBalancer.Set(context, loadBalancer);
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, loadBalancer.Backendpools.Count));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, loadBalancer.Backendpools.Count, DateTime.Now - startTime));
         }
 
         /// <summary>
@@ -311,6 +312,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
             // A null result is treated as no datacenters, so an empty list is output rather than
             // null.
@@ -325,7 +327,7 @@ namespace WellaNor.VCNSModel.Activities
             }
 
             Datacenters.Set(context, datacenters);
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, datacenters.Count));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, datacenters.Count, DateTime.Now - startTime));
         }
     }
 
@@ -399,6 +401,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
             var datacenterId = Datacenter.Get(context).ManagementObjectId;
             var edges = new List<Edge>();
@@ -410,7 +413,7 @@ namespace WellaNor.VCNSModel.Activities
             }
 
             Edges.Set(context, edges);
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, edges.Count));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, edges.Count, DateTime.Now - startTime));
         }
     }
 
@@ -484,6 +487,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
             var datacenterId = Datacenter.Get(context).ManagementObjectId;
             // A null result yields an empty list.
@@ -507,7 +511,7 @@ namespace WellaNor.VCNSModel.Activities
             }
 
             SecurityGroups.Set(context, securityGroups);
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, securityGroups.Count));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, securityGroups.Count, DateTime.Now - startTime));
         }
     }
 
@@ -562,6 +566,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
             // A null result yields an empty list.
             var vcnsSecurityTags = Client.Get(context).GetSecurityTags();
@@ -575,7 +580,7 @@ namespace WellaNor.VCNSModel.Activities
             }
 
             SecurityTags.Set(context, securityTags);
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, securityTags.Count));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceCollectActivityEnd, GetType().Name, securityTags.Count, DateTime.Now - startTime));
         }
     }
 

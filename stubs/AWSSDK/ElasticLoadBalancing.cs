@@ -1,7 +1,7 @@
 // Stand-in for the AWS SDK for .NET version 1 (assembly AWSSDK): the Elastic Load Balancing client with the calls this
 // product makes. Its load balancers live in the same in-memory cloud as the EC2 stand-in (account and region from the
-// ServiceURL, elasticloadbalancing.REGION.amazonaws.com); registering and deregistering instances changes them, and an
-// instance's health is InService while the cloud's instance is running, OutOfService otherwise.
+// ServiceURL, elasticloadbalancing.REGION.amazonaws.com). Nothing in the project creates one, so the cloud holds none and
+// register, deregister and health calls answer that no such load balancer exists.
 using System;
 using System.Collections.Generic;
 using System.Linq;

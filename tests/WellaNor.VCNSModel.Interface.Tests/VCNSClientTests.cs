@@ -1,4 +1,5 @@
 using System;
+using System.Activities;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
@@ -11,6 +12,7 @@ using System.Threading.Tasks;
 using WellaNor.ManagementModel;
 using WellaNor.Repository;
 using WellaNor.VCNSModel;
+using WellaNor.VCNSModel.Activities;
 using WellaNor.VCNSModel.Interface;
 using Xunit;
 
@@ -83,5 +85,18 @@ public class VCNSClientTests
 
         Assert.Empty(tags);
         Assert.Equal(VCNSStrings.InvalidCredentials, refused.Message);
+    }
+
+    [Fact]
+    public void ACollectActivityCompletesWithWhatItCollected()
+    {
+        IDictionary<string, object> outputs = null;
+        var seen = Serve(c => outputs = WorkflowInvoker.Invoke(new CollectSecurityGroups(), new Dictionary<string, object> { { "Client", c }, { "Datacenter", new Datacenter { ManagementObjectId = "datacenter-2" } } }),
+            Tuple.Create(200, "[{\"objectId\":\"securitygroup-1\",\"name\":\"web\",\"extendedAttributes\":[{\"name\":\"isHidden\",\"value\":\"true\"}]}]"));
+
+        Assert.StartsWith("GET api/2.0/services/securitygroup/scope/datacenter-2 ", seen[0]);
+        var group = Assert.Single((List<SecurityGroup>)outputs["SecurityGroups"]);
+        Assert.Equal("securitygroup-1", group.ManagementObjectId);
+        Assert.True(group.IsHidden);
     }
 }
