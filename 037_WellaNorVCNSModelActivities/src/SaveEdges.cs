@@ -57,6 +57,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">Workflow context for executing this activity and containing the state for the workflow instance.</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = System.DateTime.Now;
             // Each run overwrites the instance fields below, so one activity instance must not
             // execute for two workflows at the same time.
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
@@ -80,7 +81,7 @@ namespace WellaNor.VCNSModel.Activities
             // writes nothing.
             vcnsDataContext.SaveChanges();
 
-            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, System.DateTime.Now - startTime));
         }
 
         /// <summary>

@@ -40,6 +40,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">Workflow context for executing this activity and containing the state for the workflow instance.</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = System.DateTime.Now;
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
  
             var dc = VCNSDataContext.Get(context);
@@ -80,7 +81,7 @@ namespace WellaNor.VCNSModel.Activities
             // Every branch ends in this one save, so each case is written in a single call.
             dc.SaveChanges();
 
-            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, System.DateTime.Now - startTime));
         }
     }
 }

@@ -62,6 +62,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">Workflow context for executing this activity and containing the state for the workflow instance.</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = System.DateTime.Now;
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
          
             vcnsDataContext = VCNSDataContext.Get(context);
@@ -81,7 +82,7 @@ namespace WellaNor.VCNSModel.Activities
 
             vcnsDataContext.SaveChanges();
 
-            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, System.DateTime.Now - startTime));
         }
 
         /// <summary>

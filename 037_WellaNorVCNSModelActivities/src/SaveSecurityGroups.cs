@@ -56,6 +56,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">Workflow context for executing this activity and containing the state for the workflow instance.</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = System.DateTime.Now;
             // Each run overwrites the instance fields, so an instance must not execute for two
             // workflows at the same time.
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
@@ -76,7 +77,7 @@ namespace WellaNor.VCNSModel.Activities
             // database unchanged.
             vcnsDataContext.SaveChanges();
 
-            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, System.DateTime.Now - startTime));
         }
 
         /// <summary>

@@ -56,6 +56,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">Workflow context for executing this activity and containing the state for the workflow instance.</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = System.DateTime.Now;
             // The instance fields are reset on each run, so concurrent executions on one instance
             // would share state.
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
@@ -74,7 +75,7 @@ namespace WellaNor.VCNSModel.Activities
             // All queued changes are written here in one call.
             vcnsDataContext.SaveChanges();
 
-            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, System.DateTime.Now - startTime));
         }
 
         /// <summary>

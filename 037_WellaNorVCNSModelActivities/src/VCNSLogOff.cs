@@ -26,13 +26,14 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">Workflow context containing the arguments and the client state.</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = System.DateTime.Now;
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
 
             // Disposing ends the session, so the client must not be used by any later step. A null
             // client throws here.
             Client.Get(context).Dispose();
 
-            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, System.DateTime.Now - startTime));
         }
     }
 }

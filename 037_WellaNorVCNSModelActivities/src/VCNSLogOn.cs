@@ -42,6 +42,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">Workflow context containing the arguments and contain workflow state information.</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = System.DateTime.Now;
             // The endpoint is read before the start trace because that trace includes its Id.
             var vcnsEndpoint = VCNSEndpoint.Get(context);
 
@@ -56,7 +57,7 @@ namespace WellaNor.VCNSModel.Activities
             // operations are finished.
             this.Client.Set(context, client);
 
-            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, System.DateTime.Now - startTime));
         }
     }
 }

@@ -215,6 +215,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
             vcnsDataContext = VCNSDataContext.Get(context);
             endpoint = Endpoint.Get(context);
@@ -235,7 +236,7 @@ namespace WellaNor.VCNSModel.Activities
             // A single SaveChanges commits the adds, updates and deletes together for this
             // endpoint.
             vcnsDataContext.SaveChanges();
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, DateTime.Now - startTime));
         }
 
         private void AddOrUpdateDatacenter(Datacenter dataCenter)
@@ -676,6 +677,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             var virtualMachineId = VirtualMachineManagedObjectId.Get(context);
             var securityGroup = SecurityGroup.Get(context);
             var machine = VirtualMachine.Get(context);
@@ -692,7 +694,7 @@ namespace WellaNor.VCNSModel.Activities
             // managed object id that the assignment used.
             var machineAuditId = machine.VirtualMachineID;
             RepoAuditing.WriteAction(auditId, auditMessage, requestingUser, machineAuditId.ToString(), machine.VirtualMachineName, machine.GetType().Name);
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, DateTime.Now - startTime));
         }
     }
 
@@ -788,6 +790,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             var virtualMachineId = VirtualMachineManagedObjectId.Get(context);
             var securityTag = SecurityTag.Get(context);
             var machine = VirtualMachine.Get(context);
@@ -802,7 +805,7 @@ namespace WellaNor.VCNSModel.Activities
             var requestingUser = RequestingUser.Get(context);
             var machineAuditId = machine.VirtualMachineID;
             RepoAuditing.WriteAction(auditId, auditMessage, requestingUser, machineAuditId.ToString(), machine.VirtualMachineName, machine.GetType().Name);
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, DateTime.Now - startTime));
         }
     }
 
@@ -900,6 +903,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             // The inputs are kept in instance fields so that RemovePoolMembers can reach them.
             // Because of this, the activity instance holds per-execution state between calls.
             this.vcnsModelEntities = this.VCNSDataContext.Get(context);
@@ -922,7 +926,7 @@ namespace WellaNor.VCNSModel.Activities
             // all pools, which means every local deletion for the edge is committed together.
             loadBalancer.Backendpools.ToList().ForEach(bp => this.RemovePoolMembers(bp));
             this.vcnsModelEntities.SaveChanges();
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, DateTime.Now - startTime));
         }
 
         private void RemovePoolMembers(Backendpool backendPool)
@@ -1116,6 +1120,7 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="context">The runtime context for acitivities. The runtime context provides methods in the activity execution loop such as CreateRecord/CancelChildren/RequestCancellation/ExecuteActivity/ScheduleActivity/ScheduleAction</param>
         protected override void Execute(CodeActivityContext context)
         {
+            var startTime = DateTime.Now;
             VCNSClient vcnsClient = this.Client.Get(context);
             VCNSModelEntities vcnsDataContext = this.VCNSDataContext.Get(context);
             var edge = this.Edge.Get(context);
@@ -1141,7 +1146,7 @@ namespace WellaNor.VCNSModel.Activities
 
             vcnsDataContext.AddMember(member, backendpool);
             vcnsDataContext.SaveChanges();
-            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name));
+            Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, DateTime.Now - startTime));
         }
 
         private void AddAddressToPool(VirtualMachine machine, VCNSClient client, string address, Backendpool pool, Edge edge, string requestingUser)
