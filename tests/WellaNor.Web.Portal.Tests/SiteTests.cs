@@ -37,7 +37,7 @@ public class SiteTests
     public void EveryPageControlAndHandlerOfTheSiteCompiles()
     {
         var site = new Site("http://localhost:9/repository/");
-        var failures = site.Markup().Where(f => f.Contains(System.Environment.GetEnvironmentVariable("SITE_MARKUP") ?? "")).Select(f => new { File = f, Error = site.Compile(f) }).Where(f => f.Error != null).ToList();
+        var failures = site.Markup().Select(f => new { File = f, Error = site.Compile(f) }).Where(f => f.Error != null).ToList();
         Assert.True(failures.Count == 0, string.Join("\n", failures.Select(f => f.File + ": " + f.Error)));
     }
 }

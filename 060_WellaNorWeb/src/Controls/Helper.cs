@@ -218,7 +218,7 @@ namespace WellaNor.Web.Controls
         public static InterfaceType GetInterfaceTypeById(string interfaceTypeId, ManagementModelEntities ctx)
         {
             // Returns null when no row matches. Throws when more than one row shares the id.
-            return ctx.InterfaceTypes.SingleOrDefault(it => it.InterfaceTypeId == interfaceTypeId);
+            return ctx.InterfaceTypes.Where(it => it.InterfaceTypeId == interfaceTypeId).SingleOrDefault();
         }
 
 		public static bool HasUnlimitedResources(this Host host)

@@ -117,7 +117,7 @@ namespace WellaNor.Web.Leases
 
             if (this.machine == null)
             {
-                Banner.AddError(Messages.CannotFindMachine);
+                Banner.AddError(Messages.CannotFindMachine, MachineID);
                 return;
             }
 

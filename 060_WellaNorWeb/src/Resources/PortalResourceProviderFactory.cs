@@ -7,13 +7,14 @@ namespace WellaNor.Web
 {
     /// <summary>
     /// Serves the portal's global resources (Resources.SiteMap, Resources.Labels, ...), which are built into this
-    /// assembly, to the site map's and the markup's resource expressions ("$resources:SiteMap,Default").
+    /// assembly, to the site map's and the markup's resource expressions ("$resources:SiteMap,Default"); Mono names the
+    /// class with its namespace.
     /// </summary>
     public class PortalResourceProviderFactory : ResourceProviderFactory
     {
         public override IResourceProvider CreateGlobalResourceProvider(string classKey)
         {
-            return new Provider(new ResourceManager("Resources." + classKey, typeof(PortalResourceProviderFactory).Assembly));
+            return new Provider(new ResourceManager(classKey.StartsWith("Resources.") ? classKey : "Resources." + classKey, typeof(PortalResourceProviderFactory).Assembly));
         }
 
         public override IResourceProvider CreateLocalResourceProvider(string virtualPath)

@@ -1,1 +1,14 @@
 <%@ Control Language="C#" Inherits="WellaNor.Web.UserControls.CloneFromVSphereSelector" %>
+<%@ Register TagPrefix="dxpg" Namespace="DevExpress.Web.ASPxPager" Assembly="DevExpress.Web" %>
+<vmps:TopicPanel ID="TopicPanel1" runat="server">
+    <vmps:ContentPanelHeaderGridColumnSelectorCell ID="mnuColumnSelector" runat="server" GridViewID="vmGrid" />
+    <vmps:ContentPanelHeaderGridFilterSelectorCell ID="mnuFilterSelector" runat="server" GridViewID="vmGrid" />
+    <asp:UpdatePanel ID="updatePanel" runat="server">
+        <ContentTemplate>
+            <vmps:ProxyTemplate ID="ProxyTemplate1" runat="server" />
+            <vmps:GridViewEx ID="vmGrid" runat="server" EnableServerSidePaging="true" SettingsBehavior-AllowFocusedRow="true" />
+            <dxpg:ASPxPager ID="aspxPager" runat="server" />
+        </ContentTemplate>
+    </asp:UpdatePanel>
+    <asp:UpdateProgress ID="updateProgress" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
+</vmps:TopicPanel>

@@ -1,1 +1,14 @@
 <%@ Control Language="C#" Inherits="WellaNor.Web.UserControls.ServerBag" %>
+<asp:UpdatePanel ID="UpdatePanel" runat="server">
+    <ContentTemplate>
+        <div id="divHeader" runat="server">
+            <vmps:Literal ID="lblAdd" runat="server" />
+        </div>
+        <dxpc:ASPxPopupControl ID="ASPxPopupControl1" runat="server" />
+        <vmps:GridView ID="serverGrid" runat="server" KeyFieldName="VirtualMachineID" OnRowDeleting="serverGrid_RowDeleting" OnCommandButtonInitialize="Grid_CommandButtonInitialize">
+            <Columns>
+                <dxwgv:GridViewCommandColumn Name="Command" DeleteButton-Visible="true" />
+            </Columns>
+        </vmps:GridView>
+    </ContentTemplate>
+</asp:UpdatePanel>

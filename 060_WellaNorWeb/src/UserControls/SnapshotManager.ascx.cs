@@ -98,12 +98,12 @@ namespace WellaNor.Web.UserControls
             // Any pending apply, create or delete workflow for this machine blocks snapshot
             // actions. A match means a workflow argument named VirtualMachineId whose value is
             // this MachineID string.
-            var runningOperation = ctx.WorkflowOperationArguments.FirstOrDefault(
+            var runningOperation = ctx.WorkflowOperationArguments.Where(
                         woa =>
                         (woa.WorkflowOperation.OperationName == "ApplySnapshot" || woa.WorkflowOperation.OperationName == "CreateSnapshot" || woa.WorkflowOperation.OperationName == "DeleteSnapshot")
                         && woa.Name == "VirtualMachineId"
                         && woa.Value == MachineID.ToString()
-                        && true);
+                        && true).FirstOrDefault();
 
             if (runningOperation != null)
             {

@@ -86,7 +86,7 @@ namespace WellaNor.Web.VMPSAdmin
                     {
                         ManagementEndpointID = Guid.NewGuid(),
                         InterfaceType = EndpointInterfaceType,
-                        InterfaceTypeInfo = managementContext.InterfaceTypes.Single(it => it.InterfaceTypeId == EndpointInterfaceType),
+                        InterfaceTypeInfo = managementContext.InterfaceTypes.Where(it => it.InterfaceTypeId == EndpointInterfaceType).Single(),
                     };
                 }
                 else

@@ -21,6 +21,13 @@ namespace DevExpress.Web.ASPxEditors
         protected virtual string InputType => "checkbox";
         protected virtual string InputName => UniqueID;
 
+        public event EventHandler CheckedChanged;
+
+        protected override void RaisePostDataChangedEvent()
+        {
+            CheckedChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         /// <summary>An unchecked box posts nothing, so any post of the form decides the state.</summary>
         protected override bool LoadPostData(string postDataKey, NameValueCollection postCollection)
         {

@@ -51,7 +51,7 @@ namespace DevExpress.Web.ASPxEditors
         }
     }
 
-    public class ASPxMemo : ASPxTextEdit
+    public class ASPxMemo : ASPxTextEdit, System.Web.UI.INamingContainer
     {
         protected internal override void PrepareInput(InputControl input)
         {

@@ -262,7 +262,7 @@ namespace DevExpress.Web.ASPxGridView
     }
 
     /// <summary>The container of a column's template in a cell; Text is the cell's value as text.</summary>
-    public class GridViewDataItemTemplateContainer : GridViewBaseRowTemplateContainer
+    public class GridViewDataItemTemplateContainer : GridViewDataRowTemplateContainer
     {
         public GridViewDataItemTemplateContainer(ASPxGridView grid, int visibleIndex, GridViewDataColumn column)
             : base(grid, visibleIndex)

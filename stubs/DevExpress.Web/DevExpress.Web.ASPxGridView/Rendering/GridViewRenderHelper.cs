@@ -51,6 +51,7 @@ namespace DevExpress.Web.ASPxGridView.Rendering
             if (_grid.Settings.ShowTitlePanel)
             {
                 var cell = AddSpanRow(table, "dxgvTitlePanel");
+                ((TableRow)cell.Parent).TableSection = TableRowSection.TableHeader;
                 if (_grid.Templates.TitlePanel != null)
                     Instantiate(_grid.Templates.TitlePanel, new GridViewBaseRowTemplateContainer(_grid, -1) { ID = "DXTitle" }, cell);
                 else
@@ -146,7 +147,10 @@ namespace DevExpress.Web.ASPxGridView.Rendering
                 if (column is GridViewDataColumn dataColumn)
                 {
                     _grid.AutoFilterTexts.TryGetValue(dataColumn.FieldName, out var text);
-                    var editor = new ASPxTextBox { ID = "DXFREditor" + column.Index, Text = text, Width = Unit.Percentage(100) };
+                    var editor = dataColumn.CreateEditor();
+                    editor.ID = "DXFREditor" + column.Index;
+                    editor.Value = text;
+                    editor.Width = Unit.Percentage(100);
                     if (_grid.Page != null)
                         editor.Attributes["onchange"] = _grid.Page.ClientScript.GetPostBackEventReference(_grid, "FILTER");
                     cell.Controls.Add(editor);

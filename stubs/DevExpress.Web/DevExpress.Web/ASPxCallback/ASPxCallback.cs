@@ -40,7 +40,8 @@ namespace DevExpress.Web.ASPxCallback
 
 namespace DevExpress.Web.ASPxCallbackPanel
 {
-    public class ASPxCallbackPanel : ASPxWebControl
+    [System.Web.UI.ParseChildren(false)]
+    public class ASPxCallbackPanel : ASPxWebControl, System.Web.UI.INamingContainer
     {
         public ClientSideEvents ClientSideEvents { get; } = new ClientSideEvents();
         public Dictionary<string, object> JSProperties { get; } = new Dictionary<string, object>();

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" MasterPageFile="~/MasterPages/DefaultMasterPage.Master" Inherits="WellaNor.Web.GroupAdmin.ViewLeaseExtensionRequests" %>
