@@ -66,9 +66,9 @@ sealed class Site
             : null;
     }
 
-    public SiteResponse Request(string method, string path, string form = null, string cookie = null)
+    public SiteResponse Request(string method, string path, string form = null)
     {
-        return host.Request(method, path, form, cookie);
+        return host.Request(method, path, form);
     }
 }
 
@@ -92,12 +92,12 @@ public sealed class SiteHost : MarshalByRefObject
         return null;
     }
 
-    public SiteResponse Request(string method, string path, string form, string cookie)
+    public SiteResponse Request(string method, string path, string form)
     {
         var response = new SiteResponse();
         using (var writer = new StringWriter())
         {
-            HttpRuntime.ProcessRequest(new Worker(method, path, form, cookie, writer, response));
+            HttpRuntime.ProcessRequest(new Worker(method, path, form, writer, response));
             lock (response)
             {
                 while (response.Body == null)
@@ -115,17 +115,15 @@ public sealed class SiteHost : MarshalByRefObject
         readonly string method;
         readonly string path;
         readonly byte[] body;
-        readonly string cookie;
         readonly SiteResponse response;
         readonly StringBuilder text = new StringBuilder();
 
-        public Worker(string method, string path, string form, string cookie, TextWriter writer, SiteResponse response)
+        public Worker(string method, string path, string form, TextWriter writer, SiteResponse response)
             : base(path.TrimStart('/').Split('?')[0], path.Contains("?") ? path.Substring(path.IndexOf('?') + 1) : "", writer)
         {
             this.method = method;
             this.path = path.Split('?')[0];
             this.body = form == null ? null : Encoding.UTF8.GetBytes(form);
-            this.cookie = cookie;
             this.response = response;
         }
 
@@ -141,7 +139,6 @@ public sealed class SiteHost : MarshalByRefObject
         {
             if (index == HeaderContentType && body != null) return "application/x-www-form-urlencoded";
             if (index == HeaderContentLength && body != null) return body.Length.ToString();
-            if (index == HeaderCookie) return cookie;
             return base.GetKnownRequestHeader(index);
         }
 

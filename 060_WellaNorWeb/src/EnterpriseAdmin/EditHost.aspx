@@ -1,5 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/MasterPages/DefaultMasterPage.Master" Inherits="WellaNor.Web.EnterpriseAdmin.EditHost" %>
-<%@ Register TagPrefix="dxw" Namespace="DevExpress.Web.ASPxClasses" Assembly="DevExpress.Web" %>
 <%@ Register TagPrefix="uc" TagName="PropertyBag" Src="~/UserControls/PropertyBag.ascx" %>
 <%@ Register TagPrefix="uc" TagName="CostProfilePanel" Src="~/UserControls/CostProfilePanel.ascx" %>
 <asp:Content ContentPlaceHolderID="MainContentPlaceHolder" runat="server">

@@ -1,5 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/MasterPages/DefaultMasterPage.Master" Inherits="WellaNor.Web.EnterpriseAdmin.EditReservation" %>
-<%@ Register TagPrefix="dxw" Namespace="DevExpress.Web.ASPxClasses" Assembly="DevExpress.Web" %>
 <%@ Register TagPrefix="uc" TagName="PropertyBag" Src="~/UserControls/PropertyBag.ascx" %>
 <%@ Register TagPrefix="uc" TagName="HostMemorySelector" Src="~/UserControls/HostMemorySelector.ascx" %>
 <%@ Register TagPrefix="uc" TagName="HostStoragePathSelector" Src="~/UserControls/HostStoragePathSelector.ascx" %>

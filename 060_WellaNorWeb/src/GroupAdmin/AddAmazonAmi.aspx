@@ -1,5 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/MasterPages/DefaultMasterPage.Master" Inherits="WellaNor.Web.GroupAdmin.AddAmazonAmi" %>
-<%@ Register TagPrefix="dxpg" Namespace="DevExpress.Web.ASPxPager" Assembly="DevExpress.Web" %>
 <asp:Content ContentPlaceHolderID="MainContentPlaceHolder" runat="server">
     <vmps:TopicPanel ID="TopicPanel1" runat="server">
         <vmps:ContentPanelHeaderGridColumnSelectorCell ID="mnuColumnSelector" runat="server" GridViewID="amiGrid" />

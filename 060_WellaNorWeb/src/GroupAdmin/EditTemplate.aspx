@@ -1,5 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/MasterPages/DefaultMasterPage.Master" Inherits="WellaNor.Web.GroupAdmin.EditTemplate" %>
-<%@ Register TagPrefix="dxw" Namespace="DevExpress.Web.ASPxClasses" Assembly="DevExpress.Web" %>
 <%@ Register TagPrefix="uc" TagName="PopupPicker" Src="~/UserControls/PopupPicker.ascx" %>
 <%@ Register TagPrefix="uc" TagName="InstanceTypesGrid" Src="~/UserControls/InstanceTypesGrid.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ComponentMachinesGrid" Src="~/UserControls/ComponentMachinesGrid.ascx" %>

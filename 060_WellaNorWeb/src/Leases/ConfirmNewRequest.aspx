@@ -1,5 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/MasterPages/DefaultMasterPage.Master" Inherits="WellaNor.Web.Leases.ConfirmNewRequest" %>
-<%@ Register TagPrefix="dxw" Namespace="DevExpress.Web.ASPxClasses" Assembly="DevExpress.Web" %>
 <%@ Register TagPrefix="uc" TagName="DynamicPropertyTable" Src="~/UserControls/DynamicPropertyTable.ascx" %>
 <%@ Register TagPrefix="uc" TagName="StorageGrid" Src="~/UserControls/StorageGrid.ascx" %>
 <%@ Register TagPrefix="uc" TagName="EbsStorageGrid" Src="~/UserControls/EbsStorageGrid.ascx" %>

@@ -1,5 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/MasterPages/DefaultMasterPage.Master" Inherits="WellaNor.Web.Leases.Dashboard" %>
-<%@ Register TagPrefix="dxw" Namespace="DevExpress.Web.ASPxClasses" Assembly="DevExpress.Web" %>
 <asp:Content ContentPlaceHolderID="MainContentPlaceHolder" runat="server">
     <vmps:TopicPanel ID="pnlDashboard" runat="server">
         <dxtc:ASPxPageControl ID="DashboardPager" runat="server">

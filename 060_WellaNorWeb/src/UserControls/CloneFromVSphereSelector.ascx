@@ -1,5 +1,4 @@
 <%@ Control Language="C#" Inherits="WellaNor.Web.UserControls.CloneFromVSphereSelector" %>
-<%@ Register TagPrefix="dxpg" Namespace="DevExpress.Web.ASPxPager" Assembly="DevExpress.Web" %>
 <vmps:TopicPanel ID="TopicPanel1" runat="server">
     <vmps:ContentPanelHeaderGridColumnSelectorCell ID="mnuColumnSelector" runat="server" GridViewID="vmGrid" />
     <vmps:ContentPanelHeaderGridFilterSelectorCell ID="mnuFilterSelector" runat="server" GridViewID="vmGrid" />

@@ -1,5 +1,4 @@
 <%@ Control Language="C#" Inherits="WellaNor.Web.UserControls.VirtualMachineGrid" %>
-<%@ Register TagPrefix="dxpg" Namespace="DevExpress.Web.ASPxPager" Assembly="DevExpress.Web" %>
 <asp:UpdatePanel ID="updatePanel" runat="server" />
 <vmps:ProxyTemplate ID="titleTemplate" runat="server">
     <vmps:Literal ID="btnSelectAll" runat="server" />
