@@ -138,7 +138,7 @@ namespace WellaNor.VCloudModel.Interface {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Errors were encountered getting Admin OrgVdcTemplate '{0}'.
+        ///   Looks up a localized string similar to Errors were encountered getting Admin OrgVdcTemplates.
         /// </summary>
         public static string ErrorGettingAdminTemplates {
             get {
@@ -228,7 +228,7 @@ namespace WellaNor.VCloudModel.Interface {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Errors were encountered renaming vApp '{0}' to '{1}'.
+        ///   Looks up a localized string similar to Errors were encountered renaming the VMs of a vApp to '{0}'.
         /// </summary>
         public static string ErrorRenamingVApp {
             get {

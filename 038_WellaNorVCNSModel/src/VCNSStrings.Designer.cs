@@ -50,7 +50,7 @@ namespace WellaNor.VCNSModel {
 		}
 		
 		/// <summary>
-		///   Looks up a localized string similar to Assign IP address {0} of External Link {1} to Load Balancer Pool {2} of Edge {3} in datacenter {4} on {5} (ID {6}).
+		///   Looks up a localized string similar to Assign IP address {1} of {0} to Load Balancer Pool {2} of Edge {3}.
 		/// </summary>
 		public static string AuditLogLoadBalancerPoolAssign {
 			get {
@@ -59,7 +59,7 @@ namespace WellaNor.VCNSModel {
 		}
 		
 		/// <summary>
-		///   Looks up a localized string similar to Assign {0} to Security Group {1} in {2} datacenter on {3} (ID {4}).
+		///   Looks up a localized string similar to Assign {0} to Security Group {1}.
 		/// </summary>
 		public static string AuditLogSecurityGroupAssign {
 			get {
@@ -68,7 +68,7 @@ namespace WellaNor.VCNSModel {
 		}
 		
 		/// <summary>
-		///   Looks up a localized string similar to Assign {0} to Security Tag {1} of {2} on {3} (ID {4}).
+		///   Looks up a localized string similar to Assign {0} to Security Tag {1}.
 		/// </summary>
 		public static string AuditLogSecurityTagAssign {
 			get {
@@ -86,7 +86,7 @@ namespace WellaNor.VCNSModel {
 		}
 		
 		/// <summary>
-		///   Looks up a localized string similar to Error occured while removing member from back end pool(pool name: {0}, {1} in data center {2}) on VCNS endpoint {3}: {4}.
+		///   Looks up a localized string similar to Error occured while removing member {2} from back end pool {1} of edge {0}: {3}.
 		/// </summary>
 		public static string ErrorRemovingMember {
 			get {
@@ -185,7 +185,7 @@ namespace WellaNor.VCNSModel {
 		}
 		
 		/// <summary>
-		///   Looks up a localized string similar to Start assigning IP address {0} of External Link {1} to Load Balancer Pool {2} of Edge {3} in datacenter {4} on {5} (ID {6}).
+		///   Looks up a localized string similar to Start assigning IP address {3} of {4} to Load Balancer Pool {2} of Edge {1}.
 		/// </summary>
 		public static string TraceAssignIPAddressToLoadBalancerPoolActivityStarted {
 			get {
@@ -194,7 +194,7 @@ namespace WellaNor.VCNSModel {
 		}
 		
 		/// <summary>
-		///   Looks up a localized string similar to Start assigning machine {0} to Security Group {1} in {2} datacenter on {3} (ID {4}).
+		///   Looks up a localized string similar to Start assigning machine {2} to Security Group {1}.
 		/// </summary>
 		public static string TraceAssignMachineToSecurityGroupActivityStarted {
 			get {
@@ -203,7 +203,7 @@ namespace WellaNor.VCNSModel {
 		}
 		
 		/// <summary>
-		///   Looks up a localized string similar to Start assigning machine {0} to Security Tag {1} of {2} on {3} (ID {4}).
+		///   Looks up a localized string similar to Start assigning machine {2} to Security Tag {1}.
 		/// </summary>
 		public static string TraceAssignMachineToSecurityTagActivityStarted {
 			get {
@@ -221,7 +221,7 @@ namespace WellaNor.VCNSModel {
 		}
 		
 		/// <summary>
-		///   Looks up a localized string similar to Start removing not existing memebers from back end pools that belong to load balancer pool {0}, {1} in data center {2} on VCNS endpoint {3}.
+		///   Looks up a localized string similar to Start removing not existing memebers from back end pools that belong to the load balancer of edge {1}.
 		/// </summary>
 		public static string TraceRemoveDeletedMemebersActivityStarted {
 			get {

@@ -2,6 +2,7 @@ using System;
 using System.Activities;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -98,5 +99,21 @@ public class VCNSClientTests
         var group = Assert.Single((List<SecurityGroup>)outputs["SecurityGroups"]);
         Assert.Equal("securitygroup-1", group.ManagementObjectId);
         Assert.True(group.IsHidden);
+    }
+
+    [Fact]
+    public void AnAssignActivityAssignsTheMachineBeforeItsAuditIsWritten()
+    {
+        Exception audit = null;
+        var seen = Serve(c => audit = Record.Exception(() => WorkflowInvoker.Invoke(new AssignMachineToSecurityGroup(), new Dictionary<string, object>
+            {
+                { "Client", c }, { "VirtualMachineManagedObjectId", "vm-7" }, { "SecurityGroup", new SecurityGroup { Name = "web", ManagementObjectId = "securitygroup-1" } },
+                { "VirtualMachine", new VirtualMachine { VirtualMachineName = "web01" } }
+            })),
+            Tuple.Create(200, ""));
+
+        Assert.StartsWith("PUT api/2.0/services/securitygroup/securitygroup-1/members/vm-7 ", seen[0]);
+        // No repository is configured here: the audit that follows the assignment is what fails.
+        Assert.IsType<ConfigurationErrorsException>(audit);
     }
 }

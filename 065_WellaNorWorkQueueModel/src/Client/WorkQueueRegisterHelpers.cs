@@ -245,7 +245,7 @@ namespace WellaNor.WorkQueueModel.Client
                     StartDatetime     = scheduleTime,
                     WorkflowDefinition= workflowDefinition,
                     IsActive          = true,
-                    Name              = string.Format(CultureInfo.InvariantCulture, WorkQueueClientStrings.ScheduleName, workflowName),
+                    Name              = string.Format(CultureInfo.InvariantCulture, WorkQueueClientStrings.ScheduleName, workflowName, queue.Name),
                     Description       = WorkQueueClientStrings.ScheduleDescription,
                     IsSystemGenerated = true,
                     TriggeringUser    = Environment.UserName,
