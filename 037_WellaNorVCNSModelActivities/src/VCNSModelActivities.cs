@@ -795,7 +795,6 @@ namespace WellaNor.VCNSModel.Activities
             var securityTag = SecurityTag.Get(context);
             var machine = VirtualMachine.Get(context);
             var client = Client.Get(context);
-            // This reuses the security group trace message, with the tag name as its argument.
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceAssignMachineToSecurityTagActivityStarted, GetType().Name, securityTag.Name, machine.VirtualMachineName));
             // The assignment happens before the audit, so a failed call leaves no audit entry.
             client.AssignMachineSecurityTag(virtualMachineId, securityTag.ManagementObjectId);
