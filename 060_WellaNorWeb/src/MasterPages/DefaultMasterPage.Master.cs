@@ -62,7 +62,7 @@ namespace WellaNor.Web.MasterPages
                         // Only pending items of the "ReconfigureVM.Standard" approval definition
                         // count; other approval types raise no banner.
                         var hasPendingApprovals = modelContext.ApprovalInstanceItems.Where(aii => aii.ApprovalState == ApprovalStateOption.Pending)
-                             .Count(aii => aii.ApprovalInstance.ApprovalDefinition.Name == "ReconfigureVM.Standard") > 0;
+                             .Where(aii => aii.ApprovalInstance.ApprovalDefinition.Name == "ReconfigureVM.Standard").Count() > 0;
 
                         if (hasNewRequests || hasPendingApprovals)
                         {

@@ -37,7 +37,9 @@ namespace WellaNor.Web.Controls {
             if (!this.CssClass.Contains("CoolButton")) {//don't apply CssClass more than once                
                 if (IsDefault) {
                     // Makes this button the one the form triggers when Enter is pressed.
-                    this.Page.Form.DefaultButton = this.UniqueID;
+                    // The form looks the button up from its own naming container, so it gets the id relative to it.
+                    Control container = this.Page.Form.NamingContainer;
+                    this.Page.Form.DefaultButton = container is Page ? this.UniqueID : this.UniqueID.Substring(container.UniqueID.Length + 1);
                     this.CssClass = string.IsNullOrEmpty(this.CssClass) ? "CoolButton DefaultButton" : ("CoolButton DefaultButton " + this.CssClass);
                 } else {
                     this.CssClass = string.IsNullOrEmpty(this.CssClass) ? "CoolButton" : ("CoolButton " + this.CssClass);

@@ -228,7 +228,7 @@ namespace DevExpress.Web.ASPxEditors
                 SelectedValueList.Add(item.Value);
         }
 
-        /// <summary>A value in the editor's ValueType (posted text, or a bound field of another type).</summary>
+        /// <summary>A value in the editor's ValueType (posted text, or a bound field of another type; one that isn't IConvertible, such as a Guid, through its text).</summary>
         protected object ConvertValue(object value)
         {
             if (value is string s && s.Length == 0 && ValueType != typeof(string))
@@ -238,7 +238,7 @@ namespace DevExpress.Web.ASPxEditors
             var type = Nullable.GetUnderlyingType(ValueType) ?? ValueType;
             if (type == typeof(Guid))
                 return new Guid(value.ToString());
-            return type.IsEnum ? Enum.Parse(type, value.ToString()) : Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+            return type.IsEnum ? Enum.Parse(type, value.ToString()) : Convert.ChangeType(value is IConvertible ? value : value.ToString(), type, CultureInfo.InvariantCulture);
         }
 
         public override void DataBind()
