@@ -6,10 +6,10 @@
         <vmps:ContentPanelHeaderGridFilterSelectorCell ID="mnuFilterSelector" runat="server" GridViewID="bulkImportDetailsGrid" />
         <vmps:GridView ID="bulkImportDetailsGrid" runat="server" OnPreDataBinding="Grid_PreDataBinding" OnHtmlDataCellPrepared="Grid_HtmlDataCellPrepared">
             <Columns>
-                <dxwgv:GridViewDataTextColumn Caption="" FieldName="Machine">
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,MachineName %>" FieldName="Machine">
                     <DataItemTemplate><dxm:ASPxMenu ID="MachineMenu" runat="server" /></DataItemTemplate>
                 </dxwgv:GridViewDataTextColumn>
-                <dxwgv:GridViewDataTextColumn Caption="" FieldName="Details">
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Details %>" FieldName="Details">
                     <DataItemTemplate><dxe:ASPxImage ID="imgDetails" runat="server" Visible="false" /></DataItemTemplate>
                 </dxwgv:GridViewDataTextColumn>
             </Columns>

@@ -6,7 +6,7 @@
         <vmps:ContentPanelHeaderGridFilterSelectorCell ID="mnuFilterSelector" runat="server" GridViewID="importGrid" />
         <vmps:GridView ID="importGrid" runat="server" KeyFieldName="Id">
             <Columns>
-                <dxwgv:GridViewDataTextColumn Caption="" Name="MenuColumn">
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Name %>" Name="MenuColumn">
                     <DataItemTemplate><dxm:ASPxMenu ID="ImportMenu" runat="server" /></DataItemTemplate>
                 </dxwgv:GridViewDataTextColumn>
             </Columns>

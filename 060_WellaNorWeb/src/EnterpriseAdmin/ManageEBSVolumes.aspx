@@ -4,12 +4,14 @@
         <vmps:ContentPanelHeaderGridColumnSelectorCell ID="mnuColumnSelector" runat="server" GridViewID="volumesGrid" />
         <vmps:GridView ID="volumesGrid" runat="server" KeyFieldName="Id" OnCustomButtonInitialize="Grid_CustomButtonInitialize">
             <Columns>
-                <dxwgv:GridViewCommandColumn Caption="">
+                <dxwgv:GridViewCommandColumn>
                     <CustomButtons>
                         <dxwgv:GridViewCommandColumnCustomButton ID="Edit" />
                         <dxwgv:GridViewCommandColumnCustomButton ID="Delete" />
                     </CustomButtons>
                 </dxwgv:GridViewCommandColumn>
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Name %>" FieldName="Name" />
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,VolumeID %>" FieldName="AmazonEbsVolumeId" />
             </Columns>
             <Templates>
                 <EditForm><vmps:UserPicker ID="OwnerEdit" runat="server" OnInit="OwnerEdit_Init" /></EditForm>

@@ -3,7 +3,11 @@
     <vmps:TopicPanel ID="pnlShowBlueprints" runat="server">
         <asp:UpdatePanel ID="updatePanel" runat="server">
             <ContentTemplate>
-                <vmps:GridView ID="allBlueprintsGrid" runat="server" KeyFieldName="VirtualMachineTemplateID" OnPreDataBinding="allBlueprintsGrid_PreDataBinding" />
+                <vmps:GridView ID="allBlueprintsGrid" runat="server" KeyFieldName="VirtualMachineTemplateID" OnPreDataBinding="allBlueprintsGrid_PreDataBinding">
+                    <Columns>
+                        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,VMTemplateName %>" FieldName="VirtualMachineTemplateName" />
+                    </Columns>
+                </vmps:GridView>
             </ContentTemplate>
         </asp:UpdatePanel>
     </vmps:TopicPanel>

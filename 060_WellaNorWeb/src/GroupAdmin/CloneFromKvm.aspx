@@ -3,6 +3,10 @@
     <vmps:TopicPanel ID="TopicPanel1" runat="server">
         <vmps:ContentPanelHeaderGridColumnSelectorCell ID="mnuColumnSelector" runat="server" GridViewID="vmGrid" />
         <vmps:ContentPanelHeaderGridFilterSelectorCell ID="mnuFilterSelector" runat="server" GridViewID="vmGrid" />
-        <vmps:GridView ID="vmGrid" runat="server" OnPreDataBinding="Grid_PreDataBinding" />
+        <vmps:GridView ID="vmGrid" runat="server" OnPreDataBinding="Grid_PreDataBinding">
+            <Columns>
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,MachineName %>" FieldName="VirtualMachineName" />
+            </Columns>
+        </vmps:GridView>
     </vmps:TopicPanel>
 </asp:Content>

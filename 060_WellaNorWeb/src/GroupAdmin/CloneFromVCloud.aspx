@@ -5,6 +5,7 @@
         <vmps:ContentPanelHeaderGridFilterSelectorCell ID="mnuFilterSelector" runat="server" GridViewID="vmGrid" />
         <vmps:GridView ID="vmGrid" runat="server" OnPreDataBinding="Grid_PreDataBinding">
             <Columns>
+                <dxwgv:GridViewDataTextColumn FieldName="VirtualMachineName" Caption="<%$ Resources:Titles, MachineName %>" />
                 <dxwgv:GridViewDataTextColumn Name="VappTemplate" FieldName="ParentVirtualMachine.VirtualMachineName" Caption="<%$ Resources:Titles, VappTemplate %>" Visible="false" ShowInCustomizationForm="false" />
             </Columns>
         </vmps:GridView>

@@ -7,7 +7,8 @@
     </vmps:ProxyTemplate>
     <vmps:GridView ID="allServersGrid" runat="server" KeyFieldName="VirtualMachineID">
         <Columns>
-            <dxwgv:GridViewCommandColumn Caption="" ShowSelectCheckbox="true" />
+            <dxwgv:GridViewCommandColumn ShowSelectCheckbox="true" />
+            <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,MachineName %>" FieldName="VirtualMachineName" />
         </Columns>
     </vmps:GridView>
 </vmps:TopicPanel>

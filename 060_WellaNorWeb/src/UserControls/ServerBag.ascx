@@ -8,6 +8,7 @@
         <vmps:GridView ID="serverGrid" runat="server" KeyFieldName="VirtualMachineID" OnRowDeleting="serverGrid_RowDeleting" OnCommandButtonInitialize="Grid_CommandButtonInitialize">
             <Columns>
                 <dxwgv:GridViewCommandColumn Name="Command" DeleteButton-Visible="true" />
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,MachineName %>" FieldName="VirtualMachineName" />
             </Columns>
         </vmps:GridView>
     </ContentTemplate>

@@ -10,8 +10,8 @@
 </vmps:ProxyTemplate>
 <vmps:GridViewEx ID="machineGrid" runat="server" EnableServerSidePaging="true" KeyFieldName="VirtualMachineID" OnInitFilter="machineGrid_InitFilter" OnHtmlRowCreated="machineGrid_HtmlRowCreated">
     <Columns>
-        <dxwgv:GridViewCommandColumn Caption="" Name="Checkbox" ShowSelectCheckbox="true" />
-        <dxwgv:GridViewDataTextColumn Caption="" Name="MachineName" FieldName="VirtualMachineExt.MachineName">
+        <dxwgv:GridViewCommandColumn Name="Checkbox" ShowSelectCheckbox="true" />
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,MachineName %>" Name="MachineName" FieldName="VirtualMachineExt.MachineName">
             <DataItemTemplate>
                 <vmps:VirtualMachineMenu ID="mnuMachineName" runat="server" OnAddStockItems="mnuMachine_AddStockItems" OnAddTrailingItems="mnuMachine_AddTrailingItems" />
                 <asp:Label ID="lblStatus" runat="server" />
@@ -19,16 +19,16 @@
                 <a id="btnStop" runat="server"></a>
             </DataItemTemplate>
         </dxwgv:GridViewDataTextColumn>
-        <dxwgv:GridViewDataTextColumn Caption="" Name="Owner" FieldName="VirtualMachineExt.UserName" />
-        <dxwgv:GridViewDataTextColumn Caption="" Name="SourceVMTemplate" FieldName="VirtualMachineExt.BlueprintName" />
-        <dxwgv:GridViewDataTextColumn Caption="" Name="Group" FieldName="VirtualMachineExt.GroupName" />
-        <dxwgv:GridViewDataTextColumn Caption="" Name="Reservation" FieldName="VirtualMachineExt.ReservationName" />
-        <dxwgv:GridViewDataTextColumn Caption="" Name="Description" FieldName="Description" UnboundType="String" />
-        <dxwgv:GridViewDataTextColumn Caption="" Name="Notes" FieldName="Notes" />
-        <dxwgv:GridViewDataTextColumn Caption="" Name="ExpirationDate" FieldName="Expires">
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Owner %>" Name="Owner" FieldName="VirtualMachineExt.UserName" />
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,SourceVMTemplate %>" Name="SourceVMTemplate" FieldName="VirtualMachineExt.BlueprintName" />
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Group %>" Name="Group" FieldName="VirtualMachineExt.GroupName" />
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Reservation %>" Name="Reservation" FieldName="VirtualMachineExt.ReservationName" />
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Description %>" Name="Description" FieldName="Description" UnboundType="String" />
+        <dxwgv:GridViewDataTextColumn Name="Notes" FieldName="Notes" />
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,ExpirationDate %>" Name="ExpirationDate" FieldName="Expires">
             <DataItemTemplate><vmps:Literal ID="lblExpires" runat="server" /></DataItemTemplate>
         </dxwgv:GridViewDataTextColumn>
-        <dxwgv:GridViewDataTextColumn Caption="" Name="DestructionDate" FieldName="VirtualMachineExt.DestructionDate">
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,DestructionDate %>" Name="DestructionDate" FieldName="VirtualMachineExt.DestructionDate">
             <DataItemTemplate><vmps:Literal ID="lblDestroyed" runat="server" /></DataItemTemplate>
         </dxwgv:GridViewDataTextColumn>
     </Columns>

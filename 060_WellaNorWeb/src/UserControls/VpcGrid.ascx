@@ -4,6 +4,7 @@
     OnRowDeleting="Grid_RowDeleting" OnCommandButtonInitialize="Grid_CommandButtonInitialize">
     <Columns>
         <dxwgv:GridViewCommandColumn EditButton-Visible="true" DeleteButton-Visible="true" />
+        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,VPC %>" FieldName="Name" />
     </Columns>
     <Templates>
         <EditForm>

@@ -6,12 +6,17 @@
         <vmps:GridView ID="SerialNumberGrid" runat="server" KeyFieldName="Id">
             <Columns>
                 <dxwgv:GridViewCommandColumn DeleteButton-Visible="true" />
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,SerialNumber %>" FieldName="SerialNumber" />
             </Columns>
         </vmps:GridView>
     </vmps:TopicPanel>
     <vmps:TopicPanel ID="TopicPanel2" runat="server">
         <vmps:ContentPanelHeaderGridDropDownControl ID="HeaderDropDown" runat="server" GridViewID="ReportGrid" Href="~/VMPSAdmin/LicenseInfo.aspx?Type={0}" />
-        <vmps:GridView ID="ReportGrid" runat="server" />
+        <vmps:GridView ID="ReportGrid" runat="server">
+            <Columns>
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Endpoint %>" FieldName="EndpointName" />
+            </Columns>
+        </vmps:GridView>
     </vmps:TopicPanel>
     <uc:PopupWindow ID="popupLicense" runat="server" />
 </asp:Content>

@@ -13,10 +13,12 @@
             <ContentTemplate>
                 <vmps:GridView ID="AuditLogViewerGrid" runat="server" OnInitFilter="Grid_InitFilter" OnPreDataBinding="AuditLogViewerGrid_PreDataBinding" OnHtmlDataCellPrepared="AuditLogViewerGrid_HtmlDataCellPrepared">
                     <Columns>
-                        <dxwgv:GridViewDataTextColumn Caption="" FieldName="Id">
+                        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Properties %>">
                             <DataItemTemplate><img id="imgProperties" runat="server" visible="false" /></DataItemTemplate>
                         </dxwgv:GridViewDataTextColumn>
-                        <dxwgv:GridViewDataTextColumn Caption="" FieldName="LogDatetimeUtc" />
+                        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,LogID %>" FieldName="Id" />
+                        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,LogDatetimeUTC %>" FieldName="LogDatetimeUtc" />
+                        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Message %>" FieldName="Message" />
                     </Columns>
                 </vmps:GridView>
             </ContentTemplate>

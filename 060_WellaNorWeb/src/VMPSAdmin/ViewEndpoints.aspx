@@ -6,10 +6,10 @@
         <vmps:ContentPanelHeaderGridColumnSelectorCell ID="mnuColumnSelector" runat="server" GridViewID="endpointGrid" />
         <vmps:GridView ID="endpointGrid" runat="server" KeyFieldName="ManagementEndpointID" OnHtmlDataCellPrepared="HtmlDataCellPrepared">
             <Columns>
-                <dxwgv:GridViewDataTextColumn Caption="" Name="MenuColumn">
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Name %>" Name="MenuColumn">
                     <DataItemTemplate><dxm:ASPxMenu ID="EndpointMenu" runat="server" /></DataItemTemplate>
                 </dxwgv:GridViewDataTextColumn>
-                <dxwgv:GridViewDataTextColumn Caption="" FieldName="VirtualDataCentreSkillId" Visible="false">
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Skills %>" FieldName="VirtualDataCentreSkillId" Visible="false">
                     <DataItemTemplate><vmps:Literal ID="lblSkillName" runat="server" /></DataItemTemplate>
                 </dxwgv:GridViewDataTextColumn>
             </Columns>

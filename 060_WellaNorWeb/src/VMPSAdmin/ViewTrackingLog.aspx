@@ -11,11 +11,12 @@
         <vmps:ContentPanelHeaderGridExportCell ID="mnuExportSelector" runat="server" GridViewID="trackingLogViewerGrid" />
         <vmps:GridView ID="trackingLogViewerGrid" runat="server" Settings-ShowFilterRow="true" OnInitFilter="trackingLogViewerGrid_InitFilter" OnPreDataBinding="trackingLogViewerGrid_PreDataBinding" OnHtmlDataCellPrepared="trackingLogViewerGrid_HtmlDataCellPrepared" OnAutoFilterCellEditorInitialize="trackingLogViewerGrid_AutoFilterCellEditorInitialize">
             <Columns>
-                <dxwgv:GridViewDataComboBoxColumn Caption="" FieldName="Severity">
+                <dxwgv:GridViewDataComboBoxColumn Caption="<%$ Resources:Titles,Severity %>" FieldName="Severity">
                     <DataItemTemplate><vmps:Literal ID="lblSeverity" runat="server" /></DataItemTemplate>
                 </dxwgv:GridViewDataComboBoxColumn>
-                <dxwgv:GridViewDataTextColumn Caption="" FieldName="LogDatetimeUTC" />
-                <dxwgv:GridViewDataTextColumn Caption="" FieldName="StackTrace">
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,LogDatetimeUTC %>" FieldName="LogDatetimeUTC" />
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Message %>" FieldName="Message" />
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,StackTrace %>" FieldName="StackTrace">
                     <DataItemTemplate><img id="imgStackTrace" runat="server" visible="false" /></DataItemTemplate>
                 </dxwgv:GridViewDataTextColumn>
             </Columns>

@@ -6,7 +6,8 @@
         <vmps:ContentPanelHeaderGridFilterSelectorCell ID="mnuFilterSelector" runat="server" GridViewID="InstanceGrid" />
         <vmps:GridView ID="InstanceGrid" runat="server" OnInitFilter="InstanceGrid_InitFilter" OnHtmlRowCreated="InstanceGrid_OnHtmlRowCreated">
             <Columns>
-                <dxwgv:GridViewDataTextColumn Caption="">
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,WorkflowDefinitionName %>" FieldName="WorkflowDefinitionName" />
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Status %>">
                     <DataItemTemplate><vmps:Literal ID="Status" runat="server" /></DataItemTemplate>
                 </dxwgv:GridViewDataTextColumn>
             </Columns>

@@ -16,9 +16,10 @@ namespace DevExpress.Web.ASPxGridView
     public class GridViewColumn
     {
         private int? _visibleIndex;
+        private string _caption = string.Empty;
 
         public string Name { get; set; }
-        public string Caption { get; set; }
+        public string Caption { get => _caption; set => _caption = value ?? string.Empty; }
         public string ToolTip { get; set; }
         public Unit Width { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
@@ -55,7 +56,7 @@ namespace DevExpress.Web.ASPxGridView
         [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(GridViewEditItemTemplateContainer))]
         public ITemplate EditItemTemplate { get; set; }
 
-        internal override string HeaderText => Caption ?? FieldName;
+        internal override string HeaderText => Caption.Length > 0 ? Caption : FieldName;
 
         /// <summary>The text a cell shows for the value.</summary>
         internal virtual string FormatValue(object value) => Convert.ToString(value);
