@@ -1,17 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using WellaNor.ManagementModel;
 
-// The management model's data service on a local port: answers every GET with Feed, anything else with 204 (a
-// POST with the new entity's location), and keeps the requests ("METHOD path").
+// The management model's data service on a local port: answers every GET with the feed of its entity set in Feeds, else
+// with Feed, anything else with 204 (a POST with the new entity's location), and keeps the requests ("METHOD path") and
+// their bodies.
 sealed class LocalModel : IDisposable
 {
     readonly HttpListener listener = new HttpListener();
     public readonly List<string> Requests = new List<string>();
+    public readonly List<string> Bodies = new List<string>();
+    public readonly Dictionary<string, string> Feeds = new Dictionary<string, string>();
     public readonly string Uri;
     public string Feed = "";
 
@@ -29,11 +33,13 @@ sealed class LocalModel : IDisposable
             {
                 var call = listener.GetContext();
                 Requests.Add(call.Request.HttpMethod + " " + WebUtility.UrlDecode(call.Request.Url.PathAndQuery));
+                Bodies.Add(new StreamReader(call.Request.InputStream).ReadToEnd());
                 call.Response.StatusCode = call.Request.HttpMethod == "GET" ? 200 : 204;
                 if (call.Request.HttpMethod == "POST") call.Response.AddHeader("Location", Uri + "New(1)");
                 if (call.Request.HttpMethod == "GET")
                 {
-                    var reply = Encoding.UTF8.GetBytes("<feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:d=\"http://schemas.microsoft.com/ado/2007/08/dataservices\" xmlns:m=\"http://schemas.microsoft.com/ado/2007/08/dataservices/metadata\">" + Feed + "</feed>");
+                    var set = call.Request.Url.Segments[call.Request.Url.Segments.Length - 1].Split('(')[0];
+                    var reply = Encoding.UTF8.GetBytes("<feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:d=\"http://schemas.microsoft.com/ado/2007/08/dataservices\" xmlns:m=\"http://schemas.microsoft.com/ado/2007/08/dataservices/metadata\">" + (Feeds.TryGetValue(set, out var feed) ? feed : Feed) + "</feed>");
                     call.Response.ContentType = "application/atom+xml";
                     call.Response.OutputStream.Write(reply, 0, reply.Length);
                 }

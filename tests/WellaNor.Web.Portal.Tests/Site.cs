@@ -9,11 +9,13 @@ using System.Web;
 using System.Web.Hosting;
 
 // The portal's site (060_WellaNorWeb/src: markup, Web.config and the built bin/) copied to a folder of its own, with the
-// repository address pointed at the given model server, and run in ASP.NET through the hosting API.
+// repository address pointed at the given model server, and run in ASP.NET through the hosting API. The cookies the
+// site sets are sent with the later requests, as a browser does.
 sealed class Site
 {
     public readonly string Root;
     readonly SiteHost host;
+    readonly Dictionary<string, string> cookies = new Dictionary<string, string>();
     int probes;
 
     public Site(string repositoryAddress)
@@ -68,7 +70,28 @@ sealed class Site
 
     public SiteResponse Request(string method, string path, string form = null)
     {
-        return host.Request(method, path, form);
+        var response = host.Request(method, path, form, string.Join("; ", cookies.Select(c => c.Key + "=" + c.Value)));
+        foreach (var cookie in response.Headers.Where(h => h.StartsWith("Set-Cookie: ")).Select(h => h.Substring(12).Split(';')[0].Split(new[] { '=' }, 2)))
+        {
+            cookies[cookie[0]] = cookie[1];
+        }
+
+        return response;
+    }
+
+    /// <summary>
+    /// Posts the page's form back as a browser does when a control of it posts the event: the page's hidden fields, the
+    /// event and the given "id=value" fields, each control named by the name on the page that ends in "$id".
+    /// </summary>
+    public SiteResponse PostBack(string path, SiteResponse page, string eventTarget, string eventArgument, params string[] fields)
+    {
+        string Name(string id) => Regex.Match(page.Body, "[\\w$]*\\$" + id + "(?=[\"&])").Value;
+        var hidden = Regex.Matches(page.Body, "<input[^>]*name=\"(__[^\"]+)\"[^>]*value=\"([^\"]*)\"").Cast<Match>()
+            .Where(m => m.Groups[1].Value != "__EVENTTARGET" && m.Groups[1].Value != "__EVENTARGUMENT")
+            .Select(m => m.Groups[1].Value + "=" + WebUtility.UrlEncode(WebUtility.HtmlDecode(m.Groups[2].Value)));
+        var posted = fields.Select(f => f.Split(new[] { '=' }, 2)).Select(f => WebUtility.UrlEncode(Name(f[0])) + "=" + WebUtility.UrlEncode(f[1]));
+        var postBack = new[] { "__EVENTTARGET=" + WebUtility.UrlEncode(Name(eventTarget)), "__EVENTARGUMENT=" + WebUtility.UrlEncode(eventArgument) };
+        return Request("POST", path, string.Join("&", hidden.Concat(posted).Concat(postBack)));
     }
 }
 
@@ -92,12 +115,12 @@ public sealed class SiteHost : MarshalByRefObject
         return null;
     }
 
-    public SiteResponse Request(string method, string path, string form)
+    public SiteResponse Request(string method, string path, string form, string cookie)
     {
         var response = new SiteResponse();
         using (var writer = new StringWriter())
         {
-            HttpRuntime.ProcessRequest(new Worker(method, path, form, writer, response));
+            HttpRuntime.ProcessRequest(new Worker(method, path, form, cookie, writer, response));
             lock (response)
             {
                 while (response.Body == null)
@@ -115,15 +138,17 @@ public sealed class SiteHost : MarshalByRefObject
         readonly string method;
         readonly string path;
         readonly byte[] body;
+        readonly string cookie;
         readonly SiteResponse response;
         readonly StringBuilder text = new StringBuilder();
 
-        public Worker(string method, string path, string form, TextWriter writer, SiteResponse response)
+        public Worker(string method, string path, string form, string cookie, TextWriter writer, SiteResponse response)
             : base(path.TrimStart('/').Split('?')[0], path.Contains("?") ? path.Substring(path.IndexOf('?') + 1) : "", writer)
         {
             this.method = method;
             this.path = path.Split('?')[0];
             this.body = form == null ? null : Encoding.UTF8.GetBytes(form);
+            this.cookie = cookie;
             this.response = response;
         }
 
@@ -139,6 +164,7 @@ public sealed class SiteHost : MarshalByRefObject
         {
             if (index == HeaderContentType && body != null) return "application/x-www-form-urlencoded";
             if (index == HeaderContentLength && body != null) return body.Length.ToString();
+            if (index == HeaderCookie && cookie.Length > 0) return cookie;
             return base.GetKnownRequestHeader(index);
         }
 

@@ -5,12 +5,14 @@ using Xunit;
 
 public class SiteTests
 {
+    const string Appearance = "<entry><id>http://localhost/AppAppearances(1)</id><content type=\"application/xml\"><m:properties><d:Id m:type=\"Edm.Int32\">1</d:Id><d:AppName>Portal</d:AppName></m:properties></content></entry>";
+
     [Fact]
     public void LogonPageIsServedAndALogonGivesTheFormsCookie()
     {
         using (var model = new LocalModel())
         {
-            model.Feed = "<entry><id>http://localhost/AppAppearances(1)</id><content type=\"application/xml\"><m:properties><d:Id m:type=\"Edm.Int32\">1</d:Id><d:AppName>Portal</d:AppName></m:properties></content></entry>";
+            model.Feed = Appearance;
             var site = new Site(model.Uri);
             var page = site.Request("GET", "/Logon/Logon.aspx");
             Assert.True(page.Status == 200, Regex.Replace(page.Body, "<[^>]*>", ""));
@@ -30,6 +32,35 @@ public class SiteTests
             Assert.True(logon.Status == 302, logon.Body);
             Assert.EndsWith("/Default.aspx", logon.Header("Location"));
             Assert.Contains(logon.Headers, h => h.StartsWith("Set-Cookie: ") && h.Contains("AUTH="));
+        }
+    }
+
+    [Fact]
+    public void ANewRowTypedIntoAGridReachesTheRepository()
+    {
+        using (var model = new LocalModel())
+        {
+            model.Feeds["AppAppearances"] = Appearance;
+            model.Feeds["HostNamePrefixes"] = "<entry><id>http://localhost/HostNamePrefixes(guid'5b2c1f52-0000-4000-8000-000000000001')</id><content type=\"application/xml\"><m:properties><d:HostnamePrefixID m:type=\"Edm.Guid\">5b2c1f52-0000-4000-8000-000000000001</d:HostnamePrefixID><d:MachinePrefix>web</d:MachinePrefix><d:MachineNumberLength m:type=\"Edm.Int32\">3</d:MachineNumberLength><d:NextMachineNo m:type=\"Edm.Int32\">1</d:NextMachineNo></m:properties></content></entry>";
+            var site = new Site(model.Uri);
+            const string path = "/EnterpriseAdmin/EditHostNamePrefixes.aspx";
+            var page = site.PostBack(path, site.Request("GET", path), "prefixGrid", "NEW");
+            page = site.PostBack(path, page, "prefixGrid", "UPDATE", "DXEditor1=db", "DXEditor2=4", "DXEditor3=12");
+
+            Assert.True(page.Status == 200, Regex.Replace(page.Body, "<[^>]*>", ""));
+            var insert = model.Requests.FindIndex(r => r == "POST /Data/ManagementModel.svc/HostNamePrefixes");
+            Assert.Contains("<d:MachinePrefix>db</d:MachinePrefix>", model.Bodies[insert]);
+        }
+    }
+
+    [Fact]
+    public void APageWithAFormButtonBarIsServed()
+    {
+        using (var model = new LocalModel())
+        {
+            model.Feeds["AppAppearances"] = Appearance;
+            var page = new Site(model.Uri).Request("GET", "/VMPSAdmin/AgentConfiguration.aspx");
+            Assert.True(page.Status == 200, Regex.Replace(page.Body, "<[^>]*>", ""));
         }
     }
 

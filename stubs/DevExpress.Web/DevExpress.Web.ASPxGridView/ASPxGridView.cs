@@ -2,7 +2,9 @@
 // data source control named by DataSourceID) that renders its page of rows as an HTML table (GridViewRenderHelper) and
 // gives rows and values back by visible index. Sorting, paging, filtering (FilterExpression, the filter row, header
 // filters), grouping, focusing, selection and editing (with validation and the data source's insert, update and delete)
-// are kept in view state; links in the table post back the commands. Client callbacks run the CustomCallback event.
+// are kept in view state; links in the table post back the commands. The edited row is an edit form (its editors, its
+// columns' edit templates, or the grid's edit form template) and keeps the values posted for it when the table is built
+// again. Client callbacks run the CustomCallback event.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,7 +12,9 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Globalization;
 using System.Linq;
+using System.Web;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.Web.ASPxClasses;
@@ -28,6 +32,8 @@ namespace DevExpress.Web.ASPxGridView
         private readonly WebDataProxy _data;
         private List<GridViewDataColumn> _sortedColumns;
         private GridViewRenderHelper _renderHelper;
+        private NameValueCollection _postedEditValues;
+        private OrderedDictionary _newRowValues;
 
         public ASPxGridView()
         {
@@ -366,10 +372,14 @@ namespace DevExpress.Web.ASPxGridView
             return values;
         }
 
-        /// <summary>Reads the filter row's texts and the header filters' choices.</summary>
+        /// <summary>
+        /// Reads the filter row's texts and the header filters' choices (of columns with a field), and keeps the post for the
+        /// edited row.
+        /// </summary>
         protected virtual bool LoadPostData(NameValueCollection postCollection)
         {
-            foreach (var column in Columns.OfType<GridViewDataColumn>().ToList())
+            _postedEditValues = IsEditing ? postCollection : null;
+            foreach (var column in Columns.OfType<GridViewDataColumn>().Where(c => c.FieldName != null).ToList())
             {
                 var text = postCollection[GridViewRenderHelper.AutoFilterEditorName(this, column)];
                 AutoFilterTexts.TryGetValue(column.FieldName, out var old);
@@ -396,6 +406,7 @@ namespace DevExpress.Web.ASPxGridView
 
         public void StartEdit(int visibleIndex)
         {
+            _postedEditValues = null;
             IsNewRowEditing = false;
             EditingRowVisibleIndex = visibleIndex;
             ResetControlHierarchy();
@@ -403,6 +414,7 @@ namespace DevExpress.Web.ASPxGridView
 
         public void AddNewRow()
         {
+            _postedEditValues = null;
             EditingRowVisibleIndex = -1;
             IsNewRowEditing = true;
             ResetControlHierarchy();
@@ -410,15 +422,58 @@ namespace DevExpress.Web.ASPxGridView
 
         public void CancelEdit()
         {
+            _postedEditValues = null;
             IsNewRowEditing = false;
             EditingRowVisibleIndex = -1;
             ErrorText = RowError = null;
             ResetControlHierarchy();
         }
 
+        /// <summary>Called as the new row is built: InitNewRow is raised once the row's controls exist (see PrepareEditRow).</summary>
         internal void RaiseInitNewRow(OrderedDictionary newValues)
         {
-            InitNewRow?.Invoke(this, new ASPxDataInitNewRowEventArgs(newValues));
+            _newRowValues = newValues;
+        }
+
+        /// <summary>
+        /// The edited row is built: a new row's InitNewRow runs and its values go to the row's editors, and an edit form
+        /// from a template gets the Update and Cancel links (the template holds the fields only).
+        /// </summary>
+        private void PrepareEditRow(TableRow row, bool fromTemplate)
+        {
+            if (_newRowValues != null)
+            {
+                InitNewRow?.Invoke(this, new ASPxDataInitNewRowEventArgs(_newRowValues));
+                var columns = GetVisibleColumns();
+                for (var i = 0; !fromTemplate && i < columns.Count; i++)
+                    if (columns[i] is GridViewDataColumn column && _newRowValues.Contains(column.FieldName))
+                        foreach (var editor in row.Cells[i].Controls.OfType<ASPxEdit>())
+                            editor.Value = _newRowValues[column.FieldName];
+                _newRowValues = null;
+            }
+            if (!fromTemplate)
+                return;
+            var command = Columns.OfType<GridViewCommandColumn>().FirstOrDefault() ?? new GridViewCommandColumn();
+            HyperLink Link(string text, string postBack) => new HyperLink { Text = HttpUtility.HtmlEncode(text), NavigateUrl = GetPostBackHref(postBack), CssClass = "dxgvCommandColumnItem" };
+            row.Cells[0].Controls.Add(Link(command.UpdateButton.Text, "UPDATE"));
+            row.Cells[0].Controls.Add(Link(command.CancelButton.Text, "CANCEL"));
+        }
+
+        /// <summary>
+        /// Loads the values posted for the edited row into its controls, which are new when the table was built again
+        /// since the page loaded the post: the controls whose names were posted, and the editors that ask the page for
+        /// every post (an unchecked box posts nothing).
+        /// </summary>
+        private void LoadPostedEditValues(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                var editor = child as ASPxEdit;
+                if (child is IPostBackDataHandler handler && (_postedEditValues[child.UniqueID] != null
+                    || editor != null && editor.Visible && editor.Enabled && editor.ClientEnabled && !editor.ReadOnly))
+                    handler.LoadPostData(child.UniqueID, _postedEditValues);
+                LoadPostedEditValues(child);
+            }
         }
 
         internal void RaiseCellEditorInitialize(ASPxGridViewEditorEventArgs e, bool autoFilter)
@@ -571,7 +626,19 @@ namespace DevExpress.Web.ASPxGridView
             return _renderHelper.FindInGroupRow(visibleIndex, id);
         }
 
-        internal void RaiseHtmlRowCreated(ASPxGridViewTableRowEventArgs e) => HtmlRowCreated?.Invoke(this, e);
+        /// <summary>The edited row, inline or from the edit form template, is raised as the edit form, then takes the posted values.</summary>
+        internal void RaiseHtmlRowCreated(ASPxGridViewTableRowEventArgs e)
+        {
+            var editRow = e.RowType == GridViewRowType.InlineEdit || e.RowType == GridViewRowType.EditForm;
+            if (editRow)
+            {
+                PrepareEditRow(e.Row, e.RowType == GridViewRowType.EditForm);
+                e = new ASPxGridViewTableRowEventArgs(this, e.VisibleIndex, GridViewRowType.EditForm, e.Row);
+            }
+            HtmlRowCreated?.Invoke(this, e);
+            if (editRow && _postedEditValues != null)
+                LoadPostedEditValues(e.Row);
+        }
 
         internal void RaiseHtmlDataCellPrepared(ASPxGridViewTableDataCellEventArgs e) => HtmlDataCellPrepared?.Invoke(this, e);
 
