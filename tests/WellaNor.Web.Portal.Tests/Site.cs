@@ -9,8 +9,9 @@ using System.Web;
 using System.Web.Hosting;
 
 // The portal's site (060_WellaNorWeb/src: markup, Web.config and the built bin/) copied to a folder of its own, with the
-// repository address pointed at the given model server, and run in ASP.NET through the hosting API. The cookies the
-// site sets are sent with the later requests, as a browser does.
+// repository address pointed at the given model server, and run in ASP.NET through the hosting API under the portal's
+// application path /VirtManager (paths given to Request are below it). The cookies the site sets are sent with the later
+// requests, as a browser does.
 sealed class Site
 {
     public readonly string Root;
@@ -33,7 +34,7 @@ sealed class Site
         var config = Path.Combine(Root, "Web.config");
         File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "(key=\"repositoryAddress\" value=\")[^\"]*", "${1}" + repositoryAddress)
             .Replace("<deny users=\"?\" />", ""));
-        host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", Root + Path.DirectorySeparatorChar);
+        host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/VirtManager", Root + Path.DirectorySeparatorChar);
     }
 
     /// <summary>The markup files of the site, as virtual paths.</summary>
@@ -146,7 +147,7 @@ public sealed class SiteHost : MarshalByRefObject
             : base(path.TrimStart('/').Split('?')[0], path.Contains("?") ? path.Substring(path.IndexOf('?') + 1) : "", writer)
         {
             this.method = method;
-            this.path = path.Split('?')[0];
+            this.path = HttpRuntime.AppDomainAppVirtualPath + path.Split('?')[0];
             this.body = form == null ? null : Encoding.UTF8.GetBytes(form);
             this.cookie = cookie;
             this.response = response;

@@ -77,7 +77,14 @@ namespace DevExpress.Web.ASPxGridView.Rendering
                     CreateDataRow(table, visibleIndex);
             }
             if (count == 0 && !_grid.IsNewRowEditing)
-                AddSpanRow(table, "dxgvEmptyDataRow").Text = HttpUtility.HtmlEncode(_grid.SettingsText.EmptyDataRow);
+            {
+                var empty = AddSpanRow(table, "dxgvEmptyDataRow");
+                empty.Controls.Add(new LiteralControl(HttpUtility.HtmlEncode(_grid.SettingsText.EmptyDataRow)));
+                // With no row to hold it, a command column's New button stands in the empty row.
+                var command = _columns.OfType<GridViewCommandColumn>().FirstOrDefault(c => c.NewButton.Visible);
+                if (command != null && _grid.Page != null)
+                    empty.Controls.Add(CommandLink(command.NewButton.Text, "NEW"));
+            }
             if (_grid.Settings.ShowFooter)
                 CreateFooter(table);
         }
