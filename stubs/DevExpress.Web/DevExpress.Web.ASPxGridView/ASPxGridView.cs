@@ -123,6 +123,8 @@ namespace DevExpress.Web.ASPxGridView
         internal StateBag ViewStateOf => ViewState;
         internal string ErrorText { get; set; }
         internal string RowError { get; set; }
+        /// <summary>The edited row's column errors from RowValidating, shown again when the table is built again.</summary>
+        internal Dictionary<GridViewColumn, string> EditErrors { get; set; }
 
         public event ASPxGridViewTableRowEventHandler HtmlRowCreated;
         public event ASPxGridViewTableDataCellEventHandler HtmlDataCellPrepared;
@@ -407,6 +409,7 @@ namespace DevExpress.Web.ASPxGridView
         public void StartEdit(int visibleIndex)
         {
             _postedEditValues = null;
+            EditErrors = null;
             IsNewRowEditing = false;
             EditingRowVisibleIndex = visibleIndex;
             ResetControlHierarchy();
@@ -415,6 +418,7 @@ namespace DevExpress.Web.ASPxGridView
         public void AddNewRow()
         {
             _postedEditValues = null;
+            EditErrors = null;
             EditingRowVisibleIndex = -1;
             IsNewRowEditing = true;
             ResetControlHierarchy();
@@ -426,6 +430,7 @@ namespace DevExpress.Web.ASPxGridView
             IsNewRowEditing = false;
             EditingRowVisibleIndex = -1;
             ErrorText = RowError = null;
+            EditErrors = null;
             ResetControlHierarchy();
         }
 
@@ -510,7 +515,8 @@ namespace DevExpress.Web.ASPxGridView
             if (validation.HasErrors)
             {
                 RowError = validation.RowError;
-                _renderHelper.ShowEditErrors(validation.Errors);
+                EditErrors = validation.Errors;
+                _renderHelper.ShowEditErrors(EditErrors);
                 return;
             }
             Modify(() =>

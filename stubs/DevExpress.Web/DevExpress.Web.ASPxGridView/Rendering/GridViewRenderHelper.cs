@@ -282,9 +282,7 @@ namespace DevExpress.Web.ASPxGridView.Rendering
                 }
                 _grid.RaiseHtmlRowCreated(new ASPxGridViewTableRowEventArgs(_grid, visibleIndex, GridViewRowType.InlineEdit, row));
             }
-            var error = _grid.RowError ?? _grid.ErrorText;
-            if (!string.IsNullOrEmpty(error))
-                AddSpanRow(table, "dxgvEditingErrorRow").Text = HttpUtility.HtmlEncode(error);
+            ShowEditErrors(_grid.EditErrors);
         }
 
         private void CreateEditCell(TableCell cell, GridViewDataColumn column, int visibleIndex, object value)
@@ -323,11 +321,14 @@ namespace DevExpress.Web.ASPxGridView.Rendering
             return values;
         }
 
-        /// <summary>Marks the editors of the columns in error; errors of columns without an editor join the row error.</summary>
+        /// <summary>
+        /// Marks the editors of the columns in error; errors of columns without an editor join the row's error (or the
+        /// data source's), shown in a row of its own.
+        /// </summary>
         public void ShowEditErrors(Dictionary<GridViewColumn, string> errors)
         {
-            var rowErrors = new List<string> { _grid.RowError };
-            foreach (var error in errors)
+            var rowErrors = new List<string> { _grid.RowError ?? _grid.ErrorText };
+            foreach (var error in errors ?? new Dictionary<GridViewColumn, string>())
             {
                 if (error.Key is GridViewDataColumn column && _editors.TryGetValue(column, out var editor))
                 {
@@ -337,9 +338,9 @@ namespace DevExpress.Web.ASPxGridView.Rendering
                 else
                     rowErrors.Add(error.Value);
             }
-            _grid.RowError = string.Join(" ", rowErrors.Where(t => !string.IsNullOrEmpty(t)));
-            if (_grid.RowError.Length > 0)
-                AddSpanRow(_table, "dxgvEditingErrorRow").Text = HttpUtility.HtmlEncode(_grid.RowError);
+            var text = string.Join(" ", rowErrors.Where(t => !string.IsNullOrEmpty(t)));
+            if (text.Length > 0)
+                AddSpanRow(_table, "dxgvEditingErrorRow").Text = HttpUtility.HtmlEncode(text);
         }
 
         private void CreateFooter(Table table)
