@@ -12,9 +12,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Globalization;
 using System.Linq;
-using System.Web;
 using System.Web.UI;
-using System.Web.UI.WebControls;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.Web.ASPxClasses;
@@ -33,7 +31,6 @@ namespace DevExpress.Web.ASPxGridView
         private List<GridViewDataColumn> _sortedColumns;
         private GridViewRenderHelper _renderHelper;
         private NameValueCollection _postedEditValues;
-        private OrderedDictionary _newRowValues;
 
         public ASPxGridView()
         {
@@ -434,34 +431,9 @@ namespace DevExpress.Web.ASPxGridView
             ResetControlHierarchy();
         }
 
-        /// <summary>Called as the new row is built: InitNewRow is raised once the row's controls exist (see PrepareEditRow).</summary>
         internal void RaiseInitNewRow(OrderedDictionary newValues)
         {
-            _newRowValues = newValues;
-        }
-
-        /// <summary>
-        /// The edited row is built: a new row's InitNewRow runs and its values go to the row's editors, and an edit form
-        /// from a template gets the Update and Cancel links (the template holds the fields only).
-        /// </summary>
-        private void PrepareEditRow(TableRow row, bool fromTemplate)
-        {
-            if (_newRowValues != null)
-            {
-                InitNewRow?.Invoke(this, new ASPxDataInitNewRowEventArgs(_newRowValues));
-                var columns = GetVisibleColumns();
-                for (var i = 0; !fromTemplate && i < columns.Count; i++)
-                    if (columns[i] is GridViewDataColumn column && _newRowValues.Contains(column.FieldName))
-                        foreach (var editor in row.Cells[i].Controls.OfType<ASPxEdit>())
-                            editor.Value = _newRowValues[column.FieldName];
-                _newRowValues = null;
-            }
-            if (!fromTemplate)
-                return;
-            var command = Columns.OfType<GridViewCommandColumn>().FirstOrDefault() ?? new GridViewCommandColumn();
-            HyperLink Link(string text, string postBack) => new HyperLink { Text = HttpUtility.HtmlEncode(text), NavigateUrl = GetPostBackHref(postBack), CssClass = "dxgvCommandColumnItem" };
-            row.Cells[0].Controls.Add(Link(command.UpdateButton.Text, "UPDATE"));
-            row.Cells[0].Controls.Add(Link(command.CancelButton.Text, "CANCEL"));
+            InitNewRow?.Invoke(this, new ASPxDataInitNewRowEventArgs(newValues));
         }
 
         /// <summary>
@@ -469,8 +441,10 @@ namespace DevExpress.Web.ASPxGridView
         /// since the page loaded the post: the controls whose names were posted, and the editors that ask the page for
         /// every post (an unchecked box posts nothing).
         /// </summary>
-        private void LoadPostedEditValues(Control control)
+        internal void LoadPostedEditValues(Control control)
         {
+            if (_postedEditValues == null)
+                return;
             foreach (Control child in control.Controls)
             {
                 var editor = child as ASPxEdit;
@@ -632,19 +606,7 @@ namespace DevExpress.Web.ASPxGridView
             return _renderHelper.FindInGroupRow(visibleIndex, id);
         }
 
-        /// <summary>The edited row, inline or from the edit form template, is raised as the edit form, then takes the posted values.</summary>
-        internal void RaiseHtmlRowCreated(ASPxGridViewTableRowEventArgs e)
-        {
-            var editRow = e.RowType == GridViewRowType.InlineEdit || e.RowType == GridViewRowType.EditForm;
-            if (editRow)
-            {
-                PrepareEditRow(e.Row, e.RowType == GridViewRowType.EditForm);
-                e = new ASPxGridViewTableRowEventArgs(this, e.VisibleIndex, GridViewRowType.EditForm, e.Row);
-            }
-            HtmlRowCreated?.Invoke(this, e);
-            if (editRow && _postedEditValues != null)
-                LoadPostedEditValues(e.Row);
-        }
+        internal void RaiseHtmlRowCreated(ASPxGridViewTableRowEventArgs e) => HtmlRowCreated?.Invoke(this, e);
 
         internal void RaiseHtmlDataCellPrepared(ASPxGridViewTableDataCellEventArgs e) => HtmlDataCellPrepared?.Invoke(this, e);
 

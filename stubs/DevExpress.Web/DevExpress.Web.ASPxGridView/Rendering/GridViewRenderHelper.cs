@@ -249,24 +249,29 @@ namespace DevExpress.Web.ASPxGridView.Rendering
                     cell.Controls.Add(new LiteralControl(string.Format("<a id=\"{0}_{1}_{2}\" class=\"dxgvCommandColumnItem\">{3}</a>", _grid.ClientID, button.ID, visibleIndex, HttpUtility.HtmlEncode(button.Text))));
         }
 
-        /// <summary>The edited row (or the new row, index -1): the edit form template, else an editor per editable cell.</summary>
+        /// <summary>
+        /// The edited row (or the new row, index -1): the edit form template with the Update and Cancel links, else an editor
+        /// per editable cell. A new row's InitNewRow runs once its controls exist, its values going to the row's editors; the
+        /// row is raised as the edit form, then takes the values posted for it.
+        /// </summary>
         private void CreateEditRow(Table table, int visibleIndex)
         {
             var isNew = visibleIndex < 0;
-            var newValues = new OrderedDictionary();
-            if (isNew)
-                _grid.RaiseInitNewRow(newValues);
+            TableRow row;
             if (_grid.Templates.EditForm != null)
             {
                 var cell = AddSpanRow(table, "dxgvEditForm");
+                row = (TableRow)cell.Parent;
                 EditForm = new GridViewEditFormTemplateContainer(_grid, visibleIndex) { ID = "DXEditForm" };
                 Instantiate(_grid.Templates.EditForm, EditForm, cell);
                 _editTemplates.Add(new KeyValuePair<Control, ITemplate>(EditForm, _grid.Templates.EditForm));
-                _grid.RaiseHtmlRowCreated(new ASPxGridViewTableRowEventArgs(_grid, visibleIndex, GridViewRowType.EditForm, (TableRow)cell.Parent));
+                var command = _columns.OfType<GridViewCommandColumn>().FirstOrDefault() ?? new GridViewCommandColumn();
+                cell.Controls.Add(CommandLink(command.UpdateButton.Text, "UPDATE"));
+                cell.Controls.Add(CommandLink(command.CancelButton.Text, "CANCEL"));
             }
             else
             {
-                var row = new TableRow { CssClass = "dxgvInlineEditRow" };
+                row = new TableRow { CssClass = "dxgvInlineEditRow" };
                 table.Rows.Add(row);
                 foreach (var column in _columns)
                 {
@@ -278,10 +283,18 @@ namespace DevExpress.Web.ASPxGridView.Rendering
                         cell.Controls.Add(CommandLink(command.CancelButton.Text, "CANCEL"));
                     }
                     else if (column is GridViewDataColumn dataColumn)
-                        CreateEditCell(cell, dataColumn, visibleIndex, isNew ? newValues[dataColumn.FieldName] : _grid.GetRowValues(visibleIndex, dataColumn.FieldName));
+                        CreateEditCell(cell, dataColumn, visibleIndex, isNew ? null : _grid.GetRowValues(visibleIndex, dataColumn.FieldName));
                 }
-                _grid.RaiseHtmlRowCreated(new ASPxGridViewTableRowEventArgs(_grid, visibleIndex, GridViewRowType.InlineEdit, row));
             }
+            if (isNew)
+            {
+                var newValues = new OrderedDictionary();
+                _grid.RaiseInitNewRow(newValues);
+                foreach (var editor in _editors.Where(e => newValues.Contains(e.Key.FieldName)))
+                    editor.Value.Value = newValues[editor.Key.FieldName];
+            }
+            _grid.RaiseHtmlRowCreated(new ASPxGridViewTableRowEventArgs(_grid, visibleIndex, GridViewRowType.EditForm, row));
+            _grid.LoadPostedEditValues(row);
             ShowEditErrors(_grid.EditErrors);
         }
 
