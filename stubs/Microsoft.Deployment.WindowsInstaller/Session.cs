@@ -43,6 +43,9 @@ namespace Microsoft.Deployment.WindowsInstaller
             set { properties[property] = value ?? string.Empty; }
         }
 
+        /// <summary>The properties set, by name.</summary>
+        public IReadOnlyDictionary<string, string> Properties => properties;
+
         public CustomActionData CustomActionData => new CustomActionData(this["CustomActionData"]);
 
         public bool GetMode(InstallRunMode mode) => modes.Contains(mode);
