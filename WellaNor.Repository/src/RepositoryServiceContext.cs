@@ -33,6 +33,7 @@ namespace WellaNor.Repository
         {
             this.Credentials = CredentialCache.DefaultCredentials;
             this.IgnoreMissingProperties = true;
+            this.MergeOption = MergeOption.PreserveChanges;
             this.SendingRequest += this.OnSendingRequest;
         }
 

@@ -9,7 +9,7 @@ using WellaNor.ManagementModel;
 
 // The management model's data service on a local port: answers every GET with the feed of its entity set in Feeds, else
 // with Feed, anything else with 204 (a POST with the new entity's location), and keeps the requests ("METHOD path") and
-// their bodies.
+// their bodies. It listens on a free port, or on the address given (a configured repository address).
 sealed class LocalModel : IDisposable
 {
     readonly HttpListener listener = new HttpListener();
@@ -19,11 +19,11 @@ sealed class LocalModel : IDisposable
     public readonly string Uri;
     public string Feed = "";
 
-    public LocalModel()
+    public LocalModel(string address = null)
     {
         var free = new TcpListener(IPAddress.Loopback, 0);
         free.Start();
-        Uri = "http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+        Uri = address ?? "http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
         free.Stop();
         listener.Prefixes.Add(Uri);
         listener.Start();
