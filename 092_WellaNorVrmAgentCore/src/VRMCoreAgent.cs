@@ -61,7 +61,9 @@ namespace WellaNor.Vrm.Agent.Core
         {
             foreach (string host in VRMProxy.GetHostsManagedByAgent((string)AgentConfig.Properties["AgentName"]))
             {
-                VRMProxy.SendStateReport(vrmAgent.ValidateStateReport(VRMProxy.GetStateReport(host)));
+                StateReport report = vrmAgent.ValidateStateReport(VRMProxy.GetStateReport(host));
+                if (report != null)
+                    VRMProxy.SendStateReport(report);
             }
         }
 

@@ -22,7 +22,8 @@ namespace WellaNor.Common.WorkItems
 
         public static WorkItem Deserialize(string message)
         {
-            return FromElement(XDocument.Parse(message).Root);
+            // The manager answers a poll with no message when nothing is queued: no work item.
+            return message == null ? null : FromElement(XDocument.Parse(message).Root);
         }
 
         private static XElement ToElement(WorkItem workItem)
