@@ -36,6 +36,40 @@ public class SiteTests
     }
 
     [Fact]
+    public void TheHomePageShowsTheTabsOfTheUsersTasks()
+    {
+        using (var model = new LocalModel())
+        {
+            model.Feeds["AppAppearances"] = Appearance;
+            model.Feeds["UICustomizations"] = "<entry><id>http://localhost/UICustomizations(guid'5b2c1f52-0000-4000-8000-000000000002')</id><content type=\"application/xml\"><m:properties><d:id m:type=\"Edm.Guid\">5b2c1f52-0000-4000-8000-000000000002</d:id><d:showdashboard m:type=\"Edm.Boolean\">false</d:showdashboard></m:properties></content></entry>";
+            var site = new Site(model.Uri);
+            string HomePage(string user, params string[] tasks)
+            {
+                model.Feeds["IdentityTasks"] = string.Concat(tasks.Select((t, i) => "<entry><id>http://localhost/IdentityTasks('" + i + "')</id><content type=\"application/xml\"><m:properties><d:Id>" + i + "</d:Id><d:TaskDefinitionName>" + t + "</d:TaskDefinitionName><d:ScopeName>Development</d:ScopeName></m:properties></content></entry>"));
+                var logon = site.Request("GET", "/Logon/Logon.aspx");
+                site.PostBack("/Logon/Logon.aspx", logon, "btnLogon", "", "rblUser=Custom", "txtUserName=" + user);
+                var home = site.Request("GET", "/Default.aspx");
+                Assert.True(home.Status == 200, Regex.Replace(home.Body, "<[^>]*>", ""));
+                return home.Body;
+            }
+
+            var basic = HomePage(@"CORP\bob", "Request New Virtual Machine");
+            Assert.Contains(">Machines</a>", basic);
+            Assert.DoesNotContain(">Administer Enterprise</a>", basic);
+            Assert.DoesNotContain(">Administer</a>", basic);
+            Assert.DoesNotContain(">Discovery</a>", basic);
+            Assert.DoesNotContain("Leases/Dashboard.aspx", basic);
+
+            var admin = HomePage(@"CORP\alice", "Manage Any Group Virtual Machine", "Operate On Behalf Of User", "Manage Enterprise Virtual Machines", "Manage Enterprise Admins", "Enterprise Administrator Custom Event", "VRM Administrator Custom Event");
+            Assert.Contains(">Machines</a>", admin);
+            Assert.Contains(">Administer Enterprise</a>", admin);
+            Assert.Contains(">Administer</a>", admin);
+            Assert.Contains(">Discovery</a>", admin);
+            Assert.Contains("Leases/Dashboard.aspx", admin);
+        }
+    }
+
+    [Fact]
     public void ANewRowTypedIntoAGridReachesTheRepository()
     {
         using (var model = new LocalModel())

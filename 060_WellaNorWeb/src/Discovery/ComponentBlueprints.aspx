@@ -3,7 +3,7 @@
     <vmps:TopicPanel ID="TopicPanel1" runat="server">
         <vmps:GridView ID="vmGrid" runat="server">
             <Columns>
-                <dxwgv:GridViewDataTextColumn>
+                <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,MachineName %>" FieldName="VirtualMachineName">
                     <DataItemTemplate>
                         <vmps:MultiMachineNode runat="server" OnInit="MultiMachineNode_Init" />
                         <dxe:ASPxComboBox ID="cmbBlueprint" runat="server" OnInit="cmbBlueprint_Init" OnLoad="cmbBlueprint_Load" />

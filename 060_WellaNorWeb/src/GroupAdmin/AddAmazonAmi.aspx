@@ -5,7 +5,12 @@
         <vmps:ContentPanelHeaderGridFilterSelectorCell ID="mnuFilterSelector" runat="server" GridViewID="amiGrid" />
         <asp:UpdatePanel ID="updatePanel" runat="server">
             <ContentTemplate>
-                <vmps:GridViewEx ID="amiGrid" runat="server" />
+                <vmps:GridViewEx ID="amiGrid" runat="server" EnableServerSidePaging="true" SettingsBehavior-AllowFocusedRow="true">
+                    <Columns>
+                        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Name %>" FieldName="Name" />
+                        <dxwgv:GridViewDataTextColumn FieldName="AmazonImageId" />
+                    </Columns>
+                </vmps:GridViewEx>
                 <dxpg:ASPxPager ID="aspxPager" runat="server" />
             </ContentTemplate>
         </asp:UpdatePanel>

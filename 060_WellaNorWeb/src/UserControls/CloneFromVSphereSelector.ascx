@@ -5,7 +5,11 @@
     <asp:UpdatePanel ID="updatePanel" runat="server">
         <ContentTemplate>
             <vmps:ProxyTemplate ID="ProxyTemplate1" runat="server" />
-            <vmps:GridViewEx ID="vmGrid" runat="server" EnableServerSidePaging="true" SettingsBehavior-AllowFocusedRow="true" />
+            <vmps:GridViewEx ID="vmGrid" runat="server" EnableServerSidePaging="true" SettingsBehavior-AllowFocusedRow="true">
+                <Columns>
+                    <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,MachineName %>" FieldName="VirtualMachineName" />
+                </Columns>
+            </vmps:GridViewEx>
             <dxpg:ASPxPager ID="aspxPager" runat="server" />
         </ContentTemplate>
     </asp:UpdatePanel>

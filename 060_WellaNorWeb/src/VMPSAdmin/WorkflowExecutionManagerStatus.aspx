@@ -14,7 +14,7 @@
                 </table>
                 <vmps:GridView ID="WemGrid" runat="server" KeyFieldName="InstanceName" OnHtmlRowCreated="WemGrid_HtmlRowCreated">
                     <Columns>
-                        <dxwgv:GridViewDataTextColumn>
+                        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,DEMName %>" FieldName="InstanceName">
                             <DataItemTemplate>
                                 <dxm:ASPxMenu ID="WemActions" runat="server">
                                     <Items><dxm:MenuItem><Items><dxm:MenuItem /></Items></dxm:MenuItem></Items>
@@ -29,7 +29,11 @@
             </vmps:TopicPanel>
             <vmps:TopicPanel ID="SchedulePanel" runat="server">
                 <vmps:ContentPanelHeaderGridColumnSelectorCell ID="mnuColumnSelector" runat="server" GridViewID="workflowSchedulesGrid" />
-                <vmps:GridView ID="workflowSchedulesGrid" runat="server" />
+                <vmps:GridView ID="workflowSchedulesGrid" runat="server">
+                    <Columns>
+                        <dxwgv:GridViewDataTextColumn Caption="<%$ Resources:Titles,Name %>" FieldName="Name" />
+                    </Columns>
+                </vmps:GridView>
             </vmps:TopicPanel>
         </ContentTemplate>
     </asp:UpdatePanel>
