@@ -10,23 +10,13 @@ using Xunit;
 
 public class AppServiceActivitiesTests
 {
-    static string Entry(string id, string properties, params string[] links)
-    {
-        return "<entry><id>" + id + "</id>" + string.Concat(links) + "<content type=\"application/xml\"><m:properties>" + properties + "</m:properties></content></entry>";
-    }
-
-    static string Link(string name, string entry)
-    {
-        return "<link rel=\"http://schemas.microsoft.com/ado/2007/08/dataservices/related/" + name + "\" type=\"application/atom+xml;type=entry\" title=\"" + name + "\" href=\"x\"><m:inline>" + entry + "</m:inline></link>";
-    }
-
     // A component of template templateId whose machine is in state.
     static string Component(int id, int templateId, string state)
     {
         var machine = Guid.NewGuid();
-        return Entry("http://localhost/AppServiceComponents(" + id + ")", "<d:Id m:type=\"Edm.Int32\">" + id + "</d:Id>",
-            Link("VirtualMachine", Entry("http://localhost/VirtualMachines(guid'" + machine + "')", "<d:VirtualMachineID m:type=\"Edm.Guid\">" + machine + "</d:VirtualMachineID><d:VirtualMachineState>" + state + "</d:VirtualMachineState>")),
-            Link("AppServiceComponentTemplate", Entry("http://localhost/AppServiceComponentTemplates(" + templateId + ")", "<d:Id m:type=\"Edm.Int32\">" + templateId + "</d:Id>")));
+        return LocalModel.Entry("http://localhost/AppServiceComponents(" + id + ")", "<d:Id m:type=\"Edm.Int32\">" + id + "</d:Id>",
+            LocalModel.Link("VirtualMachine", LocalModel.Entry("http://localhost/VirtualMachines(guid'" + machine + "')", "<d:VirtualMachineID m:type=\"Edm.Guid\">" + machine + "</d:VirtualMachineID><d:VirtualMachineState>" + state + "</d:VirtualMachineState>")),
+            LocalModel.Link("AppServiceComponentTemplate", LocalModel.Entry("http://localhost/AppServiceComponentTemplates(" + templateId + ")", "<d:Id m:type=\"Edm.Int32\">" + templateId + "</d:Id>")));
     }
 
     static VirtualMachine Master(params AppServiceComponentTemplate[] templates)
@@ -75,9 +65,9 @@ public class AppServiceActivitiesTests
             var master = new VirtualMachine { VirtualMachineID = Guid.NewGuid(), VirtualMachineName = "svc" };
             Func<TimeSpan> timeout = () => (TimeSpan)WorkflowInvoker.Invoke(new SetTimeout(), new Dictionary<string, object> { { "DataContext", model.Context() }, { "MasterMachine", master } })["TimeoutLength"];
 
-            model.Feed = Entry("http://localhost/VirtualMachineProperties(1)", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:PropertyValue>90</d:PropertyValue>");
+            model.Feed = LocalModel.Entry("http://localhost/VirtualMachineProperties(1)", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:PropertyValue>90</d:PropertyValue>");
             Assert.Equal(TimeSpan.FromSeconds(90), timeout());
-            model.Feed = Entry("http://localhost/VirtualMachineProperties(1)", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:PropertyValue>1.5</d:PropertyValue>");
+            model.Feed = LocalModel.Entry("http://localhost/VirtualMachineProperties(1)", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:PropertyValue>1.5</d:PropertyValue>");
             Assert.Equal(TimeSpan.FromMinutes(30), timeout());
         }
     }

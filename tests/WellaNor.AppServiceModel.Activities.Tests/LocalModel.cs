@@ -48,6 +48,17 @@ sealed class LocalModel : IDisposable
         });
     }
 
+    // An Atom entry of the model, edited at its id's last segment (relative to the service), with its expanded links.
+    public static string Entry(string id, string properties, params string[] links)
+    {
+        return "<entry><id>" + id + "</id><link rel=\"edit\" href=\"" + id.Substring(id.LastIndexOf('/') + 1) + "\" />" + string.Concat(links) + "<content type=\"application/xml\"><m:properties>" + properties + "</m:properties></content></entry>";
+    }
+
+    public static string Link(string name, string entry)
+    {
+        return "<link rel=\"http://schemas.microsoft.com/ado/2007/08/dataservices/related/" + name + "\" type=\"application/atom+xml;type=entry\" title=\"" + name + "\" href=\"x\"><m:inline>" + entry + "</m:inline></link>";
+    }
+
     public ManagementModelEntities Context() { return new ManagementModelEntities(new Uri(Uri)); }
 
     public void Dispose() { listener.Close(); }

@@ -136,18 +136,6 @@ public class VcoModelTests
         }
     }
 
-    // An Atom entry of the management model, with its expanded links.
-    static string Entry(string set, string key, string properties, params string[] links)
-    {
-        return "<entry><id>http://localhost/" + set + "(" + key + ")</id><link rel=\"edit\" href=\"" + set + "(" + key + ")\" />" +
-            string.Concat(links) + "<content type=\"application/xml\"><m:properties>" + properties + "</m:properties></content></entry>";
-    }
-
-    static string Link(string name, string entry)
-    {
-        return "<link rel=\"http://schemas.microsoft.com/ado/2007/08/dataservices/related/" + name + "\" type=\"application/atom+xml;type=entry\" title=\"" + name + "\" href=\"" + name + "\"><m:inline>" + entry + "</m:inline></link>";
-    }
-
     // The activity reads the machine's endpoint property with the machine expanded (no owner, no reservation) before its
     // logger asks the same context for the machine with its owner and reservation's group: the event carries them.
     [Fact]
@@ -157,16 +145,16 @@ public class VcoModelTests
         using (var model = new LocalModel(ModelContextFactory.GetServiceRoot(typeof(ManagementModelEntities)).GetLeftPart(UriPartial.Authority) + "/"))
         {
             var id = Guid.NewGuid();
-            Func<string[], string> vm = links => Entry("VirtualMachines", "guid'" + id + "'", "<d:VirtualMachineID m:type=\"Edm.Guid\">" + id + "</d:VirtualMachineID><d:VirtualMachineName>web1</d:VirtualMachineName>", links);
-            model.Feeds["VirtualMachineProperties"] = Entry("VirtualMachineProperties", "1", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:PropertyName>EvteTo.VCenterOrchestrator.EndpointName</d:PropertyName><d:PropertyValue>vco1</d:PropertyValue>",
-                Link("VirtualMachine", vm(new string[0])));
-            model.Feeds["ManagementEndpoints"] = Entry("ManagementEndpoints", "guid'" + Guid.NewGuid() + "'", "<d:ManagementEndpointName>vco1</d:ManagementEndpointName><d:ManagementUri>" + vco.Address + "</d:ManagementUri><d:InterfaceType>vCO</d:InterfaceType>",
-                Link("Credential", Entry("ConnectionCredentials", "guid'" + Guid.NewGuid() + "'", "<d:UserName>vco</d:UserName><d:Password>" + "secret".Scramble() + "</d:Password>")));
+            Func<string[], string> vm = links => LocalModel.Entry("http://localhost/VirtualMachines(guid'" + id + "')", "<d:VirtualMachineID m:type=\"Edm.Guid\">" + id + "</d:VirtualMachineID><d:VirtualMachineName>web1</d:VirtualMachineName>", links);
+            model.Feeds["VirtualMachineProperties"] = LocalModel.Entry("http://localhost/VirtualMachineProperties(1)", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:PropertyName>EvteTo.VCenterOrchestrator.EndpointName</d:PropertyName><d:PropertyValue>vco1</d:PropertyValue>",
+                LocalModel.Link("VirtualMachine", vm(new string[0])));
+            model.Feeds["ManagementEndpoints"] = LocalModel.Entry("http://localhost/ManagementEndpoints(guid'" + Guid.NewGuid() + "')", "<d:ManagementEndpointName>vco1</d:ManagementEndpointName><d:ManagementUri>" + vco.Address + "</d:ManagementUri><d:InterfaceType>vCO</d:InterfaceType>",
+                LocalModel.Link("Credential", LocalModel.Entry("http://localhost/ConnectionCredentials(guid'" + Guid.NewGuid() + "')", "<d:UserName>vco</d:UserName><d:Password>" + "secret".Scramble() + "</d:Password>")));
             model.Feeds["VirtualMachines"] = vm(new[]
             {
-                Link("Owner", Entry("Users", "7", "<d:UserID m:type=\"Edm.Int32\">7</d:UserID><d:UserName>CORP\\ann</d:UserName>")),
-                Link("HostReservation", Entry("HostReservations", "guid'" + Guid.NewGuid() + "'", "",
-                    Link("ProvisioningGroup", Entry("ProvisioningGroups", "guid'" + Guid.NewGuid() + "'", "<d:GroupName>dev</d:GroupName>")))),
+                LocalModel.Link("Owner", LocalModel.Entry("http://localhost/Users(7)", "<d:UserID m:type=\"Edm.Int32\">7</d:UserID><d:UserName>CORP\\ann</d:UserName>")),
+                LocalModel.Link("HostReservation", LocalModel.Entry("http://localhost/HostReservations(guid'" + Guid.NewGuid() + "')", "",
+                    LocalModel.Link("ProvisioningGroup", LocalModel.Entry("http://localhost/ProvisioningGroups(guid'" + Guid.NewGuid() + "')", "<d:GroupName>dev</d:GroupName>")))),
             });
 
             WorkflowInvoker.Invoke(new InvokeVcoWorkflowAsync { TargetWorkflow = "wf-1", WorkflowName = "Deploy" }, new Dictionary<string, object> { { "VirtualMachineId", id } });
