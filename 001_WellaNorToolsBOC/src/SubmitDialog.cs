@@ -102,7 +102,17 @@ namespace WellaNor.Tools.BOC
             bworker.RunWorkerCompleted += 
                 new RunWorkerCompletedEventHandler(Bworker_RunWorkerCompleted);
 
-            bworker.RunWorkerAsync();
+            // The chosen reservation and storage path are read here, on the UI thread, so the
+            // worker uses the same values for every machine.
+            Guid[] selectedIds = null;
+            if (isChangingReservation)
+            {
+                selectedIds = new Guid[] {
+                    ((HostReservationItem)cboNewReservation.SelectedItem).Id,
+                    ((StoragePathItem)cboStoragePath.SelectedItem).Id };
+            }
+
+            bworker.RunWorkerAsync(selectedIds);
         }
 
         void Bworker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -116,6 +126,7 @@ namespace WellaNor.Tools.BOC
         void Bworker_DoWork(object sender, DoWorkEventArgs e)
         {
             Thread.Sleep(1500);
+            Guid[] selectedIds = (Guid[])e.Argument;
 
             string resultString = string.Empty;
             // Each machine has its own try block, so a failure is logged and the loop moves on.
@@ -128,10 +139,10 @@ namespace WellaNor.Tools.BOC
                     //If it's changing the reservation it's a machine registration
                     if (isChangingReservation)
                     {
-                        Guid reservationID = ((HostReservationItem)cboNewReservation.SelectedItem).Id;
+                        Guid reservationID = selectedIds[0];
                         // This Id is the HostReservationToStorageID of the link row, not a
                         // HostToStorage ID.
-                        Guid storagePathID = ((StoragePathItem)cboStoragePath.SelectedItem).Id;
+                        Guid storagePathID = selectedIds[1];
                         // Every machine keeps its own template, ID and owner but goes to the same
                         // reservation and storage path.
                         OperationHelpers.RegisterExistingMachine(MainForm.Context, 
