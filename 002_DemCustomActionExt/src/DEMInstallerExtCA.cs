@@ -234,10 +234,9 @@ namespace Dem.CustomActionExt
                     RegistryKey demNameKey = Registry.LocalMachine;
                     demNameKey = demNameKey.OpenSubKey("SOFTWARE\\EvteTo, Inc.\\EvteTo vCloud Automation Center DEM", true);
                     // Both a subkey and a value named after the instance id are deleted under the
-                    // product key; either call throws if its entry is absent, which jumps to the
-                    // catch and skips Turns 2 to 4.
-                    demNameKey.DeleteSubKey(oldDemInstanceId);
-                    demNameKey.DeleteValue(oldDemInstanceId);
+                    // product key; an absent entry is skipped so Turns 2 to 4 still run.
+                    demNameKey.DeleteSubKey(oldDemInstanceId, false);
+                    demNameKey.DeleteValue(oldDemInstanceId, false);
                     demNameKey.Close();
 
                     // By design, we can successfully remove DEM inststallation if we found the uninstallString and displayName match
