@@ -41,29 +41,25 @@ namespace WellaNor.AmazonWSModel.Activities
         [RequiredArgument]
         public InArgument<IEnumerable<Tuple<Instance, VirtualMachine>>> InstanceMachinePairs { get; set; }
 
-        private AmazonWSModelEntities dataContext = null;
-        private ManagementModelEntities mgmtContext = null;
-        private List<Instance> existingInstances = null;
-        private List<VirtualMachine> existingCloudVMs = null;
-        private List<String> collectedInstanceAmazonIds = null;
-
         protected override void Execute(CodeActivityContext context)
         {
             Region amazonRegion = AmazonRegion.Get(context);
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonWSModel.Activities.AmazonStrings.TraceSaveActivityStart, GetType().Name, amazonRegion.Name));
 
-            dataContext = DataContext.Get(context);
-            mgmtContext = MgmtContext.Get(context);
+            // Per-run state is kept in locals and passed on, so concurrent runs of the same
+            // activity definition stay apart.
+            AmazonWSModelEntities dataContext = DataContext.Get(context);
+            ManagementModelEntities mgmtContext = MgmtContext.Get(context);
 
-            collectedInstanceAmazonIds = new List<String>();
+            List<String> collectedInstanceAmazonIds = new List<String>();
 
-            existingInstances = dataContext.Instances.Expand(i => i.SecurityGroups).Expand(i => i.KeyPair).ToList();
+            List<Instance> existingInstances = dataContext.Instances.Expand(i => i.SecurityGroups).Expand(i => i.KeyPair).ToList();
             dataContext.LoadProperty(amazonRegion, r => r.KeyPairs);
             // Only instances whose key pair belongs to this region are considered, so instances
             // from other regions are never updated or removed here. An instance with no key pair
             // also drops out, unless the region's key pairs contain null.
             existingInstances = existingInstances.Where(i => amazonRegion.KeyPairs.Contains(i.KeyPair)).ToList();
-            existingCloudVMs = mgmtContext.VirtualMachines.Where(vm => vm.Host.ManagementEndpoint.InterfaceType == "AmazonEC2").ToList();
+            List<VirtualMachine> existingCloudVMs = mgmtContext.VirtualMachines.Where(vm => vm.Host.ManagementEndpoint.InterfaceType == "AmazonEC2").ToList();
 
 
             int total = InstanceMachinePairs.Get(context).Count();
@@ -75,7 +71,7 @@ namespace WellaNor.AmazonWSModel.Activities
                 List<Tuple<Instance, VirtualMachine>> batch = InstanceMachinePairs.Get(context).Skip(index).Take(BATCHSIZE).ToList();
 
                 foreach (Tuple<Instance, VirtualMachine> instancePair in batch)
-                    AddOrUpdateInstance(instancePair);
+                    AddOrUpdateInstance(dataContext, mgmtContext, existingInstances, existingCloudVMs, collectedInstanceAmazonIds, instancePair);
 
                 // Saving per batch bounds how many pending changes each context tracks. If a save
                 // fails, earlier batches are already stored and later ones are not.
@@ -86,11 +82,12 @@ namespace WellaNor.AmazonWSModel.Activities
             // Removal must run after every batch, because it relies on collectedInstanceAmazonIds
             // holding every reported id. Running it earlier would delete instances that are still
             // present.
-            RemoveDeletedInstances();
+            RemoveDeletedInstances(dataContext, mgmtContext, existingInstances, existingCloudVMs, collectedInstanceAmazonIds);
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonWSModel.Activities.AmazonStrings.TraceActivityEnd, GetType().Name));
         }
 
-        private void AddOrUpdateInstance(Tuple<Instance, VirtualMachine> instancePair)
+        private void AddOrUpdateInstance(AmazonWSModelEntities dataContext, ManagementModelEntities mgmtContext, List<Instance> existingInstances,
+                                         List<VirtualMachine> existingCloudVMs, List<String> collectedInstanceAmazonIds, Tuple<Instance, VirtualMachine> instancePair)
         {
 
             Instance newInstance = instancePair.Item1;
@@ -110,7 +107,7 @@ namespace WellaNor.AmazonWSModel.Activities
             }
             else
             {
-                UpdateExistingInstance(existingInstance, newInstance);
+                UpdateExistingInstance(dataContext, existingInstance, newInstance);
 
                 // The machine record is matched through the instance's VirtualMachineId, not by
                 // name or by the incoming machine's id.
@@ -154,7 +151,7 @@ namespace WellaNor.AmazonWSModel.Activities
                 mgmtContext.SetLink(virtualMachine, vm => vm.Owner, virtualMachine.Owner);
         }
 
-        private void UpdateExistingInstance(Instance existingInstance, Instance newInstance)
+        private void UpdateExistingInstance(AmazonWSModelEntities dataContext, Instance existingInstance, Instance newInstance)
         {
             // This holds the old collection reference before it is replaced, so the two loops
             // below can compare old and new group sets. Capturing it after line 135 would make
@@ -202,7 +199,8 @@ namespace WellaNor.AmazonWSModel.Activities
             existingVirtualMachine.VMTotalStorageGB = newVirtualMachine.VMTotalStorageGB;
         }
 
-        private void RemoveDeletedInstances()
+        private void RemoveDeletedInstances(AmazonWSModelEntities dataContext, ManagementModelEntities mgmtContext, List<Instance> existingInstances,
+                                            List<VirtualMachine> existingCloudVMs, List<String> collectedInstanceAmazonIds)
         {
             foreach (Instance existingInstance in existingInstances)
             {
