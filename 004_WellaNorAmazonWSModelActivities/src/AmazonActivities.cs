@@ -285,10 +285,9 @@ namespace WellaNor.AmazonWSModel.Activities
 
             // Parse comma-separated list of volume IDs. These are the volume IDs that this instance should be attached to.
             char[] separator = { ',' };
-            // The list is split on commas with no trimming, so "vol-1, vol-2" yields " vol-2",
-            // which matches nothing. An empty argument yields one empty entry. Attaching skips
-            // that entry, but every existing volume is then detached.
-            String[] volumeIdsList = volumeIdsArgument.Split(separator);
+            // Each id is trimmed, so "vol-1, vol-2" yields "vol-2". An empty argument yields one
+            // empty entry. Attaching skips that entry, but every existing volume is then detached.
+            String[] volumeIdsList = volumeIdsArgument.Split(separator).Select(v => v.Trim()).ToArray();
 
             var amazonEC2Services = new AmazonEC2Services(ec2);
 

@@ -87,11 +87,12 @@ namespace WellaNor.AmazonWSModel.Activities
             this.regionName = this.RegionName.Get(context);
             this.accessKeyId = this.AccessKeyId.Get(context);
             this.success = true;
+            this.instance = null;
 
             var splitDelimiter = new[] { ',' };
-            // Split keeps empty entries and does not trim, so "a,,b" yields an empty name, which
-            // is skipped below, and "a, b" yields " b", which will not match a stored name "b".
-            this.loadBalancerNamesList = this.loadBalancerNames.Split(splitDelimiter);
+            // Split keeps empty entries, so "a,,b" yields an empty name, which is skipped below;
+            // each name is trimmed, so "a, b" yields "b", which matches a stored name "b".
+            this.loadBalancerNamesList = this.loadBalancerNames.Split(splitDelimiter).Select(n => n.Trim()).ToArray();
 
             this.loadBalancerInstance = new Amazon.ElasticLoadBalancing.Model.Instance();
             this.loadBalancerInstance.WithInstanceId(this.instanceId);
@@ -184,8 +185,8 @@ namespace WellaNor.AmazonWSModel.Activities
             {
                 try
                 {
-                    // Uses the raw split list, so a listed name with surrounding spaces does not
-                    // protect a stored balancer from being removed.
+                    // Uses the trimmed split list, so a listed name with surrounding spaces still
+                    // protects a stored balancer from being removed.
                     if (!this.loadBalancerNamesList.Contains(loadBalancerName))
                     {
                         if (AmazonLoadBalancingServices.DeregisterInstanceFromLoadBalancer(this.client, this.loadBalancerInstance, loadBalancerName))
