@@ -34,32 +34,23 @@ namespace WellaNor.AmazonWSModel.Activities
 
         public OutArgument<IEnumerable<ElasticLoadBalancer>> Result { get; set; }
 
-        /// <summary>
-        /// These fields are read by the helper methods while the deferred query runs. They must be
-        /// filled in Execute before the query is enumerated.
-        /// </summary>
-        private AmazonWSModelEntities dataContext;
-        private Region region;
-        private List<Subnet> existingSubnets;
-        private List<AvailabilityZone> existingAvailabilityZones;
         protected override void Execute(CodeActivityContext context)
         {
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceActivityStart, GetType().Name));
 
-            dataContext = DataContext.Get(context);
-            region = AmazonRegion.Get(context);
+            AmazonWSModelEntities dataContext = DataContext.Get(context);
+            Region region = AmazonRegion.Get(context);
 
             AmazonElasticLoadBalancing elb = Client.Get(context);
 
             DescribeLoadBalancersResponse response = elb.DescribeLoadBalancers(new DescribeLoadBalancersRequest());
             // Lookups are limited to stored rows of the current region, matched by Id. Subnets are
             // found through their zone's region.
-            existingSubnets = dataContext.Subnets.Where(v => v.AvailabilityZone.Region.Id == region.Id).ToList();
-            existingAvailabilityZones = dataContext.AvailabilityZones.Where(v => v.Region.Id == region.Id).ToList();
+            List<Subnet> existingSubnets = dataContext.Subnets.Where(v => v.AvailabilityZone.Region.Id == region.Id).ToList();
+            List<AvailabilityZone> existingAvailabilityZones = dataContext.AvailabilityZones.Where(v => v.Region.Id == region.Id).ToList();
 
-            // The query is deferred. The helpers run at enumeration time against the fields as
-            // they are then set.
-            IEnumerable<ElasticLoadBalancer> balancers = from balancer in response.DescribeLoadBalancersResult.LoadBalancerDescriptions
+            // The query is materialized here, so the helpers run once, against this run's lookups.
+            IEnumerable<ElasticLoadBalancer> balancers = (from balancer in response.DescribeLoadBalancersResult.LoadBalancerDescriptions
                                                          select new ElasticLoadBalancer
                                                          {
                                                              Name = balancer.LoadBalancerName,
@@ -72,15 +63,15 @@ namespace WellaNor.AmazonWSModel.Activities
                                                              Target = balancer.HealthCheck.Target,
                                                              Timeout = balancer.HealthCheck.Timeout,
                                                              UnhealthyThreshold = balancer.HealthCheck.UnhealthyThreshold,
-                                                             Subnets = GetSubnets(balancer),
-                                                             AvailabilityZones = GetAvailabilityZones(balancer),
+                                                             Subnets = GetSubnets(balancer, existingSubnets),
+                                                             AvailabilityZones = GetAvailabilityZones(balancer, existingAvailabilityZones),
                                                              Listeners = GetListeners(balancer),
                                                              Region = region,
-                                                         };
+                                                         }).ToList();
 
             Result.Set(context, balancers);
 
-            // Count() enumerates the query, so the helpers run here for every balancer.
+            // Count() reads the materialized list.
             Logs.
                 WriteTrace(String.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceCollectActivityEnd, GetType().Name, balancers.Count()));
         }
@@ -90,7 +81,7 @@ namespace WellaNor.AmazonWSModel.Activities
         /// matched by Amazon subnet id, and ids with no stored subnet are skipped. So the
         /// collection can be empty even when the balancer has subnets.
         /// </summary>
-        private Collection<Subnet> GetSubnets(LoadBalancerDescription balancer)
+        private Collection<Subnet> GetSubnets(LoadBalancerDescription balancer, List<Subnet> existingSubnets)
         {
             Collection<Subnet> subnets = null;
             if (balancer.Subnets.Count > 0)
@@ -112,7 +103,7 @@ namespace WellaNor.AmazonWSModel.Activities
         /// Returns null unless the balancer lists zones and no subnets. Zones are matched by name
         /// within this region, and names not stored are skipped.
         /// </summary>
-        private Collection<AvailabilityZone> GetAvailabilityZones(LoadBalancerDescription balancer)
+        private Collection<AvailabilityZone> GetAvailabilityZones(LoadBalancerDescription balancer, List<AvailabilityZone> existingAvailabilityZones)
         {
             Collection<AvailabilityZone> zones = null;
             if (balancer.AvailabilityZones.Count > 0 && balancer.Subnets.Count == 0)

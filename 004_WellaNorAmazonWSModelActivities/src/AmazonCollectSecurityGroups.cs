@@ -33,11 +33,6 @@ namespace WellaNor.AmazonWSModel.Activities
 
         public OutArgument<IEnumerable<SecurityGroup>> Result { get; set; }
 
-        /// <summary>
-        /// This field is read at enumeration time by GetVirtualPrivateCloud, so it must be loaded
-        /// before the query runs.
-        /// </summary>
-        private List<VirtualPrivateCloud> virtualPrivateClouds;
         protected override void Execute(CodeActivityContext context)
         {
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceActivityStart, GetType().Name));
@@ -50,19 +45,18 @@ namespace WellaNor.AmazonWSModel.Activities
             DescribeSecurityGroupsRequest request = new DescribeSecurityGroupsRequest();
             DescribeSecurityGroupsResponse response = ec2.DescribeSecurityGroups(request);
             // Only VPCs of the current region are candidates, matched by region Id.
-            virtualPrivateClouds = dataContext.VirtualPrivateClouds.Where(vpc => vpc.Region.Id == region.Id).ToList();
+            List<VirtualPrivateCloud> virtualPrivateClouds = dataContext.VirtualPrivateClouds.Where(vpc => vpc.Region.Id == region.Id).ToList();
 
-            // The query is deferred. The Count() below runs it once, and each later enumeration
-            // builds new objects.
-            IEnumerable<SecurityGroup> securityGroups = from securityGroup in response.DescribeSecurityGroupsResult.SecurityGroup
+            // The query is materialized here, so the lookups run once, against this run's VPCs.
+            IEnumerable<SecurityGroup> securityGroups = (from securityGroup in response.DescribeSecurityGroupsResult.SecurityGroup
                                                         select new SecurityGroup
                                                         {
                                                             Description = securityGroup.GroupDescription,
                                                             Name = securityGroup.GroupName,
                                                             AmazonOwnerId = securityGroup.OwnerId,
                                                             AmazonSecurityGroupId = securityGroup.GroupId,
-                                                            VirtualPrivateCloud = GetVirtualPrivateCloud(securityGroup.VpcId)
-                                                        };
+                                                            VirtualPrivateCloud = GetVirtualPrivateCloud(securityGroup.VpcId, virtualPrivateClouds)
+                                                        }).ToList();
             Result.Set(context, securityGroups);
 
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceCollectActivityEnd, GetType().Name, securityGroups.Count()));
@@ -72,7 +66,7 @@ namespace WellaNor.AmazonWSModel.Activities
         /// A null or empty id gives null. Otherwise the result is the first stored VPC with that
         /// Amazon id, or null when none matches.
         /// </summary>
-        private VirtualPrivateCloud GetVirtualPrivateCloud(string vpcId)
+        private VirtualPrivateCloud GetVirtualPrivateCloud(string vpcId, List<VirtualPrivateCloud> virtualPrivateClouds)
         {
             if (String.IsNullOrEmpty(vpcId))
             {

@@ -33,12 +33,6 @@ namespace WellaNor.AmazonWSModel.Activities
 
         public OutArgument<IEnumerable<Subnet>> Result { get; set; }
 
-        /// <summary>
-        /// These lists are read by the helpers while the deferred query runs, so they are filled
-        /// before it is enumerated.
-        /// </summary>
-        private List<VirtualPrivateCloud> virtualPrivateClouds;
-        private List<AvailabilityZone> availabilityZones;
         protected override void Execute(CodeActivityContext context)
         {
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceActivityStart, GetType().Name));
@@ -56,24 +50,25 @@ namespace WellaNor.AmazonWSModel.Activities
             dataContext.LoadProperty(region, r => r.VirtualPrivateClouds);
             dataContext.LoadProperty(region, r => r.AvailabilityZones);
 
-            virtualPrivateClouds = region.VirtualPrivateClouds.ToList();
-            availabilityZones = region.AvailabilityZones.ToList();
+            List<VirtualPrivateCloud> virtualPrivateClouds = region.VirtualPrivateClouds.ToList();
+            List<AvailabilityZone> availabilityZones = region.AvailabilityZones.ToList();
 
             // The range variable Subnet hides the model type inside the query. `new Subnet` still
             // names the model type, because the range variable is not a type.
-            IEnumerable<Subnet> subnets = from Subnet in response.DescribeSubnetsResult.Subnet
+            // The query is materialized here, so the lookups run once, against this run's lists.
+            IEnumerable<Subnet> subnets = (from Subnet in response.DescribeSubnetsResult.Subnet
                                           select new Subnet
                                           {
                                               CidrBlock = Subnet.CidrBlock,
                                               AmazonSubnetId = Subnet.SubnetId,
                                               SubnetState = Subnet.SubnetState,
                                               AvailableIpAddresses = Subnet.AvailableIpAddressCount,
-                                              AvailabilityZone = GetAvailabilityZone(Subnet.AvailabilityZone),
-                                              VirtualPrivateCloud = GetVirtualPrivateCloud(Subnet.VpcId),
-                                          };
+                                              AvailabilityZone = GetAvailabilityZone(Subnet.AvailabilityZone, availabilityZones),
+                                              VirtualPrivateCloud = GetVirtualPrivateCloud(Subnet.VpcId, virtualPrivateClouds),
+                                          }).ToList();
             Result.Set(context, subnets);
 
-            // Count() enumerates the deferred query, which runs the lookups for every subnet.
+            // Count() reads the materialized list.
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceCollectActivityEnd, GetType().Name, subnets.Count()));
         }
 
@@ -81,7 +76,7 @@ namespace WellaNor.AmazonWSModel.Activities
         /// A null or empty id gives null. Otherwise the result is the first VPC of the region with
         /// that Amazon id, or null.
         /// </summary>
-        private VirtualPrivateCloud GetVirtualPrivateCloud(string vpcId)
+        private VirtualPrivateCloud GetVirtualPrivateCloud(string vpcId, List<VirtualPrivateCloud> virtualPrivateClouds)
         {
             if (String.IsNullOrEmpty(vpcId))
             {
@@ -95,7 +90,7 @@ namespace WellaNor.AmazonWSModel.Activities
         /// A null or empty name gives null. Otherwise the result is the first zone of the region
         /// with that exact name, or null.
         /// </summary>
-        private AvailabilityZone GetAvailabilityZone(string availabilityZone)
+        private AvailabilityZone GetAvailabilityZone(string availabilityZone, List<AvailabilityZone> availabilityZones)
         {
             if (String.IsNullOrEmpty(availabilityZone))
             {
