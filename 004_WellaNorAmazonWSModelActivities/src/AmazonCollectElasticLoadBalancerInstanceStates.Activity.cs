@@ -22,12 +22,6 @@ namespace WellaNor.AmazonWSModel.Activities
     public sealed class AmazonCollectElasticLoadBalancerInstanceStates : CodeActivity
     {
         /// <summary>
-        /// Set on each Execute and read by CollectInstanceStates, so one activity instance must not
-        /// run two executions at once.
-        /// </summary>
-        private AmazonElasticLoadBalancing client;
-
-        /// <summary>
         /// Gets or sets the Amazon Client [Required]
         /// </summary>
         [RequiredArgument]
@@ -65,7 +59,7 @@ namespace WellaNor.AmazonWSModel.Activities
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceActivityStart, this.GetType().Name));
 
             // Fetches the Client from the context.
-            this.client = this.Client.Get(context);
+            AmazonElasticLoadBalancing client = this.Client.Get(context);
 
             // A null list is treated as no load balancers, and an empty result is still set.
             List<ElasticLoadBalancer> loadBalancers = this.ElasticLoadBalancers.Get(context);
@@ -76,7 +70,7 @@ namespace WellaNor.AmazonWSModel.Activities
             {
                 // Each load balancer is queried separately, so one that fails to answer only drops
                 // its own states; the others are still collected.
-                loadBalancers.ForEach(v => instanceStates.AddRange(this.CollectInstanceStates(v)));
+                loadBalancers.ForEach(v => instanceStates.AddRange(this.CollectInstanceStates(client, v)));
             }
 
             // adds the collected instance states to the result.
@@ -89,10 +83,11 @@ namespace WellaNor.AmazonWSModel.Activities
         /// <summary>
         /// Executes the Amazon EC2 DescribeInstanceHealth operation for the load balancer.
         /// </summary>
+        /// <param name="client">The Amazon client of this execution.</param>
         /// <param name="elasticLoadBalancer">The load balancer for which instance states should be collected.</param>
         /// <returns>The list of collected instance states.</returns>
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
-        private List<ElasticLoadBalancerInstanceState> CollectInstanceStates(ElasticLoadBalancer elasticLoadBalancer)
+        private List<ElasticLoadBalancerInstanceState> CollectInstanceStates(AmazonElasticLoadBalancing client, ElasticLoadBalancer elasticLoadBalancer)
         {
             List<ElasticLoadBalancerInstanceState> result = new List<ElasticLoadBalancerInstanceState>();
             // Any failure, such as a missing load balancer or a network error, is logged as a
@@ -103,7 +98,7 @@ namespace WellaNor.AmazonWSModel.Activities
                 var request = new DescribeInstanceHealthRequest(elasticLoadBalancer.Name);
 
                 // execute the DescribeInstanceHealth request
-                var response = this.client.DescribeInstanceHealth(request);
+                var response = client.DescribeInstanceHealth(request);
 
                 // iterate through the response for any load balancer instance states
                 result = (from instanceState in response.DescribeInstanceHealthResult.InstanceStates

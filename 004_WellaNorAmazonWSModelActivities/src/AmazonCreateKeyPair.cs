@@ -52,9 +52,6 @@ namespace WellaNor.AmazonWSModel.Activities
         [RequiredArgument]
         public InArgument<AmazonWSModelEntities> DataContext { get; set; }
 
-        private AmazonEC2 client;
-        private AmazonWSModelEntities dataContext;
-
         /// <summary>
         /// Executes the specified context.
         /// </summary>
@@ -66,20 +63,20 @@ namespace WellaNor.AmazonWSModel.Activities
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceKeyPairActivityStart, GetType().Name, keyPair.Name));
 
             //Get the input values
-            dataContext = this.DataContext.Get(context);
-            client = this.Client.Get(context);
+            var dataContext = this.DataContext.Get(context);
+            var client = this.Client.Get(context);
 
             // A key pair with neither flag set is left untouched: no provider call, no save and no
             // audit entry.
             if(keyPair.IsBeingCreated)
-                CreateKeyPair(context, keyPair);
+                CreateKeyPair(context, keyPair, dataContext, client);
             else if (keyPair.IsBeingDeleted)
-                DeleteKeyPair(context, keyPair);
+                DeleteKeyPair(context, keyPair, dataContext, client);
 
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceActivityEnd, GetType().Name, DateTime.Now));
         }
 
-        private void CreateKeyPair(CodeActivityContext context, KeyPair keyPair)
+        private void CreateKeyPair(CodeActivityContext context, KeyPair keyPair, AmazonWSModelEntities dataContext, AmazonEC2 client)
         {
             try
             {
@@ -106,7 +103,7 @@ namespace WellaNor.AmazonWSModel.Activities
             // the try block skips it.
             LogActionToAuditLog(context, true, keyPair);
         }
-        private void DeleteKeyPair(CodeActivityContext context, KeyPair keyPair)
+        private void DeleteKeyPair(CodeActivityContext context, KeyPair keyPair, AmazonWSModelEntities dataContext, AmazonEC2 client)
         {
             try
             {

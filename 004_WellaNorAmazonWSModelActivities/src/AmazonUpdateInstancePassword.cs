@@ -46,13 +46,6 @@ namespace WellaNor.AmazonWSModel.Activities
 
         #endregion Input Properties
 
-        #region Helpers
-
-        private AmazonEC2Services amazonEC2Services;
-
-
-        #endregion
-
         /// <summary>
         /// When implemented in a derived class, performs the execution of the activity.
         /// </summary>
@@ -67,9 +60,9 @@ namespace WellaNor.AmazonWSModel.Activities
             AmazonWSModelEntities amazonDataContext = this.AmazonDataContext.Get(context);
             string privateKey = this.PrivateKey.Get(context);
 
-            this.amazonEC2Services = new AmazonEC2Services(amazonEC2);
+            var amazonEC2Services = new AmazonEC2Services(amazonEC2);
 
-            this.UpdateDefaultAdminPassword(amazonDataContext, instance, privateKey);
+            this.UpdateDefaultAdminPassword(amazonEC2Services, amazonDataContext, instance, privateKey);
 
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceActivityEnd, this.GetType().Name));
         }
@@ -80,7 +73,7 @@ namespace WellaNor.AmazonWSModel.Activities
         /// The instance is saved only when a non-empty password comes back, so an empty result
         /// leaves any stored password unchanged.
         /// </summary>
-        private void UpdateDefaultAdminPassword(AmazonWSModelEntities amazonDataContext, Instance instance, string privateKey)
+        private void UpdateDefaultAdminPassword(AmazonEC2Services amazonEC2Services, AmazonWSModelEntities amazonDataContext, Instance instance, string privateKey)
         {
             // The private key is passed as given to decrypt the password; this activity does not
             // store it.
