@@ -53,8 +53,7 @@ namespace WellaNor.AmazonWSModel.Activities
 
         /// <summary>
         /// Per-execution state is kept in fields, so the methods below only work after Execute has
-        /// filled them in; the instance cache in particular must be reset if this activity is ever
-        /// run again.
+        /// filled them in; the instance cache is reset on every run.
         /// </summary>
         private AmazonElasticLoadBalancing client;
         private AmazonWSModelEntities dataContext;
@@ -68,8 +67,18 @@ namespace WellaNor.AmazonWSModel.Activities
         private List<Amazon.ElasticLoadBalancing.Model.Instance> instancesList;
         private Amazon.ElasticLoadBalancing.Model.Instance loadBalancerInstance;
         private Instance instance;
+        // The fields above hold per-run state, so runs that share this activity are serialized.
+        private readonly object syncRoot = new object();
 
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             var virtualMachine = this.VirtualMachine.Get(context);
             this.loadBalancerNames = this.LoadBalancerNames.Get(context);

@@ -53,48 +53,53 @@ namespace WellaNor.AmazonWSModel.Activities
 
         private AmazonVirtualMachineTemplate amazonVirtualMachineTemplate;
 
+        private readonly object syncRoot = new object();
+
         /// <summary>
-        /// Caches the inputs and the looked-up rows in fields that the private helpers read. That
-        /// makes a single instance unsafe to run on two contexts at once.
+        /// Caches the inputs and the looked-up rows in fields that the private helpers read. Runs
+        /// are serialized so that two contexts sharing one instance do not overwrite those fields.
         /// </summary>
         protected override void Execute(CodeActivityContext context)
         {
-            this.virtualMachine = this.VirtualMachine.Get(context);
-            Logs.WriteTrace(
-                string.Format(
-                    CultureInfo.InvariantCulture,
-                    AmazonStrings.TraceGetKeyPairActivityStart,
-                    this.GetType().Name,
-                    this.virtualMachine.VirtualMachineName));
-            this.amazonDataContext = this.AmazonDataContext.Get(context);
-            this.dataContext = this.DataContext.Get(context);
-            this.region = this.Region.Get(context);
-            // Both navigation properties must be loaded before the reservation and template
-            // queries below dereference them.
-            this.dataContext.LoadProperty(this.virtualMachine, v => v.VirtualMachineTemplate);
-            this.dataContext.LoadProperty(this.virtualMachine, v => v.HostReservation);
-            // Limited to the requested region, so a provisioning group's key pair in another
-            // region is never reused.
-            this.keyPairs = this.amazonDataContext.KeyPairs
-                           .Where(k => k.Region.Id == this.region.Id)
-                           .ToList();
-            // First throws when no Amazon reservation matches the host reservation. Expanding
-            // KeyPair is needed for the SpecificKeyPair path.
-            this.amazonHostReservation = this.amazonDataContext.AmazonHostReservations
-                                         .Expand(r => r.KeyPair)
-                                         .Where(r => r.HostReservationId == this.virtualMachine.HostReservation.HostReservationID)
-                                         .First();
-            // First throws when the blueprint has no Amazon template row.
-            this.amazonVirtualMachineTemplate = this.amazonDataContext.AmazonVirtualMachineTemplates
-                                                .Where(t => t.VirtualMachineTemplateId == this.virtualMachine.VirtualMachineTemplate.VirtualMachineTemplateID)
-                                                .First();
-            KeyPair keyPair = this.GetRequestedKeyPair();
-            this.KeyPair.Set(context, keyPair);
-            Logs.WriteTrace(
-                string.Format(
-                    CultureInfo.InvariantCulture,
-                    AmazonStrings.TraceActivityEnd,
-                    this.GetType().Name));
+            lock (this.syncRoot)
+            {
+                this.virtualMachine = this.VirtualMachine.Get(context);
+                Logs.WriteTrace(
+                    string.Format(
+                        CultureInfo.InvariantCulture,
+                        AmazonStrings.TraceGetKeyPairActivityStart,
+                        this.GetType().Name,
+                        this.virtualMachine.VirtualMachineName));
+                this.amazonDataContext = this.AmazonDataContext.Get(context);
+                this.dataContext = this.DataContext.Get(context);
+                this.region = this.Region.Get(context);
+                // Both navigation properties must be loaded before the reservation and template
+                // queries below dereference them.
+                this.dataContext.LoadProperty(this.virtualMachine, v => v.VirtualMachineTemplate);
+                this.dataContext.LoadProperty(this.virtualMachine, v => v.HostReservation);
+                // Limited to the requested region, so a provisioning group's key pair in another
+                // region is never reused.
+                this.keyPairs = this.amazonDataContext.KeyPairs
+                               .Where(k => k.Region.Id == this.region.Id)
+                               .ToList();
+                // First throws when no Amazon reservation matches the host reservation. Expanding
+                // KeyPair is needed for the SpecificKeyPair path.
+                this.amazonHostReservation = this.amazonDataContext.AmazonHostReservations
+                                             .Expand(r => r.KeyPair)
+                                             .Where(r => r.HostReservationId == this.virtualMachine.HostReservation.HostReservationID)
+                                             .First();
+                // First throws when the blueprint has no Amazon template row.
+                this.amazonVirtualMachineTemplate = this.amazonDataContext.AmazonVirtualMachineTemplates
+                                                    .Where(t => t.VirtualMachineTemplateId == this.virtualMachine.VirtualMachineTemplate.VirtualMachineTemplateID)
+                                                    .First();
+                KeyPair keyPair = this.GetRequestedKeyPair();
+                this.KeyPair.Set(context, keyPair);
+                Logs.WriteTrace(
+                    string.Format(
+                        CultureInfo.InvariantCulture,
+                        AmazonStrings.TraceActivityEnd,
+                        this.GetType().Name));
+            }
         }
 
         private KeyPair GetRequestedKeyPair()
