@@ -181,8 +181,8 @@ namespace WellaNor.AmazonWSModel.Activities
                         dataContext.LoadProperty(image, i => i.Regions);
                     }
 
-                    // Remove all of the links to regions, which "deletes" it
-                    List<Region> imageRegions = image.Regions.ToList();
+                    // Remove the link to this region only; other regions keep theirs
+                    List<Region> imageRegions = image.Regions.Where(r => r.Id == this.region.Id).ToList();
                     foreach (var imageRegion in imageRegions)
                     {
                         dataContext.DeleteLink(image, i => i.Regions, imageRegion);
