@@ -40,17 +40,26 @@ namespace WellaNor.AmazonWSModel.Activities
         public InArgument<Region> AmazonRegion { get; set; }
 
         /// <summary>
-        /// Per-run state, reset at the start of each Execute; an instance is not meant to run two
-        /// executions at once.
+        /// Per-run state, reset at the start of each Execute; runs that share an instance are
+        /// serialized.
         /// </summary>
         private AmazonWSModelEntities dataContext;
         private List<ElasticIpAddress> existingAddresses;
         private List<string> elaticAddresses;
         private Region region;
+        private readonly object syncRoot = new object();
 
         /// <summary/>
         /// <param name="context"/>
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             region = AmazonRegion.Get(context);
 

@@ -42,6 +42,8 @@ namespace WellaNor.AmazonWSModel.Activities
         /// this list is deleted.
         /// </summary>
         private List<ElasticLoadBalancerInstanceState> updatedInstanceStates;
+        // The fields above hold per-run state, so runs that share this activity are serialized.
+        private readonly object syncRoot = new object();
 
         /// <summary>
         /// Gets or sets the DataContext to use to save the collected elastic load balancer instance states to. [Required]
@@ -72,6 +74,14 @@ namespace WellaNor.AmazonWSModel.Activities
         /// </summary>
         /// <param name="context">The execution context potentially containing extensions for the activity.</param>
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             this.region = this.Region.Get(context);
 

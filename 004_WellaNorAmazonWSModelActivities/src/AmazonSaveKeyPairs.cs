@@ -25,6 +25,8 @@ namespace WellaNor.AmazonWSModel.Activities
         private List<KeyPair> existingKeyPairs;
         private List<string> keyPairFingerprints;
         private Region region;
+        // The fields above hold per-run state, so runs that share this activity are serialized.
+        private readonly object syncRoot = new object();
 
         [RequiredArgument]
         public InArgument<AmazonWSModelEntities> DataContext
@@ -52,6 +54,14 @@ namespace WellaNor.AmazonWSModel.Activities
         /// </summary>
         /// <param name="context">The execution context under which the activity executes.</param>
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             region = this.AmazonRegion.Get(context);
 

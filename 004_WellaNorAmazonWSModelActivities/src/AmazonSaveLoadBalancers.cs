@@ -41,10 +41,20 @@ namespace WellaNor.AmazonWSModel.Activities
         private Region region;
         private List<ElasticLoadBalancer> existingLoadBalancers;
         private List<string> loadBalancerNames;
+        // The fields above hold per-run state, so runs that share this activity are serialized.
+        private readonly object syncRoot = new object();
 
         /// <summary/>
         /// <param name="context"/>
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             region = AmazonRegion.Get(context);
 

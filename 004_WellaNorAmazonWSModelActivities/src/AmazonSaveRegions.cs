@@ -58,10 +58,20 @@ namespace WellaNor.AmazonWSModel.Activities
         private List<Region> existingRegions;
         private List<string> regionNames;
         private AccessKey accessKey;
+        // The fields above hold per-run state, so runs that share this activity are serialized.
+        private readonly object syncRoot = new object();
 
         /// <summary/>
         /// <param name="context"/>
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceActivityStart, GetType().Name));
             //Add or Update Regions

@@ -23,13 +23,14 @@ namespace WellaNor.AmazonWSModel.Activities
         #region Fields
 
         /// <summary>
-        /// These fields are reset on every Execute, so one activity instance must not run two
-        /// executions at once; the fields are shared between them.
+        /// These fields are reset on every Execute and shared between executions, so runs that
+        /// share one activity instance are serialized.
         /// </summary>
         private AmazonWSModelEntities dataContext;
         private List<Subnet> existingSubnets;
         private List<string> subnetIds;
         private Region region;
+        private readonly object syncRoot = new object();
 
         #endregion Fields
 
@@ -72,6 +73,14 @@ namespace WellaNor.AmazonWSModel.Activities
         /// </summary>
         /// <param name="context">The execution context under which the activity executes.</param>
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             region = this.AmazonRegion.Get(context);
 

@@ -21,13 +21,14 @@ namespace WellaNor.AmazonWSModel.Activities
     public sealed class AmazonSaveVirtualPrivateClouds : CodeActivity
     {
         /// <summary>
-        /// These fields hold per-run state and are reset at the start of each Execute, so one
-        /// instance of this activity must not run concurrently.
+        /// These fields hold per-run state and are reset at the start of each Execute, so runs
+        /// that share one instance of this activity are serialized.
         /// </summary>
         private AmazonWSModelEntities dataContext;
         private List<VirtualPrivateCloud> existingVirtualPrivateClouds;
         private List<string> virtualPrivateCloudIds;
         private Region region;
+        private readonly object syncRoot = new object();
 
         /// <summary>
         /// Gets or sets the data context.
@@ -52,6 +53,14 @@ namespace WellaNor.AmazonWSModel.Activities
         /// </summary>
         /// <param name="context">The CodeActivity context.</param>
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             region = AmazonRegion.Get(context);
             Logs.WriteTrace(string.Format(

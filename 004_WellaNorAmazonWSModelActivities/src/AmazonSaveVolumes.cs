@@ -26,6 +26,8 @@ namespace WellaNor.AmazonWSModel.Activities
         private AmazonWSModelEntities dataContext;
         private List<string> volumeIds;
         private Region region;
+        // The fields above hold per-run state, so runs that share this activity are serialized.
+        private readonly object syncRoot = new object();
 
         #endregion Fields
 
@@ -68,6 +70,14 @@ namespace WellaNor.AmazonWSModel.Activities
         /// </summary>
         /// <param name="context">The execution context under which the activity executes.</param>
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             region = this.AmazonRegion.Get(context);
 

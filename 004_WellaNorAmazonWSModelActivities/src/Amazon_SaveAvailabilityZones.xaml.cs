@@ -17,15 +17,6 @@ namespace WellaNor.AmazonWSModel.Activities
     [CdkVisible(false)]
     public sealed class AmazonSaveAvailabilityZones : CodeActivity
     {
-        /// <summary>
-        /// These fields hold per-run state on the activity object, so one instance running in two
-        /// workflows at once would mix their data.
-        /// </summary>
-        private List<AvailabilityZone> existingAvailabilityZones;
-        private AmazonWSModelEntities dataContext;
-        private List<string> availabilityZoneNames;
-        private Region region;
-
         [RequiredArgument]
         public InArgument<AmazonWSModelEntities> DataContext { get; set; }
 
@@ -41,30 +32,33 @@ namespace WellaNor.AmazonWSModel.Activities
         /// </summary>
         protected override void Execute(CodeActivityContext context)
         {
-            region = AmazonRegion.Get(context);
+            // Per-run state is kept in locals and passed on, so one instance running in two
+            // workflows at once keeps each run's data apart.
+            Region region = AmazonRegion.Get(context);
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceSaveActivityStart, GetType().Name, region.Name));
 
-            dataContext = DataContext.Get(context);
-            availabilityZoneNames = new List<string>();
+            AmazonWSModelEntities dataContext = DataContext.Get(context);
+            List<string> availabilityZoneNames = new List<string>();
             // Loads the region's current zones so matching by name sees what is stored.
             dataContext.LoadProperty(region, r => r.AvailabilityZones);
             // A copy is taken so adds made during the loop do not change the set used for
             // matching.
-            existingAvailabilityZones = region.AvailabilityZones.ToList();
+            List<AvailabilityZone> existingAvailabilityZones = region.AvailabilityZones.ToList();
             // An empty input list leaves no names, so every stored zone of the region is deleted.
             AvailabilityZones.Get(context).ToList().ForEach(x =>
             {
-                AddOrUpdateAvailabilityZone(x);
+                AddOrUpdateAvailabilityZone(dataContext, region, existingAvailabilityZones, availabilityZoneNames, x);
             });
 
-            RemoveDeletedAvailabilityZones();
+            RemoveDeletedAvailabilityZones(dataContext, region, availabilityZoneNames);
 
             dataContext.SaveChanges();
 
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, AmazonStrings.TraceActivityEnd, GetType().Name));
         }
 
-        private void AddOrUpdateAvailabilityZone(AvailabilityZone availabilityZone)
+        private void AddOrUpdateAvailabilityZone(AmazonWSModelEntities dataContext, Region region, List<AvailabilityZone> existingAvailabilityZones,
+                                                 List<string> availabilityZoneNames, AvailabilityZone availabilityZone)
         {
             // Null entries are skipped and their names are not recorded.
             if (!AmazonWSModelEntitiesExtensions.ValidateParametersNotNull("AddOrUpdateAvailabilityZone", availabilityZone))
@@ -94,7 +88,7 @@ namespace WellaNor.AmazonWSModel.Activities
         /// Runs after all adds and updates, because the name list must be complete before anything
         /// is deleted.
         /// </summary>
-        private void RemoveDeletedAvailabilityZones()
+        private void RemoveDeletedAvailabilityZones(AmazonWSModelEntities dataContext, Region region, List<string> availabilityZoneNames)
         {
             // Iterates the live region collection; this works only if DeleteAvailabilityZone does
             // not remove items from it during the loop.
