@@ -1,6 +1,7 @@
 using System;
 using System.Activities;
 using System.Diagnostics;
+using System.Runtime.Remoting.Messaging;
 
 namespace WellaNor.Cit.Activities
 {
@@ -9,14 +10,6 @@ namespace WellaNor.Cit.Activities
     /// </summary>
     public sealed class RunProcess : AsyncCodeActivity
     {
-        #region Variables
-        /// <summary>
-        /// This delegate is stored on the activity instance so that EndExecute can call EndInvoke
-        /// on the same delegate that BeginInvoke started.
-        /// </summary>
-        private Func<string, string, int> runProcessAsyncCall;
-        #endregion
-
         #region Arguments
         /// <summary>
         /// Gets or sets the path to the command to run.
@@ -69,10 +62,11 @@ namespace WellaNor.Cit.Activities
             string arguments = this.Arguments.Get(context);
 
             // The delegate runs RunProcessImpl on a thread-pool thread, so the workflow scheduler
-            // is not blocked while the process runs.
-            this.runProcessAsyncCall = new Func<string, string, int>(this.RunProcessImpl);
+            // is not blocked while the process runs. Each execution has its own delegate, which
+            // EndExecute takes back from the async result to call EndInvoke on.
+            Func<string, string, int> runProcessAsyncCall = new Func<string, string, int>(this.RunProcessImpl);
 
-            return this.runProcessAsyncCall.BeginInvoke(command, arguments, callback, state);
+            return runProcessAsyncCall.BeginInvoke(command, arguments, callback, state);
         }
 
         /// <summary>
@@ -84,7 +78,8 @@ namespace WellaNor.Cit.Activities
         {
             // EndInvoke also rethrows any exception from RunProcessImpl, for example a failure to
             // start the process.
-            int exitCode = this.runProcessAsyncCall.EndInvoke(result);
+            Func<string, string, int> runProcessAsyncCall = (Func<string, string, int>)((AsyncResult)result).AsyncDelegate;
+            int exitCode = runProcessAsyncCall.EndInvoke(result);
 
             // Set the output
             this.ExitCode.Set(context, exitCode);

@@ -15,4 +15,19 @@ public class CitActivitiesTests
         Assert.Equal(3, run(null)["ExitCode"]);
         Assert.Equal("copy failed", Assert.Throws<InvalidOperationException>(() => run("copy failed")).Message);
     }
+
+    [Fact]
+    public void TwoRunsOfOneRunProcessAtOnceEachGetTheirOwnExitCode()
+    {
+        var activity = new RunProcess();
+        Func<string, System.Threading.Tasks.Task<IDictionary<string, object>>> start = arguments => System.Threading.Tasks.Task.Run(() =>
+            WorkflowInvoker.Invoke(activity, new Dictionary<string, object> { { "Command", "/bin/sh" }, { "Arguments", arguments } }));
+
+        var slow = start("-c \"sleep 1; exit 3\"");
+        System.Threading.Thread.Sleep(200);
+        var fast = start("-c \"exit 5\"");
+
+        Assert.Equal(5, fast.Result["ExitCode"]);
+        Assert.Equal(3, slow.Result["ExitCode"]);
+    }
 }
