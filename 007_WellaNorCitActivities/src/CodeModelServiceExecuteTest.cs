@@ -29,16 +29,16 @@ namespace WellaNor.Cit.Activities
 			// Each step runs its call only while success is still true, so the first mismatch
 			// skips the remaining calls and keeps false.
 			success = success ? modelContext.GetTestExecutionResultByBool(true).Id == entry.Id : success;
-			// The byte, short and sbyte casts keep only the low bits of Id, so these lookups match
-			// only while Id fits those ranges (sbyte 0 to 127).
-			success = success ? modelContext.GetTestExecutionResultByByte((byte)entry.Id).Id == entry.Id : success;
+			// The byte, short and sbyte casts keep only the low bits of Id, so each of these lookups
+			// is made only while Id fits its range (sbyte 0 to 127).
+			success = success ? (entry.Id < byte.MinValue || entry.Id > byte.MaxValue || modelContext.GetTestExecutionResultByByte((byte)entry.Id).Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultByDate(entry.ExecutionDate).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByDouble(entry.Id).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByIdAndPayload(entry.Id, entry.Payload).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByInt(entry.Id).Id == entry.Id : success;
-			success = success ? modelContext.GetTestExecutionResultByInt16((short)entry.Id).Id == entry.Id : success;
+			success = success ? (entry.Id < short.MinValue || entry.Id > short.MaxValue || modelContext.GetTestExecutionResultByInt16((short)entry.Id).Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultByInt64(entry.Id).Id == entry.Id : success;
-			success = success ? modelContext.GetTestExecutionResultBySByte((sbyte)entry.Id).Id == entry.Id : success;
+			success = success ? (entry.Id < sbyte.MinValue || entry.Id > sbyte.MaxValue || modelContext.GetTestExecutionResultBySByte((sbyte)entry.Id).Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultBySingle(entry.Id).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByString(entry.Payload).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByBinary(new System.Text.UTF8Encoding().GetBytes(entry.Payload)).Id == entry.Id : success;

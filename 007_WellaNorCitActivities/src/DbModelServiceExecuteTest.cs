@@ -28,16 +28,16 @@ namespace WellaNor.Cit.Activities
 			// Each check runs only while success is true; the first mismatch keeps success false
 			// and skips the later calls.
 			success = success ? modelContext.GetTestExecutionResultByBool(true).Id == entry.Id : success;
-			// The byte, short and sbyte casts truncate Id, so these checks match only while Id
-			// fits the smaller type.
-			success = success ? modelContext.GetTestExecutionResultByByte((byte)entry.Id).Id == entry.Id : success;
+			// The byte, short and sbyte casts truncate Id, so each of these checks is made only
+			// while Id fits the smaller type.
+			success = success ? (entry.Id < byte.MinValue || entry.Id > byte.MaxValue || modelContext.GetTestExecutionResultByByte((byte)entry.Id).Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultByDate(entry.ExecutionDate).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByDouble(entry.Id).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByIdAndPayload(entry.Id, entry.Payload).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByInt(entry.Id).Id == entry.Id : success;
-			success = success ? modelContext.GetTestExecutionResultByInt16((short)entry.Id).Id == entry.Id : success;
+			success = success ? (entry.Id < short.MinValue || entry.Id > short.MaxValue || modelContext.GetTestExecutionResultByInt16((short)entry.Id).Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultByInt64(entry.Id).Id == entry.Id : success;
-			success = success ? modelContext.GetTestExecutionResultBySByte((sbyte)entry.Id).Id == entry.Id : success;
+			success = success ? (entry.Id < sbyte.MinValue || entry.Id > sbyte.MaxValue || modelContext.GetTestExecutionResultBySByte((sbyte)entry.Id).Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultBySingle(entry.Id).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByString(entry.Payload).Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultByBinary(new System.Text.UTF8Encoding().GetBytes(entry.Payload)).Id == entry.Id : success;

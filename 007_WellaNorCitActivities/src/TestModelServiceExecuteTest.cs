@@ -50,16 +50,19 @@ namespace WellaNor.Cit.Activities
             // Each check runs only while every earlier check has passed, so the first mismatch
             // skips the remaining service calls.
             result = result && entities.GetTestExecutionResultByBool(true).Id == current.Id;
-            // These casts truncate the id. For example, an id of 300 becomes 44 as a byte, so the
-            // lookups only match while the id fits each type's range.
-            result = result && entities.GetTestExecutionResultByByte((byte)current.Id).Id == current.Id;
+            // These casts truncate the id. For example, an id of 300 becomes 44 as a byte, so each
+            // narrow lookup is made only while the id fits its type's range.
+            result = result && (current.Id < byte.MinValue || current.Id > byte.MaxValue
+                || entities.GetTestExecutionResultByByte((byte)current.Id).Id == current.Id);
             result = result && entities.GetTestExecutionResultByDate(current.ExecutionDate).Id == current.Id;
             result = result && entities.GetTestExecutionResultByDouble(current.Id).Id == current.Id;
             result = result && entities.GetTestExecutionResultByIdAndPayload(current.Id, current.Payload).Id == current.Id;
             result = result && entities.GetTestExecutionResultByInt(current.Id).Id == current.Id;
-            result = result && entities.GetTestExecutionResultByInt16((Int16)current.Id).Id == current.Id;
+            result = result && (current.Id < Int16.MinValue || current.Id > Int16.MaxValue
+                || entities.GetTestExecutionResultByInt16((Int16)current.Id).Id == current.Id);
             result = result && entities.GetTestExecutionResultByInt64(current.Id).Id == current.Id;
-            result = result && entities.GetTestExecutionResultBySByte((SByte)current.Id).Id == current.Id;
+            result = result && (current.Id < SByte.MinValue || current.Id > SByte.MaxValue
+                || entities.GetTestExecutionResultBySByte((SByte)current.Id).Id == current.Id);
             result = result && entities.GetTestExecutionResultBySingle(current.Id).Id == current.Id;
             result = result && entities.GetTestExecutionResultByString(current.Payload).Id == current.Id;
             // The payload is sent as its UTF-8 bytes, so the service must decode with the same
