@@ -35,14 +35,14 @@ namespace WellaNor.Cit.Activities
 			// this check.
 			success = success ? modelContext.GetTestExecutionResultsByBool(true).Count() == 1 : success;
 			// An empty result makes FirstOrDefault return null, and reading .Id then throws.
-			success = success ? modelContext.GetTestExecutionResultsByByte((byte)entry.Id).FirstOrDefault().Id == entry.Id : success;
+			success = success ? (entry.Id < byte.MinValue || entry.Id > byte.MaxValue || modelContext.GetTestExecutionResultsByByte((byte)entry.Id).FirstOrDefault().Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultsByDate(entry.ExecutionDate).FirstOrDefault().Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultsByDouble(entry.Id).FirstOrDefault().Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultsByIdAndPayload(entry.Id, entry.Payload).FirstOrDefault().Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultsByInt(entry.Id).FirstOrDefault().Id == entry.Id : success;
-			success = success ? modelContext.GetTestExecutionResultsByInt16((short)entry.Id).FirstOrDefault().Id == entry.Id : success;
+			success = success ? (entry.Id < short.MinValue || entry.Id > short.MaxValue || modelContext.GetTestExecutionResultsByInt16((short)entry.Id).FirstOrDefault().Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultsByInt64(entry.Id).FirstOrDefault().Id == entry.Id : success;
-			success = success ? modelContext.GetTestExecutionResultsBySByte((sbyte)entry.Id).FirstOrDefault().Id == entry.Id : success;
+			success = success ? (entry.Id < sbyte.MinValue || entry.Id > sbyte.MaxValue || modelContext.GetTestExecutionResultsBySByte((sbyte)entry.Id).FirstOrDefault().Id == entry.Id) : success;
 			success = success ? modelContext.GetTestExecutionResultsBySingle(entry.Id).FirstOrDefault().Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultsByString(entry.Payload).FirstOrDefault().Id == entry.Id : success;
 			success = success ? modelContext.GetTestExecutionResultsByBinary(new System.Text.UTF8Encoding().GetBytes(entry.Payload)).FirstOrDefault().Id == entry.Id : success;

@@ -54,15 +54,19 @@ namespace WellaNor.Cit.Activities
             result = result && entities.GetTestExecutionResultsByBool(true).Count() == 1;
             // FirstOrDefault returns null on an empty result, so the .Id access throws rather than
             // setting result to false.
-            result = result && entities.GetTestExecutionResultsByByte((byte)current.Id).FirstOrDefault().Id == current.Id;
+            // The narrowing casts only keep the id intact while it fits in sbyte, byte and Int16,
+            // so each narrow lookup is made only while the id fits its type's range.
+            result = result && (current.Id < byte.MinValue || current.Id > byte.MaxValue
+                || entities.GetTestExecutionResultsByByte((byte)current.Id).FirstOrDefault().Id == current.Id);
             result = result && entities.GetTestExecutionResultsByDate(current.ExecutionDate).FirstOrDefault().Id == current.Id;
             result = result && entities.GetTestExecutionResultsByDouble(current.Id).FirstOrDefault().Id == current.Id;
             result = result && entities.GetTestExecutionResultsByIdAndPayload(current.Id, current.Payload).FirstOrDefault().Id == current.Id;
             result = result && entities.GetTestExecutionResultsByInt(current.Id).FirstOrDefault().Id == current.Id;
-            result = result && entities.GetTestExecutionResultsByInt16((Int16)current.Id).FirstOrDefault().Id == current.Id;
+            result = result && (current.Id < Int16.MinValue || current.Id > Int16.MaxValue
+                || entities.GetTestExecutionResultsByInt16((Int16)current.Id).FirstOrDefault().Id == current.Id);
             result = result && entities.GetTestExecutionResultsByInt64(current.Id).FirstOrDefault().Id == current.Id;
-            // The narrowing casts only keep the id intact while it fits in sbyte, byte and Int16.
-            result = result && entities.GetTestExecutionResultsBySByte((SByte)current.Id).FirstOrDefault().Id == current.Id;
+            result = result && (current.Id < SByte.MinValue || current.Id > SByte.MaxValue
+                || entities.GetTestExecutionResultsBySByte((SByte)current.Id).FirstOrDefault().Id == current.Id);
             result = result && entities.GetTestExecutionResultsBySingle(current.Id).FirstOrDefault().Id == current.Id;
             result = result && entities.GetTestExecutionResultsByString(current.Payload).FirstOrDefault().Id == current.Id;
             result = result && entities.GetTestExecutionResultsByBinary(new UTF8Encoding().GetBytes(current.Payload)).FirstOrDefault().Id == current.Id;
