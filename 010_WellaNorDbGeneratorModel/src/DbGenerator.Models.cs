@@ -19,16 +19,23 @@ namespace WellaNor.DbGeneratorModel {
             ProvisioningGroups = new HashSet<ProvisioningGroup>();
         }
 
+        [DataMember]
         public int ManagedSystemSchemaId { get; set; }
+        [DataMember]
         public string SchemaName { get; set; }
+        [DataMember]
         public bool Enabled { get; set; }
         /// <summary>
         /// Virtual navigation properties let Entity Framework substitute lazy-loading proxies;
         /// without virtual, these stay unloaded unless included explicitly in the query.
         /// </summary>
+        [DataMember]
         public virtual ICollection<MachineGroup> MachineGroups { get; set; }
+        [DataMember]
         public virtual ICollection<MachineBlueprint> MachineBlueprints { get; set; }
+        [DataMember]
         public virtual ICollection<ManagedSystemSchemaOperation> ManagedSystemSchemaOperations { get; set; }
+        [DataMember]
         public virtual ICollection<ProvisioningGroup> ProvisioningGroups { get; set; }
     }
 
@@ -40,10 +47,14 @@ namespace WellaNor.DbGeneratorModel {
             ManagedSystemSchemas = new HashSet<ManagedSystemSchema>();
         }
 
+        [DataMember]
         public string OperationName { get; set; }
+        [DataMember]
         public string DisplayName { get; set; }
+        [DataMember]
         public string WorkflowName { get; set; }
 
+        [DataMember]
         public virtual ICollection<ManagedSystemSchema> ManagedSystemSchemas { get; set; }
     }
 
@@ -56,19 +67,28 @@ namespace WellaNor.DbGeneratorModel {
             ManagedSystemSchemas = new HashSet<ManagedSystemSchema>();
         }
 
+        [DataMember]
         public string ProvisioningGroupName { get; set; }
+        [DataMember]
         public string Description { get; set; }
+        [DataMember]
         public string AdministratorsEmail { get; set; }
+        [DataMember]
         public int ProvisioningGroupId { get; set; }
+        [DataMember]
         public virtual ICollection<MachineReservation> MachineReservations { get; set; }
+        [DataMember]
         public virtual ICollection<ManagedSystemSchema> ManagedSystemSchemas { get; set; }
     }
 
     [DataContract(IsReference = true)]
     public class TestExecutionResult
     {
+        [DataMember]
         public int Id { get; set; }
+        [DataMember]
         public string Payload { get; set; }
+        [DataMember]
         public System.DateTime ExecutionDate { get; set; }
     }
 }
