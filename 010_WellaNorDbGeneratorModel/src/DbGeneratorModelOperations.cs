@@ -132,7 +132,7 @@ namespace WellaNor.DbGeneratorModel
             }
             else
             {
-                return dataContext.TestExecutionResults.Last();
+                return dataContext.TestExecutionResults.OrderByDescending(e => e.Id).First();
             }
         }
 
