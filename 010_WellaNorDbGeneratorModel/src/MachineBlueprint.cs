@@ -21,37 +21,52 @@ namespace WellaNor.DbGeneratorModel
             this.ManagedSystemSchemas = new HashSet<ManagedSystemSchema>();
         }
     
+        [DataMember]
         public string BlueprintName { get; set; }
 
+        [DataMember]
         public bool Enabled { get; set; }
 
+        [DataMember]
         public string BlueprintType { get; set; }
 
+        [DataMember]
         public string MachineType { get; set; }
 
+        [DataMember]
         public int LeaseDays { get; set; }
 
+        [DataMember]
         public string ArchiveTime { get; set; }
 
+        [DataMember]
         public string Description { get; set; }
 
+        [DataMember]
         public string Order { get; set; }
 
+        [DataMember]
         public int ProcessorCount { get; set; }
 
+        [DataMember]
         public int MemoryInMB { get; set; }
 
+        [DataMember]
         public int MasterDiskInGB { get; set; }
 
         /// <summary>
         /// Key by Entity Framework's class-name-plus-Id convention.
         /// </summary>
+        [DataMember]
         public int MachineBlueprintId { get; set; }
 
+        [DataMember]
         public virtual ICollection<MachineInstance> MachineInstances { get; set; }
 
+        [DataMember]
         public virtual ICollection<BuildProfile> BuildProfiles { get; set; }
 
+        [DataMember]
         public virtual ICollection<ManagedSystemSchema> ManagedSystemSchemas { get; set; }
     }
 }

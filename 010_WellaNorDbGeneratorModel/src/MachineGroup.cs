@@ -16,10 +16,13 @@ namespace WellaNor.DbGeneratorModel
             this.MachineInstances = new HashSet<MachineInstance>();
         }
     
+        [DataMember]
         public String MachineGroupName { get; set; }
 
+        [DataMember]
         public virtual ICollection<MachineInstance> MachineInstances { get; set; }
 
+        [DataMember]
         public virtual ManagedSystemSchema ManagedSystemSchema { get; set; }
     }
 }

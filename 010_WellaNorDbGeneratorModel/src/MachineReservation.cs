@@ -16,19 +16,25 @@ namespace WellaNor.DbGeneratorModel
             this.Machines = new HashSet<Machine>();
         }
     
+        [DataMember]
         public string MachineReservationName { get; set; }
 
+        [DataMember]
         public bool Enabled { get; set; }
 
+        [DataMember]
         public string Type { get; set; }
 
         /// <summary>
         /// Key by Entity Framework's naming convention.
         /// </summary>
+        [DataMember]
         public int MachineReservationId { get; set; }
 
+        [DataMember]
         public virtual ProvisioningGroup ProvisioningGroup { get; set; }
 
+        [DataMember]
         public virtual ICollection<Machine> Machines { get; set; }
     }
 }

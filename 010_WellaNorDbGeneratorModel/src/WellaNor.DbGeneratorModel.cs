@@ -24,12 +24,14 @@ namespace WellaNor.DbGeneratorModel
 
         #region Primitive Properties
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string BuildProfileName
         {
             get;
             set;
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int BuildProfileId
         {
             get;
@@ -40,18 +42,21 @@ namespace WellaNor.DbGeneratorModel
 
         #region Navigation Properties
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public virtual ICollection<BuildProfileProperty> BuildProfileProperties
         {
             get;
             set;
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public virtual ICollection<MachineBlueprint> MachineBlueprints
         {
             get;
             set;
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public virtual ICollection<BuildProfileOperation> BuildProfileOperations
         {
             get;
@@ -68,18 +73,21 @@ namespace WellaNor.DbGeneratorModel
     {
         #region Primitive Properties
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string OperationName
         {
             get;
             set;
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string DisplayName
         {
             get;
             set;
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string WorkflowName
         {
             get;
@@ -94,6 +102,7 @@ namespace WellaNor.DbGeneratorModel
         /// No foreign key property here; the link to BuildProfile is held only through this
         /// navigation.
         /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute]
         public virtual BuildProfile BuildProfile
         {
             get;
@@ -110,24 +119,28 @@ namespace WellaNor.DbGeneratorModel
     {
         #region Primitive Properties
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string PropertyName
         {
             get;
             set;
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string Value
         {
             get;
             set;
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string Type
         {
             get;
             set;
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int BuildProfileId
         {
             get;
@@ -138,6 +151,7 @@ namespace WellaNor.DbGeneratorModel
 
         #region Navigation Properties
     
+        [System.Runtime.Serialization.DataMemberAttribute]
         public virtual BuildProfile BuildProfile
         {
             get;
