@@ -214,17 +214,17 @@ namespace WellaNor.DbGeneratorModel
             // must have its Machine, sharing its key.
             modelBuilder.Entity<Machine>()
                 .HasOptional(u => u.MachineInstance)
-                .WithRequired();
+                .WithRequired(i => i.Machine);
     
             #endregion
 
             #region MachineInstance
     
-            // Mirror of the Machine mapping, in the opposite direction: here the Machine is
-            // optional and the MachineInstance is the principal.
+            // The same relationship seen from the MachineInstance side: here the Machine is
+            // required and is the principal.
             modelBuilder.Entity<MachineInstance>()
-                .HasOptional(u => u.Machine)
-                .WithRequired();
+                .HasRequired(u => u.Machine)
+                .WithOptional(m => m.MachineInstance);
     
             #endregion
 
