@@ -87,6 +87,8 @@ namespace WellaNor.DWE
             catch (DEMException exception)
             {
                 Logs.WriteError(exception.Message);
+
+                throw;
             }
 
             if (DEMSettings.IsWorker())
