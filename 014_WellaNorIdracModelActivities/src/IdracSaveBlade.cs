@@ -149,11 +149,13 @@ namespace WellaNor.IdracModel.Activities {
 
                     // If a machine was missing and returned, ensure that both the physical and virtual machines are updated..
                     dataContext.LoadProperty(existingMachine, p => p.VirtualMachine);
-                    // This assumes the existing machine always has a virtual machine; a null one
-                    // would throw here.
-                    dataContext.LoadProperty(existingMachine.VirtualMachine, v => v.VirtualMachineTemplate);
+                    // The existing machine may have no virtual machine; only an existing one is
+                    // loaded and checked.
+                    if (existingMachine.VirtualMachine != null) {
+                        dataContext.LoadProperty(existingMachine.VirtualMachine, v => v.VirtualMachineTemplate);
+                    }
                     // Only machines with a template and flagged missing are revived.
-                    if (existingMachine.VirtualMachine.VirtualMachineTemplate != null && existingMachine.VirtualMachine.IsMissing) {
+                    if (existingMachine.VirtualMachine != null && existingMachine.VirtualMachine.VirtualMachineTemplate != null && existingMachine.VirtualMachine.IsMissing) {
                         existingMachine.VirtualMachine.IsMissing = false;
                         dataContext.UpdateObject(existingMachine.VirtualMachine);
                     }

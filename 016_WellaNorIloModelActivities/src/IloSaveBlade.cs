@@ -150,13 +150,18 @@ namespace WellaNor.IloModel.Activities
                     dataContext.SetLink(existingMachine, m => m.PhysicalController, controller);
 
                     // The virtual machine and its template were not expanded in the main query, so
-                    // they are loaded explicitly here before being read.
+                    // they are loaded explicitly here before being read. The existing machine may
+                    // have no virtual machine; only an existing one is loaded and checked.
                     dataContext.LoadProperty(existingMachine, p => p.VirtualMachine);
-                    dataContext.LoadProperty(existingMachine.VirtualMachine, v => v.VirtualMachineTemplate);
+                    if (existingMachine.VirtualMachine != null)
+                    {
+                        dataContext.LoadProperty(existingMachine.VirtualMachine, v => v.VirtualMachineTemplate);
+                    }
 
                     // A missing flag is cleared only when a template is attached to the virtual
                     // machine.
-                    if (existingMachine.VirtualMachine.VirtualMachineTemplate != null
+                    if (existingMachine.VirtualMachine != null
+                        && existingMachine.VirtualMachine.VirtualMachineTemplate != null
                         && existingMachine.VirtualMachine.IsMissing)
                     {
                         existingMachine.VirtualMachine.IsMissing = false;
