@@ -60,8 +60,6 @@ namespace WellaNor.IdracModel.Interface
 
             ConnectionFlags = wsman.SessionFlagUseBasic() |
                 wsman.SessionFlagCredUsernamePassword() |
-                wsman.SessionFlagSkipCACheck() |
-                wsman.SessionFlagSkipCNCheck() |
                 wsman.SessionFlagUTF8();
         }
 
@@ -468,7 +466,7 @@ namespace WellaNor.IdracModel.Interface
                         }
                         else
                         {
-                            serializedParameters += string.Format(CultureInfo.InvariantCulture, ParameterTemplate, key, value, key);
+                            serializedParameters += string.Format(CultureInfo.InvariantCulture, ParameterTemplate, key, System.Security.SecurityElement.Escape(value), key);
                         }
                     }
                 }
