@@ -69,8 +69,8 @@ namespace WellaNor.IloModel.Activities
             // 200 s before giving up.
             Variable<int> hostPowerStateCheckCount = new Variable<int> { Default = 0 };
 
-            // The final If repeats the count check, so a change detected only on the tenth poll is
-            // reported as false; an exception from IloGetBladePower ends the whole activity
+            // The final If checks only the power state, so a change detected on the tenth poll is
+            // reported as true; an exception from IloGetBladePower ends the whole activity
             // instead of retrying.
             return new Sequence
                        {
@@ -121,7 +121,7 @@ namespace WellaNor.IloModel.Activities
                                        },
                                    new If
                                    {
-                                       Condition = new InArgument<bool>(c => hostPowerState.Get(c) != this.InitialPowerState.Get(c) && hostPowerStateCheckCount.Get(c) < 10),
+                                       Condition = new InArgument<bool>(c => hostPowerState.Get(c) != this.InitialPowerState.Get(c)),
                                        Then = new Assign<bool>
                                        {
                                            To = new OutArgument<bool>(c => this.Result.Get(c)),

@@ -34,7 +34,7 @@ namespace WellaNor.KvmModel.Activities
                 Variable<int> vmPowerStateCheckCount = new Variable<int>() { Default = 0 };
 
                 // Loop exits: the reported state equals RequestedPowerState by exact string match,
-                // or 60 checks have run. Result is set from the same two values afterwards.
+                // or 60 checks have run. Result is set afterwards from the last state read.
                 return new Sequence
                 {
                     Variables = { vmPowerState, vmPowerStateCheckCount },
@@ -91,7 +91,7 @@ namespace WellaNor.KvmModel.Activities
                         // Set the result of the activity based on the power state of the VM
                         new If
                         {
-                            Condition = new InArgument<bool>(c => vmPowerState.Get(c) == RequestedPowerState.Get(c) && vmPowerStateCheckCount.Get(c) < 60),
+                            Condition = new InArgument<bool>(c => vmPowerState.Get(c) == RequestedPowerState.Get(c)),
                             
                             Then = new Assign<bool>
                             {

@@ -33,9 +33,7 @@ namespace WellaNor.ScvmmModel.Activities
                     // Holds the last power state read back; it is compared by integer value
                     // against RequestedPowerState.
                     var vmPowerState = new Variable<Int32>();
-                    // Counts the re-reads done after the first read. The loop condition and the
-                    // final If both test it against 60, so the two limits must be changed
-                    // together.
+                    // Counts the re-reads done after the first read; the loop stops at 60.
                     var vmPowerStateCheckCount = new Variable<Int32> {Default = 0};
 
                     // The order matters: the first read must finish before the While tests its
@@ -100,8 +98,7 @@ namespace WellaNor.ScvmmModel.Activities
                                         {
                                             Condition =
                                                 new InArgument<Boolean>(context =>
-                                                (vmPowerState.Get(context) == RequestedPowerState.Get(context)) &&
-                                                (vmPowerStateCheckCount.Get(context) < 60)),
+                                                vmPowerState.Get(context) == RequestedPowerState.Get(context)),
                                             Then = new Assign<Boolean> {To = new OutArgument<Boolean>(context => Result.Get(context)), Value = true},
                                             Else =
                                                 new Assign<Boolean>
@@ -113,9 +110,8 @@ namespace WellaNor.ScvmmModel.Activities
                                 }
                         };
 
-                    // Result is true only if the state matches and the count is below 60. A match
-                    // found on the 60th and last re-read still gives false, because the count is
-                    // 60 by then.
+                    // Result is true when the last state read matches, including a match found on
+                    // the 60th and last re-read.
                     return retSeq;
                 };
         }
