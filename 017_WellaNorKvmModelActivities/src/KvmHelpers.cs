@@ -56,6 +56,14 @@ namespace WellaNor.KvmModel.Activities
             {
                 Logs.WriteTraceFormatted(KvmStrings.FailedGetUsedMemoryForHost, kvmHost.name);
             }
+            catch (IndexOutOfRangeException)
+            {
+                Logs.WriteTraceFormatted(KvmStrings.FailedGetUsedMemoryForHost, kvmHost.name);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                Logs.WriteTraceFormatted(KvmStrings.FailedGetUsedMemoryForHost, kvmHost.name);
+            }
             
             host.HostOSType = kvmHost.os == null ? null : kvmHost.os.type;
             host.IsCluster = false;
