@@ -119,9 +119,9 @@ namespace WellaNor.KvmModel.Activities
             var existingHost = this.existingHosts.Where(h => h.HostUniqueID == collectedHost.HostUniqueID).FirstOrDefault();
             if (existingHost == null)
             {
-                // Reads ClusterHost before clearing it, so a collected host must carry a
-                // ClusterHost object or this throws.
-                var clusterId = collectedHost.ClusterHost.HostUniqueID;
+                // Reads ClusterHost before clearing it; a standalone host or a cluster may carry
+                // no ClusterHost object.
+                var collectedCluster = collectedHost.ClusterHost;
                 // Cleared so adding the host does not also add the collected cluster object; the
                 // link is rebuilt below to the stored cluster.
                 collectedHost.ClusterHost = null;
@@ -132,7 +132,7 @@ namespace WellaNor.KvmModel.Activities
 
                 // The cluster must already be stored for this endpoint; otherwise the new host is
                 // saved without a cluster link.
-                var clusterHost = this.existingHosts.Where(h => h.HostUniqueID == clusterId).FirstOrDefault();
+                var clusterHost = this.existingHosts.Where(h => collectedCluster != null && h.HostUniqueID == collectedCluster.HostUniqueID).FirstOrDefault();
                 if (clusterHost != null)
                 {
                     dataContext.SetLink(collectedHost, h => h.ClusterHost, clusterHost);
