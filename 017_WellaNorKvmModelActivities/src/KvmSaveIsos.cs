@@ -112,8 +112,8 @@ namespace WellaNor.KvmModel.Activities
             var iso = dataContext.Isoes.Where(i => i.UniqueID == collectedIso.UniqueID).FirstOrDefault();
             if (iso == null)
             {
-                // New isos are added together with their host links. Existing isos get their links
-                // replaced below without calling AttachHostToIsos.
+                // New isos are added together with their host links. Existing isos get their new
+                // links attached below through AttachHostToIsos.
                 dataContext.AddToIsoes(collectedIso);
                 this.AttachHostToIsos(dataContext, collectedIso);
             }
@@ -124,8 +124,10 @@ namespace WellaNor.KvmModel.Activities
                 iso.Size = collectedIso.Size;
                 iso.Description = collectedIso.Description;
                 iso.UniqueID = collectedIso.UniqueID;
-                // Replaces the whole link collection with the collected one instead of merging it.
-                iso.HostToIsoes = collectedIso.HostToIsoes;
+                // Only links to hosts the stored iso is not yet linked to are added.
+                var linkedHostIds = dataContext.HostToIsoes.Expand(hti => hti.Host).Where(hti => hti.Iso.UniqueID == iso.UniqueID).ToList().Where(hti => hti.Host != null).Select(hti => hti.Host.HostUniqueID).ToList();
+                iso.HostToIsoes = new Collection<HostToIso>(collectedIso.HostToIsoes.Where(hti => !linkedHostIds.Contains(hti.Host.HostUniqueID)).ToList());
+                this.AttachHostToIsos(dataContext, iso);
 
 
                 dataContext.UpdateObject(iso);                               
