@@ -79,9 +79,8 @@ namespace WellaNor.KvmModel.Activities
                 }
             }
 
-            // Totals are rewritten only when the total changes, so a change in free space alone
-            // leaves HostUsedStorageGB as it was.
-            if (host.HostTotalStorageGB != totalStorage)
+            // Totals are rewritten only when the total or the used amount changes.
+            if (host.HostTotalStorageGB != totalStorage || host.HostUsedStorageGB != totalStorage - freeStorage)
             {
                 host.HostTotalStorageGB = (long)totalStorage;
                 host.HostUsedStorageGB = (long)(totalStorage - freeStorage);
@@ -146,6 +145,7 @@ namespace WellaNor.KvmModel.Activities
                             var reservationNames = GenerateReservationNamesList(hts);
                             Logs.WriteWarningFormatted(KvmStrings.FailedFindStorage, existingStorage.StorageName, reservationNames);
                             hts.Flags = 1;
+                            dataContext.UpdateObject(hts);
                         }
                         dataContext.UpdateObject(existingStorage);
                     }
@@ -181,9 +181,10 @@ namespace WellaNor.KvmModel.Activities
                 existingStorage.StorageName = existingStorage.StorageName != collectedStorage.StorageName ? collectedStorage.StorageName : existingStorage.StorageName;
                 dataContext.UpdateObject(existingStorage);
 
-                // Uses the preloaded links; a storage already known under another host gets a new
-                // link for this host.
-                var existingHostToStorage = this.existingHostToStorages.Where(hts => hts.Host.HostUniqueID == host.HostUniqueID && hts.Storage.StorageUniqueID == collectedStorage.StorageUniqueID).FirstOrDefault();
+                // Uses the preloaded links, then this host's own links from the service; a storage
+                // already known under another host gets a new link for this host.
+                var existingHostToStorage = this.existingHostToStorages.Where(hts => hts.Host.HostUniqueID == host.HostUniqueID && hts.Storage.StorageUniqueID == collectedStorage.StorageUniqueID).FirstOrDefault()
+                    ?? dataContext.HostToStorage.Where(hts => hts.Host.HostUniqueID == host.HostUniqueID && hts.Storage.StorageUniqueID == collectedStorage.StorageUniqueID).FirstOrDefault();
 
                 if (existingHostToStorage == null)
                 {
