@@ -105,7 +105,7 @@ namespace WellaNor.ManagementModel.PlugInActivities
     }
 
     /// <summary>
-    /// Each subclass sets ValidatedMachine, but the meaning of true differs between them as noted
+    /// Each subclass sets ValidatedMachine; in each, true means the name is free to use, as noted
     /// on each.
     /// </summary>
     public class HostNameVerifyBase : CodeActivity
@@ -249,15 +249,15 @@ namespace WellaNor.ManagementModel.PlugInActivities
                     ldapDirectory = "LDAP://" + ldapDirectory;
                 }
 
-                // Every directory is searched even after a match; true here means the name was
-                // found in at least one.
+                // Every directory is searched even after a match; ValidatedMachine is true only
+                // when the name was found in none of them.
                 if (MachineExists(ldapDirectory, machineName))
                 {
                     machineExists = true;
                 }
             }
 
-            context.SetValue(ValidatedMachine, machineExists);
+            context.SetValue(ValidatedMachine, !machineExists);
         }
     }
 
