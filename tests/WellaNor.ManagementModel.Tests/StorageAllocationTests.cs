@@ -79,6 +79,32 @@ namespace WellaNor.ManagementModel.Tests
         }
 
         [Fact]
+        public void PolicyNameMatchesInAnyCase()
+        {
+            var gold = Store(1, "ds1", 100, 0, policy: "Gold");
+            var disk = Disk(0, 10, policy: "gold");
+
+            Allocate(AllocationPolicy.Sequential, 0, new List<HostReservationToStorage> { gold }, new List<StorageRequest> { disk });
+
+            Assert.Equal(gold.HostReservationToStorageID.ToString(), disk.HostStorageReservationID);
+        }
+
+        [Fact]
+        public void DisksSplitOverTwoStoresAreBookedOnceEach()
+        {
+            var first = Store(1, "ds1", 100, 0);
+            var second = Store(2, "ds2", 200, 1);
+            var disks = new List<StorageRequest> { Disk(0, 60), Disk(1, 60) };
+
+            Allocate(AllocationPolicy.Sequential, 0, new List<HostReservationToStorage> { first, second }, disks);
+
+            Assert.Equal(new[] { "ds1", "ds2" }, disks.Select(d => d.PathName));
+            Assert.Equal(new[] { first.HostReservationToStorageID.ToString(), second.HostReservationToStorageID.ToString() }, disks.Select(d => d.HostStorageReservationID));
+            Assert.Equal(60, first.HostReservationToStorageStats.StorageAllocated);
+            Assert.Equal(60, second.HostReservationToStorageStats.StorageAllocated);
+        }
+
+        [Fact]
         public void NoneLeftFailsNamingTheReservation()
         {
             var full = Store(1, "ds1", 100, 0, free: 5);
@@ -103,6 +129,18 @@ namespace WellaNor.ManagementModel.Tests
             Assert.All(disks, d => Assert.Equal("ds2", d.PathName));
             Assert.Equal(0, small.HostReservationToStorageStats.StorageAllocated);
             Assert.Equal(1000, small.HostToStorage.Storage.StorageFreeCapacityGB);
+        }
+
+        [Fact]
+        public void CollectedRollbackKeepsAnUnknownFreeCapacityUnknown()
+        {
+            var small = Store(1, "ds1", 50, 1);
+            small.HostToStorage.Storage.StorageFreeCapacityGB = null;
+            var large = Store(2, "ds2", 100, 2);
+
+            Allocate(AllocationPolicy.Sequential, 0, new List<HostReservationToStorage> { small, large }, new List<StorageRequest> { Disk(0, 30), Disk(1, 30) }, StorageAllocationType.Collected);
+
+            Assert.Null(small.HostToStorage.Storage.StorageFreeCapacityGB);
         }
 
         [Fact]

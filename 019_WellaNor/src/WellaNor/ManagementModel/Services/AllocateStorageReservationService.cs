@@ -108,12 +108,11 @@ namespace WellaNor.ManagementModel.Services
             if (checkReservationStoragePolicy && !string.IsNullOrEmpty(storageRequest.Policy))
             {
                 // With the policy check on, a request naming a policy is refused by any
-                // reservation whose policy is missing or named differently. This name test is
-                // case-sensitive, while the policy grouping that picks the reservations ignores
-                // case.
+                // reservation whose policy is missing or named differently. Like the policy
+                // grouping that picks the reservations, this name test ignores case.
                 if (currentReservation.HostToStorage.HostStorageReservationPolicy == null ||
-                    currentReservation.HostToStorage.HostStorageReservationPolicy.Name !=
-                    storageRequest.Policy)
+                    !string.Equals(currentReservation.HostToStorage.HostStorageReservationPolicy.Name,
+                    storageRequest.Policy, StringComparison.OrdinalIgnoreCase))
                     return;
             }
 
@@ -372,11 +371,11 @@ namespace WellaNor.ManagementModel.Services
             if (currentReservation != null)
             {
                 // Snapshots taken before validation so a Collected group can be rolled back. A
-                // null free capacity is restored as 0, not null.
+                // null free capacity is restored as null.
                 var startingStorageAllocated = currentReservation.HostReservationToStorageStats.StorageAllocated;
-                var startingGbFreeOnStoreObject = currentReservation.HostToStorage.Storage.StorageFreeCapacityGB ?? 0;
+                var startingGbFreeOnStoreObject = currentReservation.HostToStorage.Storage.StorageFreeCapacityGB;
 
-                foreach (var storageRequest in storageRequests)
+                foreach (var storageRequest in storageRequests.Where(sr => sr.HostStorageReservationID == null))
                 {
                     ValidateStorageReservation(currentReservation, storageRequest,
                         checkStoragePolicy);
@@ -386,11 +385,12 @@ namespace WellaNor.ManagementModel.Services
                 var storageRequestListAfterValidation =
                     storageRequests.Where(sr => sr.HostStorageReservationID == null).ToList();
 
-                // Returning true tells the caller the whole group is placed here; every request's
-                // PathName is then overwritten with this reservation's path.
+                // Returning true tells the caller the whole group is placed; every request's
+                // PathName is then set to the path of the reservation it was placed on, this one
+                // or an earlier one.
                 if (storageRequestListAfterValidation.Count() == 0)
                 {
-                    storageRequests.ForEach(sr => sr.PathName = currentReservation.HostToStorage.StoragePath);
+                    storageRequests.ForEach(sr => sr.PathName = availableReservations.First(ar => ar.HostReservationToStorageID.ToString() == sr.HostStorageReservationID).HostToStorage.StoragePath);
                     return true;
                 }
 
