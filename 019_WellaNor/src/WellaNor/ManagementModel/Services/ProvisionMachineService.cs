@@ -829,6 +829,7 @@ using System.Diagnostics.CodeAnalysis;
                 // Each rejected name is replaced by a fresh one from the plugin, with a 100 ms
                 // pause between attempts.
                 machineName = this.GenerateMachineName(prefix, machinePropertyBag, coreContext);
+                bool nameVerified = false;
                 for (int i = 0; i < 50; i++)
                 {
                     // Check to see if there is an overridden host name plugin
@@ -839,6 +840,7 @@ using System.Diagnostics.CodeAnalysis;
                     bool verifyHostName = PluginInvokerService.InvokePlugin<bool>("PlugInActivity.HostNameVerify", arguments, coreContext);
                     if (verifyHostName)
                     {
+                        nameVerified = true;
                         break;
                     }
 
@@ -846,6 +848,11 @@ using System.Diagnostics.CodeAnalysis;
 
                     i += 1;
                     Thread.Sleep(100);
+                }
+
+                if (!nameVerified && !string.IsNullOrEmpty(machineName))
+                {
+                    throw new ApplicationException(string.Format(CultureInfo.InvariantCulture, Messages.MachineAlreadyExists, machineName));
                 }
             }
 
@@ -1304,7 +1311,11 @@ using System.Diagnostics.CodeAnalysis;
             }
             catch (Exception)
             {
-                this.CleanVirtualMachine(machine);
+                if (machine != null)
+                {
+                    this.CleanVirtualMachine(machine);
+                }
+
                 throw;
             }
 
