@@ -104,7 +104,7 @@ namespace WellaNor.ManagementModel.Activities
                 List<ManagementObject> users = mSearcher.Get().Cast<ManagementObject>().ToList<ManagementObject>();
 
                 // mask used to test whether the account is locked
-                const char UserLockoutMask = '2';
+                const int UserLockoutMask = 2;
                 // The result is true only when some returned account passes the bit test against
                 // the mask. Zero results give false, so an account that does not exist and an
                 // account that fails the test produce the same output.
