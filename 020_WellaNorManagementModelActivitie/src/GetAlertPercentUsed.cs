@@ -51,8 +51,7 @@ namespace WellaNor.ManagementModel.Activities
 
             if (hostReservation.MachineType == (short)MachineTypeT.Virtual)
             {
-                // A null VM collection counts as empty here, but the cpu and machine branches
-                // below read VirtualMachines directly.
+                // A null VM collection counts as empty here and in the machine count below.
                 var virtualMachines = hostReservation.VirtualMachines == null ? new VirtualMachine[0] : hostReservation.VirtualMachines.ToArray();
 
                 if (propName == "storage")
@@ -94,7 +93,7 @@ namespace WellaNor.ManagementModel.Activities
                     // Max CPU is the average CPUs per running VM times the allowed powered-on VMs.
                     // Example: 3 running VMs with 2, 2 and 4 CPUs give 8 used, average 8/3, max
                     // 8/3 times 6 = 16, so 50 percent.
-                    var poweredOnVMs = hostReservation.VirtualMachines.Where(vm => vm.IsManaged && vm.IsRunning).Count();
+                    var poweredOnVMs = virtualMachines.Where(vm => vm.IsManaged && vm.IsRunning).Count();
                     var avgCPUUsage = poweredOnVMs == 0 ? 0 : dblCurrValue / poweredOnVMs;
                     dblMaxValue = avgCPUUsage * hostReservation.MaxVMsPowerOn.GetValueOrDefault();
                 }
@@ -106,11 +105,11 @@ namespace WellaNor.ManagementModel.Activities
             {
                 if (hostReservation.MachineType == (short)MachineTypeT.Physical)
                 {
-                    dblCurrValue = hostReservation.VirtualMachines.Where(vm => vm.IsManaged).Count();
+                    dblCurrValue = hostReservation.VirtualMachines == null ? 0 : hostReservation.VirtualMachines.Where(vm => vm.IsManaged).Count();
                 }
                 else
                 {
-                    dblCurrValue = hostReservation.VirtualMachines.Where(vm => vm.IsManaged && vm.IsRunning).Count();
+                    dblCurrValue = hostReservation.VirtualMachines == null ? 0 : hostReservation.VirtualMachines.Where(vm => vm.IsManaged && vm.IsRunning).Count();
                 }
 
                 dblMaxValue = hostReservation.MaxVMsPowerOn.GetValueOrDefault();
