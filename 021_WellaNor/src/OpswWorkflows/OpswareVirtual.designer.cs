@@ -140,7 +140,15 @@ namespace WellaNor.OpswWorkflows {
             // 
             // faultHandlerActivity3
             // 
+            WellaNor.VMPS.Workflow.Activities.SetBuildStatusActivity setBuildStatusActivity6 = new WellaNor.VMPS.Workflow.Activities.SetBuildStatusActivity();
+            System.Workflow.ComponentModel.ActivityBind activitybind431 = new System.Workflow.ComponentModel.ActivityBind();
+            activitybind431.Name = "OpswareVirtual";
+            activitybind431.Path = "BuildState";
+            setBuildStatusActivity6.Name = "setBuildStatusActivity6";
+            setBuildStatusActivity6.WorkflowBuildstatus = WellaNor.VMPS.Service.Workflow.WorkflowBuildStatus.Failed;
+            setBuildStatusActivity6.SetBinding(WellaNor.VMPS.Workflow.Activities.SetBuildStatusActivity.BuildStateProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind431)));
             this.faultHandlerActivity3.FaultType = typeof(System.Exception);
+            this.faultHandlerActivity3.Activities.Add(setBuildStatusActivity6);
             this.faultHandlerActivity3.Activities.Add(this.setStateActivity6);
             this.faultHandlerActivity3.Name = "faultHandlerActivity3";
             // 
