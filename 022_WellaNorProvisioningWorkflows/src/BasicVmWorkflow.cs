@@ -302,7 +302,7 @@ namespace WellaNor.Provisioning.Workflows
             activitybind23.Name = "BasicVmWorkflow";
             activitybind23.Path = "VirtualMachine.Name";
             activitybind24.Name = "BasicVmWorkflow";
-            activitybind24.Path = "FromUser";
+            activitybind24.Path = "ToUser";
             this.SendAddDisksTimeoutToUser.Message = "Timeout AddingDisks VirtualMachine";
             this.SendAddDisksTimeoutToUser.MessageType = WellaNor.Common.Enums.UserLogType.ERROR;
             this.SendAddDisksTimeoutToUser.Name = "SendAddDisksTimeoutToUser";
