@@ -219,6 +219,12 @@ namespace WellaNor.Provisioning.Workflows
         private EventDrivenActivity OnFinalizeProvisioningTimeout;
         private StateInitializationActivity OnFinalizeProvisioning;
         private VirtualMachineStateActivity FinalizeProvisioning;
+        private EventDrivenActivity OnFinalizeProvisioningComplete;
+        private ReceiveWorkItemResponseActivity ReceiveFinalizeProvisioningComplete;
+        private SetStateActivity FinalizeProvisioningCompleteToEnd;
+        private FaultHandlersActivity faultHandlersFinalizeProvisioningComplete;
+        private FaultHandlerActivity faultHandlerFinalizeProvisioningComplete;
+        private SetStateActivity FinalizeProvisioningCompleteFailedProvisioning;
         private IfElseBranchActivity Others;
         private IfElseBranchActivity IdracBranch;
         private IfElseActivity CheckIfIdracHardware;
@@ -394,6 +400,12 @@ namespace WellaNor.Provisioning.Workflows
             OnRebootTimeout = new EventDrivenActivity();
             OnFinalizeProvisioningTimeout = new EventDrivenActivity();
             OnFinalizeProvisioning = new StateInitializationActivity();
+            OnFinalizeProvisioningComplete = new EventDrivenActivity();
+            ReceiveFinalizeProvisioningComplete = new ReceiveWorkItemResponseActivity();
+            FinalizeProvisioningCompleteToEnd = new SetStateActivity();
+            faultHandlersFinalizeProvisioningComplete = new FaultHandlersActivity();
+            faultHandlerFinalizeProvisioningComplete = new FaultHandlerActivity();
+            FinalizeProvisioningCompleteFailedProvisioning = new SetStateActivity();
             OnFailedProvisioning = new StateInitializationActivity();
             OnInitialPowerOnTimeout = new EventDrivenActivity();
             OnInitialPowerOn = new StateInitializationActivity();
@@ -1057,6 +1069,27 @@ namespace WellaNor.Provisioning.Workflows
             OnFinalizeProvisioning.Activities.Add(faultHandlersFinalizeProvisioning);
             OnFinalizeProvisioning.Name = "OnFinalizeProvisioning";
             //
+            // OnFinalizeProvisioningComplete
+            //
+            FinalizeProvisioningCompleteToEnd.Name = "FinalizeProvisioningCompleteToEnd";
+            FinalizeProvisioningCompleteToEnd.TargetStateName = "BuildComplete";
+            ReceiveFinalizeProvisioningComplete.EventName = "ReceiveWorkItemResponse";
+            ReceiveFinalizeProvisioningComplete.InterfaceType = typeof(VMPS.Service.IWorkItemService);
+            ReceiveFinalizeProvisioningComplete.MasterWorkflowID = new Guid("00000000-0000-0000-0000-000000000000");
+            ReceiveFinalizeProvisioningComplete.Name = "ReceiveFinalizeProvisioningComplete";
+            ReceiveFinalizeProvisioningComplete.SetBinding(ReceiveWorkItemResponseActivity.VirtualMachineProperty, new ActivityBind("PhysicalProvisioningWorkflow", "VirtualMachine"));
+            FinalizeProvisioningCompleteFailedProvisioning.Name = "FinalizeProvisioningCompleteFailedProvisioning";
+            FinalizeProvisioningCompleteFailedProvisioning.TargetStateName = "FailedProvisioning";
+            faultHandlerFinalizeProvisioningComplete.Activities.Add(FinalizeProvisioningCompleteFailedProvisioning);
+            faultHandlerFinalizeProvisioningComplete.FaultType = typeof(Exception);
+            faultHandlerFinalizeProvisioningComplete.Name = "faultHandlerFinalizeProvisioningComplete";
+            faultHandlersFinalizeProvisioningComplete.Activities.Add(faultHandlerFinalizeProvisioningComplete);
+            faultHandlersFinalizeProvisioningComplete.Name = "faultHandlersFinalizeProvisioningComplete";
+            OnFinalizeProvisioningComplete.Activities.Add(ReceiveFinalizeProvisioningComplete);
+            OnFinalizeProvisioningComplete.Activities.Add(FinalizeProvisioningCompleteToEnd);
+            OnFinalizeProvisioningComplete.Activities.Add(faultHandlersFinalizeProvisioningComplete);
+            OnFinalizeProvisioningComplete.Name = "OnFinalizeProvisioningComplete";
+            //
             // OnFailedProvisioning
             //
             OnFailedProvisioning.Activities.Add(setBuildStatusToFailure);
@@ -1157,6 +1190,7 @@ namespace WellaNor.Provisioning.Workflows
             //
             FinalizeProvisioning.Activities.Add(OnFinalizeProvisioning);
             FinalizeProvisioning.Activities.Add(OnFinalizeProvisioningTimeout);
+            FinalizeProvisioning.Activities.Add(OnFinalizeProvisioningComplete);
             FinalizeProvisioning.Name = "FinalizeProvisioning";
             activitybind42.Name = "PhysicalProvisioningWorkflow";
             activitybind42.Path = "VirtualMachine";

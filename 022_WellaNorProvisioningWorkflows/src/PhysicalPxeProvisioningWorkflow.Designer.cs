@@ -73,6 +73,7 @@ namespace WellaNor.Provisioning.Workflows
 			System.Workflow.ComponentModel.ActivityBind activitybind5 = new System.Workflow.ComponentModel.ActivityBind();
 			System.Workflow.ComponentModel.ActivityBind activitybind6 = new System.Workflow.ComponentModel.ActivityBind();
 			System.Workflow.ComponentModel.ActivityBind activitybind2 = new System.Workflow.ComponentModel.ActivityBind();
+			System.Workflow.ComponentModel.ActivityBind activitybind62 = new System.Workflow.ComponentModel.ActivityBind();
 			this.RebootFailedProvisioning = new System.Workflow.Activities.SetStateActivity();
 			this.setStateActivity4 = new System.Workflow.Activities.SetStateActivity();
 			this.setStateActivity3 = new System.Workflow.Activities.SetStateActivity();
@@ -199,6 +200,12 @@ namespace WellaNor.Provisioning.Workflows
 			this.OnCheckHardwareType = new System.Workflow.Activities.StateInitializationActivity();
 			this.OnFinalizeProvisioningTimeout = new System.Workflow.Activities.EventDrivenActivity();
 			this.OnFinalizeProvisioning = new System.Workflow.Activities.StateInitializationActivity();
+			this.OnFinalizeProvisioningComplete = new System.Workflow.Activities.EventDrivenActivity();
+			this.ReceiveFinalizeProvisioningComplete = new WellaNor.VMPS.Workflow.Activities.ReceiveWorkItemResponseActivity();
+			this.FinalizeProvisioningCompleteToEnd = new System.Workflow.Activities.SetStateActivity();
+			this.faultHandlersFinalizeProvisioningComplete = new System.Workflow.ComponentModel.FaultHandlersActivity();
+			this.faultHandlerFinalizeProvisioningComplete = new System.Workflow.ComponentModel.FaultHandlerActivity();
+			this.FinalizeProvisioningCompleteFailedProvisioning = new System.Workflow.Activities.SetStateActivity();
 			this.OnInitialPowerOnTimeout = new System.Workflow.Activities.EventDrivenActivity();
 			this.OnInitialPowerOn = new System.Workflow.Activities.StateInitializationActivity();
 			this.OnInitializeProvisioningTimeout = new System.Workflow.Activities.EventDrivenActivity();
@@ -1088,6 +1095,29 @@ namespace WellaNor.Provisioning.Workflows
 			this.OnFinalizeProvisioning.Activities.Add(this.faultHandlersFinalizeProvisioning);
 			this.OnFinalizeProvisioning.Name = "OnFinalizeProvisioning";
 			// 
+			// OnFinalizeProvisioningComplete
+			// 
+			this.FinalizeProvisioningCompleteToEnd.Name = "FinalizeProvisioningCompleteToEnd";
+			this.FinalizeProvisioningCompleteToEnd.TargetStateName = "BuildComplete";
+			this.ReceiveFinalizeProvisioningComplete.EventName = "ReceiveWorkItemResponse";
+			this.ReceiveFinalizeProvisioningComplete.InterfaceType = typeof(WellaNor.VMPS.Service.IWorkItemService);
+			this.ReceiveFinalizeProvisioningComplete.MasterWorkflowID = new System.Guid("00000000-0000-0000-0000-000000000000");
+			this.ReceiveFinalizeProvisioningComplete.Name = "ReceiveFinalizeProvisioningComplete";
+			activitybind62.Name = "PhysicalPxeProvisioningWorkflow";
+			activitybind62.Path = "VirtualMachine";
+			this.ReceiveFinalizeProvisioningComplete.SetBinding(WellaNor.VMPS.Workflow.Activities.ReceiveWorkItemResponseActivity.VirtualMachineProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind62)));
+			this.FinalizeProvisioningCompleteFailedProvisioning.Name = "FinalizeProvisioningCompleteFailedProvisioning";
+			this.FinalizeProvisioningCompleteFailedProvisioning.TargetStateName = "FailedProvisioning";
+			this.faultHandlerFinalizeProvisioningComplete.Activities.Add(this.FinalizeProvisioningCompleteFailedProvisioning);
+			this.faultHandlerFinalizeProvisioningComplete.FaultType = typeof(System.Exception);
+			this.faultHandlerFinalizeProvisioningComplete.Name = "faultHandlerFinalizeProvisioningComplete";
+			this.faultHandlersFinalizeProvisioningComplete.Activities.Add(this.faultHandlerFinalizeProvisioningComplete);
+			this.faultHandlersFinalizeProvisioningComplete.Name = "faultHandlersFinalizeProvisioningComplete";
+			this.OnFinalizeProvisioningComplete.Activities.Add(this.ReceiveFinalizeProvisioningComplete);
+			this.OnFinalizeProvisioningComplete.Activities.Add(this.FinalizeProvisioningCompleteToEnd);
+			this.OnFinalizeProvisioningComplete.Activities.Add(this.faultHandlersFinalizeProvisioningComplete);
+			this.OnFinalizeProvisioningComplete.Name = "OnFinalizeProvisioningComplete";
+			// 
 			// OnInitialPowerOnTimeout
 			// 
 			this.OnInitialPowerOnTimeout.Activities.Add(this.delayInitialPowerOn);
@@ -1228,6 +1258,7 @@ namespace WellaNor.Provisioning.Workflows
 			// 
 			this.FinalizeProvisioning.Activities.Add(this.OnFinalizeProvisioning);
 			this.FinalizeProvisioning.Activities.Add(this.OnFinalizeProvisioningTimeout);
+			this.FinalizeProvisioning.Activities.Add(this.OnFinalizeProvisioningComplete);
 			this.FinalizeProvisioning.Name = "FinalizeProvisioning";
 			// 
 			// InitialPowerOn
@@ -1459,6 +1490,12 @@ namespace WellaNor.Provisioning.Workflows
 		private System.Workflow.ComponentModel.FaultHandlerActivity faultHandlerFinalizeProvisioning;
 
 		private System.Workflow.ComponentModel.FaultHandlersActivity faultHandlersFinalizeProvisioning;
+		private System.Workflow.Activities.EventDrivenActivity OnFinalizeProvisioningComplete;
+		private WellaNor.VMPS.Workflow.Activities.ReceiveWorkItemResponseActivity ReceiveFinalizeProvisioningComplete;
+		private System.Workflow.Activities.SetStateActivity FinalizeProvisioningCompleteToEnd;
+		private System.Workflow.ComponentModel.FaultHandlersActivity faultHandlersFinalizeProvisioningComplete;
+		private System.Workflow.ComponentModel.FaultHandlerActivity faultHandlerFinalizeProvisioningComplete;
+		private System.Workflow.Activities.SetStateActivity FinalizeProvisioningCompleteFailedProvisioning;
 
 		private System.Workflow.Activities.CodeActivity SetStateFinalizeProvisioning;
 
