@@ -57,8 +57,16 @@ namespace WellaNor.Provisioning.Workflows
             System.Workflow.ComponentModel.ActivityBind activitybind49 = new System.Workflow.ComponentModel.ActivityBind();
             System.Workflow.ComponentModel.ActivityBind activitybind50 = new System.Workflow.ComponentModel.ActivityBind();
             System.Workflow.ComponentModel.ActivityBind activitybind51 = new System.Workflow.ComponentModel.ActivityBind();
+            System.Workflow.ComponentModel.ActivityBind activitybind52 = new System.Workflow.ComponentModel.ActivityBind();
             this.FailedProvisioningFinished = new System.Workflow.Activities.SetStateActivity();
             this.SendSccmUnregisterMachine = new WellaNor.VMPS.Workflow.Activities.SendWorkItemActivity();
+            this.SccmUnregisterFinished = new System.Workflow.Activities.SetStateActivity();
+            this.ReceiveSccmRegisterComplete = new WellaNor.VMPS.Workflow.Activities.ReceiveWorkItemResponseActivity();
+            this.SccmRegistrationInitialPowerOn = new System.Workflow.Activities.SetStateActivity();
+            this.OnSccmRegistrationComplete = new System.Workflow.Activities.EventDrivenActivity();
+            this.SccmRegisterFailure = new System.Workflow.Activities.SetStateActivity();
+            this.faultHandlerSccmRegisterFailure = new System.Workflow.ComponentModel.FaultHandlerActivity();
+            this.faultHandlersSccmRegisterFailure = new System.Workflow.ComponentModel.FaultHandlersActivity();
             this.EjectingCDFailure = new System.Workflow.Activities.SetStateActivity();
             this.EjectingCDFailedProvisioning = new System.Workflow.Activities.SetStateActivity();
             this.EjectCDTimeoutFailure = new System.Workflow.Activities.SetStateActivity();
@@ -295,6 +303,9 @@ namespace WellaNor.Provisioning.Workflows
             // SccmUnregister
             // 
             this.SccmUnregister.Activities.Add(this.SendSccmUnregisterMachine);
+            this.SccmUnregisterFinished.Name = "SccmUnregisterFinished";
+            this.SccmUnregisterFinished.TargetStateName = "Finished";
+            this.SccmUnregister.Activities.Add(this.SccmUnregisterFinished);
             codecondition3.Condition += new System.EventHandler<System.Workflow.Activities.ConditionalEventArgs>(this.IsSccmRegistered);
             this.SccmUnregister.Condition = codecondition3;
             this.SccmUnregister.Name = "SccmUnregister";
@@ -1015,8 +1026,29 @@ namespace WellaNor.Provisioning.Workflows
             // 
             // SccmRegistration
             // 
+            this.ReceiveSccmRegisterComplete.EventName = "ReceiveWorkItemResponse";
+            this.ReceiveSccmRegisterComplete.InterfaceType = typeof(WellaNor.VMPS.Service.IWorkItemService);
+            this.ReceiveSccmRegisterComplete.MasterWorkflowID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.ReceiveSccmRegisterComplete.Name = "ReceiveSccmRegisterComplete";
+            activitybind52.Name = "VirtualSccmProvisioningWorkflow";
+            activitybind52.Path = "VirtualMachine";
+            this.ReceiveSccmRegisterComplete.SetBinding(WellaNor.VMPS.Workflow.Activities.ReceiveWorkItemResponseActivity.VirtualMachineProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind52)));
+            this.SccmRegistrationInitialPowerOn.Name = "SccmRegistrationInitialPowerOn";
+            this.SccmRegistrationInitialPowerOn.TargetStateName = "InitialPowerOn";
+            this.SccmRegisterFailure.Name = "SccmRegisterFailure";
+            this.SccmRegisterFailure.TargetStateName = "FailedProvisioning";
+            this.faultHandlerSccmRegisterFailure.Activities.Add(this.SccmRegisterFailure);
+            this.faultHandlerSccmRegisterFailure.FaultType = typeof(System.Exception);
+            this.faultHandlerSccmRegisterFailure.Name = "faultHandlerSccmRegisterFailure";
+            this.faultHandlersSccmRegisterFailure.Activities.Add(this.faultHandlerSccmRegisterFailure);
+            this.faultHandlersSccmRegisterFailure.Name = "faultHandlersSccmRegisterFailure";
+            this.OnSccmRegistrationComplete.Activities.Add(this.ReceiveSccmRegisterComplete);
+            this.OnSccmRegistrationComplete.Activities.Add(this.SccmRegistrationInitialPowerOn);
+            this.OnSccmRegistrationComplete.Activities.Add(this.faultHandlersSccmRegisterFailure);
+            this.OnSccmRegistrationComplete.Name = "OnSccmRegistrationComplete";
             this.SccmRegistration.Activities.Add(this.OnSccmRegistration);
             this.SccmRegistration.Activities.Add(this.OnSccmRegistrationTimeout);
+            this.SccmRegistration.Activities.Add(this.OnSccmRegistrationComplete);
             this.SccmRegistration.Name = "SccmRegistration";
             // 
             // AddingDisks
@@ -1209,6 +1241,13 @@ namespace WellaNor.Provisioning.Workflows
         private VirtualMachineStateActivity EjectingCD;
         private VirtualMachineStateActivity InitialPowerOn;
         private StateActivity SccmRegistration;
+        private SetStateActivity SccmUnregisterFinished;
+        private ReceiveWorkItemResponseActivity ReceiveSccmRegisterComplete;
+        private SetStateActivity SccmRegistrationInitialPowerOn;
+        private EventDrivenActivity OnSccmRegistrationComplete;
+        private SetStateActivity SccmRegisterFailure;
+        private FaultHandlerActivity faultHandlerSccmRegisterFailure;
+        private FaultHandlersActivity faultHandlersSccmRegisterFailure;
         private VirtualMachineStateActivity AddingDisks;
         private VirtualMachineStateActivity CreatingMachine;
         private VirtualMachineStateActivity Finished;
