@@ -134,7 +134,10 @@ namespace WellaNor.ScvmmModel.Activities
                 var vmmStandaloneVHD = vmmVirtualDiskDrive.VirtualHardDisk;
                 // Disk order packs IDE positions into 0..3 (bus 0 or 1, LUN 0 or 1); for example
                 // bus 1, LUN 1 gives 3. SCSI disks are shifted by 4, so SCSI bus 0, LUN 1 gives 5.
-                int order = vmmVirtualDiskDrive.Bus * 2 + vmmVirtualDiskDrive.LUN;
+                // Each SCSI bus spans 256 LUN positions, covering the full one-byte LUN range.
+                int order = vmmVirtualDiskDrive.BusType == VHDBusType.SCSI
+                    ? vmmVirtualDiskDrive.Bus * 256 + vmmVirtualDiskDrive.LUN
+                    : vmmVirtualDiskDrive.Bus * 2 + vmmVirtualDiskDrive.LUN;
                 // The shift assumes IDE keeps to two buses of two LUNs; if a bus or LUN ran
                 // higher, IDE and SCSI orders would collide.
                 order = vmmVirtualDiskDrive.BusType == VHDBusType.SCSI ? order + 4 : order;
