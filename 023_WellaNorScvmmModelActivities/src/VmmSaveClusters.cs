@@ -84,7 +84,7 @@ namespace WellaNor.ScvmmModel.Activities
             {
                 if (existingHost.IsCluster.HasValue &&
                     existingHost.IsCluster.Value &&
-                    collectedClusterHosts.Where(h => h.HostUniqueID == existingHost.HostUniqueID).Count() == 0)
+                    collectedClusterHosts.Where(h => h.HostUniqueID == existingHost.HostUniqueID || h.HostName == existingHost.HostName).Count() == 0)
                 {
                     // Mark the Host record inactive since it can not be collected anymore.
                     existingHost.HostStateID = HostState.Inactive;
@@ -155,7 +155,7 @@ namespace WellaNor.ScvmmModel.Activities
                 existingClusterHost.HostName = existingClusterHost.HostName != collectedClusterHost.HostName ? collectedClusterHost.HostName : existingClusterHost.HostName;
 
                 // Remove child hosts that don't belong to this cluster anymore.
-                foreach (Host existingChildHost in existingClusterHost.ClusterChildHosts)
+                foreach (Host existingChildHost in existingClusterHost.ClusterChildHosts.ToList())
                 {
 #pragma warning disable 0618
                     // A member missing from the collected cluster is unlinked and marked as not
@@ -164,10 +164,11 @@ namespace WellaNor.ScvmmModel.Activities
 #pragma warning restore 0618
                     {
                         existingChildHost.IsCluster = false;
-                        // The row is removed through the child's ClusterHost link, but the
-                        // in-memory ClusterChildHosts collection still holds it, so the totals
-                        // below still count it.
+                        // The row is removed through the child's ClusterHost link and from the
+                        // in-memory ClusterChildHosts collection, so the totals below no longer
+                        // count it.
                         dataContext.DeleteLink(existingChildHost, h => h.ClusterHost, existingClusterHost);
+                        existingClusterHost.ClusterChildHosts.Remove(existingChildHost);
                         dataContext.UpdateObject(existingChildHost);
                     }
                 }
