@@ -200,8 +200,11 @@ namespace WellaNor.ScvmmModel.Activities
                     // The stored ISO instance is linked rather than the collected one, because
                     // only stored instances are tracked by the context.
                     ISO isoToLink = existingIsos.Where(i => i.UniqueId == iso.UniqueId).FirstOrDefault();
-                    existingHardwareProfile.ISOs.Add(isoToLink);
-                    scvmmContext.AddLink(existingHardwareProfile, h => h.ISOs, isoToLink);
+                    if (isoToLink != null)
+                    {
+                        existingHardwareProfile.ISOs.Add(isoToLink);
+                        scvmmContext.AddLink(existingHardwareProfile, h => h.ISOs, isoToLink);
+                    }
                 }
             }
         }
@@ -224,8 +227,11 @@ namespace WellaNor.ScvmmModel.Activities
                     // The stored network instance is linked, as the collected object is not
                     // tracked.
                     Network networkToLink = existingNetworks.Where(n => n.UniqueId == network.UniqueId).FirstOrDefault();
-                    existingHardwareProfile.Networks.Add(networkToLink);
-                    scvmmContext.AddLink(existingHardwareProfile, t => t.Networks, networkToLink);
+                    if (networkToLink != null)
+                    {
+                        existingHardwareProfile.Networks.Add(networkToLink);
+                        scvmmContext.AddLink(existingHardwareProfile, t => t.Networks, networkToLink);
+                    }
                 }
             }
         }
