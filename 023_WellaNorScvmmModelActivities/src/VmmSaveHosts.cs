@@ -77,8 +77,8 @@ namespace WellaNor.ScvmmModel.Activities
 			foreach (Host existingHost in this.existingHosts)
 			{
 				// Missing is decided by unique ID alone, while AddOrUpdateHost also falls back to
-				// name. A host found only by name is updated with the collected unique ID, yet its
-				// old stored ID still fails this check. It is then marked missing in the same run.
+				// name. A host found only by name is updated with the collected unique ID, so it
+				// passes this check in the same run.
 				if (collectedHosts.Where(h => h.HostUniqueID == existingHost.HostUniqueID).Count() == 0)
 				{
 					// Missing hosts are flagged rather than deleted, so their records and related
@@ -120,6 +120,8 @@ namespace WellaNor.ScvmmModel.Activities
 				// The endpoint link of an existing host is not changed here; it already matched
 				// this endpoint in the load query.
 				UpdateHostProperties(existingHost, collectedHost);
+				existingHost.HostUniqueID = collectedHost.HostUniqueID;
+				existingHost.HostStateID = collectedHost.HostStateID;
 			}
 
 			dataContext.UpdateObject(existingHost);
@@ -134,7 +136,7 @@ namespace WellaNor.ScvmmModel.Activities
 		{
 			// Each ternary yields the collected value whether or not the values differ, so every
 			// listed property is overwritten, including with null or zero. The unique ID and state
-			// are not in this list and keep their stored values.
+			// are not in this list; AddOrUpdateHost copies them.
 			existingHost.HostDNSName = (existingHost.HostDNSName != collectedHost.HostDNSName) ? collectedHost.HostDNSName : existingHost.HostDNSName;
 			existingHost.HostName = (existingHost.HostName != collectedHost.HostName) ? collectedHost.HostName : existingHost.HostName;
 			existingHost.HostManufacturer = (existingHost.HostManufacturer != collectedHost.HostManufacturer) ? collectedHost.HostManufacturer : existingHost.HostManufacturer;
