@@ -32,7 +32,8 @@ namespace WellaNor.ScvmmModel.Activities
 
         #region Activity Implementation
         #region Private Members
-        private List<Network> existingNetworks;
+        [ThreadStatic]
+        private static List<Network> existingNetworks;
         #endregion
         #region CodeActivity Overrides
         protected override void Execute(CodeActivityContext context)
