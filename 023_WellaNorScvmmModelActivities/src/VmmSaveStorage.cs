@@ -40,8 +40,7 @@ namespace WellaNor.ScvmmModel.Activities
 
             var dataContext = DataContext.Get(context);
 
-            // Loads this host's links together with their storage and reservations so the later
-            // checks need no further queries.
+            // Loads this host's links together with their storage and reservations.
             existingHostToStorages =
                 dataContext.HostToStorage.Expand(hts => hts.Storage)
                     .Expand(hts => hts.HostReservationToStorages)
@@ -63,10 +62,9 @@ namespace WellaNor.ScvmmModel.Activities
                 totalstorageUnusedGB += storage.StorageFreeCapacityGB ?? 0;
             }
 
-            // Capacity is rewritten only when the total changes. A change in free space alone
-            // leaves HostUsedStorageGB unchanged. For example, 500 GB total with 120 GB free gives
-            // 380 GB used.
-            if (host.HostTotalStorageGB != totalstorageGB)
+            // Capacity is rewritten when the total or the used space changes. For example, 500 GB
+            // total with 120 GB free gives 380 GB used.
+            if (host.HostTotalStorageGB != totalstorageGB || host.HostUsedStorageGB != (totalstorageGB - totalstorageUnusedGB))
             {
                 host.HostTotalStorageGB = totalstorageGB;
                 host.HostUsedStorageGB = (totalstorageGB - totalstorageUnusedGB);
@@ -126,11 +124,11 @@ namespace WellaNor.ScvmmModel.Activities
                 // collected entry. A renamed entry with the same ID is therefore not deleted.
                 if (collectedStorages.Where(p => (p.StorageUniqueID == storage.StorageUniqueID || p.StorageName == storage.StorageName)).Count() == 0)
                 {
-                    if (storage.HostToStorages.Count() == 0)
+                    if (dataContext.HostToStorage.Where(hts => hts.Storage.StorageUniqueID == storage.StorageUniqueID && hts.Host.HostUniqueID != host.HostUniqueID).Count() == 0)
                     {
-                        // Checks the storage name against the saved link paths, so it only matches
-                        // when a link's path equals the storage name.
-                        if (hostToStorageThatCannotBeDeleted.Contains(storage.StorageName))
+                        // Checks the paths of this storage's links against the saved reserved
+                        // link paths.
+                        if (existingHostToStorages.Any(hts => hts.Storage == storage && hostToStorageThatCannotBeDeleted.Contains(hts.StoragePath)))
                         {
                             // Only the last such storage is reported; earlier messages are
                             // overwritten.
