@@ -201,8 +201,11 @@ namespace WellaNor.ScvmmModel.Activities
 					// The ISO to link comes from the stored list, not the collected object, so the
 					// link targets an entity the context already tracks.
 					ISO existingIso = existingIsos.Where(i => i.UniqueId == iso.UniqueId).FirstOrDefault();
-					existingTemplate.ISOs.Add(existingIso);
-					scvmmContext.AddLink(existingTemplate, h => h.ISOs, existingIso);
+					if (existingIso != null)
+					{
+						existingTemplate.ISOs.Add(existingIso);
+						scvmmContext.AddLink(existingTemplate, h => h.ISOs, existingIso);
+					}
 				}
 			}
 		}
@@ -224,8 +227,11 @@ namespace WellaNor.ScvmmModel.Activities
 				if (existingTemplate.VirtualHardDisks.Where(v => v.UniqueId == vhd.UniqueId).Count() == 0)
 				{
 					VirtualHardDisk existingVhd = existingVhds.Where(v => v.UniqueId == vhd.UniqueId).FirstOrDefault();
-					existingTemplate.VirtualHardDisks.Add(existingVhd);
-					scvmmContext.AddLink(existingTemplate, t => t.VirtualHardDisks, existingVhd);
+					if (existingVhd != null)
+					{
+						existingTemplate.VirtualHardDisks.Add(existingVhd);
+						scvmmContext.AddLink(existingTemplate, t => t.VirtualHardDisks, existingVhd);
+					}
 				}
 			}
 		}
@@ -247,8 +253,11 @@ namespace WellaNor.ScvmmModel.Activities
 				if (existingTemplate.Networks.Where(n => n.UniqueId == network.UniqueId).Count() == 0)
 				{
 					Network existingNetwork = existingNetworks.Where(n => n.UniqueId == network.UniqueId).FirstOrDefault();
-					existingTemplate.Networks.Add(existingNetwork);
-					scvmmContext.AddLink(existingTemplate, t => t.Networks, existingNetwork);
+					if (existingNetwork != null)
+					{
+						existingTemplate.Networks.Add(existingNetwork);
+						scvmmContext.AddLink(existingTemplate, t => t.Networks, existingNetwork);
+					}
 				}
 			}
 		}
