@@ -23,7 +23,8 @@ namespace WellaNor.ScvmmModel.Activities
         /// Filled at the start of each Execute and shared by the helper methods, so it only holds
         /// valid data for the duration of one run.
         /// </summary>
-        private List<Host> existingHosts;
+        [ThreadStatic]
+        private static List<Host> existingHosts;
 
         /// <summary>
         /// Gets or sets collected cluster hosts.
@@ -55,7 +56,7 @@ namespace WellaNor.ScvmmModel.Activities
 
             // Child hosts are expanded so existing cluster membership can be compared without
             // further queries.
-            this.existingHosts =
+            existingHosts =
                 (from h in dataContext.Hosts.Expand(h => h.ClusterChildHosts)
                  where h.ManagementEndpoint.ManagementEndpointID == endpoint.ManagementEndpointID
                  select h).ToList<Host>();
@@ -80,7 +81,7 @@ namespace WellaNor.ScvmmModel.Activities
         /// </summary>
         private void CheckMissingClusterHosts(ManagementModelEntities dataContext, Collection<Host> collectedClusterHosts)
         {
-            foreach (Host existingHost in this.existingHosts)
+            foreach (Host existingHost in existingHosts)
             {
                 if (existingHost.IsCluster.HasValue &&
                     existingHost.IsCluster.Value &&
@@ -106,7 +107,7 @@ namespace WellaNor.ScvmmModel.Activities
         {
             // Check if the cluster exists in the database or not.
 #pragma warning disable 0618
-            Host existingClusterHost = this.existingHosts.Where(h => h.HostUniqueID == collectedClusterHost.HostUniqueID || h.HostName == collectedClusterHost.HostName).FirstOrDefault();
+            Host existingClusterHost = existingHosts.Where(h => h.HostUniqueID == collectedClusterHost.HostUniqueID || h.HostName == collectedClusterHost.HostName).FirstOrDefault();
 #pragma warning restore 0618
 
             // A cluster matches an existing record by unique ID or by name, so a cluster whose ID
@@ -135,7 +136,7 @@ namespace WellaNor.ScvmmModel.Activities
                 {
                     // Collected children with no stored record are dropped from the new cluster,
                     // so its totals cover only known hosts.
-                    Host existingChildHost = this.existingHosts.Where(h => h.HostUniqueID == childHost.HostUniqueID).FirstOrDefault();
+                    Host existingChildHost = existingHosts.Where(h => h.HostUniqueID == childHost.HostUniqueID).FirstOrDefault();
                     if (existingChildHost != null)
                     {
                         collectedClusterHost.ClusterChildHosts.Add(existingChildHost);
@@ -182,7 +183,7 @@ namespace WellaNor.ScvmmModel.Activities
                     Host existingChildHost = existingClusterHost.ClusterChildHosts.Where(h => h.HostUniqueID == newChildHost.HostUniqueID).FirstOrDefault();
                     if (existingChildHost == null)
                     {
-                        existingChildHost = this.existingHosts.Where(h => h.HostUniqueID == newChildHost.HostUniqueID).FirstOrDefault();
+                        existingChildHost = existingHosts.Where(h => h.HostUniqueID == newChildHost.HostUniqueID).FirstOrDefault();
                         if (existingChildHost != null)
                         {
                             existingClusterHost.ClusterChildHosts.Add(existingChildHost);

@@ -37,9 +37,12 @@ namespace WellaNor.ScvmmModel.Activities
         /// Loaded fresh on each Execute; held in fields so the helper methods can match by UniqueId
         /// without further queries.
         /// </summary>
-        private List<HardwareProfile> existingHardwareProfiles;
-        private List<ISO> existingIsos; 
-        private List<Network> existingNetworks;
+        [ThreadStatic]
+        private static List<HardwareProfile> existingHardwareProfiles;
+        [ThreadStatic]
+        private static List<ISO> existingIsos; 
+        [ThreadStatic]
+        private static List<Network> existingNetworks;
         
         #endregion
         #region CodeActivity Overrides

@@ -27,7 +27,8 @@ namespace WellaNor.ScvmmModel.Activities
 		/// Filled by Execute before any other step runs; both helper methods read it, so they are
 		/// only valid after that query.
 		/// </summary>
-		private List<HostNic> existingNetworks;
+		[ThreadStatic]
+		private static List<HostNic> existingNetworks;
 		/// <summary>
 		/// The Host nic objects to update in ECMS database.
 		/// </summary>

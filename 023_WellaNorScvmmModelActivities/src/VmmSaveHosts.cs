@@ -21,7 +21,8 @@ namespace WellaNor.ScvmmModel.Activities
 	[CdkVisible(false)]
 	public sealed class VmmSaveHosts : CodeActivity
 	{
-		private List<Host> existingHosts;
+		[ThreadStatic]
+		private static List<Host> existingHosts;
 
 		/// <summary>
 		/// The Host objects to update in ECMS database.
@@ -53,7 +54,7 @@ namespace WellaNor.ScvmmModel.Activities
 
 			// Only hosts under this management endpoint are loaded, so hosts of other endpoints
 			// are never updated or marked missing by this activity.
-			this.existingHosts = dataContext.Hosts
+			existingHosts = dataContext.Hosts
 				.Expand(h => h.ManagementEndpoint)
 				.Where(h => h.ManagementEndpoint.ManagementEndpointID == endpoint.ManagementEndpointID).ToList();
 
@@ -74,7 +75,7 @@ namespace WellaNor.ScvmmModel.Activities
 		/// <param name="collectedHosts">The Host objects to update in ECMS database.</param>
 		private void CheckMissingHosts(ManagementModelEntities dataContext, Collection<Host> collectedHosts)
 		{
-			foreach (Host existingHost in this.existingHosts)
+			foreach (Host existingHost in existingHosts)
 			{
 				// Missing is decided by unique ID alone, while AddOrUpdateHost also falls back to
 				// name. A host found only by name is updated with the collected unique ID, so it
@@ -100,8 +101,8 @@ namespace WellaNor.ScvmmModel.Activities
 			// Lookup by unique ID is tried first; the name is a fallback so a host whose ID
 			// changed is updated in place instead of duplicated. Only the first match of each
 			// lookup is used.
-			Host existingHost = this.existingHosts.Where(h => h.HostUniqueID == collectedHost.HostUniqueID).FirstOrDefault()
-				?? this.existingHosts.Where(h => h.HostName == collectedHost.HostName).FirstOrDefault();
+			Host existingHost = existingHosts.Where(h => h.HostUniqueID == collectedHost.HostUniqueID).FirstOrDefault()
+				?? existingHosts.Where(h => h.HostName == collectedHost.HostName).FirstOrDefault();
 
 			if (existingHost == null)
 			{

@@ -33,7 +33,8 @@ namespace WellaNor.ScvmmModel.Activities
 
         #region Activity Implementation
         #region Private Members
-        private List<ISO> existingIsos;
+        [ThreadStatic]
+        private static List<ISO> existingIsos;
         #endregion
         #region CodeActivity Overrides
         protected override void Execute(CodeActivityContext context)

@@ -20,9 +20,12 @@ namespace WellaNor.ScvmmModel.Activities
     {
         [RequiredArgument]
         public InArgument<Collection<Storage>> CollectedStorage { get; set; }
-        private List<string> hostToStorageThatCannotBeDeleted;
-        private List<Storage> existingStorages;
-        private List<HostToStorage> existingHostToStorages;
+        [ThreadStatic]
+        private static List<string> hostToStorageThatCannotBeDeleted;
+        [ThreadStatic]
+        private static List<Storage> existingStorages;
+        [ThreadStatic]
+        private static List<HostToStorage> existingHostToStorages;
 
         [RequiredArgument]
         public InArgument<Collection<HostToStorage>> CollectedHostToStorage { get; set; }
@@ -90,9 +93,9 @@ namespace WellaNor.ScvmmModel.Activities
         private void CheckMissingHostToStorage(ManagementModelEntities dataContext, Collection<HostToStorage> collectedHostToStorage, Host host)
         {
 
-            // Rebuilt on every run because the activity instance keeps these fields between
+            // Rebuilt on every run because these per-thread fields are kept between
             // executions.
-            this.hostToStorageThatCannotBeDeleted = new List<string>();
+            hostToStorageThatCannotBeDeleted = new List<string>();
 
             foreach (var hostToStorage in existingHostToStorages)
             {

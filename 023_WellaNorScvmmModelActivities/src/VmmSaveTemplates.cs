@@ -47,12 +47,12 @@ namespace WellaNor.ScvmmModel.Activities
 			// Only templates of this server are loaded, with their ISO, network and disk links
 			// expanded so the update and delete passes can compare link sets without further
 			// queries.
-			this.existingTemplates = scvmmContext.VMTemplates.Expand(t => t.ISOs).Expand(t => t.Networks).Expand(t => t.VirtualHardDisks).Where(h => h.ScvmmServer.Id == scvmmServer.Id).ToList<VMTemplate>();
+			existingTemplates = scvmmContext.VMTemplates.Expand(t => t.ISOs).Expand(t => t.Networks).Expand(t => t.VirtualHardDisks).Where(h => h.ScvmmServer.Id == scvmmServer.Id).ToList<VMTemplate>();
 			// ISOs, networks and disks are looked up from these lists when linking, so a template
 			// can only be linked to entries already stored for the same server.
-			this.existingIsos = scvmmContext.ISOs.Where(i => i.ScvmmServer.Id == scvmmServer.Id).ToList<ISO>();
-			this.existingNetworks = scvmmContext.Networks.Where(n => n.ScvmmServer.Id == scvmmServer.Id).ToList<Network>();
-			this.existingVhds = scvmmContext.VirtualHardDisks.Where(v => v.ScvmmServer.Id == scvmmServer.Id).ToList<VirtualHardDisk>();
+			existingIsos = scvmmContext.ISOs.Where(i => i.ScvmmServer.Id == scvmmServer.Id).ToList<ISO>();
+			existingNetworks = scvmmContext.Networks.Where(n => n.ScvmmServer.Id == scvmmServer.Id).ToList<Network>();
+			existingVhds = scvmmContext.VirtualHardDisks.Where(v => v.ScvmmServer.Id == scvmmServer.Id).ToList<VirtualHardDisk>();
 
 			foreach (VMTemplate collectedTemplate in collectedTemplates)
 			{
@@ -97,10 +97,14 @@ namespace WellaNor.ScvmmModel.Activities
         /// Filled once per Execute from the repository and read by the helper methods; they hold
         /// state only for the current run.
         /// </summary>
-        List<VMTemplate> existingTemplates;
-		List<ISO> existingIsos;
-		List<Network> existingNetworks;
-		List<VirtualHardDisk> existingVhds;
+        [ThreadStatic]
+        static List<VMTemplate> existingTemplates;
+		[ThreadStatic]
+		static List<ISO> existingIsos;
+		[ThreadStatic]
+		static List<Network> existingNetworks;
+		[ThreadStatic]
+		static List<VirtualHardDisk> existingVhds;
 
 		#endregion
 

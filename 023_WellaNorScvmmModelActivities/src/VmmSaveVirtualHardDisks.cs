@@ -63,7 +63,8 @@ namespace WellaNor.ScvmmModel.Activities
 
         #region Private variables
 
-        List<VirtualHardDisk> existingVhds;
+        [ThreadStatic]
+        static List<VirtualHardDisk> existingVhds;
 
         #endregion
 

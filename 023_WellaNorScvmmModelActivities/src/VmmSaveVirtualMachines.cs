@@ -22,8 +22,10 @@ namespace WellaNor.ScvmmModel.Activities
     [WellaNor.Repository.CdkVisibleAttribute(false)]
     public sealed class VmmSaveVirtualMachines : CodeActivity
     {
-        private List<VirtualMachine> existingVirtualMachines;
-        private List<HostToStorage> existingHostToStorage;
+        [ThreadStatic]
+        private static List<VirtualMachine> existingVirtualMachines;
+        [ThreadStatic]
+        private static List<HostToStorage> existingHostToStorage;
 
         [RequiredArgument]
         public InArgument<global::System.Collections.ObjectModel.Collection<global::WellaNor.ManagementModel.VirtualMachine>> CollectedVirtualMachines { get; set; }
@@ -69,7 +71,7 @@ namespace WellaNor.ScvmmModel.Activities
 
         private void CheckMissingVirtualMachines(ManagementModelEntities dataContext, Collection<VirtualMachine> collectedVirtualMachines)
         {
-            foreach(VirtualMachine existingVirtualMachine in this.existingVirtualMachines)
+            foreach(VirtualMachine existingVirtualMachine in existingVirtualMachines)
             {
                 if (collectedVirtualMachines.Where(v=>v.VMUniqueID == existingVirtualMachine.VMUniqueID).Count() == 0)
                 {
@@ -82,7 +84,7 @@ namespace WellaNor.ScvmmModel.Activities
         private void AddOrUpdateVirtualMachine(ManagementModelEntities dataContext, Host host, VirtualMachine collectedVirtualMachine)
         {
             // VMs are matched by VMUniqueID only. A renamed VM is updated, not re-added.
-            VirtualMachine existingVirtualMachine = this.existingVirtualMachines.Where(m => m.VMUniqueID == collectedVirtualMachine.VMUniqueID).FirstOrDefault();
+            VirtualMachine existingVirtualMachine = existingVirtualMachines.Where(m => m.VMUniqueID == collectedVirtualMachine.VMUniqueID).FirstOrDefault();
             if (existingVirtualMachine == null)
             {
                 dataContext.AddToVirtualMachines(collectedVirtualMachine);
@@ -346,7 +348,7 @@ namespace WellaNor.ScvmmModel.Activities
                 // Longest matching prefix wins, ignoring case. Example: for path "D:\VMs\a.vhd", a
                 // storage at "D:\VMs" is chosen over one at "D:\". The collected disk must carry a
                 // HostToStorage with a StoragePath, or this line throws.
-                HostToStorage existingHostToStorage = this.existingHostToStorage.Where(hts => savedCollectedHostToStorage.StoragePath.StartsWith(hts.StoragePath, StringComparison.OrdinalIgnoreCase)).OrderByDescending(hts => hts.StoragePath.Length).FirstOrDefault();
+                HostToStorage existingHostToStorage = VmmSaveVirtualMachines.existingHostToStorage.Where(hts => savedCollectedHostToStorage.StoragePath.StartsWith(hts.StoragePath, StringComparison.OrdinalIgnoreCase)).OrderByDescending(hts => hts.StoragePath.Length).FirstOrDefault();
                 if (existingHostToStorage != null)
                 {
                     dataContext.SetLink(modifiedDisk, vdh => vdh.HostToStorage, existingHostToStorage);
