@@ -67,6 +67,7 @@ namespace WellaNor.ScvmmModel.Activities
             // Runs after the loop so the full collected set is known. A VM counts as present only
             // by VMUniqueID.
             this.CheckMissingVirtualMachines(dataContext, collectedVirtualMachines);
+            dataContext.SaveChanges();
         }
 
         private void CheckMissingVirtualMachines(ManagementModelEntities dataContext, Collection<VirtualMachine> collectedVirtualMachines)
@@ -110,6 +111,7 @@ namespace WellaNor.ScvmmModel.Activities
             }
             else
             {
+                collectedVirtualMachine.Host = host;
                 UpdateVirtualMachine(existingVirtualMachine, collectedVirtualMachine, dataContext);
                 dataContext.UpdateObject(existingVirtualMachine);
                 this.UpdateVirtualMachineDiskCustomProperties(dataContext, existingVirtualMachine);
@@ -269,6 +271,7 @@ namespace WellaNor.ScvmmModel.Activities
                    existingVM.VMTotalMemoryMB = existingVM.VMTotalMemoryMB != collectedVM.VMTotalMemoryMB ? collectedVM.VMTotalMemoryMB : existingVM.VMTotalMemoryMB;
                    existingVM.VMTotalStorageGB = existingVM.VMTotalStorageGB != collectedVM.VMTotalStorageGB ? collectedVM.VMTotalStorageGB : existingVM.VMTotalStorageGB;
                    existingVM.VMUsedStorageGB = existingVM.VMUsedStorageGB != collectedVM.VMUsedStorageGB ? collectedVM.VMUsedStorageGB : existingVM.VMUsedStorageGB;
+                   existingVM.IsMissing = false;
                    // A power-state change is only queued. IsRunning itself is not copied here.
                    if( existingVM.IsRunning != collectedVM.IsRunning)
                    {

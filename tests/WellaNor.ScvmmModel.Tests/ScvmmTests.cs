@@ -122,4 +122,22 @@ public class ScvmmTests
             Assert.DoesNotContain(model.Requests, r => r.StartsWith("DELETE /Storage("));
         }
     }
+
+    [Fact]
+    public void VirtualMachineNoLongerReportedIsSavedAsMissing()
+    {
+        using (var model = new LocalModel())
+        {
+            model.Feeds["VirtualMachines"] = LocalModel.Entry("VirtualMachines(guid'" + Guid.NewGuid() + "')", "<d:VMUniqueID>vm1</d:VMUniqueID><d:IsMissing m:type=\"Edm.Boolean\">false</d:IsMissing>");
+            var inputs = new Dictionary<string, object>
+            {
+                { "CollectedVirtualMachines", new Collection<VirtualMachine>() },
+                { "DataContext", new ManagementModelEntities(new Uri(model.Uri)) }, { "Host", new Host { HostUniqueID = "h1" } }
+            };
+
+            WorkflowInvoker.Invoke(new VmmSaveVirtualMachines(), inputs);
+
+            Assert.Contains(model.Requests, r => r.StartsWith("MERGE /VirtualMachines("));
+        }
+    }
 }
