@@ -3,6 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Linq;
 using System.Management;
+using System.Threading;
 
 namespace WellaNor.ScvmmModel.Activities
 {
@@ -15,6 +16,12 @@ namespace WellaNor.ScvmmModel.Activities
 
         private const string VirtualSystemManagementService = "Msvm_VirtualSystemManagementService";
         private const string ModifyVirtualSystemMethod = "ModifyVirtualSystem";
+        private const uint MethodCompleted = 0;
+        private const uint MethodJobStarted = 4096;
+        private const ushort JobStateNew = 2;
+        private const ushort JobStateStarting = 3;
+        private const ushort JobStateRunning = 4;
+        private const ushort JobStateCompleted = 7;
 
         internal static ManagementScope CreateConnectionScope(string hostName, string userName, string password)
         {
@@ -92,7 +99,38 @@ namespace WellaNor.ScvmmModel.Activities
                 // ModifyVirtualSystem takes the settings as embedded CIM-DTD 2.0 text rather than
                 // as an object reference.
                 inputParameters["SystemsettingData"] = currentSystemSettings.GetText(TextFormat.CimDtd20);
-                virtualSystemManagementService.InvokeMethod(ModifyVirtualSystemMethod, inputParameters, null);
+                using (var outputParameters = virtualSystemManagementService.InvokeMethod(ModifyVirtualSystemMethod, inputParameters, null))
+                {
+                    var returnValue = Convert.ToUInt32(outputParameters["ReturnValue"], CultureInfo.InvariantCulture);
+                    if (returnValue == MethodJobStarted)
+                    {
+                        WaitForJob(scope, (string)outputParameters["Job"]);
+                    }
+                    else if (returnValue != MethodCompleted)
+                    {
+                        throw new InvalidOperationException(String.Format(CultureInfo.InvariantCulture, "{0} failed with return value {1}.", ModifyVirtualSystemMethod, returnValue));
+                    }
+                }
+            }
+        }
+
+        private static void WaitForJob(ManagementScope scope, string jobPath)
+        {
+            using (var job = new ManagementObject(scope, new ManagementPath(jobPath), null))
+            {
+                job.Get();
+                var state = Convert.ToUInt16(job["JobState"], CultureInfo.InvariantCulture);
+                while (state == JobStateNew || state == JobStateStarting || state == JobStateRunning)
+                {
+                    Thread.Sleep(500);
+                    job.Get();
+                    state = Convert.ToUInt16(job["JobState"], CultureInfo.InvariantCulture);
+                }
+
+                if (state != JobStateCompleted)
+                {
+                    throw new InvalidOperationException(String.Format(CultureInfo.InvariantCulture, "{0} job ended in state {1}.", ModifyVirtualSystemMethod, state));
+                }
             }
         }
 
