@@ -469,7 +469,7 @@ namespace WellaNor.ScvmmModel.Interface
 
         /// <summary>
         /// Rates every node of the cluster for the template. The script takes the first host after
-        /// an ascending sort on Rating, so the lowest rating is the one chosen. 'hostRatingVM' is
+        /// a descending sort on Rating, so the highest rating is the one chosen. 'hostRatingVM' is
         /// only a placeholder name for the rating request. $hostrating differs from $hostRating
         /// only in case, which PowerShell treats as the same variable.
         /// </summary>
@@ -480,7 +480,7 @@ namespace WellaNor.ScvmmModel.Interface
                                                                 + "$cpuPriority -MemoryPriority "
                                                                 + "$memoryPriority -DiskPriority "
                                                                 + "$diskPriority\r\n" +
-                                                            "                                                            $selectedHost = $hostrating | Sort-Object Rating | Select-Object -first 1\r\n" +
+                                                            "                                                            $selectedHost = $hostrating | Sort-Object Rating -Descending | Select-Object -first 1\r\n" +
                                                             "                                                            $selectedHostId = $selectedHost.VMHost.ID.ToString()";
 
         /// <summary>
@@ -493,7 +493,7 @@ namespace WellaNor.ScvmmModel.Interface
                                                                     + "$diskSize -VMName 'hostRatingVM' -CPUPriority $cpuPriority -MemoryPriority "
                                                                     + "$memoryPriority -DiskPriority "
                                                                     + "$diskPriority\r\n" +
-                                                                     "                                                                    $selectedHost = $hostrating | Sort-Object Rating | Select-Object -first 1\r\n" +
+                                                                     "                                                                    $selectedHost = $hostrating | Sort-Object Rating -Descending | Select-Object -first 1\r\n" +
                                                                      "                                                                    $selectedHostId = $selectedHost.VMHost.ID.ToString()";
     
         #endregion
