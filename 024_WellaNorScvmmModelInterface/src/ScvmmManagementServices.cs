@@ -606,9 +606,8 @@ namespace WellaNor.ScvmmModel.Interface
         }
 
         /// <summary>
-        /// The script stores the new profile in $newHardwareProfile but never sets
-        /// $hardwareProfileId. Unless the activity fills it in some other way, the method returns
-        /// an empty string.
+        /// The script stores the new profile in $newHardwareProfile and writes its ID to
+        /// $hardwareProfileId, which the method returns.
         /// </summary>
         public string CreateHardwareProfile(string name, int cpuCount, long memoryInMB, Guid jobGroupId)
         {
@@ -619,7 +618,8 @@ namespace WellaNor.ScvmmModel.Interface
             {
                 IsScript = true,
                 CommandText = new System.Activities.InArgument<string>(c => 
-                    @"$newHardwareProfile = New-HardwareProfile -Name $profileName -Description ""Temporary HardwareProfile"" -CPUCount $cpuCount -MemoryMB $memoryInMb -JobGroup $jobGroupId"),
+                    @"$newHardwareProfile = New-HardwareProfile -Name $profileName -Description ""Temporary HardwareProfile"" -CPUCount $cpuCount -MemoryMB $memoryInMb -JobGroup $jobGroupId
+                                                    $hardwareProfileId = $newHardwareProfile.ID.ToString()"),
                 Runspace = new System.Activities.InOutArgument<Runspace>(c => Runspace),
                 PowerShellVariables =
                 {
@@ -1385,12 +1385,12 @@ namespace WellaNor.ScvmmModel.Interface
                     @"$cluster = Get-VMHostCluster | where {$_.ID -eq $clusterId}
                                                                     $hardwareProfile = Get-SCHardwareProfile | where {$_.Name -eq $hardwareProfileName}
                                                                     $hostRating = Get-VMHostRating -VMHost $cluster.Nodes -HardwareProfile $hardwareProfile -UseDefaultPath -DiskSpaceGB $diskSize -VMName 'hostRatingVM' -CPUPriority $cpuPriority -MemoryPriority $memoryPriority -DiskPriority $diskPriority
-                                                                    $selectedHost = $hostrating | Sort-Object Rating | Select-Object -first 1
+                                                                    $selectedHost = $hostrating | Sort-Object Rating -Descending | Select-Object -first 1
                                                                     $selectedHostId = $selectedHost.VMHost.ID.ToString()" :
                     @"$cluster = Get-VMHostCluster | where {$_.ID -eq $clusterId}
                                                             $template = Get-SCVMTemplate | where {$_.Name -eq $templateName}
                                                             $hostRating = Get-VMHostRating -VMHost $cluster.Nodes -VMTemplate $template -UseDefaultPath -DiskSpaceGB $diskSize -VMName 'hostRatingVM' -CPUPriority $cpuPriority -MemoryPriority $memoryPriority -DiskPriority $diskPriority
-                                                            $selectedHost = $hostrating | Sort-Object Rating | Select-Object -first 1
+                                                            $selectedHost = $hostrating | Sort-Object Rating -Descending | Select-Object -first 1
                                                             $selectedHostId = $selectedHost.VMHost.ID.ToString()"),
                 Runspace = new System.Activities.InOutArgument<Runspace>(c => Runspace),
                 PowerShellVariables =

@@ -8,8 +8,8 @@ using System.Threading.Tasks;
 using WellaNor.ManagementModel;
 
 // The management model's data service on a local port: answers every GET with the feed of its entity set in Feeds, else
-// with Feed, anything else with 204 (a POST with the new entity's location), and keeps the requests ("METHOD path") and
-// their bodies. It listens on a free port, or on the address given (a configured repository address).
+// with Feed (a $count with Count), anything else with 204 (a POST with the new entity's location), and keeps the requests
+// ("METHOD path") and their bodies. It listens on a free port, or on the address given (a configured repository address).
 sealed class LocalModel : IDisposable
 {
     readonly HttpListener listener = new HttpListener();
@@ -18,6 +18,7 @@ sealed class LocalModel : IDisposable
     public readonly Dictionary<string, string> Feeds = new Dictionary<string, string>();
     public readonly string Uri;
     public string Feed = "";
+    public int Count;
 
     public LocalModel(string address = null)
     {
@@ -39,8 +40,8 @@ sealed class LocalModel : IDisposable
                 if (call.Request.HttpMethod == "GET")
                 {
                     var set = call.Request.Url.Segments[call.Request.Url.Segments.Length - 1].Split('(')[0];
-                    var reply = Encoding.UTF8.GetBytes("<feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:d=\"http://schemas.microsoft.com/ado/2007/08/dataservices\" xmlns:m=\"http://schemas.microsoft.com/ado/2007/08/dataservices/metadata\">" + (Feeds.TryGetValue(set, out var feed) ? feed : Feed) + "</feed>");
-                    call.Response.ContentType = "application/atom+xml";
+                    var reply = Encoding.UTF8.GetBytes(set == "$count" ? Count.ToString() : "<feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:d=\"http://schemas.microsoft.com/ado/2007/08/dataservices\" xmlns:m=\"http://schemas.microsoft.com/ado/2007/08/dataservices/metadata\">" + (Feeds.TryGetValue(set, out var feed) ? feed : Feed) + "</feed>");
+                    call.Response.ContentType = set == "$count" ? "text/plain" : "application/atom+xml";
                     call.Response.OutputStream.Write(reply, 0, reply.Length);
                 }
                 call.Response.Close();
