@@ -60,7 +60,7 @@ namespace WellaNor.Setup.Upgrade.FeatureDetection
             foreach (PropertyInfo info in propertiesInfo)
             {
                 // A null list includes every member; an empty list includes none.
-                if (propertiesToInclude == null || propertiesToInclude.Contains(info.Name))
+                if (info.GetIndexParameters().Length == 0 && (propertiesToInclude == null || propertiesToInclude.Contains(info.Name)))
                 {
                     // Getters run here, so one getter that throws aborts the whole dictionary.
                     dict.Add(info.Name, info.GetValue(o, null));
