@@ -547,7 +547,7 @@ namespace WellaNor.Setup.Upgrade.FeatureDetection
                     {
                         // Each member prints as "Name:value, ", e.g. "Server:db01, Database:vcac,
                         // ".
-                        sb.AppendFormat("{0}:{1}, ", propertyName, dict[propertyName]);
+                        sb.AppendFormat("{0}:{1}, ", propertyName, propertyName == "Password" ? "********" : dict[propertyName]);
                     }
                 }
             }

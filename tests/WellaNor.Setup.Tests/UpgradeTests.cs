@@ -46,6 +46,15 @@ public class UpgradeTests
     }
 
     [Fact]
+    public void DatabaseTextHidesThePassword()
+    {
+        var db = new FeatureDetected { FeatureType = FeatureType.Database, Name = "vcac", Server = "db01", Username = "sa", Password = "s3cret" };
+
+        Assert.DoesNotContain("s3cret", db.ToString());
+        Assert.Contains("Username:sa, Password:********, ", db.ToString());
+    }
+
+    [Fact]
     public void DatabaseStaysUndefinedWithoutItsSettings()
     {
         var detector = new FeatureAutodetector();
