@@ -22,6 +22,7 @@ namespace WellaNor.Setup.Upgrade.FeatureRemoval
         {
             bool registryKeysCleanupNeeded = false;
             removeMessage = string.Empty;
+            string stepMessage;
 
             // Each detected feature has its Windows service or IIS application removed before its
             // folder is deleted, so that the folder's files are no longer in use when the delete
@@ -32,22 +33,28 @@ namespace WellaNor.Setup.Upgrade.FeatureRemoval
                 {
                     case FeatureType.ManagerService:
                         registryKeysCleanupNeeded = true;
-                        // Each call reassigns removeMessage, so the message the caller receives is
-                        // the one set by the last call made.
-                        RemoveManagerService(out removeMessage);
-                        RemoveApplicationFiles(feature, out removeMessage);
+                        // Each call's message is appended to removeMessage, so the caller receives
+                        // the messages set by all calls made.
+                        RemoveManagerService(out stepMessage);
+                        AppendMessage(ref removeMessage, stepMessage);
+                        RemoveApplicationFiles(feature, out stepMessage);
+                        AppendMessage(ref removeMessage, stepMessage);
                         break;
                         
                     case FeatureType.VcacHostWebsite:
                         registryKeysCleanupNeeded = true;
-                        RemoveAdminWebsiteApplication(out removeMessage);
-                        RemoveApplicationFiles(feature, out removeMessage);
+                        RemoveAdminWebsiteApplication(out stepMessage);
+                        AppendMessage(ref removeMessage, stepMessage);
+                        RemoveApplicationFiles(feature, out stepMessage);
+                        AppendMessage(ref removeMessage, stepMessage);
                         break;
 
                     case FeatureType.ReportsWebsite:
                         registryKeysCleanupNeeded = true;
-                        RemoveReportWebsiteApplication(out removeMessage);
-                        RemoveApplicationFiles(feature, out removeMessage);
+                        RemoveReportWebsiteApplication(out stepMessage);
+                        AppendMessage(ref removeMessage, stepMessage);
+                        RemoveApplicationFiles(feature, out stepMessage);
+                        AppendMessage(ref removeMessage, stepMessage);
                         break;
                 }
             }
@@ -58,7 +65,21 @@ namespace WellaNor.Setup.Upgrade.FeatureRemoval
             if (registryKeysCleanupNeeded)
             {
                 // Remove product registry keys.
-                RemoveFeatureHelper.RemoveInstalledProductRegistryKeys(out removeMessage);
+                RemoveFeatureHelper.RemoveInstalledProductRegistryKeys(out stepMessage);
+                AppendMessage(ref removeMessage, stepMessage);
+            }
+        }
+
+        /// <summary>
+        /// Appends a non-empty step message to the accumulated message.
+        /// </summary>
+        /// <param name="removeMessage">The accumulated message.</param>
+        /// <param name="stepMessage">The message from a single step.</param>
+        private static void AppendMessage(ref string removeMessage, string stepMessage)
+        {
+            if (!string.IsNullOrEmpty(stepMessage))
+            {
+                removeMessage = string.IsNullOrEmpty(removeMessage) ? stepMessage : removeMessage + Environment.NewLine + stepMessage;
             }
         }
 

@@ -74,8 +74,9 @@ public class UpgradeTests
 
         RemoveFeature.RemoveAll(new FeaturesDetected { new FeatureDetected { FeatureType = FeatureType.ReportsWebsite, ImagePath = Path.Combine(folder, "Web.config") } }, out message);
 
-        // No IIS configuration to remove the application from here, and no product keys to clean up.
+        // No IIS configuration to remove the application from here, and no product keys to clean up: both are reported.
         Assert.False(Directory.Exists(folder));
-        Assert.Equal(@"Unable to open key SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall", message);
+        Assert.StartsWith("Could not find a part of the path", message);
+        Assert.EndsWith(Environment.NewLine + @"Unable to open key SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall", message);
     }
 }
