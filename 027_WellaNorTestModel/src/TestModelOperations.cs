@@ -122,7 +122,7 @@ namespace WellaNor.TestModel
         [WebGet]
         public static TestExecutionResult GetTestExecutionResultByBool(TestModelEntities dataContext, bool first)
         {
-            return first ? dataContext.TestExecutionResults.FirstOrDefault() : dataContext.TestExecutionResults.Last();
+            return first ? dataContext.TestExecutionResults.FirstOrDefault() : dataContext.TestExecutionResults.OrderByDescending(e => e.Id).FirstOrDefault();
         }        
 
         [WebGet]
