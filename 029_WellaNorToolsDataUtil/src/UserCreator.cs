@@ -142,20 +142,22 @@ namespace WellaNor.Tools.DataUtil
             }
             catch (Exception ex)
             {
-                // Failures that are not COM errors are swallowed, so that account is skipped and
-                // the loop goes on to the next name.
+                // Failures that are not COM errors reach the caller and stop the remaining
+                // accounts.
                 var comEx = ex as COMException;
                 if (comEx == null)
                 {
-                    return;
+                    throw;
                 }
 
-                // Only this one COM error code reaches the caller and stops the remaining
-                // accounts; every other COM error is ignored.
+                // This COM error code, like every other COM error, reaches the caller and stops
+                // the remaining accounts.
                 if (comEx.ErrorCode == -2147022672)
                 {
                     throw;
                 }
+
+                throw;
             }
         }
     }

@@ -39,10 +39,10 @@ public class DataUtilTests
     }
 
     [Fact]
-    public void CreateUserAccounts_DirectoryUnreachable_SkipsTheAccountsAndReturnsTheNames()
+    public void CreateUserAccounts_DirectoryUnreachable_FailsInsteadOfReturningTheNames()
     {
         var creator = new UserCreator("rauser", "LOCALDOMAIN", 2, "LDAP://localhost:1/OU=RAUsers,DC=localdomain", "svc.admin", "pw");
 
-        Assert.Equal(new[] { "LOCALDOMAIN\\rauser1", "LOCALDOMAIN\\rauser2" }, creator.CreateUserAccounts());
+        Assert.ThrowsAny<Exception>(() => creator.CreateUserAccounts());
     }
 }
