@@ -11,6 +11,13 @@ namespace WellaNor.UcsModel.Activities.Presentation {
     public class UcsAssociateProfileDesigner : global::System.Activities.Presentation.ActivityDesigner, global::System.Windows.Markup.IComponentConnector {
         private bool _contentLoaded;
 
+        public UcsAssociateProfileDesigner() {
+            this.InitializeComponent();
+            System.Uri uri = new Uri("WellaNor.UcsModel.Activities;component/Presentation/Ucs_Resources.xaml", UriKind.Relative);
+            ResourceDictionary resourceDictionary = (ResourceDictionary)Application.LoadComponent(uri);
+            Icon = resourceDictionary["ucs"] as System.Windows.Media.DrawingBrush;
+        }
+
         /// <summary>
         /// InitializeComponent
         /// </summary>
