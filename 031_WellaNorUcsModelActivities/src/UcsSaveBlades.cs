@@ -222,12 +222,13 @@ namespace WellaNor.UcsModel.Activities
                         dataContext.DeleteObject(property);
                     }
                     this.AddPhysicalMachineProperties(dataContext, existingMachine, endpoint);
+                }
 
-                    // A moved blade is present again, so a missing flag set earlier is cleared.
-                    if (existingMachine.VirtualMachine.IsMissing)
-                    {
-                        existingMachine.VirtualMachine.IsMissing = false;
-                    }
+                // A returning blade is present again, so a missing flag set earlier is cleared.
+                if (existingMachine.VirtualMachine.IsMissing)
+                {
+                    existingMachine.VirtualMachine.IsMissing = false;
+                    dataContext.UpdateObject(existingMachine.VirtualMachine);
                 }
 
                 // Each field takes the collected value when it differs; the update is queued
