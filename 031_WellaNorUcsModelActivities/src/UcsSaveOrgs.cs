@@ -104,7 +104,9 @@ namespace WellaNor.UcsModel.Activities {
 
                             // Removing it from the parent's Children lets the parent, handled at a
                             // later, lower level, see it as childless.
-                            existingTenant.Parent.Children.Remove(existingTenant);
+                            if (existingTenant.Parent != null) {
+                                existingTenant.Parent.Children.Remove(existingTenant);
+                            }
                         }
                     }
                 }
