@@ -26,12 +26,14 @@ namespace WellaNor.UcsModel.Activities
         /// All physical machines loaded at execution, across every controller; the helpers share
         /// this list instead of passing it around.
         /// </summary>
-        private List<PhysicalMachine> existingMachines;
+        [ThreadStatic]
+        private static List<PhysicalMachine> existingMachines;
         /// <summary>
-        /// Snapshot of the collected blades for this run; both fields are overwritten on each
-        /// Execute, so one instance must not run two syncs at once.
+        /// Snapshot of the collected blades for this run; both fields are per thread and are
+        /// overwritten on each Execute.
         /// </summary>
-        private List<PhysicalMachine> collectedMachines;
+        [ThreadStatic]
+        private static List<PhysicalMachine> collectedMachines;
         #endregion
 
         #region Public properties
@@ -85,11 +87,11 @@ namespace WellaNor.UcsModel.Activities
             }
             
             // Copied to a list so the per-machine lookups do not re-read the input collection.
-            this.collectedMachines = this.CollectedBlades.Get(context).ToList();
+            collectedMachines = this.CollectedBlades.Get(context).ToList();
 
             // The machine set is loaded once with its virtual machine, properties, storages and
             // controller, because the helpers below read all of them without further loads.
-            this.existingMachines = dataContext.PhysicalMachines.Expand(p => p.VirtualMachine).Expand(p => p.PhysicalMachineProperties).Expand(p => p.PhysicalStorages)
+            existingMachines = dataContext.PhysicalMachines.Expand(p => p.VirtualMachine).Expand(p => p.PhysicalMachineProperties).Expand(p => p.PhysicalStorages)
                                                .Expand(p => p.PhysicalController).ToList();
                         
             // A controller without an interface version is stamped "UCSM" and queued for update in
@@ -103,14 +105,14 @@ namespace WellaNor.UcsModel.Activities
             // Only machines of this controller are checked for removal; machines of other
             // controllers are left alone even when absent from the collection.
             foreach (var existingMachine in
-                this.existingMachines.Where(e => e.PhysicalController.PhysicalControllerID == controller.PhysicalControllerID))
+                existingMachines.Where(e => e.PhysicalController.PhysicalControllerID == controller.PhysicalControllerID))
             {
                 this.CheckMissingMachine(dataContext, existingMachine);
             }
 
             // Runs after the removal pass, so a machine moved to this controller is matched
             // against the full existing list and updated rather than added.
-            foreach (PhysicalMachine collectedMachine in this.collectedMachines)
+            foreach (PhysicalMachine collectedMachine in collectedMachines)
             {
                 this.AddOrUpdateMachine(dataContext, collectedMachine, controller, endpoint);
             }
@@ -191,7 +193,7 @@ namespace WellaNor.UcsModel.Activities
         {
             // Machines are matched by PhysicalMachineID against everything loaded, not only this
             // controller's machines.
-            PhysicalMachine existingMachine = this.existingMachines.Where(p => p.PhysicalMachineID == collectedMachine.PhysicalMachineID).FirstOrDefault();
+            PhysicalMachine existingMachine = existingMachines.Where(p => p.PhysicalMachineID == collectedMachine.PhysicalMachineID).FirstOrDefault();
             if (existingMachine == null)
             {
                 // A new machine takes its location from the controller: for example a controller
@@ -259,7 +261,7 @@ namespace WellaNor.UcsModel.Activities
         private void CheckMissingMachine(UcsModelEntities dataContext, PhysicalMachine existingMachine)
         {
             // Only blades absent from the collection are handled.
-            if (this.collectedMachines.Where(m => m.PhysicalMachineID == existingMachine.PhysicalMachineID).Count() == 0)
+            if (collectedMachines.Where(m => m.PhysicalMachineID == existingMachine.PhysicalMachineID).Count() == 0)
             {
                 // The template link is loaded on demand because the initial query did not expand
                 // it.

@@ -24,9 +24,12 @@ namespace WellaNor.UcsModel.Activities {
         /// These fields hold per-run state shared by the helper methods; they are overwritten on
         /// each Execute.
         /// </summary>
-        List<ServiceProfile> existingProfiles;
-        List<PhysicalMachine> existingMachines;
-        List<ServiceProfile> collectedProfiles;
+        [ThreadStatic]
+        static List<ServiceProfile> existingProfiles;
+        [ThreadStatic]
+        static List<PhysicalMachine> existingMachines;
+        [ThreadStatic]
+        static List<ServiceProfile> collectedProfiles;
 
         /// <summary>
         /// Gets or sets the DataContext.
@@ -112,6 +115,11 @@ namespace WellaNor.UcsModel.Activities {
                 this.AddServiceProfileProperty(dataContext, machine.VirtualMachine, collectedProfile.Dn);
 
             } else {
+                if (existingProfile.VirtualMachine.IsMissing) {
+                    existingProfile.VirtualMachine.IsMissing = false;
+                    dataContext.UpdateObject(existingProfile.VirtualMachine);
+                }
+
                 // When a profile moves to another machine, the old VM loses its name and Dn
                 // property and the new VM takes both.
                 if (existingProfile.PnDn != collectedProfile.PnDn) {
