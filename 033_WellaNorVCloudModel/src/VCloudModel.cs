@@ -13,16 +13,16 @@ namespace WellaNor.VCloudModel
     [DataContract(IsReference = true)]
     public class VAppTemplate
     {
-        public int Id { get; set; }
-        public string Href { get; set; }
-        public string UniqueId { get; set; }
-        public string Name { get; set; }
-        public string Description { get; set; }
-        public long TotalDiskSizeInGB { get; set; }
-        public int TotalCpuCount { get; set; }
-        public long TotalMemoryInMB { get; set; }
+        [DataMember] public int Id { get; set; }
+        [DataMember] public string Href { get; set; }
+        [DataMember] public string UniqueId { get; set; }
+        [DataMember] public string Name { get; set; }
+        [DataMember] public string Description { get; set; }
+        [DataMember] public long TotalDiskSizeInGB { get; set; }
+        [DataMember] public int TotalCpuCount { get; set; }
+        [DataMember] public long TotalMemoryInMB { get; set; }
 
-        public virtual Organization Organization { get; set; }
+        [DataMember] public virtual Organization Organization { get; set; }
     }
 
     [DataContract(IsReference = true)]
@@ -34,10 +34,10 @@ namespace WellaNor.VCloudModel
             this.Organizations = new HashSet<Organization>();
         }
 
-        public int Id { get; set; }
-        public Guid EndpointId { get; set; }
+        [DataMember] public int Id { get; set; }
+        [DataMember] public Guid EndpointId { get; set; }
 
-        public virtual ICollection<Organization> Organizations { get; set; }
+        [DataMember] public virtual ICollection<Organization> Organizations { get; set; }
     }
 
     [DataContract(IsReference = true)]
@@ -48,13 +48,13 @@ namespace WellaNor.VCloudModel
             this.VAppTemplates = new HashSet<VAppTemplate>();
         }
 
-        public int Id { get; set; }
-        public string Href { get; set; }
-        public string UniqueId { get; set; }
-        public string Name { get; set; }
+        [DataMember] public int Id { get; set; }
+        [DataMember] public string Href { get; set; }
+        [DataMember] public string UniqueId { get; set; }
+        [DataMember] public string Name { get; set; }
 
-        public virtual VcloudServer VcloudServer { get; set; }
-        public virtual ICollection<VAppTemplate> VAppTemplates { get; set; }
+        [DataMember] public virtual VcloudServer VcloudServer { get; set; }
+        [DataMember] public virtual ICollection<VAppTemplate> VAppTemplates { get; set; }
     }
 
     public class VCloudModelEntities : DbContext
