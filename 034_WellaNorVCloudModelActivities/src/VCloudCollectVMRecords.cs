@@ -109,14 +109,13 @@ namespace WellaNor.VCloudModel.Activities
                     bool isPublic = vcloudTemplates.ContainsKey(uniqueId) ? vcloudTemplates[uniqueId].IsPublic : false;
 
                     Host templateStorage = null;
-                    // A non-public template must have an entry in vcloudTemplates, because its
-                    // indexer throws KeyNotFoundException otherwise. That exception is not a
-                    // VCloudException, so it escapes the catch and ends the whole activity.
+                    // A non-public template with no entry in vcloudTemplates gets no storage host,
+                    // the same as one whose org id matches no host.
                     if (!isPublic)
                     {
                         // FirstOrDefault may return null when no host matches the org id. The null
                         // storage host is then passed on to CreateVAppTemplates.
-                        templateStorage = TemplateStorages.Where(h => h.HostUniqueID == vcloudTemplates[uniqueId].OrgUniqueId).FirstOrDefault();
+                        templateStorage = vcloudTemplates.ContainsKey(uniqueId) ? TemplateStorages.Where(h => h.HostUniqueID == vcloudTemplates[uniqueId].OrgUniqueId).FirstOrDefault() : null;
                         vmRecords.AddRange(VCloudHelpers.CreateVAppTemplates(vappTemplate, vappTemplate.GetOvf(), templateStorage));
                     }
                     else

@@ -153,4 +153,35 @@ public class VCloudTests
             Assert.Equal("00:50:56:00:00:01", vm.VMToNetworks.Single().MacAddress);
         }
     }
+
+    [Fact]
+    public void ATemplateMissingFromTheListedTemplatesIsRecordedWithAllItsDisks()
+    {
+        var director = new Director();
+        var hardware = director.TemplateVm.Items.OfType<VirtualHardwareSection_Type>().Single();
+        var disk = new VirtualDisk(20480, BusType.SCSI, BusSubType.LSI_LOGIC).GetItemResource();
+        disk.ElementName = new cimString { Value = "Hard disk 2" };
+        hardware.Item = hardware.Item.Concat(new[] { disk }).ToArray();
+        using (var services = new VCloudManagementServices())
+        using (var model = new LocalModel())
+        {
+            services.LogOn(director.Url, "admin", "pw", "acme");
+            model.Feeds["Hosts"] = LocalModel.Entry("http://localhost/Hosts(guid'" + Guid.NewGuid() + "')", "<d:HostUniqueID>urn:vcloud:org:1</d:HostUniqueID>");
+            var inputs = new Dictionary<string, object>
+            {
+                { "Client", services.Client },
+                { "Templates", new List<VappTemplate> { VappTemplate.GetVappTemplateById(services.Client, director.Template.id) } },
+                { "VCloudTemplates", new Dictionary<string, VCloudTemplate>() },
+                { "DataContext", model.Context() },
+                { "Endpoint", new ManagementEndpoint { ManagementEndpointName = "vcd" } },
+            };
+
+            var records = (List<VirtualMachine>)WorkflowInvoker.Invoke(new VCloudCollectVMRecords(), inputs)["VMRecords"];
+
+            Assert.Equal(new[] { "tpl", "web" }, records.Select(r => r.VirtualMachineName));
+            Assert.Equal(new long?[] { 60, 60 }, records.Select(r => r.VMTotalStorageGB));
+            Assert.Equal(new long?[] { 40, 20 }, records[1].VMDiskHardware.Select(d => d.Capacity));
+        }
+    }
+
 }
