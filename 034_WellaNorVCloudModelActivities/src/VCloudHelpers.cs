@@ -336,15 +336,16 @@ namespace WellaNor.VCloudModel.Activities
                                         .FirstOrDefault()
                                         .Value;
                                 // Capacity is read as MB and turned into whole GB, for example
-                                // 40960 gives 40. With several disks, storageGb holds only the
-                                // last disk's size, and that is the value used as the VM's total.
-                                storageGb = Convert.ToInt32(capacity, CultureInfo.InvariantCulture)/1024;
+                                // 40960 gives 40. With several disks, storageGb sums the sizes
+                                // of all disks, and that is the value used as the VM's total.
+                                long? diskGb = Convert.ToInt32(capacity, CultureInfo.InvariantCulture)/1024;
+                                storageGb += diskGb;
                                 var vmDiskHardware = new VMDiskHardware()
                                                          {
                                                              VMToStorageID = Guid.NewGuid(),
-                                                             Capacity = storageGb,
+                                                             Capacity = diskGb,
                                                              DiskName = rasdType.ElementName.Value,
-                                                             UsedCapacity = storageGb,
+                                                             UsedCapacity = diskGb,
                                                              ExternalDiskID = rasdType.ElementName.Value,
                                                          };
                                 vmDiskHardwareCollection.Add(vmDiskHardware);
