@@ -12,13 +12,6 @@ namespace WellaNor.VCloudModel.Activities
     [CdkVisible(false)]
     public sealed class VCloudSaveOrgVdcStorage : CodeActivity
     {
-        /// <summary>
-        /// This is an instance field that accumulates across AddOrUpdateHostToStorage calls. It
-        /// must be reset at the start of each Execute, or totals from an earlier run would carry
-        /// over.
-        /// </summary>
-        private long totalStorage;
-
         #region Input/Output Arguments
 
         [RequiredArgument]
@@ -34,9 +27,9 @@ namespace WellaNor.VCloudModel.Activities
 
         protected override void Execute(CodeActivityContext context)
         {
-            // The total is reset before summing. For example, two matched storages of 500 GB and
-            // 250 GB give 750 GB.
-            totalStorage = 0;
+            // The total is summed in a local, because the activity definition can be shared between
+            // workflow instances. For example, two matched storages of 500 GB and 250 GB give 750 GB.
+            long totalStorage = 0;
             var dataContext = DataContext.Get(context);
             var host = Host.Get(context);
             var collectedHostToStorage = CollectedHostToStorage.Get(context);
@@ -48,6 +41,9 @@ namespace WellaNor.VCloudModel.Activities
             foreach (var hostToStorage in collectedHostToStorage)
             {
                 AddOrUpdateHostToStorage(dataContext, host, hostToStorage, existingHostToStorage);
+                // New and existing entries both count toward the host total. For an existing entry,
+                // the collected capacity is the value AddOrUpdateHostToStorage just applied.
+                totalStorage += (long)hostToStorage.Storage.StorageTotalCapacityGB;
             }
             //Check and mark missing entries as available for deletion
             CheckMissingHostToStorage(dataContext, collectedHostToStorage, existingHostToStorage);
@@ -131,10 +127,6 @@ namespace WellaNor.VCloudModel.Activities
                 existingHostToStorageMatched.Flags = 0;
                 dataContext.UpdateObject(existingHostToStorageMatched);
             }
-
-            // New and existing entries both count toward the host total. For an existing entry,
-            // the capacity read here is the value UpdateStorageProperties just applied.
-            totalStorage += (long)existingHostToStorageMatched.Storage.StorageTotalCapacityGB;
         }
     }
 }
