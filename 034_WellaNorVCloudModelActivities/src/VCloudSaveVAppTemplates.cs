@@ -97,7 +97,7 @@ namespace WellaNor.VCloudModel.Activities
                 Organization organization =
                     (from t in existingOrganizations
                         where t.Href == orgHref
-                        select t).FirstOrDefault();
+                        select t).FirstOrDefault() ?? existingOrganizations.FirstOrDefault(o => o.Href == "Public href");
                 // When no organization with the template's Href exists, one named Public is made
                 // and linked to this server.
                 if (organization == null)
@@ -106,7 +106,7 @@ namespace WellaNor.VCloudModel.Activities
                     vcloudContext.AddToOrganizations(organization);
                     organization.VcloudServer = vcloudServer;
                     vcloudContext.SetLink(organization, o => o.VcloudServer, vcloudServer);
-                    // Later templates whose Href matches Public href reuse this row instead of
+                    // Later templates whose Href matches no organization reuse this row instead of
                     // adding another.
                     existingOrganizations.Add(organization);
                 }

@@ -184,4 +184,52 @@ public class VCloudTests
         }
     }
 
+    [Fact]
+    public void TemplatesOfAnUnknownOrganizationShareOnePublicOrganization()
+    {
+        using (var model = new LocalModel())
+        {
+            var context = new WellaNor.VCloudModel.VCloudModelEntities(new Uri(model.Uri));
+            var server = new WellaNor.VCloudModel.VcloudServer { Id = 1 };
+            context.AttachTo("VcloudServers", server);
+            var templates = new System.Collections.ObjectModel.Collection<WellaNor.VCloudModel.VAppTemplate>();
+            foreach (var name in new[] { "tpl1", "tpl2" })
+            {
+                templates.Add(new WellaNor.VCloudModel.VAppTemplate { UniqueId = name, Name = name, Organization = new WellaNor.VCloudModel.Organization { Href = "https://vcd/api/org/1" } });
+            }
+
+            WorkflowInvoker.Invoke(new VCloudSaveVAppTemplates(), new Dictionary<string, object> { { "VCloudContext", context }, { "VCloudServer", server }, { "CollectedVAppTemplates", templates } });
+
+            Assert.Single(model.Requests, "POST /Organizations");
+            Assert.Same(templates[0].Organization, templates[1].Organization);
+        }
+    }
+
+    [Fact]
+    public void AfterACloneTheStorageOfTheMachinesDisksTakesTheFreeCapacityThatTheDirectorReports()
+    {
+        var director = new Director();
+        director.Vdc.ComputeCapacity = new ComputeCapacityType { Cpu = new CapacityWithUsageType(), Memory = new CapacityWithUsageType() };
+        VcloudStore.Of(director.Url).Add(new QueryResultOrgVdcStorageProfileRecordType { name = "gold", vdc = director.Vdc.href, storageLimitMB = 102400, storageUsedMB = 40960 }, director.Vdc);
+        using (var services = new VCloudManagementServices())
+        using (var model = new LocalModel())
+        {
+            services.LogOn(director.Url, "admin", "pw", "acme");
+            // The stored host still holds the free capacity from before the clone.
+            var stored = LocalModel.Entry("http://localhost/Storage(guid'" + Guid.NewGuid() + "')", "<d:StorageName>gold</d:StorageName><d:StorageFreeCapacityGB m:type=\"Edm.Int64\">100</d:StorageFreeCapacityGB>");
+            var hostToStorage = LocalModel.Entry("http://localhost/HostToStorage(guid'" + Guid.NewGuid() + "')", "", LocalModel.Link("Storage", stored));
+            model.Feeds["Hosts"] = LocalModel.Entry("http://localhost/Hosts(guid'" + Guid.NewGuid() + "')", "<d:HostUniqueID>" + director.Vdc.id + "</d:HostUniqueID>",
+                "<link rel=\"http://schemas.microsoft.com/ado/2007/08/dataservices/related/HostToStorages\" type=\"application/atom+xml;type=feed\" title=\"HostToStorages\" href=\"x\"><m:inline><feed>" + hostToStorage + "</feed></m:inline></link>");
+            var context = model.Context();
+            var storage = new Storage { StorageID = Guid.NewGuid(), StorageName = "gold", StorageFreeCapacityGB = 100 };
+            context.AttachTo("Storage", storage);
+            var machine = new VirtualMachine { Host = new Host { HostUniqueID = director.Vdc.id } };
+            machine.VMDiskHardware.Add(new VMDiskHardware { HostToStorage = new HostToStorage { Storage = storage } });
+
+            WorkflowInvoker.Invoke(new VCloudUpdateStorageOnMachineClone(), new Dictionary<string, object> { { "DataContext", context }, { "Machine", machine }, { "IsUserVcdSysAdmin", false }, { "Client", services.Client } });
+
+            Assert.Equal(60, storage.StorageFreeCapacityGB);
+            Assert.Contains("MERGE /Storage(guid'" + storage.StorageID + "')", model.Requests);
+        }
+    }
 }
