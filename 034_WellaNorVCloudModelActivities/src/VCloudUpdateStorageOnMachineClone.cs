@@ -57,12 +57,12 @@ namespace WellaNor.VCloudModel.Activities
                     throw new InvalidOperationException(String.Format(CultureInfo.InvariantCulture, "Host '{0}' has no storage", databaseHost.HostName));
                 }
 
-                UpdateStorages(dataContext, virtualMachine, databaseHost.HostToStorages.ToList(), databaseHost);
+                UpdateStorages(dataContext, virtualMachine, VCloudHelpers.CreateMultipleStorageFromStorageProfile(listType, collectedHost).ToList(), databaseHost);
                 dataContext.SaveChanges();
             }
         }
         /// <summary>
-        /// Each disk's storage is matched by name, not by key, against the reloaded host's
+        /// Each disk's storage is matched by name, not by key, against the collected host's
         /// storages.
         /// </summary>
         private void UpdateStorages(ManagementModelEntities dataContext, VirtualMachine virtualMachine, List<HostToStorage> hostToStorages, Host host)
