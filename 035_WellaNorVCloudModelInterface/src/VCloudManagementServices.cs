@@ -38,7 +38,6 @@ namespace WellaNor.VCloudModel.Interface
         public VCloudManagementServices(vCloudClient client)
         {
             Client = client;
-            ServicePointManager.ServerCertificateValidationCallback += (o, c, d, e) => true;
         }
 
         public vCloudClient Client { get; set; }
@@ -159,7 +158,7 @@ namespace WellaNor.VCloudModel.Interface
         }
 
         /// <summary>
-        /// Logs in to VCloud with security cert ignored
+        /// Logs in to VCloud
         /// </summary>
         /// <param name="serverUrl">VCloud service URL</param>
         /// <param name="userName">User name without Org information</param>
