@@ -19,25 +19,6 @@ namespace WellaNor.VCNSModel.Activities
     public sealed class SaveLoadBalancerPools : CodeActivity
     {
         /// <summary>
-        /// This contains the old set of load balancer pools that already exist in the desired state storage (persistence) database.
-        /// </summary>
-        private List<Backendpool> oldPools;
-        /// <summary>
-        /// This contains the old set of load balancer members that already exist in the desired state storage (persistence) database.
-        /// </summary>
-        private List<Member> oldMembers;
-        /// <summary>
-        /// This contains the load balancer that the workflow is operating on.  Note, this is stored because, due to the way
-        /// <see cref="ModelEntitiesExtensions.AddBackendpool"/> is written, it is easier to have the load balancer as a contained
-        /// object.
-        /// </summary>
-        private LoadBalancer loadBalancer;
-        /// <summary>
-        /// This exposes the specific VCNS model that is represented by this model.  It is using the data context for the
-        /// VCNS-DesiredState database.
-        /// </summary>
-        private VCNSModelEntities vcnsDataContext;
-        /// <summary>
         /// Gets or sets the workflow context for the VCNS model.  It uses the VCNS-Desired State database.
         /// </summary>
         [RequiredArgument]
@@ -65,19 +46,21 @@ namespace WellaNor.VCNSModel.Activities
             var startTime = System.DateTime.Now;
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
          
-            vcnsDataContext = VCNSDataContext.Get(context);
+            // The run's state is kept in locals and passed on, because one activity instance can
+            // execute for two workflows at the same time.
+            var vcnsDataContext = VCNSDataContext.Get(context);
             var edge = Edge.Get(context);
             
             // First throws if the edge has no load balancer, so SaveLoadBalancer has to have
             // stored one for this edge before this step runs.
-            loadBalancer = vcnsDataContext.LoadBalancers.Where(lb => lb.Edge.Id == edge.Id).First();
+            var loadBalancer = vcnsDataContext.LoadBalancers.Where(lb => lb.Edge.Id == edge.Id).First();
             // Expanding Members loads each pool's members now, so existingPool.Members is filled
             // when members are compared later.
-            oldPools = vcnsDataContext.Backendpools.Expand(p => p.Members).Where(p => p.LoadBalancer.Id == loadBalancer.Id).ToList();
+            var oldPools = vcnsDataContext.Backendpools.Expand(p => p.Members).Where(p => p.LoadBalancer.Id == loadBalancer.Id).ToList();
 
             // The incoming pools are matched before anything is deleted. Pools that remain
             // unmatched are then deleted; their members are not deleted one by one here.
-            Pools.Get(context).ForEach(p => AddOrUpdateBackendpool(p));
+            Pools.Get(context).ForEach(p => AddOrUpdateBackendpool(p, vcnsDataContext, loadBalancer, oldPools));
             oldPools.ForEach(p => vcnsDataContext.DeleteObject(p));
 
             vcnsDataContext.SaveChanges();
@@ -92,7 +75,10 @@ namespace WellaNor.VCNSModel.Activities
         /// <param name="pool">Load balancer pool to be added or updated to the desired state storage (persistence) database.  If it
         /// exists already, it must have the same <see cref="Backendpool.VCNSId"/>.  This is also used for the members list that is fully managed
         /// by this method.</param>
-        private void AddOrUpdateBackendpool(Backendpool pool)
+        /// <param name="vcnsDataContext">The data context for the VCNS-DesiredState database.</param>
+        /// <param name="loadBalancer">The load balancer that the workflow is operating on.</param>
+        /// <param name="oldPools">The pools of the load balancer that are stored and not yet matched.</param>
+        private static void AddOrUpdateBackendpool(Backendpool pool, VCNSModelEntities vcnsDataContext, LoadBalancer loadBalancer, List<Backendpool> oldPools)
         {
             // Pools are matched by VCNSId. A brand-new pool is added through AddBackEndPool and
             // returns before the member sync, so its members are only stored if AddBackEndPool
@@ -109,10 +95,10 @@ namespace WellaNor.VCNSModel.Activities
 
             // oldMembers is reset for each pool, so members are matched and deleted only within
             // that one pool, never across pools.
-            oldMembers = existingPool.Members.ToList();
+            var oldMembers = existingPool.Members.ToList();
             // ToList takes a copy, so AddMember can change pool.Members while the loop runs
             // without breaking the enumeration.
-            pool.Members.ToList().ForEach(m => AddOrUpdateMember(m, existingPool));
+            pool.Members.ToList().ForEach(m => AddOrUpdateMember(m, existingPool, vcnsDataContext, oldMembers));
             // Whatever is left in oldMembers is no longer in the incoming pool and is removed.
             oldMembers.ForEach(m => vcnsDataContext.DeleteObject(m));
         }
@@ -122,7 +108,9 @@ namespace WellaNor.VCNSModel.Activities
         /// </summary>
         /// <param name="member">Load balance member that contains a <see cref="Member.Address"/> field.  These are unique per pool..</param>
         /// <param name="pool">Load balancer pool that this member is associated with.</param>
-        private void AddOrUpdateMember(Member member, Backendpool pool)
+        /// <param name="vcnsDataContext">The data context for the VCNS-DesiredState database.</param>
+        /// <param name="oldMembers">The members of the pool that are stored and not yet matched.</param>
+        private static void AddOrUpdateMember(Member member, Backendpool pool, VCNSModelEntities vcnsDataContext, List<Member> oldMembers)
         {
             // Address is the member key within a pool. A repeated incoming address is added again
             // once the first match has been taken out.
