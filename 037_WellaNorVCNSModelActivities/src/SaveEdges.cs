@@ -18,21 +18,6 @@ namespace WellaNor.VCNSModel.Activities
     public sealed class SaveEdges : CodeActivity
     {
         /// <summary>
-        /// This contains the old set of edges that already exist in the desired state storage (persistence) database.
-        /// </summary>
-        private List<Edge> oldEdges;
-        /// <summary>
-        /// This contains the datacenter that the workflow is operating on.  Note, this is stored because, due to the way
-        /// <see cref="ModelEntitiesExtensions.AddEdge"/> is written, it is easier to have the datacenter as a contianed
-        /// object.
-        /// </summary>
-        private Datacenter dataCenter;
-        /// <summary>
-        /// This exposes the specific VCNS model that is represented by this model.  It is using the data context for the
-        /// VCNS-DesiredState database.
-        /// </summary>
-        private VCNSModelEntities vcnsDataContext;
-        /// <summary>
         /// Gets or sets the workflow context for the VCNS model.  It uses the VCNS-Desired State database.
         /// </summary>
         [RequiredArgument]
@@ -58,21 +43,21 @@ namespace WellaNor.VCNSModel.Activities
         protected override void Execute(CodeActivityContext context)
         {
             var startTime = System.DateTime.Now;
-            // Each run overwrites the instance fields below, so one activity instance must not
+            // The run's state is kept in locals and passed on, because one activity instance can
             // execute for two workflows at the same time.
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
          
-            vcnsDataContext = VCNSDataContext.Get(context);
-            dataCenter = Datacenter.Get(context);
+            var vcnsDataContext = VCNSDataContext.Get(context);
+            var dataCenter = Datacenter.Get(context);
           
             // The query runs now and fills a list, so the stale-record set is fixed before any
             // adds or updates change the context.
-            oldEdges = vcnsDataContext.Edges.Where(e => e.Datacenter.Id == dataCenter.Id).ToList();
+            var oldEdges = vcnsDataContext.Edges.Where(e => e.Datacenter.Id == dataCenter.Id).ToList();
 
             // Every incoming edge that matches a stored one takes that stored one out of oldEdges,
             // so what remains afterwards is exactly the set of edges no longer reported. An empty
             // input list therefore deletes every edge of the datacenter.
-            Edges.Get(context).ForEach(e => AddOrUpdateEdge(e));
+            Edges.Get(context).ForEach(e => AddOrUpdateEdge(e, vcnsDataContext, dataCenter, oldEdges));
             // Deletes must come after the whole incoming list is matched; run earlier, they would
             // also remove edges that are about to be updated.
             oldEdges.ForEach(e => vcnsDataContext.DeleteEdge(e));
@@ -88,7 +73,10 @@ namespace WellaNor.VCNSModel.Activities
         /// This method adds or updates the given <paramref name="edge"/> in the desired state storage (persistence) database.
         /// </summary>
         /// <param name="edge">Edge to be added or updated.  It adds it if it does not exist (based on the <see cref="Edge.ManagementObjectId"/>.</param>
-        private void AddOrUpdateEdge(Edge edge)
+        /// <param name="vcnsDataContext">The data context for the VCNS-DesiredState database.</param>
+        /// <param name="dataCenter">The datacenter that the workflow is operating on.</param>
+        /// <param name="oldEdges">The edges of the datacenter that are stored and not yet matched.</param>
+        private static void AddOrUpdateEdge(Edge edge, VCNSModelEntities vcnsDataContext, Datacenter dataCenter, List<Edge> oldEdges)
         {
             // Matching uses ManagementObjectId with plain equality, which is case sensitive. If
             // two incoming edges share an id, the second one finds nothing, because the first

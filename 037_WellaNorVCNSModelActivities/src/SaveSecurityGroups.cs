@@ -17,21 +17,6 @@ namespace WellaNor.VCNSModel.Activities
     public sealed class SaveSecurityGroups : CodeActivity
     {
         /// <summary>
-        /// This contains the old set of security groups that already exist in the desired state storage (persistence) database.
-        /// </summary>
-        List<SecurityGroup> oldSecurityGroups;
-        /// <summary>
-        /// This contains the datacenter that the workflow is operating on.  Note, this is stored because, due to the way
-        /// <see cref="ModelEntitiesExtensions.AddSecurityGroup"/> is written, it is easier to have the datacenter as a contianed
-        /// object.
-        /// </summary>
-        Datacenter dataCenter;
-        /// <summary>
-        /// This exposes the specific VCNS model that is represented by this model.  It is using the data context for the
-        /// VCNS-DesiredState database.
-        /// </summary>
-        private VCNSModelEntities vcnsDataContext;
-        /// <summary>
         /// Gets or sets the workflow context for the VCNS model.  It uses the VCNS-Desired State database.
         /// </summary>
         [RequiredArgument]
@@ -57,19 +42,19 @@ namespace WellaNor.VCNSModel.Activities
         protected override void Execute(CodeActivityContext context)
         {
             var startTime = System.DateTime.Now;
-            // Each run overwrites the instance fields, so an instance must not execute for two
-            // workflows at the same time.
+            // The run's state is kept in locals and passed on, because one activity instance can
+            // execute for two workflows at the same time.
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
          
-            vcnsDataContext = VCNSDataContext.Get(context);
-            dataCenter = Datacenter.Get(context);
+            var vcnsDataContext = VCNSDataContext.Get(context);
+            var dataCenter = Datacenter.Get(context);
 
             // Get the security groups.
-            oldSecurityGroups = vcnsDataContext.SecurityGroups.Where(sg => sg.Datacenter.Id == dataCenter.Id).ToList();
+            var oldSecurityGroups = vcnsDataContext.SecurityGroups.Where(sg => sg.Datacenter.Id == dataCenter.Id).ToList();
             // Matched groups are removed from oldSecurityGroups, so after this loop it holds only
             // the groups that are no longer reported. An empty input deletes all of the
             // datacenter's groups.
-            SecurityGroups.Get(context).ForEach(sg => AddOrUpdateSecurityGroup(sg));
+            SecurityGroups.Get(context).ForEach(sg => AddOrUpdateSecurityGroup(sg, vcnsDataContext, dataCenter, oldSecurityGroups));
             // This runs only after every incoming group has had a chance to claim its stored
             // counterpart.
             oldSecurityGroups.ForEach(sg => vcnsDataContext.DeleteObject(sg));
@@ -84,7 +69,10 @@ namespace WellaNor.VCNSModel.Activities
         /// This method adds or updates the given <paramref name="securityGroup"/> in the desired state storage (persistence) database.
         /// </summary>
         /// <param name="securityGroup">Security Group to be added or updated.  It adds it if it does not exist (based on the <see cref="SecurityGroup.ManagementObjectId"/>.</param>
-        private void AddOrUpdateSecurityGroup(SecurityGroup securityGroup)
+        /// <param name="vcnsDataContext">The data context for the VCNS-DesiredState database.</param>
+        /// <param name="dataCenter">The datacenter that the workflow is operating on.</param>
+        /// <param name="oldSecurityGroups">The security groups of the datacenter that are stored and not yet matched.</param>
+        private static void AddOrUpdateSecurityGroup(SecurityGroup securityGroup, VCNSModelEntities vcnsDataContext, Datacenter dataCenter, List<SecurityGroup> oldSecurityGroups)
         {
             // The match ignores case, unlike the edge match. A stored group with a null
             // ManagementObjectId throws here, because Equals is called on that null value.
