@@ -17,21 +17,6 @@ namespace WellaNor.VCNSModel.Activities
     public sealed class SaveSecurityTags : CodeActivity
     {
         /// <summary>
-        /// This contains the old set of security tags that already exist in the desired state storage (persistence) database.
-        /// </summary>
-        List<SecurityTag> oldSecurityTags;
-        /// <summary>
-        /// This contains the vCNS endpoint that the workflow is operating on.  Note, this is stored because, due to the way
-        /// <see cref="ModelEntitiesExtensions.AddSecurityTag"/> is written, it is easier to have the endpoint as a contianed
-        /// object.
-        /// </summary>
-        VCNSEndpoint endpoint;
-        /// <summary>
-        /// This exposes the specific VCNS model that is represented by this model.  It is using the data context for the
-        /// VCNS-DesiredState database.
-        /// </summary>
-        private VCNSModelEntities vcnsDataContext;
-        /// <summary>
         /// Gets or sets the workflow context for the VCNS model.  It uses the VCNS-Desired State database.
         /// </summary>
         [RequiredArgument]
@@ -57,18 +42,18 @@ namespace WellaNor.VCNSModel.Activities
         protected override void Execute(CodeActivityContext context)
         {
             var startTime = System.DateTime.Now;
-            // The instance fields are reset on each run, so concurrent executions on one instance
-            // would share state.
+            // The run's state is kept in locals and passed on, because one activity instance can
+            // execute for two workflows at the same time.
             Logs.WriteTrace(string.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
 
-            vcnsDataContext = VCNSDataContext.Get(context);
-            endpoint = Endpoint.Get(context);
+            var vcnsDataContext = VCNSDataContext.Get(context);
+            var endpoint = Endpoint.Get(context);
 
             // Get the security tags.
-            oldSecurityTags = vcnsDataContext.SecurityTags.Where(st => st.VCNSEndpoint.Id == endpoint.Id).ToList();
+            var oldSecurityTags = vcnsDataContext.SecurityTags.Where(st => st.VCNSEndpoint.Id == endpoint.Id).ToList();
             // After this loop, oldSecurityTags holds only the tags not in the input. An empty
             // input deletes all of the endpoint's tags.
-            SecurityTags.Get(context).ForEach(st => AddOrUpdateSecurityTag(st));
+            SecurityTags.Get(context).ForEach(st => AddOrUpdateSecurityTag(st, vcnsDataContext, endpoint, oldSecurityTags));
             // The delete pass must follow the whole match loop, or tags about to be updated would
             // be deleted too.
             oldSecurityTags.ForEach(st => vcnsDataContext.DeleteObject(st));
@@ -82,7 +67,10 @@ namespace WellaNor.VCNSModel.Activities
         /// This method adds or updates the given <paramref name="securityTag"/> in the desired state storage (persistence) database.
         /// </summary>
         /// <param name="securityTag">Security Tag to be added or updated.  It adds it if it does not exist (based on the <see cref="SecurityTag.ManagementObjectId"/>.</param>
-        private void AddOrUpdateSecurityTag(SecurityTag securityTag)
+        /// <param name="vcnsDataContext">The data context for the VCNS-DesiredState database.</param>
+        /// <param name="endpoint">The vCNS endpoint that the workflow is operating on.</param>
+        /// <param name="oldSecurityTags">The security tags of the endpoint that are stored and not yet matched.</param>
+        private static void AddOrUpdateSecurityTag(SecurityTag securityTag, VCNSModelEntities vcnsDataContext, VCNSEndpoint endpoint, List<SecurityTag> oldSecurityTags)
         {
             // Tags match by ManagementObjectId ignoring case. A stored tag with a null id throws
             // on Equals. A duplicate incoming id is added as a new tag once its match has been
