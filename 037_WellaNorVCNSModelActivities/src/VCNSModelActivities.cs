@@ -168,15 +168,6 @@ namespace WellaNor.VCNSModel.Activities
     public sealed class SaveDatacenters : CodeActivity
     {
         /// <summary>
-        /// These fields hold state for a single Execute call, which AddOrUpdateDatacenter reads.
-        /// They are overwritten on every run.
-        /// </summary>
-        private List<Datacenter> oldDatacenters;
-        private VCNSEndpoint endpoint;
-        private VCNSModelEntities vcnsDataContext;
-
-
-        /// <summary>
         /// <para>
         /// The VCNSModelEntities containing the Datacenters to save
         /// </para>
@@ -217,20 +208,22 @@ namespace WellaNor.VCNSModel.Activities
         {
             var startTime = DateTime.Now;
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityStart, GetType().Name));
-            vcnsDataContext = VCNSDataContext.Get(context);
-            endpoint = Endpoint.Get(context);
+            // The run's state is kept in locals and passed on, because one activity instance can
+            // execute for two workflows at the same time.
+            var vcnsDataContext = VCNSDataContext.Get(context);
+            var endpoint = Endpoint.Get(context);
 
             // This snapshot of the stored datacenters for this endpoint drives the sync.
             // AddOrUpdateDatacenter removes every datacenter it matches from the list, so whatever
             // is left afterwards no longer exists on the VCNS and gets deleted.
-            oldDatacenters = (from dc in vcnsDataContext.Datacenters
+            var oldDatacenters = (from dc in vcnsDataContext.Datacenters
                               where dc.VCNSEndpoint.Id == endpoint.Id
                               select dc).ToList();
 
             // The adds and updates must run before the deletes, because this step is what shrinks
             // oldDatacenters down to the unmatched entries. If the order were swapped, every
             // stored datacenter would be deleted.
-            Datacenters.Get(context).ForEach(dc => AddOrUpdateDatacenter(dc));
+            Datacenters.Get(context).ForEach(dc => AddOrUpdateDatacenter(dc, vcnsDataContext, endpoint, oldDatacenters));
             oldDatacenters.ForEach(dc => vcnsDataContext.DeleteDatacenter(dc));
 
             // A single SaveChanges commits the adds, updates and deletes together for this
@@ -239,7 +232,7 @@ namespace WellaNor.VCNSModel.Activities
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, DateTime.Now - startTime));
         }
 
-        private void AddOrUpdateDatacenter(Datacenter dataCenter)
+        private static void AddOrUpdateDatacenter(Datacenter dataCenter, VCNSModelEntities vcnsDataContext, VCNSEndpoint endpoint, List<Datacenter> oldDatacenters)
         {
             // Datacenters are matched by ManagementObjectId, ignoring case. If two incoming
             // datacenters share an id, the first updates the stored row and removes it from the
@@ -847,11 +840,6 @@ namespace WellaNor.VCNSModel.Activities
     [CdkVisible(false)]
     public sealed class LoadBalancerRemoveDeletedMembers : CodeActivity
     {
-        private VCNSModelEntities vcnsModelEntities;
-        private VCNSClient client;
-        private List<Guid> virtualMachines;
-        private Edge edge;
-
         /// <summary>
         /// <para>
         /// The VCNSModelEntities that own the VCNS objects.
@@ -903,12 +891,12 @@ namespace WellaNor.VCNSModel.Activities
         protected override void Execute(CodeActivityContext context)
         {
             var startTime = DateTime.Now;
-            // The inputs are kept in instance fields so that RemovePoolMembers can reach them.
-            // Because of this, the activity instance holds per-execution state between calls.
-            this.vcnsModelEntities = this.VCNSDataContext.Get(context);
-            this.client = this.Client.Get(context);
-            this.virtualMachines = this.VirtualMachines.Get(context);
-            this.edge = this.Edge.Get(context);
+            // The inputs are kept in locals and passed to RemovePoolMembers, because one activity
+            // instance can execute for two workflows at the same time.
+            var vcnsModelEntities = this.VCNSDataContext.Get(context);
+            var client = this.Client.Get(context);
+            var virtualMachines = this.VirtualMachines.Get(context);
+            var edge = this.Edge.Get(context);
 
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceRemoveDeletedMemebersActivityStarted, GetType().Name, edge.Id));
 
@@ -916,29 +904,29 @@ namespace WellaNor.VCNSModel.Activities
             // Only the Expand path through the first backend pool's Members is requested, so
             // member loading for the other pools depends on how the data service client handles
             // that path.
-            var loadBalancer = this.vcnsModelEntities.LoadBalancers.Expand(lb => lb.Backendpools.First().Members)
+            var loadBalancer = vcnsModelEntities.LoadBalancers.Expand(lb => lb.Backendpools.First().Members)
                                                          .Where(lb => lb.Edge.Id == edge.Id)
                                                          .First<LoadBalancer>();
 
             // The pools are copied with ToList before iterating, so that deleting members while
             // iterating never alters the collection being enumerated. SaveChanges runs once after
             // all pools, which means every local deletion for the edge is committed together.
-            loadBalancer.Backendpools.ToList().ForEach(bp => this.RemovePoolMembers(bp));
-            this.vcnsModelEntities.SaveChanges();
+            loadBalancer.Backendpools.ToList().ForEach(bp => RemovePoolMembers(bp, vcnsModelEntities, client, virtualMachines, edge));
+            vcnsModelEntities.SaveChanges();
             Logs.WriteTrace(String.Format(CultureInfo.InvariantCulture, VCNSStrings.TraceActivityEnd, GetType().Name, DateTime.Now - startTime));
         }
 
-        private void RemovePoolMembers(Backendpool backendPool)
+        private static void RemovePoolMembers(Backendpool backendPool, VCNSModelEntities vcnsModelEntities, VCNSClient client, List<Guid> virtualMachines, Edge edge)
         {
             // A member is removed only when it has a VirtualMachineId and that id is missing from
             // the supplied list. Members with a null VirtualMachineId are never touched, so pool
             // entries that were collected without a machine link stay as they are. For example,
             // with members linked to A, B and null and a list holding only A, just B is removed.
-            var missingMembers = backendPool.Members.Where(m => m.VirtualMachineId != null && !this.virtualMachines.Contains((Guid)m.VirtualMachineId)).ToList();
+            var missingMembers = backendPool.Members.Where(m => m.VirtualMachineId != null && !virtualMachines.Contains((Guid)m.VirtualMachineId)).ToList();
             if (missingMembers.Count > 0)
             {
                 // Get the pool from VCNS
-                var vcnsPool = this.client.GetPoolList(this.edge.ManagementObjectId, backendPool.VCNSId);
+                var vcnsPool = client.GetPoolList(edge.ManagementObjectId, backendPool.VCNSId);
 
                 foreach (var member in missingMembers)
                 {
@@ -956,7 +944,7 @@ namespace WellaNor.VCNSModel.Activities
                             // carries every removal made so far in this pool, so a later post also
                             // repeats the earlier removals. Three missing members mean three
                             // posts.
-                            this.client.PostPoolList(vcnsPool, edge.ManagementObjectId, backendPool.VCNSId);
+                            client.PostPoolList(vcnsPool, edge.ManagementObjectId, backendPool.VCNSId);
                         }
                         catch (HttpRequestException httpEx)
                         {
@@ -973,7 +961,7 @@ namespace WellaNor.VCNSModel.Activities
 
                         // Only delete the local member when the VCNS member removal succeeds.  If it does not
                         // succeed, the two databases will be out of sync.
-                        this.vcnsModelEntities.DeleteObject(member);
+                        vcnsModelEntities.DeleteObject(member);
                     }
                 }
             }
