@@ -77,8 +77,11 @@ namespace WellaNor.VCNSModel {
 		public static void DeleteVCNSEndpoint(this VCNSModelEntities model, VCNSEndpoint endpoint)
 		{
 			// Deletion cascades from datacenters to edges to load balancers, children before
-			// parents. Only datacenters already loaded into this collection are deleted; nothing
-			// here loads it.
+			// parents. Datacenters that are not loaded yet are fetched first so that all are deleted.
+			if (endpoint.Datacenters.Count == 0)
+			{
+				model.LoadProperty(endpoint, "Datacenters");
+			}
 			foreach (Datacenter dc in endpoint.Datacenters)
 			{
 				model.DeleteDatacenter(dc);
@@ -108,6 +111,11 @@ namespace WellaNor.VCNSModel {
 		/// <param name="datacenter">The datacenter.</param>
 		public static void DeleteDatacenter(this VCNSModelEntities model, Datacenter datacenter)
 		{
+			// Edges that are not loaded yet are fetched first so that all are deleted.
+			if (datacenter.Edges.Count == 0)
+			{
+				model.LoadProperty(datacenter, "Edges");
+			}
 			foreach (Edge edge in datacenter.Edges)
 			{
 				model.DeleteEdge(edge);

@@ -27,6 +27,24 @@ public class VCNSModelClientTests
     }
 
     [Fact]
+    public void DeletingAnEndpointWhoseDatacentersAreNotLoadedFetchesAndDeletesThemWithTheirEdges()
+    {
+        using (var service = new LocalModel())
+        {
+            service.Feeds["Datacenters"] = LocalModel.Entry("http://localhost/Datacenters(2)", "<d:Id m:type=\"Edm.Int32\">2</d:Id>");
+            service.Feeds["Edges"] = LocalModel.Entry("http://localhost/Edges(3)", "<d:Id m:type=\"Edm.Int32\">3</d:Id>",
+                LocalModel.Link("LoadBalancer", LocalModel.Entry("http://localhost/LoadBalancers(4)", "<d:Id m:type=\"Edm.Int32\">4</d:Id>")));
+            var model = new VCNSModelEntities(new Uri(service.Uri));
+            var endpoint = new VCNSEndpoint { Id = 1 };
+            model.AttachTo("VCNSEndpoints", endpoint);
+
+            model.DeleteVCNSEndpoint(endpoint);
+
+            Assert.Equal(new[] { "Datacenter", "Edge", "LoadBalancer", "VCNSEndpoint" }, model.Entities.Where(e => e.State == EntityStates.Deleted).Select(e => e.Entity.GetType().Name).OrderBy(n => n));
+        }
+    }
+
+    [Fact]
     public void AddingAPoolAddsItsMembersLinkedToIt()
     {
         var model = new VCNSModelEntities(new Uri("http://localhost:1/VCNSModel.svc"));
