@@ -249,7 +249,7 @@ namespace WellaNor.VCNSModel.Interface
         }
 
         /// <summary>
-        /// Make the http client and override the certificate validator to accept all certificates.
+        /// Make the http client with standard certificate validation.
         /// </summary>
         /// <param name="serviceBaseAddress">The host name of the VCNS Server.</param>
         /// <param name="userName">The VCNS Server username or null if no security.</param>
@@ -259,7 +259,7 @@ namespace WellaNor.VCNSModel.Interface
         protected HttpClient MakeHttpClient(Uri serviceBaseAddress, string userName, string password)
         {
             var messageHandler = new WebRequestHandler();
-            messageHandler.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return true; };
+            messageHandler.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
             this.httpClient = new HttpClient(messageHandler, true);
             this.httpClient.BaseAddress = serviceBaseAddress;
             this.httpClient.Timeout = new TimeSpan(0, 60, 0);
