@@ -30,19 +30,28 @@ namespace WellaNor.VcoModel.Activities
         /// <value>
         /// The management endpoint.
         /// </value>
-        protected ManagementEndpoint Endpoint { get; private set; }
+        protected ManagementEndpoint Endpoint { get { return endpoint; } private set { endpoint = value; } }
 
         /// <summary>
         /// Gets the VCO event logger.
         /// </summary>
         /// <value>The VCO event logger.</value>
-        protected EventLogger EventLogger { get; private set; }
+        protected EventLogger EventLogger { get { return eventLogger; } private set { eventLogger = value; } }
 
         /// <summary>
         /// Gets or sets the model entities context.
         /// </summary>
         /// <value>The model entities context.</value>
-        protected ManagementModelEntities ModelEntitiesContext { get; set; }
+        protected ManagementModelEntities ModelEntitiesContext { get { return modelEntitiesContext; } set { modelEntitiesContext = value; } }
+
+        // One activity definition can execute for several workflow instances at once, and Execute
+        // runs through on one thread, so a run's values are kept per thread.
+        [ThreadStatic]
+        private static ManagementEndpoint endpoint;
+        [ThreadStatic]
+        private static EventLogger eventLogger;
+        [ThreadStatic]
+        private static ManagementModelEntities modelEntitiesContext;
         #endregion
 
 

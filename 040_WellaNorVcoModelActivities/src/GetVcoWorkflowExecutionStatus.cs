@@ -18,12 +18,6 @@ namespace WellaNor.VcoModel.Activities
     public class GetVcoWorkflowExecutionStatus : BaseVcoActivity
     {
         /// <summary>
-        /// Cached on the activity instance, so every later execution reuses the executor built from
-        /// the first token's endpoint and the first run's model context.
-        /// </summary>
-        private VcoWorkflowExecutor vcoWorkflowInvoker;
-
-        /// <summary>
         /// Gets or sets the VCO workflow execution token.
         /// </summary>
         /// <value>The VCO workflow execution token.</value>
@@ -48,14 +42,11 @@ namespace WellaNor.VcoModel.Activities
             try
             {
                 var token = WorkflowExecutionToken.Get(context);
-                if (vcoWorkflowInvoker == null)
-                {
-                    vcoWorkflowInvoker = new VcoWorkflowExecutor(token.Endpoint, ModelEntitiesContext, null);
-                }
-                // The logger is reassigned each run because Initialize creates a new one for the
-                // current VM.
-                vcoWorkflowInvoker.EventLogger = EventLogger;
-                var state = vcoWorkflowInvoker.GetVcoWorkflowExecutionState(token);
+                // Each run builds its own executor from the current token's endpoint and the
+                // current run's model context and logger.
+                var executor = new VcoWorkflowExecutor(token.Endpoint, ModelEntitiesContext, null);
+                executor.EventLogger = EventLogger;
+                var state = executor.GetVcoWorkflowExecutionState(token);
                 EventLogger.LogEvent(UserLogSeverity.Info, string.Format(CultureInfo.InvariantCulture, VcoStrings.GetVcoWorkflowExecutionStatusEnd, token, state));
                 VcoWorkflowExecutionStatus.Set(context, state);
             }
