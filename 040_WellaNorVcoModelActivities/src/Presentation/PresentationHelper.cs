@@ -101,17 +101,22 @@ namespace WellaNor.VcoModel.Activities.Presentation
             // or closing leaves the activity untouched.
             if (workflowDialog.DialogResult != null && workflowDialog.DialogResult.Value)
             {
+                // The same client that served the dialog is reused for loading the selected
+                // workflow's content.
+                VcoWorkflowContent workflowContent = GetVcoWorkflowContent(workflowDialogViewModel.SelectedWorkflow,
+                                                                           vcoClient);
+
+                if (workflowContent == null)
+                {
+                    return;
+                }
+
                 activity.TargetWorkflow = workflowDialogViewModel.SelectedWorkflow.Id;
                 activity.WorkflowName = workflowDialogViewModel.SelectedWorkflow.Name;
 
                 // clear parameter collections
                 activity.InputParameters.Clear();
                 activity.OutputParameters.Clear();
-
-                // The same client that served the dialog is reused for loading the selected
-                // workflow's content.
-                VcoWorkflowContent workflowContent = GetVcoWorkflowContent(workflowDialogViewModel.SelectedWorkflow,
-                                                                           vcoClient);
 
                 foreach (VcoParameter param in workflowContent.InputParameters)
                 {
