@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 
 using WellaNor.ManagementModel;
 using WellaNor.VcoModel.Common.Model;
@@ -30,6 +31,7 @@ namespace WellaNor.VcoModel.Common.Converters
             // Must be called before either conversion. With no context set, both methods fail with
             // NullReferenceException.
             cxt = context;
+            threadContext.Value = context;
         }        
 
         /// <inheritdoc/>
@@ -51,7 +53,7 @@ namespace WellaNor.VcoModel.Common.Converters
                 {
                     new VcoParameter { Name = "vmUuid", VcoType = "string", ClassType = typeof(string)}
                 };
-            cxt.WorkflowInvoker.ExecuteWF(WorkflowGetVMUuid, parameters, outputs);
+            CurrentContext().WorkflowInvoker.ExecuteWF(WorkflowGetVMUuid, parameters, outputs);
             var virtaulMachineId = outputs[0].Value as string;
             // A missing or non-string UUID yields null, whereas the reverse conversion throws when
             // nothing is found.
@@ -60,7 +62,7 @@ namespace WellaNor.VcoModel.Common.Converters
                 return null;
             }
 
-            var cxtManagementModelContext = cxt.ManagementModelContext;
+            var cxtManagementModelContext = CurrentContext().ManagementModelContext;
             {
             // No VM with this UUID gives null. Two or more VMs sharing it make SingleOrDefault
             // throw InvalidOperationException.
@@ -85,7 +87,7 @@ namespace WellaNor.VcoModel.Common.Converters
                     new VcoParameter { Name = "outVm", VcoType = VirtualMachineConverter.VcoType, ClassType = typeof(VcoSdkObject) }
                 };
 
-            cxt.WorkflowInvoker.ExecuteWF(WorkflowGetVMByNameAndUuid, inputArguments, outputArguments);
+            CurrentContext().WorkflowInvoker.ExecuteWF(WorkflowGetVMByNameAndUuid, inputArguments, outputArguments);
             // Nothing found is an error here, and the message carries both the name and the UUID
             // that were sent.
             if (outputArguments[0].Value == null)
@@ -103,5 +105,15 @@ namespace WellaNor.VcoModel.Common.Converters
         /// Holds a reference to the conversion context.
         /// </summary>
         private TypeConverterContext cxt;
+
+        /// <summary>
+        /// Holds the conversion context set on the calling thread.
+        /// </summary>
+        private readonly ThreadLocal<TypeConverterContext> threadContext = new ThreadLocal<TypeConverterContext>();
+
+        private TypeConverterContext CurrentContext()
+        {
+            return threadContext.Value ?? cxt;
+        }
     }
 }
