@@ -50,9 +50,9 @@ namespace WellaNor.VcoModel.Common
            
            if (parameter.ClassType == typeof(bool))
            {
-               // The JSON boolean is assigned directly, without the nested "value.value" used for
-               // dates and plain values.
-               parameter.Value = jsonObject.value;
+               // The JSON boolean is read from the nested "value.value", as for dates and plain
+               // values.
+               parameter.Value = (bool)jsonObject.value.value;
                return;
            }
            

@@ -99,7 +99,8 @@ public class VcoModelTests
         var end = "{\"id\":\"run0\",\"name\":\"Deploy\",\"state\":\"completed\",\"outputParameters\":[" +
             "{\"name\":\"vmName\",\"type\":\"string\",\"value\":{\"value\":\"web1\"}}," +
             "{\"name\":\"ids\",\"type\":\"Array/string\",\"value\":{\"elements\":[{\"objectType\":\"string\",\"value\":\"a\"},{\"objectType\":\"string\",\"value\":\"b\"}]}}," +
-            "{\"name\":\"when\",\"type\":\"Date\",\"value\":{\"value\":\"2013-05-02T14:05:09.120+02:00\"}}]}";
+            "{\"name\":\"when\",\"type\":\"Date\",\"value\":{\"value\":\"2013-05-02T14:05:09.120+02:00\"}}," +
+            "{\"name\":\"ok\",\"type\":\"boolean\",\"value\":{\"value\":true}}]}";
         using (var vco = new VcoServer(new Dictionary<string, string> { { "wf-1", end } }))
         {
             var inputs = new Collection<VcoParameter>
@@ -117,6 +118,7 @@ public class VcoModelTests
             Assert.Equal("web1", outputs[0].Value);
             Assert.Equal(new[] { "a", "b" }, (string[])outputs[1].Value);
             Assert.Equal(new DateTimeOffset(2013, 5, 2, 14, 5, 9, 120, TimeSpan.FromHours(2)).LocalDateTime, outputs[2].Value);
+            Assert.Equal(true, outputs[3].Value);
         }
     }
 
