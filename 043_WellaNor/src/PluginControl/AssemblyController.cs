@@ -80,14 +80,19 @@ namespace PluginControl
         }
 
         /// <summary>
-        /// Create, run and unload in that order; an exception in the work skips the unload and
-        /// leaves the domain alive.
+        /// Create, run and unload in that order; the unload also runs when the work throws.
         /// </summary>
         public void ExecuteSingleCall()
         {
             CreateSecondaryAppDomain();
-            ExecuteInSecondaryAppDomain();
-            UnloadSecondaryAppDomain();
+            try
+            {
+                ExecuteInSecondaryAppDomain();
+            }
+            finally
+            {
+                UnloadSecondaryAppDomain();
+            }
         }
 
         protected Assembly LoadedAssembly
@@ -161,7 +166,7 @@ namespace PluginControl
             if (fileInfo.Exists == false) return null;
 
             var cacheDirectory = GetCacheDirectory(path);
-            var r = new Random();
+            var r = new Random(Guid.NewGuid().GetHashCode());
             var cacheFilename = String.Format("file{0}{1}", r.Next(), fileInfo.Extension);
             var cacheLocation = Path.Combine(cacheDirectory.FullName, cacheFilename);
             var cacheFile = new FileInfo(cacheLocation);
@@ -608,7 +613,9 @@ namespace PluginControl
         public delegate void DisposingEventHandler(Object sender, AssemblyControllerEventArgs e);
         public delegate void DisposedEventHandler(Object sender, AssemblyControllerEventArgs e);
 
+        [field: NonSerialized]
         public event DisposingEventHandler Disposing;
+        [field: NonSerialized]
         public event DisposedEventHandler Disposed;
 
         /// <summary>
