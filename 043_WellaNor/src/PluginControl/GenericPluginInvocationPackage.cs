@@ -66,7 +66,7 @@ namespace PluginControl
         /// <summary>
         /// Calls the method on every matching type in every matching assembly, in dictionary order,
         /// and stops at the first response whose Code is not zero. Returns the last response seen,
-        /// or null when nothing matched.
+        /// or null when nothing matched or the last call gave no PluginResponse.
         /// </summary>
         public static Pkg.PluginResponse InvokeMethodInRangeOfPlugins<TPluginType>(string methodName, params object[] methodParameters)
         {
@@ -91,9 +91,9 @@ namespace PluginControl
                         };
                         invPackage.DoWork();
                         // The cast yields null when the method returns something other than a
-                        // PluginResponse, and the Code check on the next line then throws.
+                        // PluginResponse, and the Code check on the next line then skips it.
                         invPackageResult = invPackage.MethodResult as Pkg.PluginResponse;
-                        if (invPackageResult.Code != 0) //0=Success
+                        if (invPackageResult != null && invPackageResult.Code != 0) //0=Success
                         {
                             // The flag carries the break out of the inner loop so the outer loop
                             // also stops.

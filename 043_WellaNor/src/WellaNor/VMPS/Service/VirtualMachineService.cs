@@ -979,7 +979,7 @@ namespace WellaNor.VMPS.Service
                     PluginResponse response = PluginControl.GenericPluginInvocationPackage.InvokeMethodInRangeOfPlugins<IVMPSVirtualMachineVerification>(
                                                 "ValidateVirtualMachineName",
                                                 pluginVirtualMachine);
-                    if (response.Code != 0)
+                    if (response != null && response.Code != 0)
                     {
                         // Logged only on the first conflict, so the user log is not flooded by
                         // retries.
@@ -1011,7 +1011,7 @@ namespace WellaNor.VMPS.Service
                 PluginResponse response = PluginControl.GenericPluginInvocationPackage.InvokeMethodInRangeOfPlugins<IVMPSVirtualMachineVerification>(
                                                 "ValidateVirtualMachineName",
                                                 pluginVirtualMachine);
-                if (response.Code != 0)
+                if (response != null && response.Code != 0)
                 {
                     throw new ApplicationException(String.Format("Machine name {0} already exists ", machineName));
                 }
@@ -1043,7 +1043,7 @@ namespace WellaNor.VMPS.Service
                 PluginResponse response = PluginControl.GenericPluginInvocationPackage.InvokeMethodInRangeOfPlugins<IVMPSVirtualMachineVerification>(
                                             "ValidateVirtualMachineName",
                                             pluginVirtualMachine);
-                if (response.Code != 0)
+                if (response != null && response.Code != 0)
                 {
                     throw new ApplicationException(String.Format("Name {0} already exists.", machineName));
                 }
