@@ -36,7 +36,7 @@ namespace PluginControl
         {
             get
             {
-                return this.GetType().GetProperty(propertyName).GetValue(this,
+                return this.GetType().GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(this,
                     BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.GetProperty,
                     null,
                     null,
@@ -52,7 +52,7 @@ namespace PluginControl
                 }
                 else
                 {
-                    this.GetType().GetProperty(propertyName).SetValue(this, value,
+                    this.GetType().GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, value,
                         BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty,
                         null,
                         null,
