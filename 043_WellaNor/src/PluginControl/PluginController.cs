@@ -106,10 +106,13 @@ namespace PluginControl
         private void CreateFileSystemWatcher(DirectoryInfo directoryToWatch, string searchString)
         {
             FileSystemWatcher watcher = GetFileSystemWatcher(directoryToWatch);
-            // Only a watcher found in _watchers is disposed, and new watchers are never added to
+            // Only a watcher found in _watchers with the same filter is disposed and taken out of
             // that list.
-            if (watcher != null)
+            if (watcher != null && watcher.Filter == searchString)
+            {
                 watcher.Dispose();
+                _watchers.Remove(watcher);
+            }
 
             Logs.WriteInfo(string.Format("\tWatching {0} in {1}", directoryToWatch.FullName, searchString));
 
@@ -125,6 +128,7 @@ namespace PluginControl
             // Events start only after all handlers are attached, so no early change is lost to a
             // missing handler.
             watcher.EnableRaisingEvents = true;
+            _watchers.Add(watcher);
         }
 
         void Watcher_Renamed(object sender, RenamedEventArgs e)
@@ -375,10 +379,14 @@ namespace PluginControl
 
             if (executeSynchronously)
             {
+                proc.StartInfo.UseShellExecute = false;
+                proc.StartInfo.RedirectStandardOutput = true;
                 bool started = proc.Start();
                 if (started)
                 {
-                    // Returns as soon as the process starts, without waiting for it to exit.
+                    // Reads all standard output, then waits for the process to exit.
+                    result = proc.StandardOutput.ReadToEnd();
+                    proc.WaitForExit();
                     return result;
                 }
                 else
