@@ -312,6 +312,8 @@ namespace WellaNor.VMPS.Common.Workflow.Activities
             // 
             // ThrowInvalidOperationExceptionVdiMisconfigured
             // 
+            activitybind12.Name = "VirtualMachineVdiOperationActivity";
+            activitybind12.Path = "VdiMiscofiguredException";
             this.ThrowInvalidOperationExceptionVdiMisconfigured.FaultType = typeof(InvalidOperationException);
             this.ThrowInvalidOperationExceptionVdiMisconfigured.Name = "ThrowInvalidOperationExceptionVdiMisconfigured";
             this.ThrowInvalidOperationExceptionVdiMisconfigured.SetBinding(ThrowActivity.FaultProperty, activitybind12);
