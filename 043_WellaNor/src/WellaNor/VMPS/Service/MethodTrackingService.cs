@@ -165,9 +165,14 @@ namespace WellaNor.VMPS.Service
 		/// <returns>An instance of a new TrackingChannel object.</returns>
 		protected override TrackingChannel GetTrackingChannel(TrackingParameters parameters)
 		{
-			// This indexer throws KeyNotFoundException for a workflow with no registered tracking
-			// type, whereas the profile methods below tolerate the missing key.
-			return new MethodTrackingChannel(parameters, trackingTypes[parameters.WorkflowType.FullName]);
+			// A workflow with no registered tracking type gets an empty list, as the profile
+			// methods below also tolerate the missing key.
+			List<Type> types;
+			if (!trackingTypes.TryGetValue(parameters.WorkflowType.FullName, out types))
+			{
+				types = new List<Type>();
+			}
+			return new MethodTrackingChannel(parameters, types);
 		}
 
 		protected override bool TryGetProfile(Type workflowType, out TrackingProfile profile)
