@@ -16,8 +16,8 @@ namespace WellaNor.VMPS.Service
 	public class NamedEventMapService : WorkflowRuntimeService
 	{
 		/// <summary>
-		/// Cache keyed by workflow type name, then by state name; entries are added under a lock
-		/// but read without one.
+		/// Cache keyed by workflow type name, then by state name; entries are added and read under
+		/// a lock.
 		/// </summary>
 		Dictionary<string, Dictionary<string, WorkflowState>> _states = new Dictionary<string, Dictionary<string, WorkflowState>>();
 
@@ -27,36 +27,28 @@ namespace WellaNor.VMPS.Service
         {
             string provisionWorkflowType = VMPSMasterWorkflowType;
 
-            // Double-checked add: the unlocked test skips the lock on the common path, and the
-            // locked test stops two threads adding the same key.
-            if (!_states.ContainsKey(provisionWorkflowType))
+            lock (_states)
             {
-                lock (_states)
-                {
-                    if (!_states.ContainsKey(provisionWorkflowType))
-                        _states.Add(provisionWorkflowType, new Dictionary<string, WorkflowState>());
-                }
-            }
+                if (!_states.ContainsKey(provisionWorkflowType))
+                    _states.Add(provisionWorkflowType, new Dictionary<string, WorkflowState>());
 
-            if (!string.IsNullOrEmpty(stateName))
-            {
-                if (!_states[provisionWorkflowType].ContainsKey(stateName))
+                if (!string.IsNullOrEmpty(stateName))
                 {
-                    lock (_states)
+                    if (!_states[provisionWorkflowType].ContainsKey(stateName))
                     {
                         // provisionWorkflowType is passed by ref because BuildStateMap may replace
                         // it with the template's workflow type, and the lookup below must use that
                         // key.
                         BuildStateMap(stateName, virtualMachineTemplateID, ref provisionWorkflowType);
                     }
+                    return _states[provisionWorkflowType][stateName];
                 }
-                return _states[provisionWorkflowType][stateName];
-            }
-            else
-            {
-                // An empty or null state name is answered with a fresh "Unknown" state and is
-                // never cached.
-                return new WorkflowState("Unknown");
+                else
+                {
+                    // An empty or null state name is answered with a fresh "Unknown" state and is
+                    // never cached.
+                    return new WorkflowState("Unknown");
+                }
             }
         }
 
@@ -157,23 +149,16 @@ namespace WellaNor.VMPS.Service
             }
             string workflowType = workflowInfo.AssemblyFQN;
 
-            if (!_states.ContainsKey(workflowType))
+            lock (_states)
             {
-                lock (_states)
-                {
-                    if (!_states.ContainsKey(workflowType))
-                        _states.Add(workflowType, new Dictionary<string, WorkflowState>());
-                }
-            }
+                if (!_states.ContainsKey(workflowType))
+                    _states.Add(workflowType, new Dictionary<string, WorkflowState>());
 
-            if (!_states[workflowType].ContainsKey(stateName))
-            {
-                lock (_states)
-                {
+                if (!_states[workflowType].ContainsKey(stateName))
                     BuildStateMap(stateName, workflowType);
-                }
+
+                return _states[workflowType][stateName];
             }
-            return _states[workflowType][stateName];
         }
 
         /// <summary>
