@@ -58,7 +58,7 @@ namespace WellaNor.VMPS.Service.Utilities
             }
 
             string serviceAddress = CommonSettings.Default.ServiceUri;
-            return RegexQuery.RegExMatch(serviceAddress, "(^[^:]+://[^:]*)").Value;
+            return RegexQuery.RegExMatch(serviceAddress, "(^[^:]+://[^/]*)").Value;
 
         }
 
