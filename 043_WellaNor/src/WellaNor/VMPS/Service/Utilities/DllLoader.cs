@@ -73,9 +73,27 @@ namespace WellaNor.VMPS.Service.Utilities
             {
                 // Each matching file is loaded into the current AppDomain and stays loaded, even
                 // when it holds no suitable type.
-                Assembly assembly = Assembly.LoadFile(fileName);
+                Assembly assembly;
+                Type[] types;
+                try
+                {
+                    assembly = Assembly.LoadFile(fileName);
+                    types = assembly.GetTypes();
+                }
+                catch (BadImageFormatException)
+                {
+                    continue;
+                }
+                catch (FileLoadException)
+                {
+                    continue;
+                }
+                catch (ReflectionTypeLoadException ex)
+                {
+                    types = ex.Types.Where(x => x != null).ToArray();
+                }
 
-                foreach (Type type in assembly.GetTypes())
+                foreach (Type type in types)
                 {
                     // This is a substring match, so the first qualifying type in file and type
                     // order wins.
@@ -108,10 +126,10 @@ namespace WellaNor.VMPS.Service.Utilities
                                     throw new ApplicationException(String.Format("Type {0} does not derive from ", typeof(T).FullName));
                                 }
                             }
-                            else
+                            else if (!type.IsInterface)
                             {
-                                // A name-matching type with no base type ends the whole search
-                                // with an exception.
+                                // A name-matching type, other than an interface, with no base type
+                                // ends the whole search with an exception.
                                 throw new ApplicationException(String.Format("Could not find type {0}", name));
                             }
                         }
