@@ -22,6 +22,8 @@ namespace WellaNor.VMPS.Service
         private Timer bulkRequestTimer;
         private Timer machineRequestTimer;
         private Timer machineWorkflowCreationTimer;
+        private readonly object timerLock = new object();
+        private volatile bool running;
 
         private int interval;
         /// <summary>
@@ -55,6 +57,7 @@ namespace WellaNor.VMPS.Service
         protected override void Start()
         {
             // Arming alone does not stop a callback from running before base.Start completes.
+            this.running = true;
             this.repositoryWorkflowTimer.Change(this.interval, Timeout.Infinite);
             this.processLeaseTimer.Change(this.interval, Timeout.Infinite);
             this.bulkRequestTimer.Change(this.interval, Timeout.Infinite);
@@ -66,15 +69,30 @@ namespace WellaNor.VMPS.Service
 
         protected override void Stop()
         {
-            // Stop only prevents future firings; a callback already running goes on and re-arms
-            // its timer in its finally block.
-            this.repositoryWorkflowTimer.Change(Timeout.Infinite, Timeout.Infinite);
-            this.processLeaseTimer.Change(Timeout.Infinite, Timeout.Infinite);
-            this.bulkRequestTimer.Change(Timeout.Infinite, Timeout.Infinite);
-            this.machineRequestTimer.Change(Timeout.Infinite, Timeout.Infinite);
-            this.machineWorkflowCreationTimer.Change(Timeout.Infinite, Timeout.Infinite);
+            // Stop only prevents future firings; a callback already running goes on but does not
+            // re-arm its timer in its finally block.
+            lock (this.timerLock)
+            {
+                this.running = false;
+                this.repositoryWorkflowTimer.Change(Timeout.Infinite, Timeout.Infinite);
+                this.processLeaseTimer.Change(Timeout.Infinite, Timeout.Infinite);
+                this.bulkRequestTimer.Change(Timeout.Infinite, Timeout.Infinite);
+                this.machineRequestTimer.Change(Timeout.Infinite, Timeout.Infinite);
+                this.machineWorkflowCreationTimer.Change(Timeout.Infinite, Timeout.Infinite);
+            }
 
             base.Stop();
+        }
+
+        private void Rearm(Timer timer)
+        {
+            lock (this.timerLock)
+            {
+                if (this.running)
+                {
+                    timer.Change(this.interval, Timeout.Infinite);
+                }
+            }
         }
 
         void RepositoryWorkflowCallback(object state)
@@ -130,7 +148,7 @@ namespace WellaNor.VMPS.Service
             }
             finally
             {
-                this.repositoryWorkflowTimer.Change(this.interval, Timeout.Infinite);
+                this.Rearm(this.repositoryWorkflowTimer);
             }
         }
 
@@ -234,7 +252,7 @@ namespace WellaNor.VMPS.Service
             }
             finally
             {
-                this.processLeaseTimer.Change(this.interval, Timeout.Infinite);
+                this.Rearm(this.processLeaseTimer);
             }
         }
 
@@ -318,7 +336,7 @@ namespace WellaNor.VMPS.Service
             }
             finally
             {
-                this.bulkRequestTimer.Change(this.interval, Timeout.Infinite);
+                this.Rearm(this.bulkRequestTimer);
             }
         }
 
@@ -379,7 +397,7 @@ namespace WellaNor.VMPS.Service
             }
             finally
             {
-                this.machineRequestTimer.Change(this.interval, Timeout.Infinite);
+                this.Rearm(this.machineRequestTimer);
             }
         }
 
@@ -461,7 +479,7 @@ namespace WellaNor.VMPS.Service
             }
             finally
             {
-                this.machineWorkflowCreationTimer.Change(this.interval, Timeout.Infinite);
+                this.Rearm(this.machineWorkflowCreationTimer);
             }
         }
 

@@ -23,6 +23,8 @@ namespace WellaNor.VMPS.Service
         private Queue<HostStatusReport> _hostStatusReports = new Queue<HostStatusReport>();
         private Object _queueLock = new Object();
         private System.Threading.Timer timer;
+        private readonly object timerLock = new object();
+        private volatile bool running;
         private int interval;
 
         public VirtualMachineStateService(int interval)
@@ -37,6 +39,7 @@ namespace WellaNor.VMPS.Service
         {
             // The timer is armed only once the runtime starts the service, so the first run comes
             // interval milliseconds after Start.
+            running = true;
             timer.Change(interval, Timeout.Infinite);
             base.Start();
         }
@@ -44,7 +47,11 @@ namespace WellaNor.VMPS.Service
         protected override void Stop()
         {
             // Disable the reschedule of the timer.
-            timer.Change(Timeout.Infinite, Timeout.Infinite);            
+            lock (timerLock)
+            {
+                running = false;
+                timer.Change(Timeout.Infinite, Timeout.Infinite);
+            }
 
             base.Stop();
         }
@@ -80,9 +87,9 @@ namespace WellaNor.VMPS.Service
             {
                 // The timer is created one-shot and re-armed only here and in
                 // ProcessHostStatusReports, so runs never overlap. Re-arming in finally keeps the
-                // cycle going after an exception. Stop clears the timer, but a callback already
-                // running re-arms it afterwards.
-                timer.Change(interval, Timeout.Infinite);
+                // cycle going after an exception. Stop clears the timer, and a callback already
+                // running does not re-arm it afterwards.
+                Rearm();
             }
         }
 
@@ -121,8 +128,19 @@ namespace WellaNor.VMPS.Service
             finally
             {
                 // This re-arms the same one-shot timer that the callback re-arms, so a direct call
-                // also schedules the next run.
-                timer.Change(interval, Timeout.Infinite);
+                // also schedules the next run while the service is started.
+                Rearm();
+            }
+        }
+
+        private void Rearm()
+        {
+            lock (timerLock)
+            {
+                if (running)
+                {
+                    timer.Change(interval, Timeout.Infinite);
+                }
             }
         }
 
