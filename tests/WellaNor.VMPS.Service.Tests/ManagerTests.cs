@@ -182,6 +182,17 @@ class Probe
         }
 
         [Fact]
+        public void RuntimeProperties_ReplaceTheBlueprintsMemorySize_WhenGivenByTheAliasMemory()
+        {
+            var service = new VirtualMachineService("http://localhost/VMPS2");
+            var blueprint = new PropertyList { new NameValue("VirtualMachine.Memory.Size", "1024"), new NameValue("VirtualMachine.CPU.Count", "1") };
+
+            var result = (PropertyList)Call(service, "OverrideVirtualMachineWithRuntimeProperties", blueprint, new List<NameValue> { new NameValue("memory", "2048") });
+
+            Assert.Equal(new[] { "VirtualMachine.CPU.Count=1", "VirtualMachine.Memory.Size=2048" }, result.Select(nv => nv.Name + "=" + nv.Value));
+        }
+
+        [Fact]
         public void Authorization_AllowsTheOperationsOfTheUsersGroupRoles_AndRefusesOthers()
         {
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");

@@ -891,7 +891,7 @@ namespace WellaNor.VMPS.Service
 
             foreach (NameValue nv in propertyList)
             {
-                if (!properties.Exists(_nv => String.Compare(nv.Name, _nv.Name, true) == 0))
+                if (!properties.Exists(_nv => String.Compare(nv.Name, GetCanonicalRuntimePropertyName(_nv.Name), true) == 0))
                 {
                     newPropertyList.Add(nv);
                 }
@@ -930,6 +930,28 @@ namespace WellaNor.VMPS.Service
                 }
             }
             return newPropertyList;
+        }
+
+        private static string GetCanonicalRuntimePropertyName(string name)
+        {
+            switch (name.ToLower())
+            {
+                case "memory":
+                case "memorymb":
+                case "virtualmachine.memory.size":
+                    return "VirtualMachine.Memory.Size";
+                case "cpus":
+                case "cpucount":
+                case "cpu":
+                case "virtualmachine.cpu.count":
+                    return "VirtualMachine.CPU.Count";
+                case "disksize":
+                case "disksizegb":
+                case "virtualmachine.disk0.size":
+                    return "VirtualMachine.Disk0.Size";
+                default:
+                    return name;
+            }
         }
 
         /// <summary>
