@@ -204,11 +204,15 @@ namespace WellaNor.VMPS.Service.Workflow.Activities
                 string activityName = callingActivity.Name;
 
                 // The first plugin is started only if the handler allows the batch; otherwise the
-                // list is kept and the activity still returns Executing below when plugins exist.
+                // list is cleared so the activity closes below.
                 if (handler.OnBeforeFirstPreActivityExecute(activityType, activityName) == ExternalWorkflowExecutionPolicy.Invoke)
                 {
                     if (this.PluginTypes != null && this.PluginTypes.Count > 0)
                         ProcessNextExternalWorkflow(callWorkflowService, workflowQueueService, true);
+                }
+                else
+                {
+                    this.PluginTypes = null;
                 }
 
                 // Executing keeps the activity open until the external workflow reports back
@@ -519,7 +523,7 @@ namespace WellaNor.VMPS.Service.Workflow.Activities
                         {
                             return ExternalWorkflowBatchProcessingResult.TerminatedAtIntermediatePoint;
                         }
-                        else if (this.PluginTypeIndex  + 1 == this.PluginTypes.Count - 1)
+                        else if (this.PluginTypeIndex == this.PluginTypes.Count - 1)
                         {
                             previousActionHandler.OnAfterLastPostActivityExecute(activityType, activityName);
                         }
