@@ -158,6 +158,7 @@ namespace WellaNor.VMPS.Service.Workflow.Services
             catch (Exception ex)
             {
                 Logs.WriteInfo(String.Format("[CallExternalWorkflowService.StartWorkflow] External workflow {0} | caller wf id: {1}\r\nException follows:\r\n{2}", workflowType.FullName, primaryWorkflowId, ex));
+                throw;
             }
 
             // The mapping is stored before Start so the completion and termination fallbacks can
