@@ -124,8 +124,8 @@ namespace WellaNor.VMPS.Service.Workflow.Services
 			setStateActivity.TargetStateName = stateName;
 			eventDrivenActivity.Activities.Add(setStateActivity);
 
-			// A validation failure is caught at once, so the changes come back unvalidated and are
-			// still applied.
+			// A validation failure is passed on to the caller, so invalid changes are never
+			// returned or applied.
 			try
 			{
 				if (stateChanges.Validate().Count > 0)
@@ -135,6 +135,7 @@ namespace WellaNor.VMPS.Service.Workflow.Services
 			}
 			catch(InvalidOperationException)
 			{
+				throw;
 			}
 			
 			return stateChanges;
