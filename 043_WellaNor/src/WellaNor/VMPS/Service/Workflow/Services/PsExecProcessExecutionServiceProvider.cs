@@ -69,7 +69,7 @@ namespace WellaNor.VMPS.Service.Workflow.Services
 
             List<string> arguments = new List<string>();
             arguments.Add(psExecArgumentsString);
-            arguments.Add(remoteProcessExecutionRequest.Executable);
+            arguments.Add(QuoteArgument(remoteProcessExecutionRequest.Executable));
             // This string is not quoted, so the caller must already have formatted it for the
             // command line.
             arguments.Add(remoteProcessExecutionRequest.ArgumentsString);
