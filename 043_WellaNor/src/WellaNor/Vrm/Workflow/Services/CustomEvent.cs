@@ -26,11 +26,19 @@ namespace WellaNor.Vrm.Workflow.Services
 	public class CustomEventArgs : ExternalDataEventArgs
 	{
 		/// <summary>
-		/// The custom properties argument is not stored; only the workflow id reaches the base.
+		/// The custom properties argument is stored; the workflow id reaches the base.
 		/// </summary>
 		public CustomEventArgs(Guid WorkflowId, List<CustomProperties> customProperties)
 			: base(WorkflowId)
 		{
+			this._properties = customProperties;
+		}
+
+		private List<CustomProperties> _properties;
+
+		public List<CustomProperties> Properties
+		{
+			get { return this._properties; }
 		}
 	}
 }
