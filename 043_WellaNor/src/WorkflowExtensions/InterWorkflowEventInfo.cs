@@ -43,11 +43,14 @@ namespace WorkflowExtensions
         }
 
         /// <summary>
-        /// When obj2 is an InterWorkflowEventInfo, obj1 must not be null, because the comparison
-        /// calls a method on it.
+        /// When obj1 is null, the result is true only when obj2 is null as well.
         /// </summary>
         public static bool operator ==(InterWorkflowEventInfo obj1, object obj2)
         {
+            if (object.ReferenceEquals(obj1, null))
+            {
+                return object.ReferenceEquals(obj2, null);
+            }
             if (obj2 is InterWorkflowEventInfo)
             {
                 InterWorkflowEventInfo o = (InterWorkflowEventInfo)obj2;
@@ -58,6 +61,10 @@ namespace WorkflowExtensions
 
         public static bool operator !=(InterWorkflowEventInfo obj1, object obj2)
         {
+            if (object.ReferenceEquals(obj1, null))
+            {
+                return !object.ReferenceEquals(obj2, null);
+            }
             if (obj2 is InterWorkflowEventInfo)
             {
                 InterWorkflowEventInfo o = (InterWorkflowEventInfo)obj2;
