@@ -32,9 +32,9 @@ namespace WellaNor.VMPS.CommonUtilities
             // If requested, watch the file for changes
             if (watchForChanges)
             {
-                // The watcher needs the folder and file name apart; a bare file name gives an
-                // empty directory here.
-                _watcher.Path = Path.GetDirectoryName(pathname);
+                // The watcher needs the folder and file name apart; a bare file name is resolved
+                // against the current directory first.
+                _watcher.Path = Path.GetDirectoryName(Path.GetFullPath(pathname));
                 _watcher.Filter = Path.GetFileName(pathname);
                 _watcher.Changed += OnFileChanged;
                 _watcher.Created += OnFileChanged;

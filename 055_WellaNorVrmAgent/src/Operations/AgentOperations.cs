@@ -481,7 +481,7 @@ namespace WellaNor.Vrm.Agent.Operations
             // Setup a file watcher to wait till file change. The external OS setup will change by deleting it for example
             using (FileSystemWatcher watcher = new FileSystemWatcher())
             {
-                watcher.Path = Path.GetDirectoryName(Filename);
+                watcher.Path = Path.GetDirectoryName(Path.GetFullPath(Filename));
                 watcher.Filter = Path.GetFileName(Filename);
                 watcher.NotifyFilter = NotifyFilters.LastAccess | NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.DirectoryName;
                 watcher.EnableRaisingEvents = true;

@@ -24,7 +24,7 @@ namespace WellaNor.Web.ConnectionBuilders {
       OnFileChanged(null, null);
 
       if (watchForChanges) {
-        watcher.Path = Path.GetDirectoryName(pathname);
+        watcher.Path = Path.GetDirectoryName(Path.GetFullPath(pathname));
         watcher.Filter = Path.GetFileName(pathname);
         watcher.Changed += OnFileChanged;
         watcher.Created += OnFileChanged;
