@@ -86,7 +86,11 @@ namespace WellaNor.VMPS.DataAccess
         {
             try
             {
-                Database db = DatabaseFactory.CreateDatabase();
+                Database db;
+                using (SqlConnection connection = GetDatabaseConnection())
+                {
+                    db = new Database(connection.ConnectionString);
+                }
                 using (System.Data.Common.DbCommand sp = db.GetStoredProcCommand(storedProcedure, parameters))
                 {
                     db.ExecuteNonQuery(sp);
