@@ -52,11 +52,11 @@ namespace WellaNor.VMPS.DataAccess
                    {
                        BindId(credential.ID),
                        new SqlParameter("@CredentialName", credential.Name),
-                       new SqlParameter("@CredentialDescription", credential.Description),
-                       new SqlParameter("@UserName", credential.UserName),
-                       new SqlParameter("@Domain", credential.Domain),
-                       new SqlParameter("@Password", credential.Password),
-                       new SqlParameter("@Certificate", credential.Certificate)
+                       new SqlParameter("@CredentialDescription", (object)credential.Description ?? DBNull.Value),
+                       new SqlParameter("@UserName", (object)credential.UserName ?? DBNull.Value),
+                       new SqlParameter("@Domain", (object)credential.Domain ?? DBNull.Value),
+                       new SqlParameter("@Password", (object)credential.Password ?? DBNull.Value),
+                       new SqlParameter("@Certificate", (object)credential.Certificate ?? DBNull.Value)
                    };
         }
 

@@ -79,7 +79,7 @@ namespace WellaNor.VMPS.DataAccess
               new SqlParameter("@Capacity", vMDiskHardware.TotalCapacityInGB),
               new SqlParameter("@DiskName",vMDiskHardware.Name),
               new SqlParameter("@UsedCapacity", vMDiskHardware.UsedCapacityInGB),
-              new SqlParameter("@ExternalDiskID", vMDiskHardware.ExternalDiskID),
+              new SqlParameter("@ExternalDiskID", (object)vMDiskHardware.ExternalDiskID ?? DBNull.Value),
               new SqlParameter("@DeviceID", deviceID),
               new SqlParameter("@IsFixed", vMDiskHardware.IsFixed)
             };

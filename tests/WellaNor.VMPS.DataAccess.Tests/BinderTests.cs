@@ -9,6 +9,7 @@ public class BinderTests
 {
     class CostProfiles : CostProfileManager { public SqlParameter[] Bind(CostProfile p) => BindParameters(p); }
     class Addresses : StaticIPv4AddressManager { public SqlParameter[] Bind(StaticIPv4Address a) => BindParameters(a); }
+    class Credentials : CredentialManager { public SqlParameter[] Bind(Credential c) => BindParameters(c); }
 
     static object Value(SqlParameter[] parameters, string name) => parameters.Single(p => p.ParameterName == name).Value;
 
@@ -22,6 +23,17 @@ public class BinderTests
         Assert.Equal("small", Value(parameters, "@CostProfileName"));
         Assert.Equal(DBNull.Value, Value(parameters, "@CostProfileDescription"));
         Assert.Equal(2m, Value(parameters, "@CpuCost"));
+    }
+
+    [Fact]
+    public void CredentialBinderSendsMissingOptionalFieldsAsNull()
+    {
+        var parameters = new Credentials().Bind(new Credential { Name = "svc", UserName = "svc", Password = "secret" });
+
+        Assert.Equal("svc", Value(parameters, "@UserName"));
+        Assert.Equal(DBNull.Value, Value(parameters, "@CredentialDescription"));
+        Assert.Equal(DBNull.Value, Value(parameters, "@Domain"));
+        Assert.Equal(DBNull.Value, Value(parameters, "@Certificate"));
     }
 
     [Fact]
