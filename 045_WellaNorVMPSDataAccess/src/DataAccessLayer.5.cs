@@ -221,16 +221,19 @@ namespace WellaNor.VMPS.DataAccess
         }
 
         /// <summary>
-        /// The retry loop runs inside the single scope created here, so every attempt shares that
-        /// one transaction.
+        /// Each retry attempt opens its own transaction scope, so a failed attempt is rolled back
+        /// before the next one.
         /// </summary>
         public static void InsertRequestWithRetryTransacted(Request request)
         {
-            using (TransactionScope scope = TransactionScopeFactory.Create())
+            RetryTransactionException.RetryIfNecessary(delegate
             {
-                InsertRequestWithRetry(request);
-                 scope.Complete();
-            }
+                using (TransactionScope scope = TransactionScopeFactory.Create())
+                {
+                    InsertRequest(request);
+                    scope.Complete();
+                }
+            });
         }
 
         public static void UpdateRequest(Request request)
@@ -247,16 +250,19 @@ namespace WellaNor.VMPS.DataAccess
         }
 
         /// <summary>
-        /// The retry loop runs inside the single scope created here, so every attempt shares that
-        /// one transaction.
+        /// Each retry attempt opens its own transaction scope, so a failed attempt is rolled back
+        /// before the next one.
         /// </summary>
         public static void UpdateRequestWithRetryTransacted(Request request)
         {
-            using (TransactionScope scope = TransactionScopeFactory.Create())
+            RetryTransactionException.RetryIfNecessary(delegate
             {
-                UpdateRequestWithRetry(request);
-                scope.Complete();
-            }
+                using (TransactionScope scope = TransactionScopeFactory.Create())
+                {
+                    UpdateRequest(request);
+                    scope.Complete();
+                }
+            });
         }
 
         public static void DeleteRequest(Guid requestID)
