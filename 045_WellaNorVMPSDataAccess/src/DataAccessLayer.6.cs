@@ -452,7 +452,7 @@ namespace WellaNor.VMPS.DataAccess
             HostBase host = DataAccessLayer.LoadHostBaseByReservationIDWithRetry(virtualMachine.HostReservationID);
             HostReservationEx hostReservation = DataAccessLayer.LoadHostReservationWithRetry(virtualMachine.HostReservationID);
             // Null when no storage path in the reservation matches HostStorageReservationID. The
-            // HyperV branch below dereferences it with no null check.
+            // HyperV branch below then skips the storage array identity.
             StorageReservation storagePath = hostReservation.StoragePaths.Find(path => path.ID == virtualMachine.HostStorageReservationID);
 
             List<VirtualMachineNic> virtualMachineNetworks = DataAccessLayer.GetVirtualMachineNetworksWithRetry(virtualMachine.VirtualMachineID);
@@ -475,7 +475,7 @@ namespace WellaNor.VMPS.DataAccess
             {
                 // An empty StorageArrayID leaves the NetApp identity key unset rather than writing
                 // an all-zero value.
-                if (storagePath.Storage.StorageArrayID != Guid.Empty)
+                if (storagePath != null && storagePath.Storage.StorageArrayID != Guid.Empty)
                 {
                     workItem.Properties["NetApp.ManagementEndpoint.Identity"] = storagePath.Storage.StorageArrayID.ToString();
                 }
