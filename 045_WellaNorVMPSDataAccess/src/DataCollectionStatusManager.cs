@@ -66,9 +66,9 @@ namespace WellaNor.VMPS.DataAccess
                 new SqlParameter("@AgentID",status.AgentID),
                 new SqlParameter("@LastCollectedStatus",status.Result),
                 new SqlParameter("@FilterSpecID",status.FilterSpecID),
-                new SqlParameter("@LastCollectedTime",status.LastCollected),
+                new SqlParameter("@LastCollectedTime",(object)status.LastCollected ?? DBNull.Value),
                 new SqlParameter("@EntityID",status.EntityID),
-                new SqlParameter("@CollectionStartTime",status.CollectionStartTime),
+                new SqlParameter("@CollectionStartTime",(object)status.CollectionStartTime ?? DBNull.Value),
                 new SqlParameter("@IsDisabled", status.IsDisabled)
 
             };
