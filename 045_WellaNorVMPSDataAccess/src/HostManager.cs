@@ -21,7 +21,7 @@ namespace WellaNor.VMPS.DataAccess
             // The instance is created and its ID set here, before the base reader runs, because
             // the base class's HostBase cast would yield null for T.
             if (host == null || host.ID != ColumnReader<Guid>.Read(record, "HostID"))
-                    host = new Host() as T;
+                    host = Activator.CreateInstance<T>();
 
             host.ID = ColumnReader<Guid>.Read(record, "HostID");
 

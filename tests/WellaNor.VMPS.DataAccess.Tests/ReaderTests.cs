@@ -27,6 +27,28 @@ public class ReaderTests
     }
 
     [Fact]
+    public void HostExRowReadsIntoAHostEx()
+    {
+        var table = new DataTable();
+        foreach (var column in new[] { "HostID", "AgentAlive", "AgentName", "AllocationType", "ClusterHostID", "CostProfileID", "CostProfileName",
+            "EnterpriseAdminGroupID", "HostComments", "HostDNSName", "HostManufacturer", "HostModel", "HostName", "HostOSType", "HostProcessorSpeed",
+            "HostProcessorType", "HostProcessors", "HostStateID", "HostTotalMemoryMB", "HostTotalStorageGB", "HostUniqueID", "HostUsedMemoryMB",
+            "HostUsedStorageGB", "HostUuid", "IsCluster", "IsTpmEnabled", "IsVRMManaged", "ManagementEndpointID", "NumOfHostReservations",
+            "NumOfVMsCreated", "PhysicalLocationID", "PhysicalLocationName", "ProvisioningAgentID", "RecCreationTime", "RecDeleteTime", "RecUpdateTime" })
+            table.Columns.Add(column, column == "HostID" ? typeof(Guid) : column == "HostName" ? typeof(string) : typeof(object));
+        Guid id = Guid.NewGuid();
+        var row = table.NewRow();
+        row["HostID"] = id;
+        row["HostName"] = "esx1";
+        table.Rows.Add(row);
+
+        var host = Rows.Read(new HostExManager<HostEx>(), table)[0];
+
+        Assert.Equal(id, host.ID);
+        Assert.Equal("esx1", host.HostName);
+    }
+
+    [Fact]
     public void StaticIPv4AddressRowReadsStateAndNicOffsetFromTheirColumns()
     {
         var table = Rows.Table(("ID", typeof(Guid)), ("StaticIPv4NetworkProfileID", typeof(Guid)), ("StaticIPv4RangeID", typeof(Guid)),
