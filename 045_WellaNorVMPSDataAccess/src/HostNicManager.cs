@@ -160,6 +160,13 @@ namespace WellaNor.VMPS.DataAccess
             {
                 foreach (HostNic nic in hostNics)
                 {
+                    // A NIC matching a stored NetworkName takes the stored ID, so the row is updated.
+                    HostNic existing;
+                    if (existingByNetworkName.TryGetValue(nic.NetworkName, out existing) &&
+                        existing.ID != nic.ID)
+                    {
+                        nic.ID = existing.ID;
+                    }
                     Update(nic);
                 }
             }
