@@ -127,7 +127,9 @@ namespace WellaNor.VMPS.DataAccess
                 ResourcePool pool = new ResourcePool();
                 pool.Name = res.ResourcePoolName;
                 pool.HostID = res.HostID;
+                DaoFactory.GetResourcePoolDao().Insert(pool);
                 res.ResourcePool = pool;
+                res.ResourcePoolID = pool.ID;
 
             }
 
