@@ -6,18 +6,19 @@ using WellaNor.VMPS.Model;
 namespace WellaNor.VMPS.DataAccess
 {
     /// <summary>
-    /// Reuses the passed approver without comparing any key, so every row overwrites the same
-    /// instance's fields.
+    /// Reuses the passed approver only when the row's user name matches it; otherwise a new
+    /// instance is created for the row.
     /// </summary>
     internal class RequestApproverReader : RecordReader<RequestApprover>
     {
         public override void ReadInstance(IDataRecord record, ref RequestApprover approver)
         {
-            if (approver == null)
+            string userName = ColumnReader<string>.Read(record, "UserName");
+            if (approver == null || approver.User != userName)
             {
                 approver = new RequestApprover();
             }
-            approver.User = ColumnReader<string>.Read(record, "UserName");
+            approver.User = userName;
             approver.Priority = ColumnReader<int>.Read(record, "RequestApproverPriority");
             approver.Flags = ColumnReader<long>.Read(record, "RequestApproverFlags");
             // The state ID column is read as the RequestAuditType enum.

@@ -27,6 +27,23 @@ public class ReaderTests
     }
 
     [Fact]
+    public void RequestApproverRowsReadAsOneApproverEach()
+    {
+        var table = Rows.Table(("UserName", typeof(string)), ("RequestApproverPriority", typeof(int)), ("RequestApproverFlags", typeof(long)),
+            ("RequestApproverStateID", typeof(byte)));
+        table.Rows.Add("CORP\\ann", 1, 0L, (byte)RequestAuditType.Approved);
+        table.Rows.Add("CORP\\bob", 2, 0L, (byte)RequestAuditType.Rejected);
+
+        var approvers = Rows.Read(new RequestApproverReader(), table);
+
+        Assert.Equal(2, approvers.Count);
+        Assert.Equal("CORP\\ann", approvers[0].User);
+        Assert.Equal(RequestAuditType.Approved, approvers[0].ApprovalState);
+        Assert.Equal("CORP\\bob", approvers[1].User);
+        Assert.Equal(2, approvers[1].Priority);
+    }
+
+    [Fact]
     public void HostExRowReadsIntoAHostEx()
     {
         var table = new DataTable();
