@@ -151,7 +151,8 @@ namespace WellaNor.VMPS.DataAccess
         internal void ReconcileVirtualMachinePhysicalDisk(Guid virtualMachineID, List<VirtualMachinePhysicalDisk> vmDisks, List<VirtualMachinePhysicalDisk> existingVMDisks)
         {
             //if VirtualDisks have no ExternalDiskID then reconcilliation should be executed using DiskName
-            bool modeWithoutExternalDiskID = existingVMDisks.Exists(d => d.ExternalDiskID == null);
+            bool modeWithoutExternalDiskID = existingVMDisks.Exists(d => d.ExternalDiskID == null)
+                                             || vmDisks.Exists(d => d.ExternalDiskID == null);
 
             //vmDisks contains fresh collected disks
             Dictionary<string, VirtualMachinePhysicalDisk> vmDiskDictionary = (modeWithoutExternalDiskID)
@@ -167,7 +168,7 @@ namespace WellaNor.VMPS.DataAccess
             foreach (VirtualMachinePhysicalDisk existingVMDisk in existingVMDisks)
             {
                 // The key chosen here must match the one used to build vmDiskDictionary; if one
-                // stored disk lacks an ExternalDiskID, every disk is matched by DiskName instead.
+                // stored or collected disk lacks an ExternalDiskID, every disk is matched by DiskName.
                 if ((modeWithoutExternalDiskID && !vmDiskDictionary.ContainsKey(existingVMDisk.DiskName))
                     || (!modeWithoutExternalDiskID && !vmDiskDictionary.ContainsKey(existingVMDisk.ExternalDiskID)))
                 {
