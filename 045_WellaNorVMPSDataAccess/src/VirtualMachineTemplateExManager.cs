@@ -55,13 +55,13 @@ namespace WellaNor.VMPS.DataAccess
             NameValue instanceOrderingProperty = hiddenProperties.Find(vmtp => vmtp.Name == VirtualMachineTemplateEx.HiddenProperty_BuildProfileOrder);
             if (instanceOrderingProperty != null)
             {
-                string[] instanceGuids = instanceOrderingProperty.Value.Split(',');
+                string[] instanceGuids = instanceOrderingProperty.Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 if (instanceGuids != null)
                 {
                     foreach (string instanceGuid in instanceGuids)
                     {
                         // The Guid constructor throws on an entry that is not a valid GUID, so an
-                        // order value with blanks or spaces around the commas fails here.
+                        // order value with spaces around the commas fails here.
                         GlobalProfileEx buildProfile = buildProfiles.Find(bp => bp.ID == new Guid(instanceGuid));
                         if (buildProfile != null)
                         {
@@ -195,8 +195,8 @@ namespace WellaNor.VMPS.DataAccess
         }
 
         /// <summary>
-        /// Deletes links no longer listed and then inserts every listed profile, including ones
-        /// already linked. Neither list may be null here because the loops below do not check.
+        /// Deletes links no longer listed and then inserts listed profiles not already linked.
+        /// The existing list may not be null here because the delete loop below does not check.
         /// </summary>
         internal void ReconcileBuildProfiles(Guid templateID, List<GlobalProfileEx> buildProfiles, List<GlobalProfileEx> existingBuildProfiles)
         {
@@ -225,11 +225,13 @@ namespace WellaNor.VMPS.DataAccess
                 }
             }
 
-            // Each listed profile is inserted again on update; a duplicate ID in the list is also
-            // inserted twice.
-            foreach (GlobalProfileEx buildProfile in buildProfiles)
+            // Only profiles not already linked are inserted; duplicate IDs in the list collapse to one.
+            foreach (GlobalProfileEx buildProfile in applicationBuildProfilesDict.Values)
             {
-                InsertBuildProfileTemplateAssociation(templateID, buildProfile.ID);
+                if (!existingBuildProfilesDict.ContainsKey(buildProfile.ID))
+                {
+                    InsertBuildProfileTemplateAssociation(templateID, buildProfile.ID);
+                }
             }
         }
 
