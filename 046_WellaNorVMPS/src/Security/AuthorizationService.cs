@@ -402,7 +402,7 @@ namespace WellaNor.VMPS.Security
                 foreach (string member in group.SecurityInfo.Members)
                 {
                     NTAccount ntAccount = new NTAccount(member);
-                    if (!(ntAccount.IsValidTargetType(typeof(System.Security.Principal.SecurityIdentifier))))
+                    if (TranslateAccountUnknownToSid(member) == null && !IsMappedAccount(ntAccount))
                     {
                         invalidAccounts.Add(member);
                     }
@@ -457,7 +457,7 @@ namespace WellaNor.VMPS.Security
                 foreach (string member in group.SecurityInfo.Members)
                 {
                     NTAccount ntAccount = new NTAccount(member);
-                    if (!(ntAccount.IsValidTargetType(typeof(SecurityIdentifier))))
+                    if (TranslateAccountUnknownToSid(member) == null && !IsMappedAccount(ntAccount))
                     {
                         invalidAccounts.Add(member);
                     }
@@ -914,6 +914,9 @@ namespace WellaNor.VMPS.Security
                 IAzClientContext2 ctxImpersonator = InitializeContext(token.ImpersonatingUser);
                 if (!HasAccess(ctxImpersonator, Operation.ImpersonateUser, group) || !HasAccess(ctxImpersonator, operation, group))
                     throw new ApplicationException("Access Denied");
+                IAzClientContext2 ctxUser = InitializeContext(token.User);
+                if (!HasAccess(ctxUser, operation, group))
+                    throw new ApplicationException("Access Denied");
             }
             else
             {
@@ -930,7 +933,7 @@ namespace WellaNor.VMPS.Security
                 string user = string.IsNullOrEmpty(ctx.UserSamCompat) ? ctx.UserDisplay : ctx.UserSamCompat;
                 var context = ModelContextFactory.CreateModelContext<SecurityModelContext>(user);
                 var entities = context.IdentityTasks.Where(
-                        it => it.RoleAssignmentName == enterpriseAdminRoleName && it.ScopeName != string.Empty).ToList();
+                        it => it.RoleAssignmentName == enterpriseAdminRoleAssignmentName && it.ScopeName != string.Empty).ToList();
                 foreach (var entity in entities)
                 {
                     if (HasAccess(ctx, operation, entity.ScopeName))
@@ -1108,6 +1111,19 @@ namespace WellaNor.VMPS.Security
                     Logs.WriteInfo(string.Format("{0} in {1}:", memberName, containerName), ex);
                 }
                 action(member, memberName);
+            }
+        }
+
+        private static bool IsMappedAccount(NTAccount account)
+        {
+            try
+            {
+                account.Translate(typeof(SecurityIdentifier));
+                return true;
+            }
+            catch (IdentityNotMappedException)
+            {
+                return false;
             }
         }
 
