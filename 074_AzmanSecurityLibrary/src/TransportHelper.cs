@@ -428,11 +428,16 @@ namespace AzmanSecurityLibrary
 
             foreach (IAzApplication srcApp in srcStore.Applications)
             {
-                // Source applications that were not requested are skipped entirely.
-                if (appsNamesList.Contains(srcApp.Name))
+                // Source applications that were not requested are skipped, and a target
+                // application of the same name is kept.
+                if (!appsNamesList.Contains(srcApp.Name))
                 {
-                    // After this loop, destAppsNameList holds every target application whose name
-                    // was not among the requested source applications.
+                    destAppsNameList.Remove(srcApp.Name);
+                }
+                else
+                {
+                    // After this loop, destAppsNameList holds every target application that the
+                    // source lacks.
                     if (destAppsNameList.Contains(srcApp.Name))
                     {
                         destAppsNameList.Remove(srcApp.Name);
@@ -465,6 +470,7 @@ namespace AzmanSecurityLibrary
                 {
                     destStore.DeleteApplication(appName, null);
                 }
+                destStore.Submit(0, null);
             }
         }
 

@@ -362,9 +362,12 @@ namespace WellaNor.VMPS.Service.Security
             foreach (AZROLESLib.IAzApplication srcApplication in srcStore.Applications)
             {
                 if (!filter.Contains(srcApplication.Name))
+                {
+                    list.Remove(srcApplication.Name);
                     continue;
-                // Unlisted destination applications stay in list, so unless patchOnly is set they
-                // are deleted at the end.
+                }
+                // Destination applications absent from the source stay in list, so unless
+                // patchOnly is set they are deleted at the end.
                 if (list.Contains(srcApplication.Name))
                     list.Remove(srcApplication.Name);
                 // An existing application is deleted, submitted and rebuilt from scratch, not
@@ -382,12 +385,12 @@ namespace WellaNor.VMPS.Service.Security
                 }
                 UpdateApplication(destStore, srcApplication);
             }
-            // Nothing submits the store after these deletions. Whether they persist depends on the
-            // store handle opened with the batch-update flag.
+            // The store is submitted after these deletions so they persist.
             if (patchOnly == false)
             {
                 foreach (string name in list)
                     destStore.DeleteApplication(name, null);
+                destStore.Submit(0, null);
             }
         }
         /// <summary>
