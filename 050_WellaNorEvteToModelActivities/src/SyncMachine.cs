@@ -108,6 +108,10 @@ namespace WellaNor.EvteToModel.Activities
             {
                 VirtualDisk disk = (VirtualDisk)vDevice;
                 VirtualDiskFlatVer2BackingInfo backingInfo = disk.backing as VirtualDiskFlatVer2BackingInfo;
+                if (backingInfo == null)
+                {
+                    continue;
+                }
                 VMDiskHardware diskHW = diskHardware.Where(d => d.ExternalDiskID == backingInfo.uuid).FirstOrDefault();
                 if (diskHW != null)
                 {
@@ -146,6 +150,10 @@ namespace WellaNor.EvteToModel.Activities
             {
                 VirtualDisk disk = (VirtualDisk)virtualDevice;
                 VirtualDiskFlatVer2BackingInfo backingInfo = disk.backing as VirtualDiskFlatVer2BackingInfo;
+                if (backingInfo == null)
+                {
+                    continue;
+                }
                 // Integer division by 1024*1024 truncates to whole GB. For example, 41943040 KB
                 // gives 40 and 41943039 KB gives 39.
                 int diskGB = (int)(disk.capacityInKB / (1024 * 1024));
