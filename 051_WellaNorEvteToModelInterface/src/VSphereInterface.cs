@@ -162,26 +162,37 @@ namespace WellaNor.EvteToModel.Interface
             if (managedObjectRef == null)
                 managedObjectRef = session.Session.rootFolder;
 
+            // A recursive container view lists every object of objectType below the start object.
+            var view = session.VimService.CreateContainerView(session.Session.viewManager, managedObjectRef, new[] { objectType }, true);
+
             var specs = new[]
 			{
 				new PropertyFilterSpec
 				{
 					objectSet = new[]
 					{
-						CreateObjectSpec(managedObjectRef, new [] { new SelectionSpec { name = objectName } })
+						CreateObjectSpec(view, new SelectionSpec[] { new TraversalSpec { type = "ContainerView", path = "view", skip = false, skipSpecified = true } })
 					},
 					propSet = new[]
 					{
-						CreatePropertySpec(objectType, properties)
+						CreatePropertySpec(objectType, properties == null || properties.Length == 0 ? properties : properties.Union(new[] { "name" }).ToArray())
 					}
 				}
 			};
-            var content = session.VimService.RetrieveProperties(session.Session.propertyCollector, specs);
+            ObjectContent[] content;
+            try
+            {
+                content = session.VimService.RetrieveProperties(session.Session.propertyCollector, specs);
+            }
+            finally
+            {
+                session.VimService.DestroyView(view);
+            }
 
             // Only the first match is returned, and null when nothing matches.
             if (content.Count() > 0)
             {
-                var objectContent = content.FirstOrDefault();
+                var objectContent = content.FirstOrDefault(o => o.propSet != null && GetObjectProperty<string>(o, "name") == objectName);
                 if (objectContent != null)
                     return objectContent.obj;
             }

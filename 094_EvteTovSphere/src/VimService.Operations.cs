@@ -120,6 +120,23 @@ namespace EvteTo.vSphere {
         
         [SoapDocumentMethod("urn:vim25/5.1", RequestNamespace="urn:vim25", ResponseNamespace="urn:vim25", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement("returnval")]
+        public ManagedObjectReference CreateContainerView(ManagedObjectReference _this, ManagedObjectReference container, [XmlElement("type")] string[] type, bool recursive) {
+            object[] results = this.Invoke("CreateContainerView", new object[] {
+                        _this,
+                        container,
+                        type,
+                        recursive});
+            return ((ManagedObjectReference)(results[0]));
+        }
+        
+        [SoapDocumentMethod("urn:vim25/5.1", RequestNamespace="urn:vim25", ResponseNamespace="urn:vim25", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public void DestroyView(ManagedObjectReference _this) {
+            this.Invoke("DestroyView", new object[] {
+                        _this});
+        }
+        
+        [SoapDocumentMethod("urn:vim25/5.1", RequestNamespace="urn:vim25", ResponseNamespace="urn:vim25", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement("returnval")]
         public ManagedObjectReference FindByInventoryPath(ManagedObjectReference _this, string inventoryPath) {
             object[] results = this.Invoke("FindByInventoryPath", new object[] {
                         _this,

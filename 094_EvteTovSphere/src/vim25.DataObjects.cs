@@ -39,6 +39,7 @@ namespace EvteTo.vSphere {
     public class ServiceContent : DynamicData {
         public ManagedObjectReference rootFolder { get; set; }
         public ManagedObjectReference propertyCollector { get; set; }
+        public ManagedObjectReference viewManager { get; set; }
         public ManagedObjectReference sessionManager { get; set; }
         public ManagedObjectReference searchIndex { get; set; }
         public ManagedObjectReference hostProfileManager { get; set; }
