@@ -111,8 +111,9 @@ namespace WellaNor.Vrm.Agent
             WorkItemResponse workItemResponse, IEnumerable<KeyValuePair<string, long>> storagePoolFreeSpace)
         {
             // A null list means the caller had none or the earlier query failed, so the pools are
-            // queried once more. If this second query also fails, ToList below throws on null.
+            // queried once more. If this second query also fails, no per-disk property is set.
             if (null == storagePoolFreeSpace) storagePoolFreeSpace = GetStoragePoolFreeSpace(propertyBagHelper);
+            if (null == storagePoolFreeSpace) return;
 
             StringBuilder storagesInformation = new StringBuilder(1024);
             // Materialised once so that the Exists/Find lookups for each disk do not query the

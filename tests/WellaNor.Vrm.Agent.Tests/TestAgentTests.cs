@@ -66,6 +66,18 @@ public class TestAgentTests
     }
 
     [Fact]
+    public void APowerOnSucceedsWhereTheStoragePoolsCannotBeRead()
+    {
+        Assert.True(agent.ProcessWorkitem(Item("Inventory", "vm1")).Succeeded);
+        string id = agent.ProcessWorkitem(Item("CreateVM", "vm1")).Properties["VirtualMachine.Admin.UUID"];
+
+        var response = agent.ProcessWorkitem(Item("PowerOn", "vm1", "VirtualMachine.Admin.UUID", id, "VirtualMachine.ManagementEndpoint.Endpoint0.Address", "host9"));
+
+        Assert.True(response.Succeeded, response.Message);
+        Assert.Equal(MachineState.PoweredOn, Stored(id).MachineState);
+    }
+
+    [Fact]
     public void InventoryReportsTheHostItsResourcesAndMachinesAsCollectedObjects()
     {
         var response = agent.ProcessWorkitem(Item("Inventory", "vm1"));
