@@ -12,10 +12,10 @@ namespace WellaNor.Vrm.Agent
     {
         private Dictionary<string, string> _options;
         /// <summary>
-        /// Quotes, backticks and line breaks are removed so a property cannot close the quoted
-        /// value or break the argument line.
+        /// Quotes, backticks and line breaks are removed, and dollar signs in values escaped, so a
+        /// property cannot close the quoted value, expand inside it or break the argument line.
         /// </summary>
-        private static string[] _invalidStrings = new[] { "'", "`", "\"", Environment.NewLine, "\n", "\r" };
+        private static string[] _invalidStrings = new[] { "'", "`", "\"", "\u201C", "\u201D", "\u201E", Environment.NewLine, "\n", "\r" };
 
         public PowerShellPropertyFactory()
         {
@@ -77,7 +77,8 @@ namespace WellaNor.Vrm.Agent
                  // Trimming comes after stripping, so a key such as "a\n" and "a" collapse to the
                  // same option.
                  key = key.Trim();
-                 value = value.Trim();
+                 key = new string(key.Where(c => char.IsLetterOrDigit(c) || c == '_' || c == '-' || c == '.').ToArray());
+                 value = value.Trim().Replace("$", "`$");
                  // For example key "Host" with value "web'01" gives Host="web01".
                  value = string.Format("{0}=\"{1}\"", key, value);
                  options[key] = value;
