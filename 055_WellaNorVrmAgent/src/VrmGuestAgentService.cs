@@ -256,9 +256,9 @@ namespace WellaNor.Vrm.Agent
 
         public void AddResources(List<Resource> resources)
         {
-            // Both resources go under AgentType: the configured agent name and the guest agent
-            // type.
-            resources.Add(new Resource(ResourceNames.AgentType, Args["AgentName"]));
+            // The configured agent name goes under AgentName and the guest agent type under
+            // AgentType.
+            resources.Add(new Resource(ResourceNames.AgentName, Args["AgentName"]));
             resources.Add(new Resource(ResourceNames.AgentType, ResourceValues.AgentTypes.Guest));
         }
 
