@@ -660,9 +660,9 @@ namespace WellaNor.Vrm.Agent {
       /// <param name="group"></param>
       /// <returns></returns>
       private string AddGroupToDomainAccount(string groupString, string group) {
-         // Empty entries are dropped, so an empty Group yields an empty list; entries are not
-         // trimmed, so a value written as "a; b" reads back as "a" and " b".
-         var groups = new List<string>(groupString.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries));
+         // Empty entries are dropped, so an empty Group yields an empty list; entries are
+         // trimmed, so a value written as "a; b" reads back as "a" and "b".
+         var groups = new List<string>(groupString.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()));
          // Duplicates are detected case-insensitively; e.g. existing "Admins" and new "admins"
          // leave one entry.
          if(!groups.Contains(group, StringComparer.OrdinalIgnoreCase))
