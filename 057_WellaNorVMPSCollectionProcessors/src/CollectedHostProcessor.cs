@@ -273,8 +273,8 @@ namespace WellaNor.VMPS.Collection.Processors
                             hostStorage.Type = StorageType.Local;
                         }
                         host.StorageTotalInGB += hostStorage.TotalCapacityInGB;
-                        // AllocatedStorageGB sums free capacity, not used capacity.
-                        host.AllocatedStorageGB += hostStorage.FreeCapacityInGB;
+                        // AllocatedStorageGB sums used capacity, that is total minus free.
+                        host.AllocatedStorageGB += hostStorage.TotalCapacityInGB - hostStorage.FreeCapacityInGB;
                         break;
                     case CollectedObjectType.ResourcePool:
                         host.AddResourcePoolFromName(childObj["Name"], childIdentity.ID);
