@@ -150,6 +150,10 @@ namespace WellaNor.VMPS.Collection.Processors
 
         HostStorage GetStorageFromStorageUniqueID(string storageUrl)
         {
+            if (host == null)
+            {
+                return null;
+            }
             foreach(HostStorage hs in host.Storages)
             {
                 if (hs.UniqueID == storageUrl && !hs.IsDeleted)
@@ -334,7 +338,7 @@ namespace WellaNor.VMPS.Collection.Processors
                 }
                 else
                 {
-                    HostNic newNic = host.GetHostNic(networkNameCollected);
+                    HostNic newNic = host == null ? null : host.GetHostNic(networkNameCollected);
                     if (newNic != null)
                     {
                         // The order passed in counts collected adapters processed so far,
