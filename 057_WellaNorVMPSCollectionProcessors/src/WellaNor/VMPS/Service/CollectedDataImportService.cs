@@ -23,6 +23,8 @@ namespace WellaNor.VMPS.Service
 
         private Timer timer;
         private int interval;
+        private readonly object timerLock = new object();
+        private bool running;
 
         /// <summary>
         /// Responses are queued here with their status already loaded, so the timer thread can
@@ -44,14 +46,22 @@ namespace WellaNor.VMPS.Service
         {
             // One-shot arming: the callback re-arms itself when it finishes, so two callbacks
             // never overlap even when a pass takes longer than the interval.
-            timer.Change(interval, Timeout.Infinite);
+            lock (timerLock)
+            {
+                running = true;
+                timer.Change(interval, Timeout.Infinite);
+            }
 
             base.Start();
         }
 
         protected override void Stop()
         {
-            timer.Change(Timeout.Infinite, Timeout.Infinite);
+            lock (timerLock)
+            {
+                running = false;
+                timer.Change(Timeout.Infinite, Timeout.Infinite);
+            }
 
             base.Stop();
         }
@@ -123,7 +133,13 @@ namespace WellaNor.VMPS.Service
             }
 
             // Re-armed outside the try, so one failing pass never stops later passes.
-            timer.Change(interval, Timeout.Infinite);
+            lock (timerLock)
+            {
+                if (running)
+                {
+                    timer.Change(interval, Timeout.Infinite);
+                }
+            }
         }
 
         private void ProcessDataCollectionResponse(WorkItemResponse response, DataCollectionStatus status)
@@ -372,10 +388,9 @@ namespace WellaNor.VMPS.Service
                             Where(w => String.Compare(w.Name, "vSphereSnapshotInventory", true) == 0).
                             OrderByDescending(w => w.Revision).FirstOrDefault();
 
-                        // workflowDefinition2 is not null-checked. If no
-                        // "vSphereSnapshotInventory" definition exists, this call throws and the
-                        // catch in DataCollectionCallback ends the pass.
-                        if (!CheckIfDataCollectionScheduled(serviceContext, workflowDefinition2, status))
+                        // If no "vSphereSnapshotInventory" definition exists, the snapshot
+                        // request is skipped.
+                        if (workflowDefinition2 != null && !CheckIfDataCollectionScheduled(serviceContext, workflowDefinition2, status))
                         {
                             int workflowInstanceId2 = InsertWorkflowInstance(serviceContext, workflowDefinition2, status);
                             Logs.WriteDebug(String.Format("DC: Created data collection item, WorkflowInstanceId {0}, Task {1}, EntityID {2}, StatusID = {3}",
