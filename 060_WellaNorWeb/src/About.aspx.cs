@@ -42,7 +42,7 @@ namespace WellaNor.Web
         /// </summary>
         protected virtual bool SaveCustomControls()
         {
-            return true;
+            return false;
         }
 
         /// <summary>

@@ -121,7 +121,9 @@ public sealed class SiteHost : MarshalByRefObject
         var response = new SiteResponse();
         using (var writer = new StringWriter())
         {
-            HttpRuntime.ProcessRequest(new Worker(method, path, form, cookie, writer, response));
+            // On a thread of its own, so that a page's Response.End or Redirect, which aborts the thread it runs on, can't
+            // reach the test's thread.
+            new System.Threading.Thread(() => HttpRuntime.ProcessRequest(new Worker(method, path, form, cookie, writer, response))).Start();
             lock (response)
             {
                 while (response.Body == null)

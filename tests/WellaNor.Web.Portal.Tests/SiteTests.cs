@@ -36,6 +36,19 @@ public class SiteTests
     }
 
     [Fact]
+    public void TheAboutPagesCloseGoesHome()
+    {
+        using (var model = new LocalModel())
+        {
+            model.Feed = Appearance;
+            var site = new Site(model.Uri);
+            var close = site.PostBack("/About.aspx", site.Request("GET", "/About.aspx"), "btnClose", "");
+            Assert.True(close.Status == 302, Regex.Replace(close.Body, "<[^>]*>", ""));
+            Assert.EndsWith("/Default.aspx", close.Header("Location"));
+        }
+    }
+
+    [Fact]
     public void TheHomePageShowsTheTabsOfTheUsersTasks()
     {
         using (var model = new LocalModel())
