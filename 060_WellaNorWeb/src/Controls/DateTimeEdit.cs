@@ -44,9 +44,8 @@ namespace WellaNor.Web.Controls
                 dateEdit.Date = date.Date;
                 timeEdit.DateTime = Helper.EvenMinutes(date);
 
-                // Setting a value never unchecks the box; a previously checked never stays
-                // checked.
-                if (!value.HasValue) neverEdit.Checked = true;
+                // The never box is checked for null and unchecked for a real value.
+                neverEdit.Checked = !value.HasValue;
             }
         }
 
@@ -214,9 +213,13 @@ namespace WellaNor.Web.Controls
             // The check box posts C when checked.
             bool never = postCollection[neverEdit.UniqueID] == "C";
 
+            DateTime parsedDate = DateTime.MinValue, parsedTime = DateTime.MinValue;
+            if (!never && !(DateTime.TryParse(datePostData, out parsedDate) && DateTime.TryParse(timePostData, out parsedTime)))
+                return false;
+
             DateTime? date = never
                                  ? null
-                                 : (DateTime?) (DateTime.Parse(datePostData).Date + DateTime.Parse(timePostData).TimeOfDay);
+                                 : (DateTime?) (parsedDate.Date + parsedTime.TimeOfDay);
 
             // Returns true only when the posted value differs from the current one, as
             // IPostBackDataHandler expects.
