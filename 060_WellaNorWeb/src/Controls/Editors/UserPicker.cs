@@ -180,20 +180,17 @@ namespace WellaNor.Web.Controls.Editors
             // Response data
             List<string> users = new List<string>();
 
-            // Any non-empty filter chooses this branch; the filter value itself is not applied to
-            // the query.
+            // Any non-empty filter chooses this branch and limits the query to that group.
             if (this.ProvisioningGroupFilter != Guid.Empty)
             // Users from the provisioning groups
             {
                 List<User> groupUsers = Context.GetServiceContext<ManagementModelEntities>().ProvisioningGroups
-                    .Expand(pg => pg.Users)
+                    .Where(pg => pg.GroupID == this.ProvisioningGroupFilter)
                     .SelectMany(pg => pg.Users, (pg, u) => u)
                     .ToList();
 
                 foreach (User user in groupUsers)
                 {
-                    // A user belonging to several groups is added once per group, so names can
-                    // repeat.
                     users.Add(user.UserName);
                 }
             }
