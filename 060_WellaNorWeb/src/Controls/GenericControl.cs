@@ -64,7 +64,7 @@ namespace WellaNor.Web.Controls
 
                     case ControlTypeEnum.Integer:
 
-                        baseControl = new ASPxSpinEdit() { NumberType = SpinEditNumberType.Float };
+                        baseControl = new ASPxSpinEdit() { NumberType = SpinEditNumberType.Integer };
                         break;
 
                     case ControlTypeEnum.Boolean:
@@ -195,8 +195,8 @@ namespace WellaNor.Web.Controls
         /// </summary>
         private void BindLink(Literal literal)
         {
-            literal.Href = UrlUtility.ResolveUrlEx(Definition.PropertyValue);
-            literal.Text = Definition.DisplayName;
+            literal.Text = "<a href=\"" + System.Web.HttpUtility.HtmlAttributeEncode(UrlUtility.ResolveUrlEx(Definition.PropertyValue)) + "\">" +
+                System.Web.HttpUtility.HtmlEncode(Definition.DisplayName) + "</a>";
         }
 
         private void BindTextBox(ASPxTextBox textBox)
@@ -232,7 +232,7 @@ namespace WellaNor.Web.Controls
             BindEdit(spinEdit);
             spinEdit.Width = 100;
             // Limits fall back to the full int range when missing or unparsable; values are parsed
-            // as int even though the spin edit uses Float number type, so "2.5" is ignored.
+            // as int to match the spin edit's Integer number type, so "2.5" is ignored.
             int intValue;
 
             //MIN 
