@@ -73,7 +73,7 @@ namespace WellaNor.Web.Controls
 			}
 			set
 			{
-				GridViewState GridViewState = GetState(false);
+				GridViewState GridViewState = GetState(true);
 				if (GridViewState != null)
 					GridViewState.UserFilterID = value;
 			}
