@@ -560,7 +560,7 @@ namespace WellaNor.Web.Controls
             HtmlGenericControl div = new HtmlGenericControl("div");
             div.Attributes["class"] = "GridStaticInline";
             Literal literal = new Literal();
-            literal.Text = container.Text;
+            literal.Text = HttpUtility.HtmlEncode(container.Text);
             div.Controls.Add(literal);
             container.Controls.Add(div);
         }
