@@ -229,9 +229,11 @@ namespace WellaNor.Web.Controls
                 ColumnsState.ColumnStates.Clear();
 
                 var list = new HashSet<GridViewColumn>();
-                foreach (var columnName in substrings[0].Split(new char[] { _columnSeparator }, StringSplitOptions.RemoveEmptyEntries))
+                int index = 0;
+                foreach (var columnName in substrings[0].Substring(1).Split(new char[] { _columnSeparator }))
                 {
-                    var column = Grid.Columns[columnName];
+                    var column = columnName.Length > 0 ? Grid.Columns[columnName] : GetUnnamedColumn(index);
+                    index++;
                     if (column == null)
                     {
                         ColumnsState.ColumnStates.Add(new DummyColumnState());
@@ -254,6 +256,14 @@ namespace WellaNor.Web.Controls
             }
 
             base.LoadStateCore(state);
+        }
+
+        private GridViewColumn GetUnnamedColumn(int index)
+        {
+            if (index >= Grid.Columns.Count)
+                return null;
+            GridViewColumn column = Grid.Columns[index];
+            return string.IsNullOrEmpty(column.Name) && !(column is GridViewDataColumn) ? column : null;
         }
     }
 }
