@@ -631,6 +631,10 @@ namespace WellaNor.Web.Controls.Wizards
 			_state.SnapshotState(this);
 
 			// show the step
+			foreach (WizardStep s in _steps)
+			{
+				s.Visible = false;
+			}
 			CurrentStep.Visible = true;
 
 			// navigator
