@@ -25,8 +25,8 @@ namespace DevExpress.Web.ASPxGridView.Export
                                  GridViewPrinterDrawDetailGrid onDrawDetailGrid, int level, int indent) :
             base(exporter, grid, graph, styleHelper, onDrawDetailGrid, level, indent)
         {
-            // Subscribes to the static event and never unsubscribes, so the exporter class keeps a
-            // reference to each printer created.
+            // Subscribes to the static event; DrawRows unsubscribes when it finishes, so the
+            // exporter class does not keep a reference to the printer afterwards.
             ASPxGridViewExporterEx.CancellationRequested += ExASPxGridViewExporter_CancellationRequested;
         }
 
@@ -73,6 +73,8 @@ namespace DevExpress.Web.ASPxGridView.Export
             }
             finally
             {
+                ASPxGridViewExporterEx.CancellationRequested -= ExASPxGridViewExporter_CancellationRequested;
+
                 // Runs on success, on cancel and on exceptions alike, putting back the user's page
                 // size and page, then reloading the data.
                 if (gridEx != null && gridEx.EnableServerSidePaging)
