@@ -1063,8 +1063,8 @@ namespace WellaNor.Web.Discovery
 					}
 				}
 
-				// Flags are overwritten with just the two check box values.
-				selectedVm.Flags = flags;
+				// Flags take the two check box values and keep the power-on flag.
+				selectedVm.Flags = flags | ((selectedVm.Flags ?? 0) & VirtualMachine.FlagsT.PowerOn);
 				selectedVm.Owner = user;
 			}
 
@@ -1317,6 +1317,7 @@ namespace WellaNor.Web.Discovery
 
 			bool powerOn = (vm.Flags & VirtualMachine.FlagsT.PowerOn) == VirtualMachine.FlagsT.PowerOn;
 			bool expandGroupQuota = (vm.Flags & VirtualMachine.FlagsT.ExpandRequestQuota) == VirtualMachine.FlagsT.ExpandRequestQuota;
+			bool expandResourceAllocations = (vm.Flags & VirtualMachine.FlagsT.ExpandResourceAllocations) == VirtualMachine.FlagsT.ExpandResourceAllocations;
 
 			if (powerOn)
 			{
@@ -1329,12 +1330,12 @@ namespace WellaNor.Web.Discovery
 			{
 				foreach (VirtualMachine childVM in vm.ChildVirtualMachines)
 				{
-					ExpandStoragePaths(childVM, reservation, powerOn);
+					ExpandStoragePaths(childVM, reservation, expandResourceAllocations);
 				}
 			}
 			else
 			{
-				ExpandStoragePaths(vm, reservation, powerOn);
+				ExpandStoragePaths(vm, reservation, expandResourceAllocations);
 			}
 
             // A limit of 0 is never raised, and new reservations start at 0. Only a nonzero limit
