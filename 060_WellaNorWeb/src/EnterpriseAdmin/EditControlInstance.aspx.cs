@@ -75,7 +75,8 @@ namespace WellaNor.Web.EnterpriseAdmin
             {
                 string order = (string)e.NewValues["OrderIndex"];
                 int definitionId = (int)(e.NewValues["PropertyDefinitionId"] ?? 0);
-                if (sp.ControlInstances.Any(ci => !ci.OrderIndex.Equals(order) && ci.PropertyDefinitionId == definitionId))
+                int? editedId = e.IsNewRow ? (int?)null : (int)e.Keys[0];
+                if (sp.ControlInstances.Any(ci => ci.Id != editedId && !ci.OrderIndex.Equals(order) && ci.PropertyDefinitionId == definitionId))
                 {
                     e.Errors[ControlInstanceGrid.Columns["PropertyDefinitionId"]] = Resources.Messages.DefinitionAlreadyInUse;
                 }
