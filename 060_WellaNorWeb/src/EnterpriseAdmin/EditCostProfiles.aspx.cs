@@ -49,12 +49,12 @@ namespace WellaNor.Web.EnterpriseAdmin
 
         protected void costGrid_RowValidating(object sender, ASPxDataValidationEventArgs e)
         {
-            // Names are compared ignoring case in the current culture, so "Gold" and "gold" count
+            // Names are compared ignoring case, so "Gold" and "gold" count
             // as the same name.
+            string newName = e.NewValues["CostProfileName"].ToString().ToLower();
             CostProfile duplicateProfile = 
                 this.Context.GetServiceContext<ManagementModelEntities>().CostProfiles.Where(
-                    cp => cp.CostProfileName.Equals(e.NewValues["CostProfileName"].ToString(), 
-                        StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                    cp => cp.CostProfileName.ToLower() == newName).FirstOrDefault();
             if (duplicateProfile != null)
             {
                 // When an existing row is edited and keeps its own name, the match is the row
