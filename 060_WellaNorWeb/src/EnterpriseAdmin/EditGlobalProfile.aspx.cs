@@ -55,6 +55,11 @@ namespace WellaNor.Web.EnterpriseAdmin
                     // fill the page with existing data
                     Guid id = new Guid(Request.QueryString["ProfileID"]);
                     GlobalProfile profile = GetProfile(ctx, id);
+                    if (profile == null)
+                    {
+                        Response.Redirect("~/EnterpriseAdmin/ViewGlobalProfiles.aspx");
+                        return;
+                    }
                     FillPage(profile);
                 }
             }
