@@ -19,8 +19,8 @@ namespace WellaNor.Web.EnterpriseAdmin
         private Host host;
          /// <summary>
          /// Opaque session keys for the storage grid rows, the cost profile list and the
-         /// reservation policy list. Because these keys do not vary per page instance, two open
-         /// edit pages in one session share the same lists.
+         /// reservation policy list. The storage grid key is combined with the host ID, so edit
+         /// pages for different hosts keep separate rows; the lookup lists are shared.
          /// </summary>
          private const string CostGridSessionKey = "1588CE15-C963-493A-B29B-7CDD6AF36D78";
          private const string CostListSessionKey = "A3C77A78-03FF-43F3-85AB-3B6FB08E3158";
@@ -141,8 +141,8 @@ namespace WellaNor.Web.EnterpriseAdmin
 
         public List<HostToStorage> HostToStorages
         {
-            get { return Session[CostGridSessionKey] as List<HostToStorage>; }
-            set { Session[CostGridSessionKey] = value; }
+            get { return Session[CostGridSessionKey + Request.QueryString["HostID"]] as List<HostToStorage>; }
+            set { Session[CostGridSessionKey + Request.QueryString["HostID"]] = value; }
         }
 
         public List<StorageCostProfile> StorageCostProfiles
