@@ -33,7 +33,7 @@ namespace WellaNor.Web.EnterpriseAdmin
         protected void storagePolicyGrid_RowValidating(object sender, ASPxDataValidationEventArgs e)
         {
             HostStorageReservationPolicy check = this.Context.GetServiceContext<ManagementModelEntities>().HostStorageReservationPolicies
-                .Where(hrp => hrp.Name.Equals(e.NewValues["Name"].ToString(), StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                .AsEnumerable().Where(hrp => hrp.Name.Equals(e.NewValues["Name"].ToString(), StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
             if (check != null)
             {
                 // For a new row any match is a duplicate; for an edit, the row matching itself is
@@ -151,7 +151,7 @@ namespace WellaNor.Web.EnterpriseAdmin
         protected void policyGrid_RowValidating(object sender, ASPxDataValidationEventArgs e)
         {
             HostReservationPolicy check = this.Context.GetServiceContext<ManagementModelEntities>().HostReservationPolicies
-                .Where(hrp => hrp.name.Equals(e.NewValues["name"].ToString(), StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                .AsEnumerable().Where(hrp => hrp.name.Equals(e.NewValues["name"].ToString(), StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
             if (check != null)
             {
                 // Same self-match rule as the storage grid, keyed on the lowercase id and name
