@@ -139,10 +139,10 @@ namespace WellaNor.Web.EnterpriseAdmin
             if (e.RowType == GridViewRowType.Data)
             {
                 Literal Value = (Literal)PropertyAttributesGrid.FindRowCellTemplateControl(e.VisibleIndex, null, "txtAttributeValue");
-                Value.Text = ReformatStringForDisplay((string)e.GetValue("AttributeValue"));
+                Value.Text = ReformatStringForDisplay(this.Server.HtmlEncode((string)e.GetValue("AttributeValue")));
 
                 Literal AttributeName = (Literal)PropertyAttributesGrid.FindRowCellTemplateControl(e.VisibleIndex, null, "txtAttributeName");
-                AttributeName.Text = (string)e.GetValue("AttributeName");
+                AttributeName.Text = this.Server.HtmlEncode((string)e.GetValue("AttributeName"));
 
                 GridViewDataColumn col = ((ASPxGridView)sender).Columns["PropertyAttributeTypeName"] as GridViewDataColumn;
             }
