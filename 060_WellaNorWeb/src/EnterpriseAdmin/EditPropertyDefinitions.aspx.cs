@@ -54,7 +54,7 @@ namespace WellaNor.Web.EnterpriseAdmin
 
             if (e.IsNewRow || !newName.Equals(e.OldValues["PropertyName"].ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
-                if (Client.PropertyAttributes.Where(sp => sp.AttributeName.Equals(newName, StringComparison.InvariantCultureIgnoreCase)).Count() > 0)
+                if (Client.PropertyDefinitions.Where(sp => sp.PropertyName.Equals(newName, StringComparison.InvariantCultureIgnoreCase)).Count() > 0)
                 {
                     e.Errors[this.PropertyDefinitionGrid.Columns["PropertyName"]] = Resources.Messages.NameAlreadyInUse;
                 }
@@ -316,12 +316,12 @@ namespace WellaNor.Web.EnterpriseAdmin
                 System.Web.UI.WebControls.Literal literalLayoutName = (System.Web.UI.WebControls.Literal)this.ControlLayoutGrid.FindRowCellTemplateControl(e.VisibleIndex, null, "txtLayoutName");
                 if (literalLayoutName != null)
                 {
-                    literalLayoutName.Text = (string)e.GetValue("LayoutName");
+                    literalLayoutName.Text = Server.HtmlEncode((string)e.GetValue("LayoutName"));
                 }
                 System.Web.UI.WebControls.Literal literalFullDescription = (System.Web.UI.WebControls.Literal)this.ControlLayoutGrid.FindRowCellTemplateControl(e.VisibleIndex, null, "txtFullDescription");
                 if (literalFullDescription != null)
                 {
-                    literalFullDescription.Text = (string)e.GetValue("FullDescription");
+                    literalFullDescription.Text = Server.HtmlEncode((string)e.GetValue("FullDescription"));
                 }
                 System.Web.UI.WebControls.Literal literalLabelWidth = (System.Web.UI.WebControls.Literal)this.ControlLayoutGrid.FindRowCellTemplateControl(e.VisibleIndex, null, "txtLabelWidth");
                 if (literalLabelWidth != null)
