@@ -1214,9 +1214,8 @@ namespace WellaNor.Web.EnterpriseAdmin
                 amazonContext.AddToAmazonHostReservations(amazonReservation);
             }
 
-            // The storage quota is cleared on every save and is not read back from StorageQuota
-            // here.
-            amazonReservation.StorageQuota = null;
+            // The storage quota is read back from StorageQuota; an empty box stores no quota.
+            amazonReservation.StorageQuota = StorageQuota.Value == null ? null : (int?)Convert.ToInt32(StorageQuota.Value);
             KeyPair keyPair = null;
             
             var type = (KeyPairSelection) KeyPairType.Value;
