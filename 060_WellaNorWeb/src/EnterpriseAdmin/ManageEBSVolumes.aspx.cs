@@ -101,6 +101,12 @@ namespace WellaNor.Web.EnterpriseAdmin
 
         protected void Grid_RowUpdating(object sender, DevExpress.Web.Data.ASPxDataUpdatingEventArgs e)
         {
+            if (!isGroupManager)
+            {
+                e.Cancel = true;
+                volumesGrid.CancelEdit();
+                return;
+            }
             var id = (int)e.Keys["Id"];
             var ownerEdit = volumesGrid.FindEditFormTemplateControl("OwnerEdit") as UserPicker;
             var volume = Volumes.Find(v => v.Id == id);
