@@ -330,7 +330,7 @@ namespace WellaNor.Web.GroupAdmin
                 // When the storage grid is shown, it owns the disk settings, so
                 // "VirtualMachine.Disk" properties (matched in any letter case) are kept out of
                 // the property bag.
-                properties = properties.Where(p => !p.PropertyName.StartsWith("VirtualMachine.Disk", StringComparison.OrdinalIgnoreCase));
+                properties = properties.Where(p => !p.PropertyName.StartsWith("VirtualMachine.Disk", StringComparison.OrdinalIgnoreCase)).ToList();
             }
             this.propBag.Properties.Clear();
             this.propBag.AddProperties(properties);
