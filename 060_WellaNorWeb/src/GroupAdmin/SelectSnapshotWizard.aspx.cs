@@ -130,8 +130,8 @@ namespace WellaNor.Web.GroupAdmin
 
             selected.snapshotId = snapshotManager.GetSelectedId();
 
-            // A snapshot is only required when finishing.
-            if (e.Action == WizardStepAction.Finish)
+            // A snapshot is only required when moving forward or finishing.
+            if (e.Action == WizardStepAction.MoveNext || e.Action == WizardStepAction.Jump || e.Action == WizardStepAction.Finish)
             {
                 if (selected.snapshotId >= 0)
                 {
