@@ -894,7 +894,7 @@ namespace WellaNor.Web.Leases
 						return;
 					}
 
-					var userMachineCount = VMCountForUser(assignTo);
+					var userMachineCount = VMCountForUser(normalizedAssignTo);
 					// The null check comes after the comparison; a lifted comparison with null is
 					// false, so a missing limit passes.
 					if (userMachineCount >= KeyTemplate.MaxVMsPerUser && KeyTemplate.MaxVMsPerUser != null)
@@ -1286,7 +1286,7 @@ namespace WellaNor.Web.Leases
 					machineCount.MinValue = 1;
 					if (KeyTemplate.MaxVMsPerUser != null)
 					{
-						var userMachineCount = VMCountForUser(txtAssignTo.Text);
+						var userMachineCount = VMCountForUser(SecurityModelContext.NormalizePrincipal(txtAssignTo.Text));
 						// Reached only when the user already owns at least the limit;
 						// owners-on-behalf get a warning so they can pick another user, while
 						// other users are blocked outright.
