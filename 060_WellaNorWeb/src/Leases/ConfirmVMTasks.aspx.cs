@@ -135,7 +135,7 @@ namespace WellaNor.Web.Leases
             if (MachineOrComponentIsHypervisor())
             {
                 Banner.AddWarning(Resources.Messages.TheMachineYouAreAboutToActOnIsAHypervisor);
-                confirmCheckbox.Text = string.Format("Confirm {0}.", actionWording);
+                confirmCheckbox.Text = string.Format("Confirm {0}.", HttpUtility.HtmlEncode(actionWording));
                 hypervisorRow.Visible = true;
             }
 
