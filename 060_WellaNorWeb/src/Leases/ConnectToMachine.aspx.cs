@@ -175,7 +175,7 @@ namespace WellaNor.Web.Leases
             Response.ContentType = "application/x-ica";
             Response.AddHeader("Content-Disposition", string.Format("attachment; filename=\"{0}.ica\"", vm.VirtualMachineName));
             var sw = new StreamWriter(Response.OutputStream);
-            sw.WriteLine(new IcaConnectionFileBuilder(vm, this.Page.User.Identity.Name, vm.VirtualMachineTemplate.VirtualMachineTemplateProperties).GenerateFile());
+            sw.WriteLine(new IcaConnectionFileBuilder(vm, this.Page.User.Identity.Name, (vm.VirtualMachineTemplate ?? new VirtualMachineTemplate()).VirtualMachineTemplateProperties).GenerateFile());
             sw.Flush();
             Response.Flush();
             Response.End();
@@ -187,7 +187,7 @@ namespace WellaNor.Web.Leases
             Response.ContentType = "application/rdp";
             Response.AddHeader("Content-Disposition", string.Format("attachment; filename=\"{0}.rdp\"", vm.VirtualMachineName));
             var sw = new StreamWriter(Response.OutputStream);
-            sw.WriteLine(new RdpConnectionFileBuilder(vm, this.Page.User.Identity.Name, vm.VirtualMachineTemplate.VirtualMachineTemplateProperties).GenerateFile());
+            sw.WriteLine(new RdpConnectionFileBuilder(vm, this.Page.User.Identity.Name, (vm.VirtualMachineTemplate ?? new VirtualMachineTemplate()).VirtualMachineTemplateProperties).GenerateFile());
             sw.Flush();
             Response.Flush();
             Response.End();
