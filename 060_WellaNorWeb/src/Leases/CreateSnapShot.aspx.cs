@@ -305,8 +305,8 @@ namespace WellaNor.Web.Leases
                 {
                     var newSnapshotname = Session[SessionVariableSnapshotName].ToString();
 
-                    // The lookup is by name only, across all machines' snapshots.
-                    var snapShot = ctx.VMSnapshots.Where(vmSnap => vmSnap.Name == newSnapshotname).FirstOrDefault();
+                    // The lookup is by name among this machine's snapshots.
+                    var snapShot = this.machine.VMSnapshots.Where(vmSnap => vmSnap.Name == newSnapshotname).FirstOrDefault();
 
                     if (snapShot != null)
                     {
