@@ -34,7 +34,7 @@ namespace WellaNor.Web.Leases
             // The roles and the machine type are read in OnInit so that tab visibility is set
             // before OnLoad fills only the visible tabs.
             machineType = Helper.ToMachineType(Request);
-            hasMyMachines = User.IsInRole("Enumerate Requests");
+            hasMyMachines = User.IsInRole("Manage Virtual Machine");
             hasGroupMachines = User.IsInRole("Operate On Behalf Of User");
             hasEnterpriseMachines = User.IsInRole("Manage Enterprise Virtual Machines");
             Helper.GetTabPage(DashboardPager, "MyMachines").Visible = hasMyMachines;
