@@ -53,8 +53,7 @@ namespace WellaNor.AmazonWSModel.Activities
 
         /// <summary>
         /// Per-execution state is kept in fields, so the methods below only work after Execute has
-        /// filled them in; the instance cache in particular must be reset if this activity is ever
-        /// run again.
+        /// filled them in; the instance cache is reset on every run.
         /// </summary>
         private AmazonElasticLoadBalancing client;
         private AmazonWSModelEntities dataContext;
@@ -68,8 +67,18 @@ namespace WellaNor.AmazonWSModel.Activities
         private List<Amazon.ElasticLoadBalancing.Model.Instance> instancesList;
         private Amazon.ElasticLoadBalancing.Model.Instance loadBalancerInstance;
         private Instance instance;
+        // The fields above hold per-run state, so runs that share this activity are serialized.
+        private readonly object syncRoot = new object();
 
         protected override void Execute(CodeActivityContext context)
+        {
+            lock (this.syncRoot)
+            {
+                this.ExecuteSerialized(context);
+            }
+        }
+
+        private void ExecuteSerialized(CodeActivityContext context)
         {
             var virtualMachine = this.VirtualMachine.Get(context);
             this.loadBalancerNames = this.LoadBalancerNames.Get(context);
@@ -87,11 +96,12 @@ namespace WellaNor.AmazonWSModel.Activities
             this.regionName = this.RegionName.Get(context);
             this.accessKeyId = this.AccessKeyId.Get(context);
             this.success = true;
+            this.instance = null;
 
             var splitDelimiter = new[] { ',' };
-            // Split keeps empty entries and does not trim, so "a,,b" yields an empty name, which
-            // is skipped below, and "a, b" yields " b", which will not match a stored name "b".
-            this.loadBalancerNamesList = this.loadBalancerNames.Split(splitDelimiter);
+            // Split keeps empty entries, so "a,,b" yields an empty name, which is skipped below;
+            // each name is trimmed, so "a, b" yields "b", which matches a stored name "b".
+            this.loadBalancerNamesList = this.loadBalancerNames.Split(splitDelimiter).Select(n => n.Trim()).ToArray();
 
             this.loadBalancerInstance = new Amazon.ElasticLoadBalancing.Model.Instance();
             this.loadBalancerInstance.WithInstanceId(this.instanceId);
@@ -184,8 +194,8 @@ namespace WellaNor.AmazonWSModel.Activities
             {
                 try
                 {
-                    // Uses the raw split list, so a listed name with surrounding spaces does not
-                    // protect a stored balancer from being removed.
+                    // Uses the trimmed split list, so a listed name with surrounding spaces still
+                    // protects a stored balancer from being removed.
                     if (!this.loadBalancerNamesList.Contains(loadBalancerName))
                     {
                         if (AmazonLoadBalancingServices.DeregisterInstanceFromLoadBalancer(this.client, this.loadBalancerInstance, loadBalancerName))

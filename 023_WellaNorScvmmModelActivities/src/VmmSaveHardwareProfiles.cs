@@ -37,9 +37,12 @@ namespace WellaNor.ScvmmModel.Activities
         /// Loaded fresh on each Execute; held in fields so the helper methods can match by UniqueId
         /// without further queries.
         /// </summary>
-        private List<HardwareProfile> existingHardwareProfiles;
-        private List<ISO> existingIsos; 
-        private List<Network> existingNetworks;
+        [ThreadStatic]
+        private static List<HardwareProfile> existingHardwareProfiles;
+        [ThreadStatic]
+        private static List<ISO> existingIsos; 
+        [ThreadStatic]
+        private static List<Network> existingNetworks;
         
         #endregion
         #region CodeActivity Overrides
@@ -200,8 +203,11 @@ namespace WellaNor.ScvmmModel.Activities
                     // The stored ISO instance is linked rather than the collected one, because
                     // only stored instances are tracked by the context.
                     ISO isoToLink = existingIsos.Where(i => i.UniqueId == iso.UniqueId).FirstOrDefault();
-                    existingHardwareProfile.ISOs.Add(isoToLink);
-                    scvmmContext.AddLink(existingHardwareProfile, h => h.ISOs, isoToLink);
+                    if (isoToLink != null)
+                    {
+                        existingHardwareProfile.ISOs.Add(isoToLink);
+                        scvmmContext.AddLink(existingHardwareProfile, h => h.ISOs, isoToLink);
+                    }
                 }
             }
         }
@@ -224,8 +230,11 @@ namespace WellaNor.ScvmmModel.Activities
                     // The stored network instance is linked, as the collected object is not
                     // tracked.
                     Network networkToLink = existingNetworks.Where(n => n.UniqueId == network.UniqueId).FirstOrDefault();
-                    existingHardwareProfile.Networks.Add(networkToLink);
-                    scvmmContext.AddLink(existingHardwareProfile, t => t.Networks, networkToLink);
+                    if (networkToLink != null)
+                    {
+                        existingHardwareProfile.Networks.Add(networkToLink);
+                        scvmmContext.AddLink(existingHardwareProfile, t => t.Networks, networkToLink);
+                    }
                 }
             }
         }

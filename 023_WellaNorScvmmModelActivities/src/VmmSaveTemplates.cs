@@ -47,12 +47,12 @@ namespace WellaNor.ScvmmModel.Activities
 			// Only templates of this server are loaded, with their ISO, network and disk links
 			// expanded so the update and delete passes can compare link sets without further
 			// queries.
-			this.existingTemplates = scvmmContext.VMTemplates.Expand(t => t.ISOs).Expand(t => t.Networks).Expand(t => t.VirtualHardDisks).Where(h => h.ScvmmServer.Id == scvmmServer.Id).ToList<VMTemplate>();
+			existingTemplates = scvmmContext.VMTemplates.Expand(t => t.ISOs).Expand(t => t.Networks).Expand(t => t.VirtualHardDisks).Where(h => h.ScvmmServer.Id == scvmmServer.Id).ToList<VMTemplate>();
 			// ISOs, networks and disks are looked up from these lists when linking, so a template
 			// can only be linked to entries already stored for the same server.
-			this.existingIsos = scvmmContext.ISOs.Where(i => i.ScvmmServer.Id == scvmmServer.Id).ToList<ISO>();
-			this.existingNetworks = scvmmContext.Networks.Where(n => n.ScvmmServer.Id == scvmmServer.Id).ToList<Network>();
-			this.existingVhds = scvmmContext.VirtualHardDisks.Where(v => v.ScvmmServer.Id == scvmmServer.Id).ToList<VirtualHardDisk>();
+			existingIsos = scvmmContext.ISOs.Where(i => i.ScvmmServer.Id == scvmmServer.Id).ToList<ISO>();
+			existingNetworks = scvmmContext.Networks.Where(n => n.ScvmmServer.Id == scvmmServer.Id).ToList<Network>();
+			existingVhds = scvmmContext.VirtualHardDisks.Where(v => v.ScvmmServer.Id == scvmmServer.Id).ToList<VirtualHardDisk>();
 
 			foreach (VMTemplate collectedTemplate in collectedTemplates)
 			{
@@ -97,10 +97,14 @@ namespace WellaNor.ScvmmModel.Activities
         /// Filled once per Execute from the repository and read by the helper methods; they hold
         /// state only for the current run.
         /// </summary>
-        List<VMTemplate> existingTemplates;
-		List<ISO> existingIsos;
-		List<Network> existingNetworks;
-		List<VirtualHardDisk> existingVhds;
+        [ThreadStatic]
+        static List<VMTemplate> existingTemplates;
+		[ThreadStatic]
+		static List<ISO> existingIsos;
+		[ThreadStatic]
+		static List<Network> existingNetworks;
+		[ThreadStatic]
+		static List<VirtualHardDisk> existingVhds;
 
 		#endregion
 
@@ -201,8 +205,11 @@ namespace WellaNor.ScvmmModel.Activities
 					// The ISO to link comes from the stored list, not the collected object, so the
 					// link targets an entity the context already tracks.
 					ISO existingIso = existingIsos.Where(i => i.UniqueId == iso.UniqueId).FirstOrDefault();
-					existingTemplate.ISOs.Add(existingIso);
-					scvmmContext.AddLink(existingTemplate, h => h.ISOs, existingIso);
+					if (existingIso != null)
+					{
+						existingTemplate.ISOs.Add(existingIso);
+						scvmmContext.AddLink(existingTemplate, h => h.ISOs, existingIso);
+					}
 				}
 			}
 		}
@@ -224,8 +231,11 @@ namespace WellaNor.ScvmmModel.Activities
 				if (existingTemplate.VirtualHardDisks.Where(v => v.UniqueId == vhd.UniqueId).Count() == 0)
 				{
 					VirtualHardDisk existingVhd = existingVhds.Where(v => v.UniqueId == vhd.UniqueId).FirstOrDefault();
-					existingTemplate.VirtualHardDisks.Add(existingVhd);
-					scvmmContext.AddLink(existingTemplate, t => t.VirtualHardDisks, existingVhd);
+					if (existingVhd != null)
+					{
+						existingTemplate.VirtualHardDisks.Add(existingVhd);
+						scvmmContext.AddLink(existingTemplate, t => t.VirtualHardDisks, existingVhd);
+					}
 				}
 			}
 		}
@@ -247,8 +257,11 @@ namespace WellaNor.ScvmmModel.Activities
 				if (existingTemplate.Networks.Where(n => n.UniqueId == network.UniqueId).Count() == 0)
 				{
 					Network existingNetwork = existingNetworks.Where(n => n.UniqueId == network.UniqueId).FirstOrDefault();
-					existingTemplate.Networks.Add(existingNetwork);
-					scvmmContext.AddLink(existingTemplate, t => t.Networks, existingNetwork);
+					if (existingNetwork != null)
+					{
+						existingTemplate.Networks.Add(existingNetwork);
+						scvmmContext.AddLink(existingTemplate, t => t.Networks, existingNetwork);
+					}
 				}
 			}
 		}

@@ -46,6 +46,15 @@ public class UpgradeTests
     }
 
     [Fact]
+    public void DatabaseTextHidesThePassword()
+    {
+        var db = new FeatureDetected { FeatureType = FeatureType.Database, Name = "vcac", Server = "db01", Username = "sa", Password = "s3cret" };
+
+        Assert.DoesNotContain("s3cret", db.ToString());
+        Assert.Contains("Username:sa, Password:********, ", db.ToString());
+    }
+
+    [Fact]
     public void DatabaseStaysUndefinedWithoutItsSettings()
     {
         var detector = new FeatureAutodetector();
@@ -65,8 +74,9 @@ public class UpgradeTests
 
         RemoveFeature.RemoveAll(new FeaturesDetected { new FeatureDetected { FeatureType = FeatureType.ReportsWebsite, ImagePath = Path.Combine(folder, "Web.config") } }, out message);
 
-        // No IIS configuration to remove the application from here, and no product keys to clean up.
+        // No IIS configuration to remove the application from here, and no product keys to clean up: both are reported.
         Assert.False(Directory.Exists(folder));
-        Assert.Equal(@"Unable to open key SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall", message);
+        Assert.StartsWith("Could not find a part of the path", message);
+        Assert.EndsWith(Environment.NewLine + @"Unable to open key SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall", message);
     }
 }

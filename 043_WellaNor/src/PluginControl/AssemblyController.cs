@@ -80,14 +80,19 @@ namespace PluginControl
         }
 
         /// <summary>
-        /// Create, run and unload in that order; an exception in the work skips the unload and
-        /// leaves the domain alive.
+        /// Create, run and unload in that order; the unload also runs when the work throws.
         /// </summary>
         public void ExecuteSingleCall()
         {
             CreateSecondaryAppDomain();
-            ExecuteInSecondaryAppDomain();
-            UnloadSecondaryAppDomain();
+            try
+            {
+                ExecuteInSecondaryAppDomain();
+            }
+            finally
+            {
+                UnloadSecondaryAppDomain();
+            }
         }
 
         protected Assembly LoadedAssembly
@@ -161,7 +166,7 @@ namespace PluginControl
             if (fileInfo.Exists == false) return null;
 
             var cacheDirectory = GetCacheDirectory(path);
-            var r = new Random();
+            var r = new Random(Guid.NewGuid().GetHashCode());
             var cacheFilename = String.Format("file{0}{1}", r.Next(), fileInfo.Extension);
             var cacheLocation = Path.Combine(cacheDirectory.FullName, cacheFilename);
             var cacheFile = new FileInfo(cacheLocation);
@@ -349,7 +354,7 @@ namespace PluginControl
         {
             get
             {
-                return this.GetType().GetProperty(propertyName).GetValue(this,
+                return this.GetType().GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(this,
                     BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.GetProperty,
                     null,
                     null,
@@ -363,7 +368,7 @@ namespace PluginControl
                 }
                 else
                 {
-                    this.GetType().GetProperty(propertyName).SetValue(this, value,
+                    this.GetType().GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, value,
                         BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty,
                         null,
                         null,
@@ -608,7 +613,9 @@ namespace PluginControl
         public delegate void DisposingEventHandler(Object sender, AssemblyControllerEventArgs e);
         public delegate void DisposedEventHandler(Object sender, AssemblyControllerEventArgs e);
 
+        [field: NonSerialized]
         public event DisposingEventHandler Disposing;
+        [field: NonSerialized]
         public event DisposedEventHandler Disposed;
 
         /// <summary>
