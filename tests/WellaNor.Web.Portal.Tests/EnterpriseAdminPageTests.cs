@@ -4,14 +4,12 @@ using Xunit;
 // The pages under EnterpriseAdmin/, served by the portal's site over a local management model.
 public class EnterpriseAdminPageTests
 {
-    const string Appearance = "<entry><id>http://localhost/AppAppearances(1)</id><content type=\"application/xml\"><m:properties><d:Id m:type=\"Edm.Int32\">1</d:Id><d:AppName>Portal</d:AppName></m:properties></content></entry>";
-
     [Fact]
     public void AControlInstanceEditedToANewOrderKeepingItsDefinitionIsSaved()
     {
         using (var model = new LocalModel())
         {
-            model.Feeds["AppAppearances"] = Appearance;
+            model.Feeds["AppAppearances"] = Site.Appearance;
             model.Feeds["PropertyDefinitions"] = LocalModel.Entry("http://localhost/PropertyDefinitions(7)", "<d:Id m:type=\"Edm.Int32\">7</d:Id><d:PropertyName>Owner</d:PropertyName>");
             var instance = LocalModel.Entry("http://localhost/ControlInstances(1)", "<d:Id m:type=\"Edm.Int32\">1</d:Id><d:OrderIndex>1</d:OrderIndex><d:PropertyDefinitionId m:type=\"Edm.Int32\">7</d:PropertyDefinitionId>");
             model.Feeds["ControlLayouts"] = LocalModel.Entry("http://localhost/ControlLayouts(3)", "<d:Id m:type=\"Edm.Int32\">3</d:Id><d:LayoutName>Request</d:LayoutName>",

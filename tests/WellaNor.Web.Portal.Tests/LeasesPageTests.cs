@@ -4,15 +4,13 @@ using Xunit;
 // The pages under Leases/, served by the portal's site over a local management model.
 public class LeasesPageTests
 {
-    const string Appearance = "<entry><id>http://localhost/AppAppearances(1)</id><content type=\"application/xml\"><m:properties><d:Id m:type=\"Edm.Int32\">1</d:Id><d:AppName>Portal</d:AppName></m:properties></content></entry>";
-
     [Fact]
     public void ConnectingToAMachineWithoutABlueprintGivesItsRdpFile()
     {
         using (var model = new LocalModel())
         {
             const string id = "5b2c1f52-0000-4000-8000-000000000003";
-            model.Feeds["AppAppearances"] = Appearance;
+            model.Feeds["AppAppearances"] = Site.Appearance;
             model.Feeds["VirtualMachines"] = LocalModel.Entry("http://localhost/VirtualMachines(guid'" + id + "')",
                 "<d:VirtualMachineID m:type=\"Edm.Guid\">" + id + "</d:VirtualMachineID><d:VirtualMachineName>web001</d:VirtualMachineName><d:VMDNSName>web001.corp.local</d:VMDNSName>");
 

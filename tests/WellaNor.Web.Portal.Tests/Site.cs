@@ -14,6 +14,9 @@ using System.Web.Hosting;
 // requests, as a browser does.
 sealed class Site
 {
+    // The application's appearance row, which the page header of every page reads.
+    public const string Appearance = "<entry><id>http://localhost/AppAppearances(1)</id><content type=\"application/xml\"><m:properties><d:Id m:type=\"Edm.Int32\">1</d:Id><d:AppName>Portal</d:AppName></m:properties></content></entry>";
+
     public readonly string Root;
     readonly SiteHost host;
     readonly Dictionary<string, string> cookies = new Dictionary<string, string>();

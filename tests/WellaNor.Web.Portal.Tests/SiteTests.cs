@@ -5,14 +5,12 @@ using Xunit;
 
 public class SiteTests
 {
-    const string Appearance = "<entry><id>http://localhost/AppAppearances(1)</id><content type=\"application/xml\"><m:properties><d:Id m:type=\"Edm.Int32\">1</d:Id><d:AppName>Portal</d:AppName></m:properties></content></entry>";
-
     [Fact]
     public void LogonPageIsServedAndALogonGivesTheFormsCookie()
     {
         using (var model = new LocalModel())
         {
-            model.Feed = Appearance;
+            model.Feed = Site.Appearance;
             var site = new Site(model.Uri);
             var page = site.Request("GET", "/Logon/Logon.aspx");
             Assert.True(page.Status == 200, Regex.Replace(page.Body, "<[^>]*>", ""));
@@ -40,7 +38,7 @@ public class SiteTests
     {
         using (var model = new LocalModel())
         {
-            model.Feed = Appearance;
+            model.Feed = Site.Appearance;
             var site = new Site(model.Uri);
             var close = site.PostBack("/About.aspx", site.Request("GET", "/About.aspx"), "btnClose", "");
             Assert.True(close.Status == 302, Regex.Replace(close.Body, "<[^>]*>", ""));
@@ -53,7 +51,7 @@ public class SiteTests
     {
         using (var model = new LocalModel())
         {
-            model.Feeds["AppAppearances"] = Appearance;
+            model.Feeds["AppAppearances"] = Site.Appearance;
             model.Feeds["UICustomizations"] = "<entry><id>http://localhost/UICustomizations(guid'5b2c1f52-0000-4000-8000-000000000002')</id><content type=\"application/xml\"><m:properties><d:id m:type=\"Edm.Guid\">5b2c1f52-0000-4000-8000-000000000002</d:id><d:showdashboard m:type=\"Edm.Boolean\">false</d:showdashboard></m:properties></content></entry>";
             var site = new Site(model.Uri);
             string HomePage(string user, params string[] tasks)
@@ -87,7 +85,7 @@ public class SiteTests
     {
         using (var model = new LocalModel())
         {
-            model.Feeds["AppAppearances"] = Appearance;
+            model.Feeds["AppAppearances"] = Site.Appearance;
             model.Feeds["HostNamePrefixes"] = "<entry><id>http://localhost/HostNamePrefixes(guid'5b2c1f52-0000-4000-8000-000000000001')</id><content type=\"application/xml\"><m:properties><d:HostnamePrefixID m:type=\"Edm.Guid\">5b2c1f52-0000-4000-8000-000000000001</d:HostnamePrefixID><d:MachinePrefix>web</d:MachinePrefix><d:MachineNumberLength m:type=\"Edm.Int32\">3</d:MachineNumberLength><d:NextMachineNo m:type=\"Edm.Int32\">1</d:NextMachineNo></m:properties></content></entry>";
             var site = new Site(model.Uri);
             const string path = "/EnterpriseAdmin/EditHostNamePrefixes.aspx";
@@ -105,7 +103,7 @@ public class SiteTests
     {
         using (var model = new LocalModel())
         {
-            model.Feeds["AppAppearances"] = Appearance;
+            model.Feeds["AppAppearances"] = Site.Appearance;
             var page = new Site(model.Uri).Request("GET", "/VMPSAdmin/AgentConfiguration.aspx");
             Assert.True(page.Status == 200, Regex.Replace(page.Body, "<[^>]*>", ""));
         }
