@@ -62,9 +62,9 @@ namespace WellaNor.Web.MasterPages
         {
             base.OnLoad( e );
 
-            // A major version of 0 means the browser reports no MS DOM, so caching is turned off
+            // A nonzero major version means the browser reports an MS DOM, so caching is turned off
             // for every such browser.
-            if (Request.Browser.MSDomVersion.Major == 0)
+            if (Request.Browser.MSDomVersion.Major != 0)
             {
                 // IE cause weird behavior when the response is cached.  Depending on the
                 // combination of Response.Cache.Public and Response.No.Expires and possibly
