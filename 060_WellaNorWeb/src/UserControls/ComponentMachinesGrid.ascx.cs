@@ -81,7 +81,14 @@ namespace WellaNor.Web.UserControls
 		/// <summary>
 		///     Indicates if the grid is in edit mode or not
 		/// </summary>
-		public bool Enabled { get; set; }
+		public bool Enabled
+		{
+			get { return _enabled; }
+			set { _enabled = value; }
+		}
+
+		// Defaults to editable, and the host can turn this off before prerender.
+		private bool _enabled = true;
 
 		/// <summary>
 		///     Prevent any row from being edited or deleted and show message about why the rows are read-only
@@ -110,9 +117,6 @@ namespace WellaNor.Web.UserControls
 		protected override void OnInit(EventArgs e)
 		{
 			base.OnInit(e);
-
-			// Defaults to editable, and the host can turn this off before prerender.
-			Enabled = true;
 
 			componentMachinesGrid.SettingsText.ConfirmDelete = Resources.Messages.ConfirmRemoveRow;
 			componentMachinesGrid.PreDataBinding += componentMachinesGrid_PreDataBinding;
@@ -221,9 +225,9 @@ namespace WellaNor.Web.UserControls
 		{
 			if (GridType != ComponentMachineGridType.vApp)
 			{
-				// A direct cast, so these fields must hold boxed ints when the row is not a vApp.
-				int newMinimumInstances = (int)e.NewValues["MinimumInstances"];
-				int? newMaximumInstances = (int?)e.NewValues["MaximumInstances"];
+				// The editors may supply decimals, so the values are converted to ints.
+				int newMinimumInstances = Convert.ToInt32(e.NewValues["MinimumInstances"]);
+				int? newMaximumInstances = e.NewValues["MaximumInstances"] == null ? (int?)null : Convert.ToInt32(e.NewValues["MaximumInstances"]);
 
 				// Maximum is optional, but when it is given it must be strictly greater than
 				// minimum. Equal values are rejected.
@@ -288,7 +292,7 @@ namespace WellaNor.Web.UserControls
 				spinEdit.HorizontalAlign = HorizontalAlign.Right;
 				spinEdit.MinValue = 1;
 				spinEdit.MaxValue = 999;
-				spinEdit.NumberType = SpinEditNumberType.Float;
+				spinEdit.NumberType = SpinEditNumberType.Integer;
 				// Only MaximumInstances may be left empty, which maps to the nullable
 				// MaximumInstances.
 				spinEdit.AllowNull = e.Column.FieldName == "MaximumInstances";
@@ -377,10 +381,10 @@ namespace WellaNor.Web.UserControls
 			else
 			{
 				template.Name = newValues["Name"].ToString();
-				template.MinimumInstances = (int)newValues["MinimumInstances"];
-				template.MaximumInstances = (int?)newValues["MaximumInstances"];
-				int startupOrder = (int)newValues["StartupOrder"];
-				int shutdownOrder = (int)newValues["ShutdownOrder"];
+				template.MinimumInstances = Convert.ToInt32(newValues["MinimumInstances"]);
+				template.MaximumInstances = newValues["MaximumInstances"] == null ? (int?)null : Convert.ToInt32(newValues["MaximumInstances"]);
+				int startupOrder = Convert.ToInt32(newValues["StartupOrder"]);
+				int shutdownOrder = Convert.ToInt32(newValues["ShutdownOrder"]);
 				// Setting an order that another row already holds swaps the two values instead of
 				// duplicating. Example: moving a row from startup 3 to 1 gives the old holder of 1
 				// the value 3.

@@ -680,7 +680,7 @@ namespace WellaNor.Web.UserControls
         private void FillValues(Volume volume, OrderedDictionary newValues)
         {
             if (newValues.Contains("Capacity"))
-                volume.Capacity = (int)newValues["Capacity"];
+                volume.Capacity = Convert.ToInt32(newValues["Capacity"]);
             if (newValues.Contains("Device"))
                 volume.Device = (string)newValues["Device"];
             if (newValues.Contains("Label"))
