@@ -77,10 +77,13 @@ namespace WellaNor.Web.UserControls
             LastCompleted.Text = lastCompleted;
             Status.Text = status;
 
-            DataCollectionEnabled.Value = !dataCollectionStatus.IsDisabled;
-            // Stored frequency is in base units and is shown divided by FrequencyUnit, e.g. 7200
-            // with unit 3600 shows 2; a null or 0 frequency leaves the editor empty.
-            Frequency.Value = dataCollectionStatus.Frequency.HasValue && dataCollectionStatus.Frequency != 0 ? (int?)dataCollectionStatus.Frequency / FrequencyUnit : null;
+            if (dataCollectionStatus != null)
+            {
+                DataCollectionEnabled.Value = !dataCollectionStatus.IsDisabled;
+                // Stored frequency is in base units and is shown divided by FrequencyUnit, e.g. 7200
+                // with unit 3600 shows 2; a null or 0 frequency leaves the editor empty.
+                Frequency.Value = dataCollectionStatus.Frequency.HasValue && dataCollectionStatus.Frequency != 0 ? (int?)dataCollectionStatus.Frequency / FrequencyUnit : null;
+            }
 
             // enable buttons
             EnableControls(inProgress);
