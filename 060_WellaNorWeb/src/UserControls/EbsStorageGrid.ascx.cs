@@ -354,7 +354,7 @@ namespace WellaNor.Web.UserControls
                 // to the tooltip.
                 if (!string.IsNullOrEmpty(text) && text.Length > 50)
                 {
-                    e.Cell.Text = text.Substring(0, 50) + "...";
+                    e.Cell.Text = System.Web.HttpUtility.HtmlEncode(text.Substring(0, 50)) + "...";
                     e.Cell.ToolTip = e.CellValue.ToString();
                 }
             }
