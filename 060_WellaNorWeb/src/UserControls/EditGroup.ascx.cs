@@ -285,7 +285,8 @@ namespace WellaNor.Web.UserControls
 
         /// <summary>
         /// Diffs the stored properties against the editor's by exact, case-sensitive name. A stored
-        /// property missing from the editor is deleted, one only in the editor is added, and one in
+        /// property missing from the editor is deleted unless its name starts with "__" (those are
+        /// never loaded into the editor), one only in the editor is added, and one in
         /// both is updated only when its value or a flag differs. Changes are queued; the caller
         /// saves them.
         /// </summary>
@@ -302,7 +303,7 @@ namespace WellaNor.Web.UserControls
                     return string.Compare(p.PropertyName, oldProperty.PropertyName) == 0;
                 });
 
-                if (newProperty == null)
+                if (newProperty == null && !oldProperty.PropertyName.StartsWith("__"))
                 {
                     managementContext.AttachIfNeeded("ProvisioningGroupProperties", oldProperty);
                     managementContext.DeleteObject(oldProperty);
