@@ -348,33 +348,34 @@ namespace WellaNor.Web.UserControls
 
 				foreach (HostReservation hostReservation in HostReservations)
 				{
+					var stats = hostReservation.HostReservationStats ?? new HostReservationStats();
 					if (hostReservation.MachineTypeT == MachineTypeT.Physical)
 					{
 						// A MaxVMsPowerOn of zero or null means no limit, so the quota becomes
 						// infinity and stays infinite, since later reservations only add to it.
 						// For example, limits of 5 and 0 give infinity; 5 and 3 give 8.
 						PhysicalQuotaTotalAvailable = (hostReservation.MaxVMsPowerOn.GetValueOrDefault() == 0) ? float.PositiveInfinity : PhysicalQuotaTotalAvailable + hostReservation.MaxVMsPowerOn.GetValueOrDefault();
-						TotalPmAvailable += hostReservation.HostReservationStats.MachinesTotal;
-						PhysicalQuotaAllocated += hostReservation.HostReservationStats.MachinesAllocated;
+						TotalPmAvailable += stats.MachinesTotal;
+						PhysicalQuotaAllocated += stats.MachinesAllocated;
 					}
 					else if (hostReservation.MachineTypeT == MachineTypeT.Cloud || hostReservation.MachineTypeT == MachineTypeT.vApp)
 					{
 						CloudQuotaTotalAvailable = (hostReservation.MaxVMsPowerOn.GetValueOrDefault() == 0) ? float.PositiveInfinity : CloudQuotaTotalAvailable + hostReservation.MaxVMsPowerOn.GetValueOrDefault();
-						TotalCmAvailable += hostReservation.HostReservationStats.MachinesTotal;
-						CloudQuotaAllocated += hostReservation.HostReservationStats.MachinesAllocated;
+						TotalCmAvailable += stats.MachinesTotal;
+						CloudQuotaAllocated += stats.MachinesAllocated;
 					}
 					else if (hostReservation.MachineTypeT == MachineTypeT.Virtual)
 					{
 						MachineQuotaTotalAvailable = (hostReservation.MaxVMsPowerOn.GetValueOrDefault() == 0) ? float.PositiveInfinity : MachineQuotaTotalAvailable + hostReservation.MaxVMsPowerOn.GetValueOrDefault();
-						TotalVmAvailable += hostReservation.HostReservationStats.MachinesTotal;
-						MachineQuotaAllocated += hostReservation.HostReservationStats.MachinesAllocated;
+						TotalVmAvailable += stats.MachinesTotal;
+						MachineQuotaAllocated += stats.MachinesAllocated;
 						// Memory arrives in MB and is shown in GB; for example, 3072 MB becomes 3.
 						MemoryTotalAvailable += hostReservation.ReservationMemorySizeMB.GetValueOrDefault() / (float)1024;
-						MemoryAllocated += hostReservation.HostReservationStats.MemoryAllocated / (float)1024;
+						MemoryAllocated += stats.MemoryAllocated / (float)1024;
 						StorageTotalAvailable += hostReservation.ReservationStorageSizeGB.GetValueOrDefault();
-						StorageAllocated += hostReservation.HostReservationStats.StorageAllocated;
-						StorageUsed += (float)hostReservation.HostReservationStats.StorageUsed;
-						StorageSavings += (float)hostReservation.HostReservationStats.StorageSaved;
+						StorageAllocated += stats.StorageAllocated;
+						StorageUsed += (float)stats.StorageUsed;
+						StorageSavings += (float)stats.StorageSaved;
 
 					}
 				}

@@ -189,9 +189,8 @@ namespace WellaNor.Web.UserControls
                 var storageReserved = host.HostReservations.Aggregate((long)0, (t, hr) => (hr.ReservationStorageSizeGB ?? 0) + t);
                 var totalMemory = host.HostTotalMemoryMB ?? 0;
                 var memoryReserved = host.HostReservations.Aggregate((long)0, (t, hr) => (hr.ReservationMemorySizeMB ?? 0) + t);
-                // HostReservationStats is dereferenced without a null check, so a reservation
-                // without stats lands in the catch and the whole popup shows an error.
-                var memoryAllocated = host.HostReservations.Aggregate((long)0, (t, hr) => hr.HostReservationStats.MemoryAllocated + t);
+                // A reservation without HostReservationStats counts as 0 allocated memory.
+                var memoryAllocated = host.HostReservations.Aggregate((long)0, (t, hr) => (hr.HostReservationStats != null ? hr.HostReservationStats.MemoryAllocated : 0) + t);
 
                 var text = new System.Text.StringBuilder();
 

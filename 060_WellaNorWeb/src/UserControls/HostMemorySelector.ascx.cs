@@ -108,7 +108,7 @@ namespace WellaNor.Web.UserControls
                 // Host figures are in MB and are shown in GB to one decimal, e.g. 6144 MB displays
                 // as 6.
                 litTotalMB.Text = unlimited ? Resources.Labels.Unlimited : DivideSafely(host.HostTotalMemoryMB.GetValueOrDefault(), 1024);
-                long memoryAllocated = host.HostReservations.Sum(hr => hr.HostReservationStats.MemoryAllocated);
+                long memoryAllocated = host.HostReservations.Sum(hr => hr.HostReservationStats != null ? hr.HostReservationStats.MemoryAllocated : 0);
                 long reservationMemrorySize = host.HostReservations.Sum(hr => hr.ReservationMemorySizeMB.GetValueOrDefault());
                 litVMMB.Text = DivideSafely(memoryAllocated, 1024);
                 litResVM.Text = DivideSafely(reservationMemrorySize, 1024);

@@ -51,8 +51,8 @@ namespace WellaNor.Web.UserControls
             }
 
             // Totals come from every reservation on the host, whatever the machine type.
-            MachinesTotal = HostReservations.Sum(hr => hr.HostReservationStats.MachinesTotal);
-            ReservedQuota = HostReservations.Sum(hr => hr.HostReservationStats.MachinesAllocated);
+            MachinesTotal = HostReservations.Sum(hr => hr.HostReservationStats != null ? hr.HostReservationStats.MachinesTotal : 0);
+            ReservedQuota = HostReservations.Sum(hr => hr.HostReservationStats != null ? hr.HostReservationStats.MachinesAllocated : 0);
             
             TotalQuota = 0;
             foreach (var reserve in HostReservations)
@@ -75,14 +75,14 @@ namespace WellaNor.Web.UserControls
                 TotalMemory = HostTotalMemoryMB != null ?
                     (float)Math.Round((double)HostTotalMemoryMB / 1024f, 1) : float.PositiveInfinity;
                 ReservedMemory = (float)Math.Round((double)HostReservations.Sum(hr => hr.ReservationMemorySizeMB ?? 0) / 1024f, 1);
-                AllocatedMemory = (float)Math.Round((double)HostReservations.Sum(hr => hr.HostReservationStats.MemoryAllocated) / 1024f, 1);
+                AllocatedMemory = (float)Math.Round((double)HostReservations.Sum(hr => hr.HostReservationStats != null ? hr.HostReservationStats.MemoryAllocated : 0) / 1024f, 1);
                 
                 // Storage is already in gigabytes, so it is not converted.
                 TotalStorage = (HostTotalStorageGB != null) ? (float)HostTotalStorageGB : float.PositiveInfinity;
                 ReservedStorage = HostReservations.Sum(hr => hr.ReservationStorageSizeGB ?? 0);
-                AllocatedStorage = HostReservations.Sum(hr => hr.HostReservationStats.StorageAllocated);
-                UsedStorage = (float)HostReservations.Sum(hr => hr.HostReservationStats.StorageUsed);   
-                StorageSaving = (float)HostReservations.Sum(hr => hr.HostReservationStats.StorageSaved);
+                AllocatedStorage = HostReservations.Sum(hr => hr.HostReservationStats != null ? hr.HostReservationStats.StorageAllocated : 0);
+                UsedStorage = (float)HostReservations.Sum(hr => hr.HostReservationStats != null ? hr.HostReservationStats.StorageUsed : 0);   
+                StorageSaving = (float)HostReservations.Sum(hr => hr.HostReservationStats != null ? hr.HostReservationStats.StorageSaved : 0);
             }
             
         }
