@@ -112,7 +112,7 @@ namespace WellaNor.Web.UserControls
             VirtualMachineAuthorizer auth = new VirtualMachineAuthorizer(this.Page.User, request.VirtualMachine, request);
             foreach (WorkflowStateEvent s in events)
             {
-                if (auth.CanPerformAction(s.EventName, BuildTagType.Request))
+                if (auth.CanPerformAction(s.EventName, BuildTagType.Reclaim))
                 {
                     string text = SharedStrings.GetWorkflowStateFriendlyActionName(BuildTypeTag.Request, s.EventName);
                     string url = new UrlBuilder("~/Leases/RespondToReclamation.aspx")
@@ -188,8 +188,8 @@ namespace WellaNor.Web.UserControls
             public void Initialize()
             {
                 // Only audits that carry a user count as the last action; the newest by date wins.
-                // If none match, requestAudit stays null and the LastAction* properties will throw
-                // when the grid reads them.
+                // If none match, requestAudit stays null and the LastAction* properties return
+                // empty values when the grid reads them.
                 this.requestAudit = this.RequestAudits
                     .Where(ra => ra.RequestAuditUser != null)
                     .OrderByDescending(ra => ra.RequestAuditDate)
@@ -228,7 +228,7 @@ namespace WellaNor.Web.UserControls
             {
                 get
                 {
-                    return ControlUtility.Localize((RequestAuditType)this.requestAudit.RequestAuditTypeID.Value);
+                    return this.requestAudit == null ? null : ControlUtility.Localize((RequestAuditType)this.requestAudit.RequestAuditTypeID.Value);
                 }
             }
 
@@ -236,7 +236,7 @@ namespace WellaNor.Web.UserControls
             {
                 get
                 {
-                    return SharedStrings.GetWorkflowStateFriendlyName(BuildTypeTag.Request, this.requestAudit.RequestAuditState);
+                    return this.requestAudit == null ? null : SharedStrings.GetWorkflowStateFriendlyName(BuildTypeTag.Request, this.requestAudit.RequestAuditState);
                 }
             }
 
@@ -244,7 +244,7 @@ namespace WellaNor.Web.UserControls
             {
                 get
                 {
-                    return this.requestAudit.RequestAuditUser;
+                    return this.requestAudit == null ? null : this.requestAudit.RequestAuditUser;
                 }
             }
 
@@ -253,7 +253,7 @@ namespace WellaNor.Web.UserControls
                 get
                 {
                     // A missing audit date shows as DateTime.MinValue.
-                    return this.requestAudit.RequestAuditDate.GetValueOrDefault();
+                    return this.requestAudit == null ? DateTime.MinValue : this.requestAudit.RequestAuditDate.GetValueOrDefault();
                 }
             }
 
