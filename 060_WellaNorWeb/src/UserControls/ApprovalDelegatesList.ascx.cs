@@ -170,7 +170,7 @@ namespace WellaNor.Web.UserControls
         {
             try
             {
-                var Delegates = this.Delegates;
+                var Delegates = Session[DelegatesSessionKey] as List<ApprovalDelegation>;
                 // On postbacks the session list is the source of truth, so the grid keeps rows and
                 // edits without re-querying the security model.
                 if ((IsPostBack || Page.IsCallback) && Delegates != null)

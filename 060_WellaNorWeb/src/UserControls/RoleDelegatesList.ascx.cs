@@ -175,9 +175,8 @@ namespace WellaNor.Web.UserControls
         IList<RoleDelegation> IListDataSource<Guid, RoleDelegation>.Select()
         {
             // On postback or callback the session list is returned as is, so grid edits survive
-            // round trips. The getter never returns null, so a first postback with no stored list
-            // yields an empty list rather than reloading from the store.
-            var delegations = Delegates;
+            // round trips. When no list is stored in the session, it is loaded from the store.
+            var delegations = Session[DelegatesSessionKey] as List<RoleDelegation>;
             if ((IsPostBack || Page.IsCallback) && (delegations != null))
             {
                 return delegations;
