@@ -705,6 +705,10 @@ namespace WellaNor.Web.UserControls
             // Removing a row shifts the ones after it, so ids must be renumbered at once.
             Storages.RemoveAt(id);
             ResetIds();
+            if (Storages.PropertiesId == id)
+                Storages.PropertiesId = -1;
+            else if (Storages.PropertiesId > id)
+                Storages.PropertiesId--;
             AcceptGridChanges(e);
         }
 
