@@ -196,9 +196,9 @@ namespace WellaNor.Web.UserControls
                 // The top item links to Edit when Edit was added, otherwise to the last child
                 // added. ViewMachines is always added unless the blueprint is component-only, so
                 // for a component-only blueprint with no other action there is no child and the
-                // index becomes -1.
-                firstChild = firstChild ?? templateItem.Items[templateItem.Items.Count - 1];
-                if (string.IsNullOrEmpty(templateItem.NavigateUrl))
+                // top item gets no link.
+                firstChild = firstChild ?? (templateItem.Items.Count > 0 ? templateItem.Items[templateItem.Items.Count - 1] : null);
+                if (firstChild != null && string.IsNullOrEmpty(templateItem.NavigateUrl))
                 {
                     templateItem.NavigateUrl = firstChild.NavigateUrl;
                     templateItem.ToolTip = firstChild.ToolTip;
