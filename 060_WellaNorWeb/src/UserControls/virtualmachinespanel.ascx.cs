@@ -192,9 +192,9 @@ namespace WellaNor.Web.UserControls
                 case WellaNor.Web.UserControls.PanelType.Components:
                     Guid appServiceVMID;
                     if (Guid.TryParse(Request.QueryString["AppServiceVMID"], out appServiceVMID))
-                        queryWithUserFilter = query.Where(vm => vm.ParentMachineID == appServiceVMID);
+                        queryWithUserFilter = queryWithUserFilter.Where(vm => vm.ParentMachineID == appServiceVMID);
                     else
-                        queryWithUserFilter = query.Where(vm => false);
+                        queryWithUserFilter = queryWithUserFilter.Where(vm => false);
                     break;
                 case WellaNor.Web.UserControls.PanelType.Machines:
                     queryWithUserFilter = queryWithUserFilter.Where(vm => vm.IsComponent == false);
