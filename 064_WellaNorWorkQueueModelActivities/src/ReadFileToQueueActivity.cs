@@ -362,7 +362,8 @@ namespace WellaNor.WorkQueueModel.Activities
             }
             else
             {
-                vmt = this.managementContext.VirtualMachineTemplates.Where(m => m.VirtualMachineTemplateName.Equals(blueprint, StringComparison.InvariantCultureIgnoreCase) && true).FirstOrDefault();
+                var blueprintLower = blueprint.ToLower();
+                vmt = this.managementContext.VirtualMachineTemplates.Where(m => m.VirtualMachineTemplateName.ToLower() == blueprintLower && true).FirstOrDefault();
             }
 
             if (vmt != null)
@@ -427,7 +428,8 @@ namespace WellaNor.WorkQueueModel.Activities
             }
             else
             {
-                hostReservation = this.managementContext.HostReservations.Where(m => m.HostReservationName.Equals(reservation, StringComparison.InvariantCultureIgnoreCase) && true).FirstOrDefault();
+                var reservationLower = reservation.ToLower();
+                hostReservation = this.managementContext.HostReservations.Where(m => m.HostReservationName.ToLower() == reservationLower && true).FirstOrDefault();
             }
 
             if (hostReservation == null)

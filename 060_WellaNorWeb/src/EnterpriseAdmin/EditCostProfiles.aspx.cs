@@ -173,8 +173,7 @@ namespace WellaNor.Web.EnterpriseAdmin
         {
             StorageCostProfile duplicateProfile =
                 this.Context.GetServiceContext<ManagementModelEntities>().StorageCostProfiles.Where(
-                    cp => cp.Name.Equals(e.NewValues["Name"].ToString(),
-                        StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                    cp => cp.Name.ToLower() == e.NewValues["Name"].ToString().ToLower()).FirstOrDefault();
             if (duplicateProfile != null)
             {
                 if (e.IsNewRow || duplicateProfile.Id != new Guid(e.Keys["Id"].ToString()))

@@ -134,7 +134,7 @@ namespace WellaNor.Web.EnterpriseAdmin
 
             // see if name is already being used
             GlobalProfile profile = ctx.GlobalProfiles.Where(
-                gp => gp.ProfileName.Equals(txtName.Text.Trim(), StringComparison.CurrentCultureIgnoreCase)).
+                gp => gp.ProfileName.ToLower() == txtName.Text.Trim().ToLower()).
                 Where(gp => profileId == Guid.Empty || gp.GlobalProfileID != profileId).FirstOrDefault();
             if (profile != null)
             {

@@ -54,7 +54,7 @@ namespace WellaNor.Web.EnterpriseAdmin
 
             if (e.IsNewRow || !newName.Equals(e.OldValues["PropertyName"].ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
-                if (Client.PropertyDefinitions.Where(sp => sp.PropertyName.Equals(newName, StringComparison.InvariantCultureIgnoreCase)).Count() > 0)
+                if (Client.PropertyDefinitions.Where(sp => sp.PropertyName.ToLower() == newName.ToLower()).Count() > 0)
                 {
                     e.Errors[this.PropertyDefinitionGrid.Columns["PropertyName"]] = Resources.Messages.NameAlreadyInUse;
                 }
@@ -225,7 +225,7 @@ namespace WellaNor.Web.EnterpriseAdmin
 
             if (e.IsNewRow || !newName.Equals(e.OldValues["LayoutName"].ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
-                if (Client.ControlLayouts.Where(sp => sp.LayoutName.Equals(newName, StringComparison.InvariantCultureIgnoreCase)).Count() > 0)
+                if (Client.ControlLayouts.Where(sp => sp.LayoutName.ToLower() == newName.ToLower()).Count() > 0)
                 {
                     e.Errors[this.ControlLayoutGrid.Columns["LayoutName"]] = Resources.Messages.NameAlreadyInUse;
                 }

@@ -110,7 +110,8 @@ namespace WellaNor.Web.UserControls
             var managementContext = Context.GetServiceContext<ManagementModelEntities>();
             // Names are compared without regard to case, so "Admin" and "admin" count as the same
             // name. If the name field is empty, ToString throws.
-            ConnectionCredential connectionCredential = managementContext.ConnectionCredentials.Where(cp => String.Compare(cp.CredentialName, e.NewValues["CredentialName"].ToString(), true) == 0).FirstOrDefault();
+            var credentialNameLower = e.NewValues["CredentialName"].ToString().ToLower();
+            ConnectionCredential connectionCredential = managementContext.ConnectionCredentials.Where(cp => cp.CredentialName.ToLower() == credentialNameLower).FirstOrDefault();
             if (connectionCredential != null)
             {
                 // if a new row, or updating an existing row but original credential name is different than the entered new one...

@@ -46,9 +46,9 @@ namespace WellaNor.Web.VMPSAdmin
             try
             {
                 // First, check if this host name is already in the db
+                var hostNameLower = txtName.Text.Trim().ToLower();
                 bool is_Unique = context.Hosts
-                    .Where(h => h.HostName.Equals(txtName.Text.Trim(), 
-                        StringComparison.CurrentCultureIgnoreCase)).ToList().Count == 0;
+                    .Where(h => h.HostName.ToLower() == hostNameLower).ToList().Count == 0;
 
                 if (is_Unique)
                 {

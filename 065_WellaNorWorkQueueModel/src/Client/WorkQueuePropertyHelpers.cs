@@ -23,7 +23,8 @@ namespace WellaNor.WorkQueueModel.Client
                 return null;
             }
 
-            return context.WorkQueueProperties.Where(m => m.WorkQueue.Id == queue.Id && name.Equals(m.Name, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+            var nameLower = name.ToLower();
+            return context.WorkQueueProperties.Where(m => m.WorkQueue.Id == queue.Id && m.Name.ToLower() == nameLower).FirstOrDefault();
         }
 
         public static string GetQueuePropertyValue(WorkQueueModelEntities context, WorkQueue queue, string name, string defaultValue)
@@ -127,7 +128,8 @@ namespace WellaNor.WorkQueueModel.Client
                 return null;
             }
 
-            return context.WorkQueueElementProperties.Where(m => m.WorkQueueElement.Id == element.Id && name.Equals(m.Name, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+            var nameLower = name.ToLower();
+            return context.WorkQueueElementProperties.Where(m => m.WorkQueueElement.Id == element.Id && m.Name.ToLower() == nameLower).FirstOrDefault();
         }
 
         public static string GetElementPropertyValue(WorkQueueModelEntities context, WorkQueueElement element, string name, string defaultValue)
