@@ -60,10 +60,10 @@ namespace WellaNor.Web.VMPSAdmin
 
         private ManagementEndpoint Endpoint
         {
-            // One slot per session under a fixed key, so the value holds whichever endpoint this
-            // session opened last.
-            get { return Session[EndpointSessionKey] as ManagementEndpoint; }
-            set { Session[EndpointSessionKey] = value; }
+            // One slot per session for each EndpointID, so the value holds whichever endpoint this
+            // session opened last under that id.
+            get { return Session[EndpointSessionKey + Request.QueryString["EndpointID"]] as ManagementEndpoint; }
+            set { Session[EndpointSessionKey + Request.QueryString["EndpointID"]] = value; }
         }
 
         const string EndpointSessionKey = "{F161414F-088E-4C0C-86B8-EB62397C2461}";
@@ -305,7 +305,7 @@ namespace WellaNor.Web.VMPSAdmin
                     valid = false;
                 }
             }
-            else if (endpoints.Where(e => e.InterfaceType == "AmazonEC2").Any(e => String.Compare(e.ManagementUri, address, true) == 0 && (isNew || e.ManagementEndpointID != EndpointId)))
+            else if (endpoints.Where(e => e.InterfaceType == Endpoint.InterfaceType).Any(e => String.Compare(e.ManagementUri, address, true) == 0 && (isNew || e.ManagementEndpointID != EndpointId)))
             {
                 Banner.AddError(Resources.Messages.AddressAlreadyInUse);
                 valid = false;
@@ -447,7 +447,7 @@ namespace WellaNor.Web.VMPSAdmin
             }
 
             // A hidden combo saves no skill. The blank first item also carries a null value.
-            Endpoint.VirtualDataCentreSkillId = VirtualDataCenterSkills.Visible == false ? null : (int?)VirtualDataCenterSkills.SelectedItem.Value;
+            Endpoint.VirtualDataCentreSkillId = VirtualDataCenterSkills.Visible == false || VirtualDataCenterSkills.SelectedItem == null ? null : (int?)VirtualDataCenterSkills.SelectedItem.Value;
 
             managementSaveContext.SetLink(Endpoint, end => end.Credential, Endpoint.Credential);
 
