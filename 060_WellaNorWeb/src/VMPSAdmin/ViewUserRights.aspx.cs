@@ -67,6 +67,12 @@ namespace WellaNor.Web.VMPSAdmin
          // this user even if none of the grids end up showing data.
          SelectedUserId = cmbSearchText.Value;
 
+         pnlGroupGrid.Visible = false;
+         pnlTemplateGrid.Visible = false;
+         pnlRoleGrid.Visible = false;
+         pnlNoInfo.Visible = false;
+         pnlVMCount.Visible = false;
+
          // Normalize principal to DOMAIN\USERNAME format if it is not already in that format
          upn = SecurityModelContext.NormalizePrincipal(upn);
 
@@ -273,9 +279,13 @@ namespace WellaNor.Web.VMPSAdmin
 
             foreach (var identityTask in identityTasks)
             {
+               Guid groupId;
+               if (!provisioningGroupMap.TryGetValue(identityTask.ScopeName, out groupId))
+                  continue;
+
                ProvisioningGroupMembership group = new ProvisioningGroupMembership
                {
-                  ProvisioningGroupID = provisioningGroupMap[identityTask.ScopeName],
+                  ProvisioningGroupID = groupId,
                   ProvisioningGroupName = identityTask.ScopeName,
                   RoleName = identityTask.RoleAssignmentName
                };
