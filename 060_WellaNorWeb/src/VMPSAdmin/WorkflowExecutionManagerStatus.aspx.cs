@@ -160,10 +160,9 @@ namespace WellaNor.Web.VMPSAdmin
             ExecutingInstances.Text = executingCount.ToString();
             PendingInstances.Text = pendingCount.ToString();
 
-            // Agents and schedules load only on the first request; on postback CurrentWems and
-            // schedules are not filled here, so the grids bind to null unless HtmlRowCreated
-            // reloads them.
-            if (!this.Page.IsPostBack)
+            // Agents and schedules load on every request, unless row creation has already
+            // loaded them.
+            if (CurrentWems == null)
             {
                 LoadWems();
             }
@@ -182,6 +181,11 @@ namespace WellaNor.Web.VMPSAdmin
             if (CurrentWems == null)
             {
                 LoadWems();
+            }
+
+            if (e.KeyValue == null)
+            {
+                return;
             }
 
             Wem dataItem =
