@@ -173,6 +173,18 @@ public class WebTests : IDisposable
         Assert.Throws<ArgumentException>(() => new UrlBuilder("/a").AddParam("", 1));
     }
 
+    [Fact]
+    public void LiteralArgsFillTheEncodedText()
+    {
+        var literal = new WellaNor.Web.Controls.Literal { Text = "a < {0}" };
+        literal.Args.Add(new WellaNor.Web.Controls.LiteralArg { Value = "b&c" });
+        var html = new StringWriter();
+
+        literal.RenderControl(new System.Web.UI.HtmlTextWriter(html));
+
+        Assert.Equal("<span >a &lt; b&amp;c</span>", html.ToString());
+    }
+
     public class Row
     {
         public string Name { get; set; }

@@ -179,8 +179,8 @@ namespace WellaNor.Web.Controls {
         }
 
         /// <summary>
-        /// The format string is the decoded Text, not Html; any unescaped brace in the text makes
-        /// string.Format throw when args exist.
+        /// The format string is the stored Html, not the decoded Text; any unescaped brace in the
+        /// text makes string.Format throw when args exist.
         /// </summary>
         protected virtual string PrepareText(string text) {
             if (string.IsNullOrEmpty(text) || _args == null) {
@@ -189,7 +189,7 @@ namespace WellaNor.Web.Controls {
 
             // Each LiteralArg is formatted through its ToString, which encodes, bolds and links
             // the value.
-            return string.Format(Text, _args.ToArray());
+            return string.Format(text, _args.ToArray());
         }
 
 
