@@ -32,11 +32,15 @@ namespace WellaNor.VMPS.CommonUtilities
             foreach (NameValue tmpNameValue in properties)
             {
                 // Only names under this namespace are taken. A name with fewer than three dotted
-                // parts throws when it is split, and any parts past the third are ignored, so
+                // parts is skipped, and any parts past the third are ignored, so
                 // "ns.a.b.c" is stored as section "a", key "b".
                 if (tmpNameValue.Name.ToLower().StartsWith(NameSpace.ToLower() + '.'))
                 {
                     var splitName = tmpNameValue.Name.Split('.');
+                    if (splitName.Length < 3)
+                    {
+                        continue;
+                    }
                     var sectionName = splitName[1].ToLower();
                     var keyName = splitName[2].ToLower();
                     if (!SectionDictionary.ContainsKey(sectionName))

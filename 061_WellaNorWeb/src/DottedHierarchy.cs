@@ -45,9 +45,13 @@ namespace WellaNor.Web
                 // "vmx.a.b".
                 if (nameValue.Name.ToLower().StartsWith(NameSpace.ToLower()+"."))
                 {
-                    // Names need at least three parts, or parts[2] throws; any parts past the
+                    // Names with fewer than three parts are skipped; any parts past the
                     // third are dropped.
                     var parts = nameValue.Name.Split('.');
+                    if (parts.Length < 3)
+                    {
+                        continue;
+                    }
                     // Section and key are lowercased, and the dictionaries also ignore case, so
                     // any later duplicate overwrites the earlier value.
                     var sectionName = parts[1].ToLower();

@@ -185,6 +185,14 @@ public class WebTests : IDisposable
         Assert.Equal("<span >a &lt; b&amp;c</span>", html.ToString());
     }
 
+    [Fact]
+    public void DottedHierarchySkipsNamesWithoutAKey()
+    {
+        var hierarchy = new DottedHierarchy("VirtualMachine", new PropertyList { new NameValue("VirtualMachine.Rdp", "x"), new NameValue("VirtualMachine.Rdp.Port", "3389") });
+
+        Assert.Equal("3389", hierarchy["rdp"]["port"]);
+    }
+
     public class Row
     {
         public string Name { get; set; }
