@@ -53,15 +53,23 @@ namespace WellaNor.Web
                 return;
             }
 
-            response.ContentType = GetMimeType(image);
-
             byte[] buffer;
-            using (MemoryStream stream = new MemoryStream())
+            lock (image)
             {
-                // Saves in the image's original format so the content matches the MIME type set
-                // above.
-                image.Save(stream, image.RawFormat);
-                buffer = stream.ToArray();
+                ImageFormat format = image.RawFormat;
+                if (format.Guid == ImageFormat.MemoryBmp.Guid)
+                {
+                    format = ImageFormat.Png;
+                }
+                response.ContentType = format.Guid == ImageFormat.Png.Guid ? "image/png" : GetMimeType(image);
+
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    // Saves in the image's original format (PNG for in-memory bitmaps) so the
+                    // content matches the MIME type set above.
+                    image.Save(stream, format);
+                    buffer = stream.ToArray();
+                }
             }
 
             response.BinaryWrite(buffer);

@@ -193,6 +193,17 @@ public class WebTests : IDisposable
         Assert.Equal("3389", hierarchy["rdp"]["port"]);
     }
 
+    [Fact]
+    public void ImagesDrawnInMemoryAreServedAsPng()
+    {
+        var context = new HttpContext(new HttpRequest("ServeImage.ashx", "http://localhost/app/ServeImage.ashx?key=appimg_drawn", "key=appimg_drawn"), new HttpResponse(TextWriter.Null));
+        context.Application["appimg_drawn"] = new System.Drawing.Bitmap(4, 4);
+
+        new ImageDataRequestHandler().ProcessRequest(context);
+
+        Assert.Equal("image/png", context.Response.ContentType);
+    }
+
     public class Row
     {
         public string Name { get; set; }
