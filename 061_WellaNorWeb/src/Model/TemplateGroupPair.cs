@@ -15,8 +15,8 @@ namespace WellaNor.Web.Model
 
         public string Key
         {
-            // IDs are joined with no separator, so distinct pairs such as 1+23 and 12+3 give the
-            // same key.
+            // Both IDs are Guids of fixed length, so joining them with no separator still gives
+            // distinct pairs distinct keys.
             get { return string.Format("{0}{1}", _template.ID, _group.ID); }
         }
 
