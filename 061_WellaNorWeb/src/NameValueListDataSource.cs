@@ -80,6 +80,7 @@ namespace WellaNor.Web
             }
 
             _properties.Add(item);
+            _propertyWrappers = null;
 
             // The key is the new last index. A removal shifts positions, so keys assigned earlier
             // may no longer match their items.
@@ -88,9 +89,8 @@ namespace WellaNor.Web
 
         public NameValueWrapper Update(NameValueWrapper existingProperty, IDictionary newValues)
         {
-            // Even when renaming is not allowed, a request without a Name entry counts as a rename
-            // and throws.
-            if (!_allowRename && (string) newValues["Name"] != existingProperty.Name)
+            // When renaming is not allowed, a request without a Name entry keeps the current name.
+            if (!_allowRename && newValues["Name"] != null && (string) newValues["Name"] != existingProperty.Name)
                 throw new InvalidOperationException();
 
             // Edits a copy so a rejected change leaves the stored item untouched.
@@ -112,6 +112,7 @@ namespace WellaNor.Web
             }
 
             _properties[existingProperty.Key] = item;
+            _propertyWrappers = null;
 
             return new NameValueWrapper(existingProperty.Key, item);
         }
@@ -126,6 +127,7 @@ namespace WellaNor.Web
                 return false;
 
             _properties.RemoveAt(key);
+            _propertyWrappers = null;
             return true;
         }
 

@@ -204,6 +204,29 @@ public class WebTests : IDisposable
         Assert.Equal("image/png", context.Response.ContentType);
     }
 
+    [Fact]
+    public void SelectShowsTheListAsEdited()
+    {
+        var source = new NameValueListDataSource(new List<NameValue> { new NameValue("A", "1"), new NameValue("B", "2") }, true, true, true, false);
+        source.Select();
+
+        source.Delete(0);
+        source.Insert(new Hashtable { { "Name", "C" }, { "Value", "3" } });
+
+        Assert.Equal(new[] { "B", "C" }, source.Select().Select(w => w.Name));
+    }
+
+    [Fact]
+    public void ValuesAreEditedWithoutANameWhenRenamingIsOff()
+    {
+        var properties = new List<NameValue> { new NameValue("A", "1") };
+        var source = new NameValueListDataSource(properties, false, false, false, false);
+
+        source.Update(source.Select()[0], new Hashtable { { "Value", "2" } });
+
+        Assert.Equal("2", properties[0].Value);
+    }
+
     public class Row
     {
         public string Name { get; set; }
