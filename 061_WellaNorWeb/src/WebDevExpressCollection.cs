@@ -346,9 +346,9 @@ namespace WellaNor.Web
             if (!object.ReferenceEquals(filterCriteria, null)) {
                 var groupOperator = filterCriteria as GroupOperator;
 
-                // Each operand of a group becomes its own Where clause, and all of them apply
-                // together. This matches an And group only.
-                if (!object.ReferenceEquals(groupOperator, null)) {
+                // Each operand of an And group becomes its own Where clause, and all of them apply
+                // together. Any other group is converted as one filter.
+                if (!object.ReferenceEquals(groupOperator, null) && groupOperator.OperatorType == GroupOperatorType.And) {
                     ApplyMulitpleFilters(groupOperator);
                 }
                 else {
@@ -369,17 +369,7 @@ namespace WellaNor.Web
             // Cloned so that the DateTime change below does not alter the criteria the grid keeps.
             var clonedFilterCriteria = CriteriaOperator.Clone(filterCriteria);
 
-            // Only the right operand of a binary operator and both bounds of a between are checked
-            // for dates.
-            if (clonedFilterCriteria is BinaryOperator)
-            {
-                this.ProcessCriteriaOperator(((BinaryOperator)clonedFilterCriteria).RightOperand);
-            }
-            else if (clonedFilterCriteria is BetweenOperator)
-            {
-                this.ProcessCriteriaOperator(((BetweenOperator)clonedFilterCriteria).BeginExpression);
-                this.ProcessCriteriaOperator(((BetweenOperator)clonedFilterCriteria).EndExpression);
-            }
+            this.ProcessDates(clonedFilterCriteria);
 
             CriteriaToExpressionConverter converter = new CriteriaToExpressionConverter();
 
@@ -391,6 +381,28 @@ namespace WellaNor.Web
             // This same instance is needed later by ResetFilter, which removes by reference.
             this.filterExpressions.Add(lambda);
             serverBackedCollection.Filter<T>(lambda);
+        }
+
+        private void ProcessDates(CriteriaOperator criteria)
+        {
+            // Only the right operand of a binary operator and both bounds of a between are checked
+            // for dates, also inside the operands of a group.
+            if (criteria is BinaryOperator)
+            {
+                this.ProcessCriteriaOperator(((BinaryOperator)criteria).RightOperand);
+            }
+            else if (criteria is BetweenOperator)
+            {
+                this.ProcessCriteriaOperator(((BetweenOperator)criteria).BeginExpression);
+                this.ProcessCriteriaOperator(((BetweenOperator)criteria).EndExpression);
+            }
+            else if (criteria is GroupOperator)
+            {
+                foreach (var operand in ((GroupOperator)criteria).Operands)
+                {
+                    this.ProcessDates(operand);
+                }
+            }
         }
 
         private void ProcessCriteriaOperator(CriteriaOperator criteriaOperator)

@@ -227,6 +227,18 @@ public class WebTests : IDisposable
         Assert.Equal("2", properties[0].Value);
     }
 
+    [Fact]
+    public void ServerModeListKeepsRowsMatchingEitherOperandOfAnOrFilter()
+    {
+        var rows = Enumerable.Range(1, 7).Select(i => new Row { Name = "n" + i, Size = i }).AsQueryable();
+        var list = new WebDevExpressCollection<Row>(new WebServerBackedCollection<Row, Row>(rows, r => r)) { IsDataBound = true };
+
+        list.Apply(new GroupOperator(GroupOperatorType.Or, new BinaryOperator(new OperandProperty("Size"), new OperandValue(2L), BinaryOperatorType.Less),
+            new BinaryOperator(new OperandProperty("Size"), new OperandValue(6L), BinaryOperatorType.Greater)), null, 0, null, null);
+
+        Assert.Equal(new[] { 1, 7 }, Enumerable.Range(0, list.Count).Select(i => list[i].Size));
+    }
+
     public class Row
     {
         public string Name { get; set; }
