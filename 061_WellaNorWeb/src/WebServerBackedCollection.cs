@@ -135,6 +135,8 @@ namespace WellaNor.Web
             projected.sortProperties.AddRange(this.sortProperties);
             projected.filterValues.AddRange(this.filterValues);
             projected.expansions.AddRange(this.expansions);
+            projected.PageSize = this.PageSize;
+            projected.PageIndex = this.PageIndex;
 
             return projected;
         }
