@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using WellaNor.Web.Reports.Data;
 using WellaNor.Web.Reports.Model;
 using WellaNor.Web.Reports.ReportEngine;
 using Xunit;
@@ -52,6 +53,15 @@ public class ReportTests
         var parameters = new Dictionary<string, ParamValue> { { "grp", new ParamValue("Lab", "Lab") } };
 
         Assert.Throws<SqlException>(() => ReportBuilder.CreateReportByTemplateName("hosts", parameters));
+    }
+
+    [Fact]
+    public void ADateParameterTakesItsDefaultTextToTheNextDay()
+    {
+        var query = new Query { Name = "logs", Statement = "SELECT * FROM Logs" };
+        query.Parameters.Add(new QueryParam { Name = "to", Column = "Stamp", DefaultValue = "2020-01-31", SetToNextDay = true, Utc = true, ComparisonType = ComparisonType.LessThan });
+
+        Assert.Throws<SqlException>(() => SqlDataFetcher.GetData(System.Configuration.ConfigurationManager.ConnectionStrings[1].ToString(), new List<Query> { query }, new Dictionary<string, ParamValue>()));
     }
 
     [Fact]

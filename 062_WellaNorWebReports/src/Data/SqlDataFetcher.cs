@@ -106,15 +106,15 @@ namespace WellaNor.Web.Reports.Data
 				  else {
             // to go to the next day
             if (param.SetToNextDay) {
-					    // The value must be a DateTime here; the day shift is applied before the
+					    // The value must convert to a DateTime here; the day shift is applied before the
 					    // UTC conversion.
-					    DateTime date = (DateTime) value;
+					    DateTime date = Convert.ToDateTime(value);
 					    value = date.AddDays(1);
             }
 
             // to convert to UTC
             if (param.Utc) {
-					    DateTime date = (DateTime) value;
+					    DateTime date = Convert.ToDateTime(value);
 					    value = date.ToUniversalTime();
             }
 				  }
