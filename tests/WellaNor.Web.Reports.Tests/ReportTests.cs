@@ -23,6 +23,7 @@ public class ReportTests
     <columns><column boundto='HostName'/><column boundto='Memory' width='100'/></columns>
     <group><columns><column boundto='GroupName'/></columns></group></grid></grids>
 </report>");
+        File.WriteAllText(Path.Combine(dir, "notes.xml"), "<report><title>Notes</title></report>");
         File.WriteAllText(Path.Combine(dir, "main.xml"), "<stylesheet><import>base</import><styles><style name='Title' font='Arial,12,bold'/></styles></stylesheet>");
         File.WriteAllText(Path.Combine(dir, "base.xml"), "<stylesheet><styles><style name='Cell'/></styles></stylesheet>");
         File.WriteAllText(Path.Combine(dir, "DataDictionary.xml"), @"<datadictionary>
@@ -62,6 +63,12 @@ public class ReportTests
         query.Parameters.Add(new QueryParam { Name = "to", Column = "Stamp", DefaultValue = "2020-01-31", SetToNextDay = true, Utc = true, ComparisonType = ComparisonType.LessThan });
 
         Assert.Throws<SqlException>(() => SqlDataFetcher.GetData(System.Configuration.ConfigurationManager.ConnectionStrings[1].ToString(), new List<Query> { query }, new Dictionary<string, ParamValue>()));
+    }
+
+    [Fact]
+    public void AReportWithoutQueriesIsBuilt()
+    {
+        Assert.Empty(ReportBuilder.CreateReportByTemplateName("notes", new Dictionary<string, ParamValue>()).ReportDef.Queries);
     }
 
     [Fact]

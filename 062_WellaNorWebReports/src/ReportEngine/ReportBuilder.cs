@@ -36,6 +36,7 @@ namespace WellaNor.Web.Reports.ReportEngine
         readonly Dictionary<string, SqlDataFetcher> fetchers;
         private string masterDataSetName;
         readonly Dictionary<string, XRControl> allControls = new Dictionary<string, XRControl>();
+        private readonly HashSet<DataColumn> localTimeColumns = new HashSet<DataColumn>();
         private bool hasBookmarks;
         readonly Report reportdef;
         private bool setDetailDataSet = false;
@@ -184,7 +185,7 @@ namespace WellaNor.Web.Reports.ReportEngine
                 }
                 this.ReportHeader.Controls.Add(description);
             }
-            if (reportdef.Grids.Count >= 0)
+            if (reportdef.Grids.Count >= 0 && this.masterDataSetName != null)
             {
                 SqlDataFetcher fetcher = this.fetchers[this.masterDataSetName];
                 this.AddQueryParamTable(fetcher.Query);
@@ -829,9 +830,8 @@ namespace WellaNor.Web.Reports.ReportEngine
                        tbRow.Cells[j].Text = sourceRow[myC.BoundTo].ToString();
                    }
                    tbRow.StyleName = styleName;
-                   // Styles alternate row by row by comparing with the even style name. An even
-                   // style that is null would make this comparison throw.
-                   if (styleName.Equals(grid.EvenRowStyle))
+                   // Styles alternate row by row by comparing with the even style name.
+                   if (string.Equals(styleName, grid.EvenRowStyle))
                    {
                        styleName = grid.OddRowStyle;
                    }
@@ -869,7 +869,7 @@ namespace WellaNor.Web.Reports.ReportEngine
                    rowCount++;
                    // The style toggles on each source row, so the first row always takes
                    // EvenRowStyle.
-                   if (styleName.Equals(grid.EvenRowStyle))
+                   if (string.Equals(styleName, grid.EvenRowStyle))
                    {
                        styleName = grid.OddRowStyle;
                    }
@@ -993,11 +993,13 @@ namespace WellaNor.Web.Reports.ReportEngine
             if (!string.IsNullOrEmpty(col.Format))
                 format= col.Format;
             // UTC columns are converted to local time in the DataSet itself, across every table.
-            // This changes the shared data that other grids and charts bind to, and building the
-            // same column twice would convert the values twice.
+            // This changes the shared data that other grids and charts bind to, so each data
+            // column is converted only once, however often it is built.
             if (col.Utc)
             {
                 foreach(DataTable dt in data.Tables) {
+                    if (dt.Columns.Contains(col.BoundTo) && !localTimeColumns.Add(dt.Columns[col.BoundTo]))
+                        continue;
                     foreach(DataRow dr in dt.Rows) {
                         if (dr[col.BoundTo] is DateTime)
                             dr[col.BoundTo] = ((DateTime)dr[col.BoundTo]).ToLocalTime();
