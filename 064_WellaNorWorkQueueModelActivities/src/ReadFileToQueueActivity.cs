@@ -189,9 +189,8 @@ namespace WellaNor.WorkQueueModel.Activities
                             string blueprintVmtid = this.ValidateBlueprint(blueprint);
                             if (!string.IsNullOrWhiteSpace(blueprintVmtid))
                             {
-                                // The value written is the blueprint text as given in the file,
-                                // not the Guid that validation returned.
-                                WorkQueuePropertyHelpers.SetElementPropertyValue(this.queueContext, element, "__Register.BlueprintId", blueprint);
+                                // The value written is the Guid that validation returned.
+                                WorkQueuePropertyHelpers.SetElementPropertyValue(this.queueContext, element, "__Register.BlueprintId", blueprintVmtid);
                             }
                             else
                             {
