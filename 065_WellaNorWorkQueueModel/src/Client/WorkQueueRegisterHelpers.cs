@@ -273,6 +273,9 @@ namespace WellaNor.WorkQueueModel.Client
                 workflowSchedule.WorkflowScheduleArguments.Add(argument1);
                 repoContext.AddLink(workflowSchedule, i => i.WorkflowScheduleArguments, argument1);
 
+                // Save first so the schedule ID is assigned before it is stored as an argument.
+                repoContext.SaveChanges();
+
                 WorkflowScheduleArgument argument2 = new WorkflowScheduleArgument()
                 {
                     Name             = "ScheduleId",
