@@ -673,13 +673,13 @@ namespace AzmanSecurityLibrary
             StringBuilder filter = new StringBuilder();
             foreach (string part in parts)
             {
-                if (!part.StartsWith("CN"))
+                if (filter.Length > 0 || !part.StartsWith("CN"))
                 {
                     baseFolder.AppendFormat(",{0}", part);
                 }
                 else
                 {
-                    filter.AppendFormat(",{0}", part);
+                    filter.AppendFormat(",({0})", part);
                 }
             }
             // Each part was appended with a leading comma, so the first character is dropped.
@@ -693,7 +693,7 @@ namespace AzmanSecurityLibrary
             Console.WriteLine(filter);
 
             DirectoryEntry rootEntry = new DirectoryEntry(baseFolder.ToString());
-            DirectorySearcher searcher = new DirectorySearcher(rootEntry) { Filter = filter.ToString()};
+            DirectorySearcher searcher = new DirectorySearcher(rootEntry) { Filter = filter.ToString(), SearchScope = SearchScope.OneLevel };
             // The object exists when the search from the base returns at least one entry.
             return searcher.FindAll().Count > 0;
 

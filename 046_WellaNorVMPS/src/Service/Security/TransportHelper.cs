@@ -574,10 +574,10 @@ namespace WellaNor.VMPS.Service.Security
             foreach (string token in tokens)
             {
                 // The prefix test is case-sensitive, so a "cn=" component goes into the container.
-                if (!token.StartsWith("CN"))
+                if (sbFilter.Length > 0 || !token.StartsWith("CN"))
                     sbContainer.AppendFormat(",{0}", token);
                 else
-                    sbFilter.AppendFormat(",{0}", token);
+                    sbFilter.AppendFormat(",({0})", token);
             }
 
             // Container and search base
@@ -595,6 +595,7 @@ namespace WellaNor.VMPS.Service.Security
             System.DirectoryServices.DirectoryEntry SearchRoot = new System.DirectoryServices.DirectoryEntry(sbContainer.ToString());
             System.DirectoryServices.DirectorySearcher searcher = new System.DirectoryServices.DirectorySearcher(SearchRoot);
             searcher.Filter = sbFilter.ToString();
+            searcher.SearchScope = System.DirectoryServices.SearchScope.OneLevel;
             int count = searcher.FindAll().Count;
             return count > 0 ? true : false;
         }
