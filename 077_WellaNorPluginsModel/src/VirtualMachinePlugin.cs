@@ -128,11 +128,10 @@ namespace WellaNor.Plugins.Model
                 //Get Memory
                 try
                 {
-                    // This key is mixed case while names were lowercased above, so the lookup may
-                    // fail and memory stays 0.
-                    if (!String.IsNullOrEmpty(virtualMachine.Properties["VirtualMachine.Memory.Size"]))
+                    // This key is lowercase to match the names lowercased above.
+                    if (!String.IsNullOrEmpty(virtualMachine.Properties["virtualmachine.memory.size"]))
                     {
-                        memory = Int32.Parse(virtualMachine.Properties["VirtualMachine.Memory.Size"]);
+                        memory = Int32.Parse(virtualMachine.Properties["virtualmachine.memory.size"]);
                     }
                 }
                 catch (Exception)
