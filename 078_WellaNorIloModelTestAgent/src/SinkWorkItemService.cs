@@ -18,10 +18,17 @@ namespace WellaNor.IloModel.TestAgent
 
             while (true)
             {
-                var workItem = proxy.GetWorkItem(agentId);
-                if (workItem != null)
+                try
                 {
-                    proxy.WorkItemComplete(GetWorkItemResponse(GetWorkItemId(workItem), GetWorkItemTask(workItem)));
+                    var workItem = proxy.GetWorkItem(agentId);
+                    if (workItem != null)
+                    {
+                        proxy.WorkItemComplete(GetWorkItemResponse(GetWorkItemId(workItem), GetWorkItemTask(workItem)));
+                    }
+                }
+                catch (Exception)
+                {
+                    proxy = new AgentService.VMPSProxyAgentClient();
                 }
 
                 System.Threading.Thread.Sleep(TimeSpan.FromSeconds(10));
