@@ -383,6 +383,7 @@ namespace PEBuilder2008
         public static void CreateLogFile(string fileName)
         {
             outputFileStream = File.CreateText(fileName);        
+            outputFileStream.AutoFlush = true;
         }
 
         /// <summary>
