@@ -133,7 +133,7 @@ namespace WellaNor.Tools.PrereqChecker
 	  doc.Root.Elements("location").SelectMany(a => a.Descendants("system.webServer")
 						.Descendants("security").Descendants("authentication").Descendants("windowsAuthentication"), (a, b) => new { a, b })
 							  where el.a.Attribute("path").Value == website
-							  select el.b.Attribute("enabled").Value;
+							  select (string)el.b.Attribute("enabled");
 
 				// If no location matches the website, FirstOrDefault gives null, the comparison
 				// fails and the result is false.
@@ -169,7 +169,7 @@ namespace WellaNor.Tools.PrereqChecker
 	  doc.Root.Elements("location").SelectMany(a => a.Descendants("system.webServer")
 						.Descendants("security").Descendants("authentication").Descendants("anonymousAuthentication"), (a, b) => new { a, b })
 							  where el.a.Attribute("path").Value == website
-							  select el.b.Attribute("enabled").Value;
+							  select (string)el.b.Attribute("enabled");
 
 
 				// Returns true only when the setting is explicitly "false"; with no matching
