@@ -14,6 +14,11 @@ namespace NetFwTypeLib
     public interface INetFwProfile
     {
         /// <summary>
+        /// Reserves the vtable slot of the preceding Type property.
+        /// </summary>
+        void _VtblGap1_1();
+
+        /// <summary>
         /// Gets a value indicating whether [firewall enabled].
         /// </summary>
         /// <value><c>true</c> if [firewall enabled]; otherwise, <c>false</c>.</value>
