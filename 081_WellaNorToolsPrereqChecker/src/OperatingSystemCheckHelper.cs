@@ -189,11 +189,16 @@ namespace WellaNor.Tools.PrereqChecker
                         case 4:
                             return WinOSName.WinNT40;
                         case 5:
-                            // For major version 5, minor 0 maps to Win2000 and every other minor
-                            // value maps to WinXP, so 5.2 also returns WinXP and never Win2003.
+                            // For major version 5, minor 0 maps to Win2000, a non-workstation 5.2
+                            // maps to Win2003, and every other minor value maps to WinXP.
                             if (operatingSystem.Version.Minor == 0)
                             {
                                 return WinOSName.Win2000;
+                            }
+
+                            if (operatingSystem.Version.Minor == 2 && osVersionInfo.wProductType != VERNTWORKSTATION)
+                            {
+                                return WinOSName.Win2003;
                             }
 
                             return WinOSName.WinXP;
