@@ -801,6 +801,7 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 TrackingModelInitializer.InitializeData(context);
 
                 // allow identity insert
+                context.Connection.Open();
                 context.ExecuteStoreCommand("SET IDENTITY_INSERT [WellaNor.Tracking].[TrackingCategories] ON");
                 context.SaveChanges();
                 context.ExecuteStoreCommand("SET IDENTITY_INSERT [WellaNor.Tracking].[TrackingCategories] OFF");
