@@ -74,22 +74,36 @@ namespace WellaNor.Tools.Reporeg.Helpers
             // Matched on the assembly's full name; if no RepositoryAssembly row matches, the
             // ClrType is added with a null Assembly.
             var securityModelAssembly = context.RepositoryAssemblies.FirstOrDefault(a => a.FullyQualifiedName == securityModelType.Assembly.FullName);
-            var securityModelContainerType = new ClrType
+            var securityModelContainerType = context.ClrTypes.FirstOrDefault(t => t.TypeName == securityModelType.AssemblyQualifiedName);
+            if (securityModelContainerType == null)
+            {
+                securityModelContainerType = new ClrType
                                                  {
                                                      TypeName = securityModelType.AssemblyQualifiedName,
                                                      Namespace = securityModelType.Namespace,
                                                      Assembly = securityModelAssembly
                                                  };
-            context.AddToClrTypes(securityModelContainerType);
+                context.AddToClrTypes(securityModelContainerType);
+            }
 
-            var securityModel = new Model
+            var securityModel = context.Models.FirstOrDefault(m => m.Name == "SecurityModel");
+            if (securityModel == null)
+            {
+                securityModel = new Model
                                     {
                                         Name = "SecurityModel",
                                         ConnectionString = null,
                                         AuthorizationStore = "MetaModel",
                                         ClrType = securityModelContainerType
                                     };
-            context.AddToModels(securityModel);
+                context.AddToModels(securityModel);
+            }
+            else
+            {
+                // A stored row keeps its name but points at this version's type, which the data
+                // service looks the model up by.
+                securityModel.ClrType = securityModelContainerType;
+            }
 
             AddEntityMetadata(context, securityModel, typeof(Application), "Applications");
             AddEntityMetadata(context, securityModel, typeof(Identity), "Identities");
