@@ -113,12 +113,17 @@ namespace WellaNor.Tools.Reporeg.Helpers
             // objects added to the context in this same call and not yet saved. This is why every
             // Id in this method must be distinct: two staged rows with one Id would both pass the
             // check and clash only on save.
-            if (trackingContext.AuditModules.FirstOrDefault(e => e.Id == unknownModule.Id) == null)
+            AuditModule storedModule = trackingContext.AuditModules.FirstOrDefault(e => e.Id == unknownModule.Id);
+            if (storedModule == null)
             {
                 // The module objects built here are kept in local variables because the actions
                 // below and the AddUpdate helpers set them as their AuditModule. All modules must
                 // therefore be built before any action that points at them.
                 trackingContext.AddToAuditModules(unknownModule);
+            }
+            else
+            {
+                unknownModule = storedModule;
             }
 
             //Virtual Machine Module
@@ -128,9 +133,14 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 Name = "Virtual Machine"
             };
 
-            if (trackingContext.AuditModules.FirstOrDefault(e => e.Id == machineModule.Id) == null)
+            storedModule = trackingContext.AuditModules.FirstOrDefault(e => e.Id == machineModule.Id);
+            if (storedModule == null)
             {
                 trackingContext.AddToAuditModules(machineModule);
+            }
+            else
+            {
+                machineModule = storedModule;
             }
 
             //Amazon Module
@@ -140,9 +150,14 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 Name = "Amazon EC2"
             };
 
-            if (trackingContext.AuditModules.FirstOrDefault(e => e.Id == amazonModule.Id) == null)
+            storedModule = trackingContext.AuditModules.FirstOrDefault(e => e.Id == amazonModule.Id);
+            if (storedModule == null)
             {
                 trackingContext.AddToAuditModules(amazonModule);
+            }
+            else
+            {
+                amazonModule = storedModule;
             }
 
             //AppService Module
@@ -152,9 +167,14 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 Name = "AppService"
             };
 
-            if (trackingContext.AuditModules.FirstOrDefault(e => e.Id == appServiceModule.Id) == null)
+            storedModule = trackingContext.AuditModules.FirstOrDefault(e => e.Id == appServiceModule.Id);
+            if (storedModule == null)
             {
                 trackingContext.AddToAuditModules(appServiceModule);
+            }
+            else
+            {
+                appServiceModule = storedModule;
             }
 
             //Reconfigure Module
@@ -164,9 +184,14 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 Name = "Reconfigure"
             };
 
-            if (trackingContext.AuditModules.FirstOrDefault(e => e.Id == reconfigureModule.Id) == null)
+            storedModule = trackingContext.AuditModules.FirstOrDefault(e => e.Id == reconfigureModule.Id);
+            if (storedModule == null)
             {
                 trackingContext.AddToAuditModules(reconfigureModule);
+            }
+            else
+            {
+                reconfigureModule = storedModule;
             }
 
             //RequestAudit Module
@@ -176,9 +201,14 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 Name = "Request"
             };
 
-            if (trackingContext.AuditModules.FirstOrDefault(e => e.Id == requestAuditModule.Id) == null)
+            storedModule = trackingContext.AuditModules.FirstOrDefault(e => e.Id == requestAuditModule.Id);
+            if (storedModule == null)
             {
                 trackingContext.AddToAuditModules(requestAuditModule);
+            }
+            else
+            {
+                requestAuditModule = storedModule;
             }
 
             //vCloud Module
@@ -188,9 +218,14 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 Name = "vCloud Director"
             };
 
-            if (trackingContext.AuditModules.FirstOrDefault(e => e.Id == vcloudAuditModule.Id) == null)
+            storedModule = trackingContext.AuditModules.FirstOrDefault(e => e.Id == vcloudAuditModule.Id);
+            if (storedModule == null)
             {
                 trackingContext.AddToAuditModules(vcloudAuditModule);
+            }
+            else
+            {
+                vcloudAuditModule = storedModule;
             }
 
             //vCNS Module
@@ -200,9 +235,14 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 Name = "vCNS"
             };
 
-            if (trackingContext.AuditModules.FirstOrDefault(e => e.Id == vcnsAuditModule.Id) == null)
+            storedModule = trackingContext.AuditModules.FirstOrDefault(e => e.Id == vcnsAuditModule.Id);
+            if (storedModule == null)
             {
                 trackingContext.AddToAuditModules(vcnsAuditModule);
+            }
+            else
+            {
+                vcnsAuditModule = storedModule;
             }
 
             //Unknown Action
@@ -213,8 +253,8 @@ namespace WellaNor.Tools.Reporeg.Helpers
                 Name = "Unknown"
             };
 
-            // The AuditModule here is the object built above, even when that module's row already
-            // existed in the store and was not added.
+            // The AuditModule here is the object built above, or the stored module when that
+            // module's row already existed in the store and was not added.
             if (trackingContext.AuditModuleActions.FirstOrDefault(e => e.Id == action.Id) == null)
             {
                 trackingContext.AddToAuditModuleActions(action);
