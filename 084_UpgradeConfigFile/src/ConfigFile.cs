@@ -484,8 +484,9 @@ namespace UpgradeConfigFile
                                 if (srcIter.Current.MoveToFirstChild() && destIter.Current.MoveToFirstChild())
                                 {
                                     do { 
+                                    XPathNavigator srcChild = srcIter.Current.Clone();
                                     CopyNodeAttribute(srcIter, destIter, new List<string>(excludeAttribList));
-                                    srcIter.Current.MoveToParent();
+                                    srcIter.Current.MoveTo(srcChild);
                                     if (!srcIter.Current.MoveToNext())
                                     {
                                         break;
