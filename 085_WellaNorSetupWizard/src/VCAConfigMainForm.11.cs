@@ -212,7 +212,7 @@ namespace WellaNor.Setup.Wizard
           }
 
           //If not found in Email defaults, try finding an instance of vCM and get value from that
-          if ((!existsGlobalProperty) && (smtp != null))
+          if (String.IsNullOrEmpty(modelManagerSmtpServerTextBox.Text) && (smtp != null))
           {
               modelManagerSmtpServerTextBox.Text = smtp.SmtpServer;
           }
@@ -246,7 +246,7 @@ namespace WellaNor.Setup.Wizard
           }
 
           //If not found in Email defaults, try finding an instance of vCM and get value from that
-          if ((!existsGlobalProperty) && (smtp != null))
+          if (String.IsNullOrEmpty(modelManagerSmtpFromAddressTextBox.Text) && (smtp != null))
           {
               modelManagerSmtpFromAddressTextBox.Text = smtp.SmtpFromAddress;
           }
@@ -288,7 +288,7 @@ namespace WellaNor.Setup.Wizard
           }
 
           //If not found in Email defaults, try finding an instance of vCM and get value from that
-          if ((!existsGlobalProperty) && (smtp != null))
+          if (String.IsNullOrEmpty(modelManagerSmtpWebsiteHostNameTextBox.Text) && (smtp != null))
           {
               modelManagerSmtpWebsiteHostNameTextBox.Text = smtp.Website;
           }
@@ -305,10 +305,15 @@ namespace WellaNor.Setup.Wizard
            if (VcacConfigurationProperties.ContainsPropertyKey(PROPERTY.SmtpEnableSSL))
            {
                SMTPEnableSSL = VcacConfigurationProperties.GetInstallPropertyValue(PROPERTY.SmtpEnableSSL);
+               bool installEnableSSL;
+               if (Boolean.TryParse(SMTPEnableSSL, out installEnableSSL))
+               {
+                   modelManagerSmtpEnableSslCheckBox.Checked = installEnableSSL;
+               }
            } 
 
-           // The install-property value is only used to skip the global lookup; it is never
-           // applied to the check box here, so the box keeps its current state in that case.
+           // A non-empty install-property value skips the global lookup; when it reads as a
+           // boolean it is applied to the check box above.
            if (String.IsNullOrEmpty(SMTPEnableSSL))
            {
                if (existsGlobalProperty)
