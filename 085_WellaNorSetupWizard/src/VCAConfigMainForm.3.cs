@@ -246,9 +246,9 @@ namespace WellaNor.Setup.Wizard
                 // This is to make sure, we replace the xml azman file (even if it read only).
                 FileInfo azmanFileInfo = new FileInfo(newXmlAzmanFilePath);
                 // File.Copy with overwrite fails on a read-only target, so the flag is cleared
-                // first. FileInfo on a file that does not exist reports IsReadOnly as false, so a
-                // fresh target is fine.
-                if (azmanFileInfo.IsReadOnly == true) 
+                // first. A target that does not exist yet is not touched, so a fresh target is
+                // fine.
+                if (azmanFileInfo.Exists && azmanFileInfo.IsReadOnly == true) 
                     azmanFileInfo.IsReadOnly = false;
 
                 CommonUtilities.NotifyTroubleshooter(string.Format(CultureInfo.CurrentCulture, vCAConfigResource.ConfigurationToolMigratingXmlAzmanFile, new object[] { oldXmlAzmanFilePath, newXmlAzmanFilePath }), logger);

@@ -3,6 +3,8 @@ using System.IO;
 using System.Reflection;
 using System.Xml.Linq;
 using WellaNor.Setup.Helper;
+using WellaNor.Setup.Logger;
+using WellaNor.Setup.Upgrade.FeatureDetection;
 using WellaNor.Setup.Wizard;
 using Xunit;
 
@@ -56,5 +58,21 @@ public class ConsoleConfigurationTests
         XElement config = XElement.Load(Path.Combine(dir, "ManagerService.exe.config"));
         Assert.Equal("https://mm01:8443/repository/", (string)config.Element("appSettings").Element("add").Attribute("value"));
         Assert.StartsWith("mssql://", (string)config.Element("serviceConfiguration").Attribute("authorizationStore"));
+    }
+
+    [Fact]
+    public void UpgradeCopiesTheXmlRoleStoreIntoAManagerServiceFolderThatHasNoneYet()
+    {
+        string oldDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), newDir = Temp("setup.log", "");
+        Directory.CreateDirectory(Path.Combine(oldDir, "store"));
+        File.WriteAllText(Path.Combine(oldDir, "store", "security.xml"), "<AzAdminManager/>");
+        Directory.CreateDirectory(Path.Combine(newDir, "store"));
+        VcacConfigurationProperties.AddInstalledFeature(FEATURE.ManagerService, newDir);
+        VcacConfigurationProperties.AddInstallProperties(PROPERTY.MgrSvcAzmanStoreType, "XML");
+        typeof(VCAConfigMainForm).GetField("coreFeaturesDetected", BindingFlags.NonPublic | BindingFlags.Static)
+            .SetValue(null, new FeaturesDetected { new FeatureDetected { FeatureType = FeatureType.vCAC, Folder = oldDir } });
+
+        Assert.True((bool)Call("MigrateAzman", new VcacLogger(newDir, "setup.log"), null));
+        Assert.Equal("<AzAdminManager/>", File.ReadAllText(Path.Combine(newDir, "store", "security.xml")));
     }
 }
