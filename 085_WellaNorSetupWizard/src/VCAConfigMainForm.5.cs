@@ -386,7 +386,7 @@ namespace WellaNor.Setup.Wizard
                             VCAConfigMainForm.vcacLogger.LogConfigurationMessage(sslMessage, CONFIG_OUTPUT_TYPE.SUCCESS);
                         }
                     }
-                    else
+                    else if (null != VCAConfigMainForm.vcacLogger)
                     {
                         VCAConfigMainForm.vcacLogger.LogConfigurationMessage(vCAConfigResource.ConfigurationToolApplicationConsoleSkippedGenerationCertificateAndBindingText,
                             CONFIG_OUTPUT_TYPE.SUCCESS);
