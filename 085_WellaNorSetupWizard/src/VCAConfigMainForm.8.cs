@@ -839,7 +839,7 @@ namespace WellaNor.Setup.Wizard
                 {
                     viewCertForm.internetInformationServiceViewCertFriendlyNameTextLabel.Text = certificateToView.FriendlyName;
                     viewCertForm.internetInformationServiceViewCertThumbprintTextLabel.Text = certificateToView.Thumbprint;
-                    viewCertForm.internetInformationServiceViewCertIssuedToTextLabel.Text = certificateToView.IssuerName.Name;
+                    viewCertForm.internetInformationServiceViewCertIssuedToTextLabel.Text = certificateToView.SubjectName.Name;
                     viewCertForm.internetInformationServiceViewCertIssuedByTextLabel.Text = certificateToView.Issuer;
                     viewCertForm.internetInformationServiceViewCertValidFromTextLabel.Text = string.Format(
                         CultureInfo.CurrentCulture,
