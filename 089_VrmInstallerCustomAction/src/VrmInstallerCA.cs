@@ -431,9 +431,12 @@ namespace Vrm.Installer.CustomAction
                     if (string.IsNullOrEmpty(session["WEBSITE_DESCRIPTION"]))
                     {
                         session["WEBSITE_DESCRIPTION"] = "Default Web Site";
-                        // The port is reset to 80 only when no site description was supplied. This
-                        // can overwrite a WEBSITE_PORT read from the repository address above.
-                        session["WEBSITE_PORT"] = "80";
+                        // The port defaults to 80 only when no site description was supplied and
+                        // no WEBSITE_PORT was read from the repository address above.
+                        if (string.IsNullOrEmpty(session["WEBSITE_PORT"]))
+                        {
+                            session["WEBSITE_PORT"] = "80";
+                        }
                     }
                     if (!CheckSelectedWebSite(ref selectedSite, session["WEBSITE_DESCRIPTION"]))
                     {
