@@ -146,6 +146,8 @@ namespace Vrm.Installer.CustomAction
                 // populate ComboBox and AvailableWebSites tables with installed website data
                 var webSiteView = session.Database.OpenView("select * from ComboBox");
                 var availableSiteView = session.Database.OpenView("select * from AvailableWebSites");
+                webSiteView.Execute(null);
+                availableSiteView.Execute(null);
 
                 using (var myDirectory = new DirectoryEntry("IIS://localhost/W3SVC"))
                 {
@@ -166,6 +168,8 @@ namespace Vrm.Installer.CustomAction
                 // populate ComboBox and AvailableInstalledCert tables with installed certificates
                 var certView = session.Database.OpenView("select * from ComboBox");
                 var availableCertView = session.Database.OpenView("select * from AvailableInstalledCert");
+                certView.Execute(null);
+                availableCertView.Execute(null);
                 var certOrder = 1;
                 var certStore = new X509Store(StoreName.My, StoreLocation.LocalMachine);
                 certStore.Open(OpenFlags.ReadWrite | OpenFlags.OpenExistingOnly);
@@ -261,6 +265,7 @@ namespace Vrm.Installer.CustomAction
 
                         var manager = new ManagerService(imagePath, managerRootPath, mgrServiceState, account);
                         var installedManagerSvcView = session.Database.OpenView("select * from InstalledVMService");
+                        installedManagerSvcView.Execute(null);
                         StoreDataInAvailableInstalledManagerServiceTable(manager, installedManagerSvcView);
 
 
@@ -606,6 +611,7 @@ namespace Vrm.Installer.CustomAction
 
                 // Store installed website data in table
                 var installedWebSiteView = session.Database.OpenView("select * from InstalledVMWebSite");
+                installedWebSiteView.Execute(null);
                 foreach (var vrmObj in _vrmWebSiteObjs)
                 {
                     StoreDataInAvailableInstalledWebSiteTable(vrmObj, installedWebSiteView);
@@ -1277,9 +1283,10 @@ namespace Vrm.Installer.CustomAction
 				proc.Start();
 				// Output is read fully before ExitCode is read. This drains the pipe so the child
 				// cannot block on a full buffer, and a finished read means the process has closed
-				// its output. ExitCode still throws if the process has not exited yet.
+				// its output. ExitCode is read once the process has exited.
 				var output = proc.StandardOutput.ReadToEnd();
                 CommonCA.SearchAndReplace(search_pattern, ref output, string.Empty, RegexOptions.Singleline); // suppress NON-LICENCING messages from log
+                proc.WaitForExit();
                 int exitCode = proc.ExitCode;
                 if (exitCode != 0)
                 {
@@ -1311,6 +1318,7 @@ namespace Vrm.Installer.CustomAction
 				proc.Start();
 				var output = proc.StandardOutput.ReadToEnd();
                 CommonCA.SearchAndReplace(search_pattern, ref output, string.Empty, RegexOptions.Singleline); // suppress NON-LICENCING messages from log
+                proc.WaitForExit();
                 int exitCode = proc.ExitCode;
                 if (exitCode != 0)
                 {
@@ -1338,6 +1346,7 @@ namespace Vrm.Installer.CustomAction
 				proc.Start();
 				var output = proc.StandardOutput.ReadToEnd();
                 CommonCA.SearchAndReplace(search_pattern, ref output, string.Empty, RegexOptions.Singleline); // suppress NON-LICENCING messages from log
+                proc.WaitForExit();
                 int exitCode = proc.ExitCode;
                 if (exitCode != 0)
                 {
@@ -1365,6 +1374,7 @@ namespace Vrm.Installer.CustomAction
 				proc.Start();
 				var output = proc.StandardOutput.ReadToEnd();
                 CommonCA.SearchAndReplace(search_pattern, ref output, string.Empty, RegexOptions.Singleline); // suppress NON-LICENCING messages from log
+                proc.WaitForExit();
                 int exitCode = proc.ExitCode;
                 if (exitCode != 0)
                 {
@@ -1393,6 +1403,7 @@ namespace Vrm.Installer.CustomAction
 				proc.Start();
 				var output = proc.StandardOutput.ReadToEnd();
                 CommonCA.SearchAndReplace(search_pattern, ref output, string.Empty, RegexOptions.Singleline); // suppress NON-LICENCING messages from log
+                proc.WaitForExit();
                 int exitCode = proc.ExitCode;
                 if (exitCode != 0)
                 {
@@ -1429,6 +1440,7 @@ namespace Vrm.Installer.CustomAction
 				proc.Start();
 				output = proc.StandardOutput.ReadToEnd();
                 CommonCA.SearchAndReplace(search_pattern, ref output, string.Empty, RegexOptions.Singleline); // suppress NON-LICENCING messages from log
+                proc.WaitForExit();
                 int exitCode = proc.ExitCode;
                 if (exitCode != 0)
                 {

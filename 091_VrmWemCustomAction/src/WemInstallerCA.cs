@@ -312,6 +312,8 @@ namespace Vrm.Wem.CustomAction
 			using (View comboBoxView = session.Database.OpenView("select * from ComboBox"),
 						installedAgentView = session.Database.OpenView("select * from AvailableInstalledDem"))
 			{
+				comboBoxView.Execute(null);
+				installedAgentView.Execute(null);
 				int comboBoxOrder = 1;
 				foreach (InstalledDemAgent agent in InstalledDemAgentList)
 				{
@@ -662,7 +664,8 @@ namespace Vrm.Wem.CustomAction
 			session["VALID_DEM_NAME"] = "0";
 
 			// if we are in an upgrade scenario, don't validate the demname
-			if (String.Compare(session["DEM_INSTALLED"], "1") == 0)
+			if (String.Compare(session["DEM_INSTALLED"], "1") == 0 &&
+				String.Compare(session["DEM_INSTALL_TYPE"], "UpgradeDem") == 0)
 			{
 				session["VALID_DEM_NAME"] = "1";  
 				return ActionResult.Success;
@@ -813,11 +816,12 @@ namespace Vrm.Wem.CustomAction
 					var outputBuffer = new StringBuilder();
 					// Stdout is read to the end before ExitCode is read. Reading it drains the
 					// pipe so the child cannot block on a full buffer. ExitCode is read only after
-					// end of stream, when the process has normally exited.
+					// end of stream and after the process has exited.
 					while (!p.StandardOutput.EndOfStream)
 					{
 						outputBuffer.Append(p.StandardOutput.ReadLine());
 					}
+					p.WaitForExit();
 					int exitCode = p.ExitCode;
 
 					if (exitCode != 0)
@@ -871,7 +875,11 @@ namespace Vrm.Wem.CustomAction
 				// Removing the name runs before installing it, so a name left from an earlier
 				// attempt does not make Agent-Install fail. A failed removal is logged only and
 				// does not stop the install.
-				session.DoAction("UnInstallWemNameCA", wemInstallData);
+				if (!(String.Compare(session["DEM_INSTALLED"], "1") == 0 &&
+					String.Compare(session["DEM_INSTALL_TYPE"], "UpgradeDem") == 0))
+				{
+					session.DoAction("UnInstallWemNameCA", wemInstallData);
+				}
 				session.DoAction("InstallWemNameCA", wemInstallData);
 			}
 			catch (Exception e)
@@ -939,6 +947,7 @@ namespace Vrm.Wem.CustomAction
 				{
 					outputBuffer.Append(p.StandardOutput.ReadLine());
 				}
+				p.WaitForExit();
 				int exitCode = p.ExitCode;
 
 				if (exitCode != 0)
@@ -1000,6 +1009,7 @@ namespace Vrm.Wem.CustomAction
 				{
 					outputBuffer.Append(p.StandardOutput.ReadLine());
 				}
+				p.WaitForExit();
 				int exitCode = p.ExitCode;
 				// A failed removal is logged only, and the action still returns Success, because
 				// this also runs before every install, when the name may not exist.
@@ -1336,9 +1346,8 @@ namespace Vrm.Wem.CustomAction
 		{
 			ArrayList registryKeys = new ArrayList();
 			RegistryKey hklm = Registry.LocalMachine;
-			// The key is opened for writing even though it is only read, so a caller without write
-			// access gets a SecurityException. A missing key yields an empty list.
-			hklm = hklm.OpenSubKey(DemInstallerCAResource.DemInstallRootRegKey, true);
+			// The key is opened read-only, since it is only read. A missing key yields an empty list.
+			hklm = hklm.OpenSubKey(DemInstallerCAResource.DemInstallRootRegKey, false);
 			if (hklm != null)
 			{
 				foreach (string subKey in hklm.GetSubKeyNames())

@@ -403,6 +403,8 @@ namespace VrmAgentInstallerCustomAction
 
                     listBoxView = session.Database.OpenView("select * from ListBox");
                     availableInstalledAgentView = session.Database.OpenView("select * from AvailableInstalledAgents");
+                    listBoxView.Execute(null);
+                    availableInstalledAgentView.Execute(null);
                     order = 1;
 
                     // ListBox order values start at 1 and go up in the order the agents were
@@ -1177,9 +1179,9 @@ namespace VrmAgentInstallerCustomAction
             ArrayList instanceKeyList = new ArrayList();
 
             RegistryKey rootRegKey = Registry.LocalMachine;
-            // Returns an empty list when the root key is missing. Keys are opened writable, so
-            // reading them requires write access.
-            rootRegKey = rootRegKey.OpenSubKey(AgentInstallerCAResource.AgentInstallRootRegKey, true);
+            // Returns an empty list when the root key is missing. Keys are opened read-only, since
+            // they are only read.
+            rootRegKey = rootRegKey.OpenSubKey(AgentInstallerCAResource.AgentInstallRootRegKey, false);
 
             if (rootRegKey == null)
             {
@@ -1209,7 +1211,7 @@ namespace VrmAgentInstallerCustomAction
                 string instanceKeyValue = String.Empty;
 
                 RegistryKey agentInstanceRegKey = Registry.LocalMachine;
-                agentInstanceRegKey = agentInstanceRegKey.OpenSubKey(AgentInstallerCAResource.AgentInstallRootRegKey + "\\" + instanceKey, true);
+                agentInstanceRegKey = agentInstanceRegKey.OpenSubKey(AgentInstallerCAResource.AgentInstallRootRegKey + "\\" + instanceKey, false);
 
                 foreach (String keyValue in agentInstanceRegKey.GetValueNames())
                 {
@@ -1245,7 +1247,7 @@ namespace VrmAgentInstallerCustomAction
                 string instanceKeyValue = String.Empty;
 
                 RegistryKey agentInstanceRegKey = Registry.LocalMachine;
-                agentInstanceRegKey = agentInstanceRegKey.OpenSubKey(AgentInstallerCAResource.AgentInstallRootRegKey + "\\" + instanceKey, true);
+                agentInstanceRegKey = agentInstanceRegKey.OpenSubKey(AgentInstallerCAResource.AgentInstallRootRegKey + "\\" + instanceKey, false);
 
                 foreach (String keyValue in agentInstanceRegKey.GetValueNames())
                 {
@@ -1278,7 +1280,7 @@ namespace VrmAgentInstallerCustomAction
             string regValueVal = String.Empty;
 
             RegistryKey agentServiceRegKey = Registry.LocalMachine;
-            agentServiceRegKey = agentServiceRegKey.OpenSubKey(AgentInstallerCAResource.AgentSvcRegKey + "\\" + agentServiceName, true);
+            agentServiceRegKey = agentServiceRegKey.OpenSubKey(AgentInstallerCAResource.AgentSvcRegKey + "\\" + agentServiceName, false);
 
             foreach (String keyName in agentServiceRegKey.GetValueNames())
             {
@@ -1301,7 +1303,7 @@ namespace VrmAgentInstallerCustomAction
             string regValueVal = String.Empty;
 
             RegistryKey agentServiceRegKey = Registry.LocalMachine;
-            agentServiceRegKey = agentServiceRegKey.OpenSubKey(AgentInstallerCAResource.AgentSvcRegKey + "\\" + agentServiceName, true);
+            agentServiceRegKey = agentServiceRegKey.OpenSubKey(AgentInstallerCAResource.AgentSvcRegKey + "\\" + agentServiceName, false);
 
             foreach (String keyName in agentServiceRegKey.GetValueNames())
             {
