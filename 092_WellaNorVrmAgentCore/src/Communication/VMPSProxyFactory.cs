@@ -28,12 +28,13 @@ namespace WellaNor.Vrm.Agent.Core.Communication
                     {
                         if (vmpsProxy == null)
                         {
-                            vmpsProxy = new ProxyAgentService();
+                            ProxyAgentService proxy = new ProxyAgentService();
 
                             // The URL is read only when the proxy is first built. A missing VRMUrl
                             // key throws here.
                             string url = (string) properties["VRMUrl"];
-                            vmpsProxy.Url = url;
+                            proxy.Url = url;
+                            vmpsProxy = proxy;
                         }
                     }
                 }
