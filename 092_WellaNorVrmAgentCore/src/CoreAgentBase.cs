@@ -433,6 +433,9 @@ namespace WellaNor.Vrm.Agent.Core
                 stop = true;
             }
 
+            foreach (AgentPollingService pollingService in AgentPollingServices)
+                pollingService.Timer.Stop();
+
             if (_taskExecutionAgent != null)
             {
                 if (waitForCompletion)
@@ -441,6 +444,9 @@ namespace WellaNor.Vrm.Agent.Core
                     _taskExecutionAgent.Stop();
                 }
             }
+
+            stopped = true;
+            stoppedEvent.Set();
 
             if (waitForCompletion)
             {
@@ -492,7 +498,8 @@ namespace WellaNor.Vrm.Agent.Core
                 }
                 finally
                 {
-                    svc.Timer.Start();
+                    if (!stop)
+                        svc.Timer.Start();
                 }
 
             }
@@ -580,7 +587,7 @@ namespace WellaNor.Vrm.Agent.Core
                 WorkItemResponse workItemResponse = ProcessWorkItem(workItem);
 
                 string completionMessage = string.Format("Finished processing work item id: {0}, task type: {1}, succeeded: {2}, message: {3}",
-                    workItem.WorkItemID, workItem.TaskType, workItemResponse.Succeeded, workItemResponse.Message);
+                    workItem.WorkItemID, workItem.TaskType, workItemResponse != null && workItemResponse.Succeeded, workItemResponse != null ? workItemResponse.Message : null);
                 Logs.WriteInfo(completionMessage);
 
                 return workItemResponse;
@@ -627,7 +634,8 @@ namespace WellaNor.Vrm.Agent.Core
                 }
                 finally
                 {
-                    svc.Timer.Start();
+                    if (!stop)
+                        svc.Timer.Start();
                 }
             }
         }
@@ -653,7 +661,8 @@ namespace WellaNor.Vrm.Agent.Core
                 }
                 finally
                 {
-                    svc.Timer.Start();
+                    if (!stop)
+                        svc.Timer.Start();
                 }
             }
         }
@@ -676,7 +685,8 @@ namespace WellaNor.Vrm.Agent.Core
                 }
                 finally
                 {
-                    svc.Timer.Start();
+                    if (!stop)
+                        svc.Timer.Start();
                 }
             }
         }

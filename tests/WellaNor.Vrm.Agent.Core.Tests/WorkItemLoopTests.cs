@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
@@ -67,7 +68,7 @@ public class Manager : IManager
 
 public class WorkItemLoopTests
 {
-    // One agent for the tests, built before any call to the manager: the process keeps one manager proxy with the
+    // The agents for the tests, built before any call to the manager: the process keeps one manager proxy with the
     // first agent's address, and once Mono's web-service client has run the process reads no settings from its config.
     private static readonly string cache = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
     private static readonly string url = FreeUrl();
@@ -75,6 +76,11 @@ public class WorkItemLoopTests
     {
         { "AgentName", "agent1" }, { "VRMUrl", url }, { "WorkItemCacheFile", cache }, { "ExecuteWorkitemRetrieval", true },
         { "WorkItemTimerInterval", TimeSpan.FromMilliseconds(100) }, { "WorkitemRetrievalCount", 1 }, { "ActiveQueueSize", 1 }
+    });
+    private static readonly Host stopping = new Host(new Dictionary<string, object>
+    {
+        { "AgentName", "agent2" }, { "VRMUrl", url }, { "WorkItemCacheFile", cache }, { "ExecuteTaskRetrieval", false },
+        { "ExecuteWorkitemRetrieval", true }, { "WorkItemTimerInterval", TimeSpan.FromHours(1) }
     });
 
     private static string FreeUrl()
@@ -98,6 +104,11 @@ public class WorkItemLoopTests
         public void SendStateReports()
         {
             ValidateStateReport();
+        }
+
+        // The constructor has configured the agent.
+        protected override void OnBeforeStart()
+        {
         }
     }
 
@@ -123,6 +134,15 @@ public class WorkItemLoopTests
             Assert.Equal("agent1", response["VirtualMachine.Admin.AgentID"]);
             Assert.DoesNotContain(item.WorkItemID.ToString(), File.ReadAllText(cache));
         }
+    }
+
+    [Fact]
+    public void StopEndsThePollingAndReturnsWithoutWaitingOutItsTimeout()
+    {
+        stopping.Start();
+
+        Assert.True(stopping.Stop(true, TimeSpan.FromSeconds(5)));
+        Assert.False(stopping.AgentPollingServices.Single().Timer.Enabled);
     }
 
     [Fact]

@@ -89,7 +89,7 @@ namespace WellaNor.Common.Tasks
                 processor = (IWorkItemProcessor)_services[typeof(IWorkItemProcessor)];
                 workItem = WorkitemSerializer.Deserialize(task.Data);
                 response = processor.ProcessWorkItem(workItem);
-                result.Data = WorkItemResponseSerializer.Serialize(response);
+                result.Data = response == null ? null : WorkItemResponseSerializer.Serialize(response);
             }
             catch (Exception ex)
             {
