@@ -189,9 +189,8 @@ namespace WellaNor.WorkQueueModel.Activities
                             string blueprintVmtid = this.ValidateBlueprint(blueprint);
                             if (!string.IsNullOrWhiteSpace(blueprintVmtid))
                             {
-                                // The value written is the blueprint text as given in the file,
-                                // not the Guid that validation returned.
-                                WorkQueuePropertyHelpers.SetElementPropertyValue(this.queueContext, element, "__Register.BlueprintId", blueprint);
+                                // The value written is the Guid that validation returned.
+                                WorkQueuePropertyHelpers.SetElementPropertyValue(this.queueContext, element, "__Register.BlueprintId", blueprintVmtid);
                             }
                             else
                             {
@@ -362,7 +361,8 @@ namespace WellaNor.WorkQueueModel.Activities
             }
             else
             {
-                vmt = this.managementContext.VirtualMachineTemplates.Where(m => m.VirtualMachineTemplateName.Equals(blueprint, StringComparison.InvariantCultureIgnoreCase) && true).FirstOrDefault();
+                var blueprintLower = blueprint.ToLower();
+                vmt = this.managementContext.VirtualMachineTemplates.Where(m => m.VirtualMachineTemplateName.ToLower() == blueprintLower && true).FirstOrDefault();
             }
 
             if (vmt != null)
@@ -427,7 +427,8 @@ namespace WellaNor.WorkQueueModel.Activities
             }
             else
             {
-                hostReservation = this.managementContext.HostReservations.Where(m => m.HostReservationName.Equals(reservation, StringComparison.InvariantCultureIgnoreCase) && true).FirstOrDefault();
+                var reservationLower = reservation.ToLower();
+                hostReservation = this.managementContext.HostReservations.Where(m => m.HostReservationName.ToLower() == reservationLower && true).FirstOrDefault();
             }
 
             if (hostReservation == null)

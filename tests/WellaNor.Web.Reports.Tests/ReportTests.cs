@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using WellaNor.Web.Reports.Data;
 using WellaNor.Web.Reports.Model;
 using WellaNor.Web.Reports.ReportEngine;
 using Xunit;
@@ -22,6 +23,7 @@ public class ReportTests
     <columns><column boundto='HostName'/><column boundto='Memory' width='100'/></columns>
     <group><columns><column boundto='GroupName'/></columns></group></grid></grids>
 </report>");
+        File.WriteAllText(Path.Combine(dir, "notes.xml"), "<report><title>Notes</title></report>");
         File.WriteAllText(Path.Combine(dir, "main.xml"), "<stylesheet><import>base</import><styles><style name='Title' font='Arial,12,bold'/></styles></stylesheet>");
         File.WriteAllText(Path.Combine(dir, "base.xml"), "<stylesheet><styles><style name='Cell'/></styles></stylesheet>");
         File.WriteAllText(Path.Combine(dir, "DataDictionary.xml"), @"<datadictionary>
@@ -52,6 +54,21 @@ public class ReportTests
         var parameters = new Dictionary<string, ParamValue> { { "grp", new ParamValue("Lab", "Lab") } };
 
         Assert.Throws<SqlException>(() => ReportBuilder.CreateReportByTemplateName("hosts", parameters));
+    }
+
+    [Fact]
+    public void ADateParameterTakesItsDefaultTextToTheNextDay()
+    {
+        var query = new Query { Name = "logs", Statement = "SELECT * FROM Logs" };
+        query.Parameters.Add(new QueryParam { Name = "to", Column = "Stamp", DefaultValue = "2020-01-31", SetToNextDay = true, Utc = true, ComparisonType = ComparisonType.LessThan });
+
+        Assert.Throws<SqlException>(() => SqlDataFetcher.GetData(System.Configuration.ConfigurationManager.ConnectionStrings[1].ToString(), new List<Query> { query }, new Dictionary<string, ParamValue>()));
+    }
+
+    [Fact]
+    public void AReportWithoutQueriesIsBuilt()
+    {
+        Assert.Empty(ReportBuilder.CreateReportByTemplateName("notes", new Dictionary<string, ParamValue>()).ReportDef.Queries);
     }
 
     [Fact]

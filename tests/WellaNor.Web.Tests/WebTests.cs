@@ -173,6 +173,72 @@ public class WebTests : IDisposable
         Assert.Throws<ArgumentException>(() => new UrlBuilder("/a").AddParam("", 1));
     }
 
+    [Fact]
+    public void LiteralArgsFillTheEncodedText()
+    {
+        var literal = new WellaNor.Web.Controls.Literal { Text = "a < {0}" };
+        literal.Args.Add(new WellaNor.Web.Controls.LiteralArg { Value = "b&c" });
+        var html = new StringWriter();
+
+        literal.RenderControl(new System.Web.UI.HtmlTextWriter(html));
+
+        Assert.Equal("<span >a &lt; b&amp;c</span>", html.ToString());
+    }
+
+    [Fact]
+    public void DottedHierarchySkipsNamesWithoutAKey()
+    {
+        var hierarchy = new DottedHierarchy("VirtualMachine", new PropertyList { new NameValue("VirtualMachine.Rdp", "x"), new NameValue("VirtualMachine.Rdp.Port", "3389") });
+
+        Assert.Equal("3389", hierarchy["rdp"]["port"]);
+    }
+
+    [Fact]
+    public void ImagesDrawnInMemoryAreServedAsPng()
+    {
+        var context = new HttpContext(new HttpRequest("ServeImage.ashx", "http://localhost/app/ServeImage.ashx?key=appimg_drawn", "key=appimg_drawn"), new HttpResponse(TextWriter.Null));
+        context.Application["appimg_drawn"] = new System.Drawing.Bitmap(4, 4);
+
+        new ImageDataRequestHandler().ProcessRequest(context);
+
+        Assert.Equal("image/png", context.Response.ContentType);
+    }
+
+    [Fact]
+    public void SelectShowsTheListAsEdited()
+    {
+        var source = new NameValueListDataSource(new List<NameValue> { new NameValue("A", "1"), new NameValue("B", "2") }, true, true, true, false);
+        source.Select();
+
+        source.Delete(0);
+        source.Insert(new Hashtable { { "Name", "C" }, { "Value", "3" } });
+
+        Assert.Equal(new[] { "B", "C" }, source.Select().Select(w => w.Name));
+    }
+
+    [Fact]
+    public void ValuesAreEditedWithoutANameWhenRenamingIsOff()
+    {
+        var properties = new List<NameValue> { new NameValue("A", "1") };
+        var source = new NameValueListDataSource(properties, false, false, false, false);
+
+        source.Update(source.Select()[0], new Hashtable { { "Value", "2" } });
+
+        Assert.Equal("2", properties[0].Value);
+    }
+
+    [Fact]
+    public void ServerModeListKeepsRowsMatchingEitherOperandOfAnOrFilter()
+    {
+        var rows = Enumerable.Range(1, 7).Select(i => new Row { Name = "n" + i, Size = i }).AsQueryable();
+        var list = new WebDevExpressCollection<Row>(new WebServerBackedCollection<Row, Row>(rows, r => r)) { IsDataBound = true };
+
+        list.Apply(new GroupOperator(GroupOperatorType.Or, new BinaryOperator(new OperandProperty("Size"), new OperandValue(2L), BinaryOperatorType.Less),
+            new BinaryOperator(new OperandProperty("Size"), new OperandValue(6L), BinaryOperatorType.Greater)), null, 0, null, null);
+
+        Assert.Equal(new[] { 1, 7 }, Enumerable.Range(0, list.Count).Select(i => list[i].Size));
+    }
+
     public class Row
     {
         public string Name { get; set; }

@@ -680,7 +680,7 @@ namespace WellaNor.Web.UserControls
         private void FillValues(Volume volume, OrderedDictionary newValues)
         {
             if (newValues.Contains("Capacity"))
-                volume.Capacity = (int)newValues["Capacity"];
+                volume.Capacity = Convert.ToInt32(newValues["Capacity"]);
             if (newValues.Contains("Device"))
                 volume.Device = (string)newValues["Device"];
             if (newValues.Contains("Label"))
@@ -705,6 +705,10 @@ namespace WellaNor.Web.UserControls
             // Removing a row shifts the ones after it, so ids must be renumbered at once.
             Storages.RemoveAt(id);
             ResetIds();
+            if (Storages.PropertiesId == id)
+                Storages.PropertiesId = -1;
+            else if (Storages.PropertiesId > id)
+                Storages.PropertiesId--;
             AcceptGridChanges(e);
         }
 
