@@ -72,9 +72,9 @@ public class AssemblyLoadConfigurationTests
     public void EveryConfiguredActivityIsCreatedWithoutTheRepository()
     {
         var root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-        while (!Directory.Exists(Path.Combine(root.FullName, "012_WellaNorDWE")))
+        while (!Directory.Exists(Path.Combine(root.FullName, "WellaNor.DWE")))
             root = root.Parent;
-        var demFolder = Path.Combine(root.FullName, "012_WellaNorDWE", "bin", "Debug");
+        var demFolder = Path.Combine(root.FullName, "WellaNor.DWE", "bin", "Debug");
         var config = XDocument.Load(Path.Combine(demFolder, "WellaNor.DWE.exe.config"));
         // Nothing listens here, as with a repository that is down.
         config.Descendants("add").Single(a => (string)a.Attribute("key") == "repositoryAddress").SetAttributeValue("value", "http://localhost:9/repository/");

@@ -11,7 +11,7 @@ public class WfinvokerTests
     [InlineData("missing.xaml", 1, "")]
     public void RunXamlRunsTheWorkflowAndReportsItsFault(string file, int exitCode, string output)
     {
-        var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../095_WellaNorCitWfinvoker", file);
+        var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../WellaNor.Cit.Wfinvoker", file);
         var console = new StringWriter();
         var previous = Console.Out;
         Console.SetOut(console);

@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Hosting;
 
-// The portal's site (060_WellaNorWeb/src: markup, Web.config and the built bin/) copied to a folder of its own, with the
+// The portal's site (WellaNor.Web.Portal/src: markup, Web.config and the built bin/) copied to a folder of its own, with the
 // repository address pointed at the given model server, and run in ASP.NET through the hosting API under the portal's
 // application path /VirtManager (paths given to Request are below it). The cookies the site sets are sent with the later
 // requests, as a browser does.
@@ -24,7 +24,7 @@ sealed class Site
 
     public Site(string repositoryAddress)
     {
-        var source = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../060_WellaNorWeb/src"));
+        var source = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../WellaNor.Web.Portal/src"));
         Root = Path.Combine(Path.GetTempPath(), "portal-" + Guid.NewGuid().ToString("N"));
         foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories).Where(f => !f.EndsWith(".cs")))
         {
