@@ -40,9 +40,9 @@ namespace WellaNor.Vrm.Agent
         }
         protected virtual void Collect()
         {
-            var ret = _hypervisor.GetBasicMachinePerfMetrics(_managementEndpoint);
+            var machinesPerfMetrics = _hypervisor.GetBasicMachinePerfMetrics(_managementEndpoint);
 
-            foreach (var bmpd in ret)
+            foreach (var bmpd in machinesPerfMetrics)
             {
                 DataCollection.AddObject(XlateObjectsHelper.XlatePerfMetrics(bmpd));
             }

@@ -97,13 +97,10 @@ namespace WellaNor.Vrm.Agent
             get { return _networks; }
         }
 
-        /// <summary>
-        /// The field is named _disks, but it backs DataStores and holds Storage items.
-        /// </summary>
-        private readonly ManagementObjectCollection<Storage> _disks = new ManagementObjectCollection<Storage>();
+        private readonly ManagementObjectCollection<Storage> _dataStores = new ManagementObjectCollection<Storage>();
         public ManagementObjectCollection<Storage> DataStores
         {
-            get { return _disks; }
+            get { return _dataStores; }
         }
 
         private readonly ManagementObjectCollection<ResourcePool> _resourcePools = new ManagementObjectCollection<ResourcePool>();

@@ -16,12 +16,12 @@ namespace WellaNor.Vrm.Agent
         /// </summary>
         protected string GetNewtorkInterfaceCardName(int networkNumber)
         {
-            string stringValue = PropertyBagHelper.GetPropertyValue(WellaNor.Common.WorkItems.PropertyBagKeys.FormNetworkInterfaceCardNameKey(networkNumber));
+            string networkName = PropertyBagHelper.GetPropertyValue(WellaNor.Common.WorkItems.PropertyBagKeys.FormNetworkInterfaceCardNameKey(networkNumber));
             
-            if(String.IsNullOrEmpty(stringValue))
+            if(String.IsNullOrEmpty(networkName))
                 throw new ArgumentNullException(Messages.NetworkNameIsEmpty);
             
-            return stringValue;
+            return networkName;
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace WellaNor.Vrm.Agent
             const string START_MARKER = "[WellaNor.Properties.Output.Start]";
             const string END_MARKER = "[WellaNor.Properties.Output.End]";
 
-            bool startGrabbingProeprties = false;
+            bool startGrabbingProperties = false;
             foreach (var line in Output)
             {
                 // Output objects that are not strings are skipped, including the markers.
@@ -115,11 +115,11 @@ namespace WellaNor.Vrm.Agent
                 if (s == null)
                     continue;
 
-                if (startGrabbingProeprties == false)
+                if (startGrabbingProperties == false)
                 {
                     // Lines before the start marker, and the marker itself, are not parsed.
                     if (s == START_MARKER)
-                        startGrabbingProeprties = true;
+                        startGrabbingProperties = true;
                     
                     continue;
                 }
