@@ -55,7 +55,7 @@ namespace WellaNor.Vrm.Agent
 
         protected WorkItemResponse CreateWorkItemResponse(WorkItem workItem, bool succeeded, string message)
         {
-            var response = new WorkItemResponse
+            return new WorkItemResponse
             {
                 Succeeded = succeeded,
                 Message = message,
@@ -63,8 +63,6 @@ namespace WellaNor.Vrm.Agent
                 WorkItemID = workItem.WorkItemID,
                 Properties = new Dictionary<string, string>()
             };
-
-            return response;
         }
 
         /// <summary>
@@ -162,7 +160,7 @@ namespace WellaNor.Vrm.Agent
         /// </summary>
         protected PingReport CreatePingReport()
         {
-            var result = new PingReport
+            return new PingReport
             {
                 AgentLocation = Environment.MachineName,
                 AgentName = Arguments["AgentName"],
@@ -170,8 +168,6 @@ namespace WellaNor.Vrm.Agent
                 WorkitemsProcessed = WorkItemsProcessed,
                 AgentTypes = GetAgentTypes()
             };
-
-            return result;
         }
 
         public virtual PingReport ProcessPingReport(List<PhysicalNode> nodes)

@@ -57,8 +57,7 @@ namespace WellaNor.Vrm.Agent
         public override bool CheckConfigurationSanity()
         {
             // The base check is skipped when no integration is set.
-            bool success = EpiIntegration != null && base.CheckConfigurationSanity();
-            return success;
+            return EpiIntegration != null && base.CheckConfigurationSanity();
         }
 
         protected override WorkItemResponse ProcessWorkitem(WorkItem workItem, string task, PropertyBagHelper propertyBag)

@@ -70,9 +70,7 @@ namespace WellaNor.Vrm.Agent
         
 		public override bool CheckConfigurationSanity()
         {
-            var isIntegrationConfigSane = IntegrationConfig != null;
-            return
-                isIntegrationConfigSane;
+            return IntegrationConfig != null;
         }
 
         /// <summary>
@@ -141,8 +139,7 @@ namespace WellaNor.Vrm.Agent
 
             var message = specificTask(machine);
 
-            var response = CreateWorkItemResponse(workItem, true, message);
-            return response;
+            return CreateWorkItemResponse(workItem, true, message);
         }
 
         /// <summary>
@@ -151,8 +148,7 @@ namespace WellaNor.Vrm.Agent
         protected virtual TIntegrationMachine CreateIntegrationMachineFromPropertyBag(PropertyBagHelper propertyBagHelper)
         {
             TIntegrationMachineFactory Factory = GetIntegrationMachineFactory(propertyBagHelper); 
-            var machine = Factory.CreateMachine();
-            return machine;
+            return Factory.CreateMachine();
         }
     }
 }

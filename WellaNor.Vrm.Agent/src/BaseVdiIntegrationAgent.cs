@@ -61,9 +61,7 @@ namespace WellaNor.Vrm.Agent
 
         public override bool CheckConfigurationSanity()
         {
-            var isVdiConfigSane = VdiIntegration != null && base.CheckConfigurationSanity();
-            return
-                isVdiConfigSane;
+            return VdiIntegration != null && base.CheckConfigurationSanity();
         }
 
         /// <summary>

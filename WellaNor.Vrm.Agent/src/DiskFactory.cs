@@ -67,7 +67,7 @@ namespace WellaNor.Vrm.Agent
         /// </summary>
         public virtual TDisk CreateDisk(int diskNumber)
         {
-            var disk = new TDisk
+            return new TDisk
                            {
                                Name = GetDiskName(diskNumber),
                                Description = GetDiskDescription(diskNumber),
@@ -78,7 +78,6 @@ namespace WellaNor.Vrm.Agent
                                StorageName =GetDiskStorageName(diskNumber),
                                BootableType = diskNumber == 0 ? BootableType.True : BootableType.False
                            };
-            return disk;
         }
 
         public DiskFactory(PropertyBagHelper propertyBagHelper) : base(propertyBagHelper) { }

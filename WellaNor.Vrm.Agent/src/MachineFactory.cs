@@ -139,8 +139,7 @@ namespace WellaNor.Vrm.Agent
 
             if (PropertyBagHelper.KeyExists(propertyDescription))
             {
-                var machineDescription = PropertyBagHelper.GetPropertyValue(propertyDescription);
-                return machineDescription;
+                return PropertyBagHelper.GetPropertyValue(propertyDescription);
             }
             return null;
         }
@@ -151,9 +150,7 @@ namespace WellaNor.Vrm.Agent
 
             if (PropertyBagHelper.KeyExists(propertyIdentity))
             {
-                var machineIdentity = PropertyBagHelper.GetPropertyValue(propertyIdentity);
-
-                return machineIdentity;
+                return PropertyBagHelper.GetPropertyValue(propertyIdentity);
             }
             return null;
         }
@@ -164,9 +161,7 @@ namespace WellaNor.Vrm.Agent
 
             if (PropertyBagHelper.KeyExists(propertyIdentity))
             {
-                var machineParentIdentity = PropertyBagHelper.GetPropertyValue(propertyIdentity);
-
-                return machineParentIdentity;
+                return PropertyBagHelper.GetPropertyValue(propertyIdentity);
             }
             return null;
         }
@@ -185,13 +180,12 @@ namespace WellaNor.Vrm.Agent
 
         protected virtual string GetResourcePoolName()
         {
-            string resourcePoolName = null;
             if (PropertyBagHelper.KeyExists("Infrastructure.ResourcePool.Name"))
             {
                 return PropertyBagHelper.GetPropertyValue("Infrastructure.ResourcePool.Name");
             }
 
-            return resourcePoolName;
+            return null;
         }
 
         protected uint GetNumberOfProcessors()
@@ -261,8 +255,7 @@ namespace WellaNor.Vrm.Agent
 
         private void SetManagementEndpoint(TMachine machine)
         {
-            var managementEndpoint = GetManagementEndpoint(PropertyBagHelper);
-            machine.ManagementEndpoint = managementEndpoint;
+            machine.ManagementEndpoint = GetManagementEndpoint(PropertyBagHelper);
         }
 
         private void SetBootOrder(TMachine machine)
@@ -304,8 +297,7 @@ namespace WellaNor.Vrm.Agent
 
             if (PropertyBagHelper.KeyExists(thinProvision))
             {
-                bool isThinProvision = PropertyBagHelper.GetPropertyValueBool(thinProvision);
-                machine.IsThinProvision = isThinProvision;
+                machine.IsThinProvision = PropertyBagHelper.GetPropertyValueBool(thinProvision);
             }
         }
 
@@ -315,8 +307,7 @@ namespace WellaNor.Vrm.Agent
 
             if (PropertyBagHelper.KeyExists(customizePowerOn))
             {
-                var isCustomizePowerOn = PropertyBagHelper.GetPropertyValueBool(customizePowerOn);
-                machine.IsCustomizePowerOn = isCustomizePowerOn;
+                machine.IsCustomizePowerOn = PropertyBagHelper.GetPropertyValueBool(customizePowerOn);
             }
         }
 

@@ -29,14 +29,12 @@ namespace WellaNor.Vrm.Agent
         /// </summary>
         protected string GetNetworkInterfaceCardDescription(int networkNumber)
         {
-            string description = PropertyBagHelper.GetPropertyValue(WellaNor.Common.WorkItems.PropertyBagKeys.FormNetworkInterfaceCardDescriptionKey(networkNumber));
-            return description;
+            return PropertyBagHelper.GetPropertyValue(WellaNor.Common.WorkItems.PropertyBagKeys.FormNetworkInterfaceCardDescriptionKey(networkNumber));
         }
 
         protected string GetNetworkInterfaceCardPortID(int networkNumber)
         {
-            string portID = PropertyBagHelper.GetPropertyValue(WellaNor.Common.WorkItems.PropertyBagKeys.FormNetworkInterfaceCardPortIDKey(networkNumber));
-            return portID;
+            return PropertyBagHelper.GetPropertyValue(WellaNor.Common.WorkItems.PropertyBagKeys.FormNetworkInterfaceCardPortIDKey(networkNumber));
         }
 
         protected MacAddress GetNetworkInterfaceCardMacAddress(int networkNumber)

@@ -31,8 +31,7 @@ namespace WellaNor.Vrm.Agent
         /// </summary>
         public string ToPowerShellOptions()
         {
-            string powerShellOptions = string.Join(" ", Options.Values.ToArray());
-            return powerShellOptions;
+            return string.Join(" ", Options.Values.ToArray());
         }
 
         public Dictionary<string, string> Options
