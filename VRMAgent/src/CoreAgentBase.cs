@@ -541,7 +541,7 @@ namespace WellaNor.Vrm.Agent.Core
             // This same logic is kept within this agent since the unit tests might force a situation where the local workitem has
             // not been properly taken out of the "active" list before the next workitem is retrieved.
             Interlocked.Increment(ref _outstandingWorkItemCount);
-            ThreadPool.QueueUserWorkItem(param0 => ProcessWorkitemWrapper(workItem));
+            ThreadPool.QueueUserWorkItem(state => ProcessWorkitemWrapper(workItem));
         }
 
         protected void ProcessWorkitemWrapper(WorkItem workItem)

@@ -12,11 +12,11 @@ namespace WellaNor.Vrm.Agent.Core
         /// from the cache when complete
         /// </summary>
         /// <param name="workitem">Workitem to process.</param>
-        /// <param name="AgentType">VRM Agent doing the work.</param>
+        /// <param name="agent">VRM Agent doing the work.</param>
         /// <param name="Cache">Work Item Cache.</param>
         /// <param name="CacheFile">Cache file on disk.</param>
         /// <returns></returns>
-        public static WorkItemResponse ProcessWorkitem(WorkItem workitem, IVRMAgent AgentType, IWorkitemCache Cache,
+        public static WorkItemResponse ProcessWorkitem(WorkItem workitem, IVRMAgent agent, IWorkitemCache Cache,
             string CacheFile)
         {
             Logs.WriteInfo(string.Format("Starting : Processing Workitem ID [{0}] [{1}]", workitem.WorkItemID,
@@ -46,8 +46,8 @@ namespace WellaNor.Vrm.Agent.Core
             // returns, so an exception from the agent leaves the entry in the cache.
             Cache.AddWorkitem(workitem, CacheFile);
 
-            // Unlike the two-argument overload, this overload does not check AgentType for null.
-            var result = AgentType.ProcessWorkitem(workitem);
+            // Unlike the two-argument overload, this overload does not check agent for null.
+            var result = agent.ProcessWorkitem(workitem);
 
             Cache.RemoveWorkitem(workitem.WorkItemID, CacheFile);
 
@@ -58,9 +58,9 @@ namespace WellaNor.Vrm.Agent.Core
         /// Process a work item via the given agent.
         /// </summary>
         /// <param name="workitem">WorkItem</param>
-        /// <param name="AgentType">IVRMAgent</param>
+        /// <param name="agent">IVRMAgent</param>
         /// <returns>WorkItemResponse</returns>
-        public static WorkItemResponse ProcessWorkitem(WorkItem workitem, IVRMAgent AgentType)
+        public static WorkItemResponse ProcessWorkitem(WorkItem workitem, IVRMAgent agent)
         {
             var response = new WorkItemResponse
             {
@@ -70,13 +70,13 @@ namespace WellaNor.Vrm.Agent.Core
             };
 
             // A null agent produces a failed response with a message instead of an exception.
-            if (AgentType != null)
+            if (agent != null)
             {
                 Logs.WriteInfo(string.Format("Starting : Processing Workitem ID [{0}] [{1}]", workitem.WorkItemID,
                     workitem.TaskType));
 
                 // The agent's response replaces the default one entirely, including Succeeded.
-                response = AgentType.ProcessWorkitem(workitem);
+                response = agent.ProcessWorkitem(workitem);
 
                 return response;
             }
