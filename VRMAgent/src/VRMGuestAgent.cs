@@ -171,9 +171,9 @@ namespace WellaNor.Vrm.Agent.Core
 
             Logs.WriteDebug(string.Format("GuestAgent Type : {0}", guestAgent.GetType().FullName));
 
-            // The cast does not copy the dictionary, so the VRMUrl written below is visible
-            // through constructorArgs.
-            object[] constructorArgs = { (Dictionary<string, object>)AgentConfig.Properties };
+            // The array holds the dictionary itself, not a copy, so the VRMUrl written below is
+            // visible through constructorArgs.
+            object[] constructorArgs = { AgentConfig.Properties };
 
 
             if (finalize && File.Exists(Inifile))
@@ -189,7 +189,7 @@ namespace WellaNor.Vrm.Agent.Core
                 AgentConfig.Properties["VRMUrl"] = finalizeUrl;
 
                 //Create a new communication object with the VRM Url.
-                Vrm.Agent.Core.Communication.VRMCommunication vrmCommunication = new Vrm.Agent.Core.Communication.VRMCommunication((Dictionary<string, object>)AgentConfig.Properties);
+                Vrm.Agent.Core.Communication.VRMCommunication vrmCommunication = new Vrm.Agent.Core.Communication.VRMCommunication(AgentConfig.Properties);
 
                 VRMProxy = VRMAgentFactory<IVRMCommunication>.GetAgent(vrmCommunication.GetType().FullName, constructorArgs);
             }
