@@ -218,7 +218,8 @@ namespace WellaNor.Vrm.Agent.Operations
 
             sysPrepInf.UpdateFile();
 
-            // VRM-25011
+            // With a domain to join, the MachineObjectOU is written: the one from the Sysprep
+            // properties when given, else Infrastructure.Admin.MachineObjectOU.
             String JoinDomainSet = sysPrepInf.ReadString("Identification", "JoinDomain", "XXX");
             if (JoinDomainSet != "XXX")
             {
@@ -334,7 +335,7 @@ namespace WellaNor.Vrm.Agent.Operations
             var disks = CommonUtilities.GenerateGuestAgentDisks(Workitem);
             if (skipPartionedDisks)
             {
-                // VRM-15544: get existing partitions
+                // Disks that already hold a partition are left out.
                 PartitionedDisks = DiskUtils.GetUsedDisks();
                 RemovePartitionedDisks(disks);
             }
