@@ -267,8 +267,8 @@ namespace WellaNor.Vrm.Agent
         {
             // Each section under "users" names a local group, and its values are the members to
             // add.
-            DottedHeirarchy d = new DottedHeirarchy("users", PropertyBag);
-            foreach (KeyValuePair<string, Dictionary<string, string>> item in d.SectionDictionary)
+            DottedHeirarchy userGroups = new DottedHeirarchy("users", PropertyBag);
+            foreach (KeyValuePair<string, Dictionary<string, string>> item in userGroups.SectionDictionary)
             {
                 string group = item.Key;
                 foreach (KeyValuePair<string, string> child in item.Value)

@@ -236,12 +236,12 @@ namespace WellaNor.Vrm.Agent.Operations
 
 
             
-            Boolean b;
-            if (!Boolean.TryParse(propHelper.GetPropertyValue("VirtualMachine.Agent.CopyToDisk"), out b))
+            Boolean copyToDisk;
+            if (!Boolean.TryParse(propHelper.GetPropertyValue("VirtualMachine.Agent.CopyToDisk"), out copyToDisk))
             {
-                b = true; // default is to copy VRMAgent.exe to this location
+                copyToDisk = true; // default is to copy VRMAgent.exe to this location
             }
-            if (b)
+            if (copyToDisk)
             {
                 this.CopyExeToDisk();
             }
@@ -346,9 +346,9 @@ namespace WellaNor.Vrm.Agent.Operations
             
             string diskpartFile = string.Empty;
            
-            bool _forceQuickFormat = System.Environment.OSVersion.Version.Major >= 6;
+            bool forceQuickFormat = System.Environment.OSVersion.Version.Major >= 6;
 
-            bool success = DiskUtils.CreatePartitionScript(disks, true, diskPartOptions, formatDisk, _forceQuickFormat, out diskpartFile);
+            bool success = DiskUtils.CreatePartitionScript(disks, true, diskPartOptions, formatDisk, forceQuickFormat, out diskpartFile);
             if (success)
             {
                 using (var sr = File.OpenText(diskpartFile))

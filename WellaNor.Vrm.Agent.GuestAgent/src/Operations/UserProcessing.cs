@@ -29,11 +29,11 @@ namespace WellaNor.Vrm.Agent.Operations
             // properties.
             propHelper = new PropertyBagHelper(workitem, new Dictionary<string, string>());
             var userGroups = CommonUtilities.GenerateGuestUsers(workitem);
-            foreach(var grp in userGroups)
+            foreach(var group in userGroups)
             {
-                foreach(var u in grp.Value)
+                foreach(var user in group.Value)
                 {
-                    Logs.WriteInfo(String.Format("Attempting to Add User [{0}] to Group [{1}]", u.UserName, grp.Key));
+                    Logs.WriteInfo(String.Format("Attempting to Add User [{0}] to Group [{1}]", user.UserName, group.Key));
                     var usingActiveDirectory = true;
                     // The AD user is read again for every group member although it never changes
                     // inside the loop; an empty value selects the unauthenticated path below.
@@ -53,22 +53,22 @@ namespace WellaNor.Vrm.Agent.Operations
 						else
 						{
 							activeDirectoryPassword = propHelper.GetPropertyValue("Infrastructure.Admin.ADPassword");
-							Logs.WriteInfo(string.Format("Adding {0} to {1} Group", u.UserName, grp.Key));
-							Groups.AddObjectToLocalGroup(u.UserName, u.Domain, grp.Key, activeDirectoryUser, activeDirectoryPassword);
+							Logs.WriteInfo(string.Format("Adding {0} to {1} Group", user.UserName, group.Key));
+							Groups.AddObjectToLocalGroup(user.UserName, user.Domain, group.Key, activeDirectoryUser, activeDirectoryPassword);
 						}
                     }
                     else
                     {
 						// Without AD credentials a user can only be added when it carries a
 						// domain; a bare name is logged as malformed and skipped.
-						if (!string.IsNullOrEmpty(u.Domain))
+						if (!string.IsNullOrEmpty(user.Domain))
 						{
-							Logs.WriteInfo(string.Format("Adding {0} to {1} Group", u.UserName, grp.Key));
-							Groups.AddObjectToLocalGroup(u.UserName, u.Domain, grp.Key);
+							Logs.WriteInfo(string.Format("Adding {0} to {1} Group", user.UserName, group.Key));
+							Groups.AddObjectToLocalGroup(user.UserName, user.Domain, group.Key);
 						}
 						else
 						{
-							Logs.WriteError(string.Format("Incorrect Format for Username [{0}]. It shold be Domain\\UserName.", u.UserName));
+							Logs.WriteError(string.Format("Incorrect Format for Username [{0}]. It shold be Domain\\UserName.", user.UserName));
 						}
                     }
                 }
