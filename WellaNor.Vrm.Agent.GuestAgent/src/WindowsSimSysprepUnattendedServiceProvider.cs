@@ -149,11 +149,10 @@ namespace WellaNor.Vrm.Agent {
       /// <param name="localName"></param>
       /// <returns></returns>
       private XmlElement CreateElement(string localName) {
-         XmlElement element = Document.CreateElement(
+         return Document.CreateElement(
             WindowsSimAnswerFileStrings.DefaultNamespacePrefix,
             localName,
             WindowsSimAnswerFileStrings.DefaultNamespace);
-         return element;
       }
 
       /// <summary>
@@ -319,11 +318,10 @@ namespace WellaNor.Vrm.Agent {
       private string GetComponentXpathExpression(string settingsName, string componentName) {
          // Values are placed into the XPath unescaped, so a name containing a single quote makes
          // the expression invalid.
-         string expression = String.Format(
+         return String.Format(
             @"/unattend/settings[@pass='{0}']/component[@name='{1}']",
             settingsName,
             componentName);
-         return expression;
       }
 
       /// <summary>

@@ -132,11 +132,9 @@ namespace WellaNor.Vrm.Agent.Operations
             ObjectQuery query = new ObjectQuery("SELECT DriveType, Size, FreeSpace FROM Win32_LogicalDisk");
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
 
-            ManagementObject disk;
             double initialSpaceUsed = 0.00;
-            foreach (ManagementObject obj in searcher.Get())
+            foreach (ManagementObject disk in searcher.Get())
             {
-                disk = obj;
                 if (disk["DriveType"].ToString() == "3")
                 {
                     initialSpaceUsed += ((Convert.ToInt64(disk["Size"]) - Convert.ToInt64(disk["FreeSpace"])) >> 20);
