@@ -134,21 +134,21 @@ namespace WellaNor.Vrm.Agent.TestAgent
         {
             // First throws when the host has no storage pool. The pool must also contain at least
             // one disk, which pools from CreateStoragePools always do.
-            var storagePools = _testAgentData.StoragePools.First(x => x.ParentIdentity == host.Identity);
+            var storagePool = _testAgentData.StoragePools.First(x => x.ParentIdentity == host.Identity);
 
-            storagePools.Used += diskSpaceConsumedInBytes;
+            storagePool.Used += diskSpaceConsumedInBytes;
             // All consumed space is charged to the pool's first disk as well as to the pool total.
-            storagePools.Disks[0].UsedSizeInBytes += (ulong)diskSpaceConsumedInBytes;
+            storagePool.Disks[0].UsedSizeInBytes += (ulong)diskSpaceConsumedInBytes;
 
             foreach (var disk in machine.Disks)
             {
                 disk.Identity = Guid.NewGuid().ToString();
-                disk.ParentIdentity = storagePools.Identity;
+                disk.ParentIdentity = storagePool.Identity;
             }
 
             foreach (var cdrom in machine.CdRoms)
             {
-                cdrom.ParentIdentity = storagePools.Identity;
+                cdrom.ParentIdentity = storagePool.Identity;
             }
         }
 
