@@ -47,8 +47,7 @@ namespace WellaNor.Vrm.Agent.TestAgent
                 {
                     // Only a missing file is tolerated, and it leaves the empty default data in
                     // place. Any other read or parse error propagates out of the constructor.
-                    var testAgentData = TestAgentData.ReadFromFile(_testAgentSection.RefArchDataFile);
-                    _testAgentData = testAgentData;
+                    _testAgentData = TestAgentData.ReadFromFile(_testAgentSection.RefArchDataFile);
                 }
                 catch (FileNotFoundException)
                 {
@@ -556,9 +555,7 @@ namespace WellaNor.Vrm.Agent.TestAgent
             // MD5 yields exactly 16 bytes, which is the length the Guid byte-array constructor
             // requires.
             var hash = provider.ComputeHash(inputBytes);
-            var guid = new Guid(hash);
-
-            return guid;
+            return new Guid(hash);
         }
 
         private string GetArgument(string name)
