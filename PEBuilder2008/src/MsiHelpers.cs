@@ -157,8 +157,7 @@ namespace PEBuilder2008
             {
                 if (valueName == productCode_CorrectEndianessUtf16)
                 {
-                    string callbacfk = ((string)msiRegKey.GetValue(productCode_CorrectEndianessUtf16));
-                    return callbacfk;
+                    return (string)msiRegKey.GetValue(productCode_CorrectEndianessUtf16);
                 }
             }
 

@@ -297,8 +297,7 @@ namespace PEBuilder2008
 
                 // Only "https", in any case, selects SSL; any other protocol value takes the plain
                 // branch.
-                bool boolWasSsl = (Support.Protocol.ToLower().CompareTo("https") == 0) ? true : false;
-                if (boolWasSsl)
+                if (Support.Protocol.ToLower().CompareTo("https") == 0)
                 {
                     dataBuffer = dataBuffer.Replace("#Protocol#", "/ssl");
                     dataBuffer = dataBuffer.Replace("#Comment#", "");
