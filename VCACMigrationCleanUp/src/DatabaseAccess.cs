@@ -131,8 +131,7 @@ namespace VCACMigrationCleanUp
                     sqlConnection.Open();
                     // COUNT returns int in SQL Server, so the cast holds; an empty table gives 0,
                     // never null.
-                    int updates = (int)sqlCommand.ExecuteScalar();
-                    return updates;
+                    return (int)sqlCommand.ExecuteScalar();
                 }
             }
         }
