@@ -323,8 +323,7 @@ namespace WellaNor.Setup.Wizard
                    {
                        // Only "True" or "False" in any case, with optional surrounding spaces, are
                        // accepted; any other stored text throws FormatException.
-                       bool result = Convert.ToBoolean(enableSSL, System.Globalization.CultureInfo.InvariantCulture);
-                       if (result)
+                       if (Convert.ToBoolean(enableSSL, System.Globalization.CultureInfo.InvariantCulture))
                        {
                            modelManagerSmtpEnableSslCheckBox.Checked = true;
                        }
