@@ -996,20 +996,20 @@ namespace Vrm.Installer.CustomAction
         private static bool CheckVrmComponent(string keyname, ref string keyval)
         {
             var subKeyName = CoreInstallerCAResource.CoreInstallRootRegKey;
-            var sk1 = Registry.LocalMachine;
+            var regKey = Registry.LocalMachine;
 
-            sk1 = sk1.OpenSubKey(subKeyName, true);
+            regKey = regKey.OpenSubKey(subKeyName, true);
 
-            if (sk1 == null)
+            if (regKey == null)
             {
                 return false;
             }
 
-            foreach (var vName in sk1.GetValueNames())
+            foreach (var vName in regKey.GetValueNames())
             {
                 if (vName.Equals(keyname))
                 {
-                    keyval = sk1.GetValue(vName).ToString();
+                    keyval = regKey.GetValue(vName).ToString();
                     return true;
                 }
             }
@@ -1023,20 +1023,20 @@ namespace Vrm.Installer.CustomAction
             var value = string.Empty;
             var subKeyName = CoreInstallerCAResource.CoreManagerSvcRegKey + "\\"
                                 + CoreInstallerCAResource.CoreManagerSvcString;
-            var sk1 = Registry.LocalMachine;
+            var regKey = Registry.LocalMachine;
 
-            sk1 = sk1.OpenSubKey(subKeyName, true);
+            regKey = regKey.OpenSubKey(subKeyName, true);
 
-            if (sk1 == null)
+            if (regKey == null)
             {
                 return value;
             }
 
-            foreach (var vName in sk1.GetValueNames())
+            foreach (var vName in regKey.GetValueNames())
             {
                 if (vName.Equals(svcKey))
                 {
-                    value = sk1.GetValue(vName).ToString();
+                    value = regKey.GetValue(vName).ToString();
                     break;
                 }
             }
@@ -1541,40 +1541,40 @@ namespace Vrm.Installer.CustomAction
 
         private static string GetDatabaseConnectionInfo(string fileName)
         {
-            var dbServer = string.Empty;
+            var connectionString = string.Empty;
             if (!CommonCA.FileExists(fileName))
             {
                 MessageBox.Show(string.Format("Setup is unable to find : {0}", fileName)
                               , CoreInstallerCAResource.CoreSetupDialogTitle,
                                 MessageBoxButtons.OK, MessageBoxIcon.Error,
                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
-                return dbServer;
+                return connectionString;
             }
 
             try
             {
-                const string expression5 = "/configuration/connectionStrings/add";
+                const string expression = "/configuration/connectionStrings/add";
                 // DTD processing is ignored and there is no resolver, so the config file cannot
                 // pull in external entities.
                 var readerSettings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
                 using (var reader = XmlReader.Create(fileName, readerSettings))
                 {
-                    var xmlDoc5 = new XPathDocument(reader);
-                    var xmlNav5 = xmlDoc5.CreateNavigator();
-                    var selectedNodes5 = xmlNav5.Select(expression5);
+                    var xmlDoc = new XPathDocument(reader);
+                    var xmlNav = xmlDoc.CreateNavigator();
+                    var selectedNodes = xmlNav.Select(expression);
                     // Each match overwrites the last, so the last add element wins. An empty
                     // result is returned when none are found.
-                    while (selectedNodes5.MoveNext())
-                        dbServer = selectedNodes5.Current.GetAttribute("connectionString", @"");
+                    while (selectedNodes.MoveNext())
+                        connectionString = selectedNodes.Current.GetAttribute("connectionString", @"");
                 }
-                return dbServer;
+                return connectionString;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(string.Format("Setup is unable to find database connection string node from ManagerService.exe.config file. Error: {0}", ex.ToString()), CoreInstallerCAResource.CoreSetupDialogTitle,
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
-                return dbServer;
+                return connectionString;
             }
 
         }
