@@ -760,8 +760,8 @@ namespace Vrm.Installer.CustomActionExt
             var mmwebUserName = session.CustomActionData["MANAGERSERVICE_START"];
             var computePath = session.CustomActionData["MSBUILD_LOCATION"];
             var repoUtilSetup = session.CustomActionData["DEPLOY_REPO_FILE_NAME"];
-            var param1 = session.CustomActionData["DATABASE_CONNECT_PARAM"];
-            var param2 = session.CustomActionData["DATABASE_CONNECT_PARAM"];
+            var dbConnectParam = session.CustomActionData["DATABASE_CONNECT_PARAM"];
+            var sqlCmdConnectParam = session.CustomActionData["DATABASE_CONNECT_PARAM"];
             var logFileLoc = session.CustomActionData["VRM_LOGFILE_LOCATION"];
             var install_type = session.CustomActionData["VRM_INSTALL_TYPE"];
             string workflowsCache = Path.Combine(repoDirLoc, @"ExternalWorkflows\__cache");
@@ -797,9 +797,9 @@ namespace Vrm.Installer.CustomActionExt
                 string RepoUtilBinDir = Path.Combine(repoDirLoc, "Tools");
                 string AssemblyDir = RepoUtilBinDir;
 
-                // The same parameter value is passed twice: param1 as-is for DBConnectParam, and
+                // The same parameter value is passed twice: dbConnectParam as-is for DBConnectParam, and
                 // lower-cased for SqlCmdConnectParam.
-                param2 = CommonCA.ConvertDbParamToLowerCase(param2);
+                sqlCmdConnectParam = CommonCA.ConvertDbParamToLowerCase(sqlCmdConnectParam);
                 List<string> CdkWorkflowRollback = new List<string>();
                 CdkWorkflowRollback.Add("InstallRepoAWSE");
                 CdkWorkflowRollback.Add("CdkWorkflowRollback");
@@ -821,13 +821,13 @@ namespace Vrm.Installer.CustomActionExt
                             if (String.IsNullOrEmpty(emailSmtpPassword))
                             {
                                 process.StartInfo.Arguments = String.Format("\"{0}\" /t:{1} /p:RepoUtilDir=\"{2}\";AssemblyDir=\"{3}\" /p:DBServer=\"{4}\";DBName=\"{5}\" /p:DBConnectParam=\"{6}\" /p:SqlCmdConnectParam=\"{7}\" /p:InstallType=\"{8}\" /p:CdkWfRollback=\"{9}\" /p:CdkVersion=\"{10}\" /p:SmtpServerName=\"{11}\" /p:SmtpFromAddress=\"{12}\" /p:SmtpEnableSsl=\"{13}\" /p:SmtpUserName=\"\" /p:SmtpPassword=\"\" /p:TransportProtocol=\"{14}\" /p:DCACWebsiteHostName=\"{15}\" /p:SmtpAnonymousAuthen=\"{16}\"",
-                                    repoSetupDir, target, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, param1, param2, install_type, 
+                                    repoSetupDir, target, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, dbConnectParam, sqlCmdConnectParam, install_type, 
                                     cdkWorkflowRollbackUpg, cdkVersion, emailSmtpServer, emailFromAddress, emailEnableSsl, iisInstallType, dcacWebsiteHostName, emailSmtpAnonymousAuthen);
                             }
                             else
                             {
                                 process.StartInfo.Arguments = String.Format("\"{0}\" /t:{1} /p:RepoUtilDir=\"{2}\";AssemblyDir=\"{3}\" /p:DBServer=\"{4}\";DBName=\"{5}\" /p:DBConnectParam=\"{6}\" /p:SqlCmdConnectParam=\"{7}\" /p:InstallType=\"{8}\" /p:CdkWfRollback=\"{9}\" /p:CdkVersion=\"{10}\" /p:SmtpServerName=\"{11}\" /p:SmtpFromAddress=\"{12}\" /p:SmtpEnableSsl=\"{13}\" /p:SmtpUserName=\"{14}\" /p:SmtpPassword=\"{15}\" /p:TransportProtocol=\"{16}\" /p:DCACWebsiteHostName=\"{17}\" /p:SmtpAnonymousAuthen=\"0\"",
-                                    repoSetupDir, target, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, param1, param2, install_type, 
+                                    repoSetupDir, target, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, dbConnectParam, sqlCmdConnectParam, install_type, 
                                     cdkWorkflowRollbackUpg, cdkVersion, emailSmtpServer, emailFromAddress, emailEnableSsl, emailSmtpUser, emailSmtpPassword, iisInstallType, dcacWebsiteHostName);
                             }
                         }
@@ -836,13 +836,13 @@ namespace Vrm.Installer.CustomActionExt
                             if (String.IsNullOrEmpty(emailSmtpPassword))
                             {
                                 process.StartInfo.Arguments = String.Format("\"{0}\" /t:{1} /p:RepoUtilDir=\"{2}\";AssemblyDir=\"{3}\" /p:DBServer=\"{4}\";DBName=\"{5}\" /p:DBConnectParam=\"{6}\" /p:SqlCmdConnectParam=\"{7}\" /p:InstallType=\"{8}\" /p:CdkWfRollback=\"{9}\" /p:CdkVersion=\"{10}\" /p:SmtpServerName=\"{11}\" /p:SmtpFromAddress=\"{12}\" /p:SmtpEnableSsl=\"{13}\" /p:SmtpUserName=\"{14}\" /p:SmtpPassword=\"\" /p:TransportProtocol=\"{15}\" /p:DCACWebsiteHostName=\"{16}\" /p:SmtpAnonymousAuthen=\"0\"",
-                                    repoSetupDir, target, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, param1, param2, install_type, 
+                                    repoSetupDir, target, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, dbConnectParam, sqlCmdConnectParam, install_type, 
                                     cdkWorkflowRollbackUpg, cdkVersion, emailSmtpServer, emailFromAddress, emailEnableSsl, emailSmtpUser, iisInstallType, dcacWebsiteHostName);
                             }
                             else
                             {
                                 process.StartInfo.Arguments = String.Format("\"{0}\" /t:{1} /p:RepoUtilDir=\"{2}\";AssemblyDir=\"{3}\" /p:DBServer=\"{4}\";DBName=\"{5}\" /p:DBConnectParam=\"{6}\" /p:SqlCmdConnectParam=\"{7}\" /p:InstallType=\"{8}\" /p:CdkWfRollback=\"{9}\" /p:CdkVersion=\"{10}\" /p:SmtpServerName=\"{11}\" /p:SmtpFromAddress=\"{12}\" /p:SmtpEnableSsl=\"{13}\" /p:SmtpUserName=\"{14}\" /p:SmtpPassword=\"{15}\" /p:TransportProtocol=\"{16}\" /p:DCACWebsiteHostName=\"{17}\" /p:SmtpAnonymousAuthen=\"0\"",
-                                    repoSetupDir, target, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, param1, param2, install_type, 
+                                    repoSetupDir, target, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, dbConnectParam, sqlCmdConnectParam, install_type, 
                                     cdkWorkflowRollbackUpg, cdkVersion, emailSmtpServer, emailFromAddress, emailEnableSsl, emailSmtpUser, emailSmtpPassword, iisInstallType, dcacWebsiteHostName);
                             }
                         }
