@@ -278,11 +278,11 @@ namespace WellaNor.Tools.Reporeg.Helpers
             if (upgradeFrom == UpgradeFrom.Unknown)
             {
                 // Queries the history again only to put the newest version in the message.
-                var s = string.Format(CultureInfo.InvariantCulture, "Cannot upgrade from DB Version {0}", GetLastDBVersion(server, catalog, userName, password));
+                var message = string.Format(CultureInfo.InvariantCulture, "Cannot upgrade from DB Version {0}", GetLastDBVersion(server, catalog, userName, password));
 
-                WinLog(s);
+                WinLog(message);
 
-                throw new ApplicationException(s);
+                throw new ApplicationException(message);
             }
 
             if (upgradeFrom == UpgradeFrom.InvalidDBUpgradeDidNotRun)
