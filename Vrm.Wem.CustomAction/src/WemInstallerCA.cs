@@ -1234,24 +1234,24 @@ namespace Vrm.Wem.CustomAction
 				// chooses the message. Both the not-found and the internal server error patterns
 				// map to the not-found message. A bad pattern lands in the catch, which gives the
 				// generic message.
-				var pattern1 = new Regex(DemInstallerCAResource.DemInvalidHostPattern, RegexOptions.Singleline);
-				if (pattern1.IsMatch(searchedStr))
+				var pattern = new Regex(DemInstallerCAResource.DemInvalidHostPattern, RegexOptions.Singleline);
+				if (pattern.IsMatch(searchedStr))
 				{
 					return DemInstallerCAResource.DemInvalidRepoHostnameMessage;
 				}
-				pattern1 = new Regex(DemInstallerCAResource.DemUnauthorizedPattern, RegexOptions.Singleline);
-				if (pattern1.IsMatch(searchedStr))
+				pattern = new Regex(DemInstallerCAResource.DemUnauthorizedPattern, RegexOptions.Singleline);
+				if (pattern.IsMatch(searchedStr))
 				{
 					return DemInstallerCAResource.DemInvalidRepoAccessDeniedMessage;
 				}
-				pattern1 = new Regex(DemInstallerCAResource.DemRepoNotFoundPattern, RegexOptions.Singleline);
-				if (pattern1.IsMatch(searchedStr))
+				pattern = new Regex(DemInstallerCAResource.DemRepoNotFoundPattern, RegexOptions.Singleline);
+				if (pattern.IsMatch(searchedStr))
 				{
 					return DemInstallerCAResource.DemRepositoryNotFoundMessage;
 				}
 
-				pattern1 = new Regex(DemInstallerCAResource.DemRepoInternalServerErrorPattern, RegexOptions.Singleline);
-				if (pattern1.IsMatch(searchedStr))
+				pattern = new Regex(DemInstallerCAResource.DemRepoInternalServerErrorPattern, RegexOptions.Singleline);
+				if (pattern.IsMatch(searchedStr))
 				{
 					return DemInstallerCAResource.DemRepositoryNotFoundMessage;
 				}
