@@ -56,18 +56,18 @@ namespace WellaNor.Setup.Upgrade.FeatureDetection
 
                 // Variables such as %SystemRoot% are expanded, then at most one quote is removed
                 // from each end. A quoted "C:\Svc\a.exe" comes back as C:\Svc\a.exe.
-                string str = Environment.ExpandEnvironmentVariables(outputVal);
-                if (str.StartsWith("\"", StringComparison.OrdinalIgnoreCase))
+                string expandedValue = Environment.ExpandEnvironmentVariables(outputVal);
+                if (expandedValue.StartsWith("\"", StringComparison.OrdinalIgnoreCase))
                 {
-                    str = str.Substring(1);
+                    expandedValue = expandedValue.Substring(1);
                 }
 
-                if (str.EndsWith("\"", StringComparison.OrdinalIgnoreCase))
+                if (expandedValue.EndsWith("\"", StringComparison.OrdinalIgnoreCase))
                 {
-                    str = str.Substring(0, str.Length - 1);
+                    expandedValue = expandedValue.Substring(0, expandedValue.Length - 1);
                 }
 
-                return str;
+                return expandedValue;
             }
             catch (SecurityException)
             {
