@@ -737,7 +737,7 @@ namespace WellaNor.Setup.Wizard
                     this.featureConfiguredStatusLogRichTextBox.AppendText(message + Environment.NewLine);
                     // After each append the box is told to scroll; the 7 is passed as the scroll
                     // request argument.
-                    SendMessage(this.featureConfiguredStatusLogRichTextBox.Handle, SendMessageScroll, (IntPtr)7, IntPtr.Zero);
+                    SendMessage(this.featureConfiguredStatusLogRichTextBox.Handle, SendMessageScroll, (IntPtr)SendMessageBottom, IntPtr.Zero);
                 });
         }
 
