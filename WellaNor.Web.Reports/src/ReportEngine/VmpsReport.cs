@@ -17,10 +17,10 @@ namespace WellaNor.Web.Reports.ReportEngine
     private DevExpress.XtraReports.UI.PageFooterBand PageFooter;
     private DevExpress.XtraReports.UI.XRChart xrChart1;
     /// <summary>
-    /// This adapter fills the rpt_GetHostSizeSummary member of dataSet21 that the chart binds to.
+    /// This adapter fills the rpt_GetHostSizeSummary member of hostSizeSummaryDataSet1 that the chart binds to.
     /// </summary>
-    private WellaNor.Web.Reports.Data.DataSet2TableAdapters.rpt_GetHostSizeSummaryTableAdapter rpt_GetHostSizeSummaryTableAdapter1;
-    private WellaNor.Web.Reports.Data.DataSet2 dataSet21;
+    private WellaNor.Web.Reports.Data.HostSizeSummaryDataSetTableAdapters.rpt_GetHostSizeSummaryTableAdapter rpt_GetHostSizeSummaryTableAdapter1;
+    private WellaNor.Web.Reports.Data.HostSizeSummaryDataSet hostSizeSummaryDataSet1;
     /// <summary>
     /// Required designer variable.
     /// </summary>
@@ -64,8 +64,8 @@ namespace WellaNor.Web.Reports.ReportEngine
       DevExpress.XtraCharts.StackedBarSeriesView stackedBarSeriesView3 = new DevExpress.XtraCharts.StackedBarSeriesView();
       this.Detail = new DevExpress.XtraReports.UI.DetailBand();
       this.xrChart1 = new DevExpress.XtraReports.UI.XRChart();
-      this.rpt_GetHostSizeSummaryTableAdapter1 = new WellaNor.Web.Reports.Data.DataSet2TableAdapters.rpt_GetHostSizeSummaryTableAdapter();
-      this.dataSet21 = new WellaNor.Web.Reports.Data.DataSet2();
+      this.rpt_GetHostSizeSummaryTableAdapter1 = new WellaNor.Web.Reports.Data.HostSizeSummaryDataSetTableAdapters.rpt_GetHostSizeSummaryTableAdapter();
+      this.hostSizeSummaryDataSet1 = new WellaNor.Web.Reports.Data.HostSizeSummaryDataSet();
       this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
       this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
       ((System.ComponentModel.ISupportInitialize)(this.xrChart1)).BeginInit();
@@ -81,7 +81,7 @@ namespace WellaNor.Web.Reports.ReportEngine
       ((System.ComponentModel.ISupportInitialize)(series4)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(stackedAreaSeriesView2)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(stackedBarSeriesView3)).BeginInit();
-      ((System.ComponentModel.ISupportInitialize)(this.dataSet21)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.hostSizeSummaryDataSet1)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
       // 
       // Detail
@@ -100,7 +100,7 @@ namespace WellaNor.Web.Reports.ReportEngine
       this.xrChart1.Borders = DevExpress.XtraPrinting.BorderSide.None;
       this.xrChart1.DataAdapter = this.rpt_GetHostSizeSummaryTableAdapter1;
       this.xrChart1.DataMember = "rpt_GetHostSizeSummary";
-      this.xrChart1.DataSource = this.dataSet21;
+      this.xrChart1.DataSource = this.hostSizeSummaryDataSet1;
       xyDiagram1.AxisY.Range.SideMarginsEnabled = true;
       xyDiagram1.AxisX.Range.SideMarginsEnabled = true;
       secondaryAxisY1.Name = "secondaryAxisY1";
@@ -143,10 +143,10 @@ namespace WellaNor.Web.Reports.ReportEngine
       // 
       this.rpt_GetHostSizeSummaryTableAdapter1.ClearBeforeFill = true;
       // 
-      // dataSet21
+      // hostSizeSummaryDataSet1
       // 
-      this.dataSet21.DataSetName = "DataSet2";
-      this.dataSet21.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+      this.hostSizeSummaryDataSet1.DataSetName = "DataSet2";
+      this.hostSizeSummaryDataSet1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
       // 
       // PageHeader
       // 
@@ -182,7 +182,7 @@ namespace WellaNor.Web.Reports.ReportEngine
       ((System.ComponentModel.ISupportInitialize)(series4)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(stackedBarSeriesView3)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.xrChart1)).EndInit();
-      ((System.ComponentModel.ISupportInitialize)(this.dataSet21)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(this.hostSizeSummaryDataSet1)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
 
     }

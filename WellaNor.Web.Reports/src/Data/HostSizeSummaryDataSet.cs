@@ -6,9 +6,9 @@ namespace WellaNor.Web.Reports.Data
     /// <summary>
     /// The host size summary that VmpsReport charts: one table, named after the stored procedure that fills it.
     /// </summary>
-    public class DataSet2 : DataSet
+    public class HostSizeSummaryDataSet : DataSet
     {
-        public DataSet2()
+        public HostSizeSummaryDataSet()
         {
             DataTable table = Tables.Add("rpt_GetHostSizeSummary");
             table.Columns.Add("HostName", typeof(string));
@@ -20,7 +20,7 @@ namespace WellaNor.Web.Reports.Data
     }
 }
 
-namespace WellaNor.Web.Reports.Data.DataSet2TableAdapters
+namespace WellaNor.Web.Reports.Data.HostSizeSummaryDataSetTableAdapters
 {
     public class rpt_GetHostSizeSummaryTableAdapter : Component
     {
