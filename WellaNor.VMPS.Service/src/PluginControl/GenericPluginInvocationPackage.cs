@@ -73,7 +73,7 @@ namespace PluginControl
             var pluginNames = CommonSettings.getPlugins();
             var pluginDict = PluginController.Controller.Plugins.GetPluginsAndTypesInheritingFrom(typeof(TPluginType).FullName);
             Pkg.PluginResponse invPackageResult = null;
-            var flag = false;
+            var failureFound = false;
             foreach (var kvp in pluginDict)
             {
                 foreach (var pluginTypeInfo in kvp.Value)
@@ -97,12 +97,12 @@ namespace PluginControl
                         {
                             // The flag carries the break out of the inner loop so the outer loop
                             // also stops.
-                            flag = true;
+                            failureFound = true;
                             break;
                         }
                     }
                 }
-                if (flag) break;
+                if (failureFound) break;
             }
             return invPackageResult;
         }
