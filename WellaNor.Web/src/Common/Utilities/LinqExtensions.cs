@@ -46,16 +46,16 @@ namespace WellaNor.Web.Common.Utilities
                 var propertyPieces = property.Split('.');
 
                 var parameter = Expression.Parameter(type, "x");
-                Expression property1 = parameter;
+                Expression propertyAccess = parameter;
                 foreach (PropertyInfo pi in propertyPieces.Select(propertyPiece => type.GetProperty(propertyPiece)))
                 {
-                    property1 = Expression.Property(property1, pi);
+                    propertyAccess = Expression.Property(propertyAccess, pi);
                     type = pi.PropertyType;
                 }
                 // The final property must be a string, or Expression.Call fails because ToLower is
                 // not defined on it.
-                MethodInfo method1 = typeof(string).GetMethod("ToLower", new Type[0]);
-                MethodCallExpression methodCallExp = Expression.Call(property1, method1);
+                MethodInfo toLowerMethod = typeof(string).GetMethod("ToLower", new Type[0]);
+                MethodCallExpression methodCallExp = Expression.Call(propertyAccess, toLowerMethod);
                 MethodInfo method = typeof (string).GetMethod("Contains", new[] {typeof (string)});
                 ConstantExpression filter = Expression.Constant(filterValue, typeof (string));
 
@@ -77,14 +77,14 @@ namespace WellaNor.Web.Common.Utilities
                 var propertyPieces = property.Split('.');
 
                 var parameter = Expression.Parameter(type, "x");
-                Expression property1 = parameter;
+                Expression propertyAccess = parameter;
                 foreach (PropertyInfo pi in propertyPieces.Select(propertyPiece => type.GetProperty(propertyPiece)))
                 {
-                    property1 = Expression.Property(property1, pi);
+                    propertyAccess = Expression.Property(propertyAccess, pi);
                     type = pi.PropertyType;
                 }
-                MethodInfo method1 = typeof(string).GetMethod("ToLower", new Type[0]);
-                MethodCallExpression methodCallExp = Expression.Call(property1, method1);
+                MethodInfo toLowerMethod = typeof(string).GetMethod("ToLower", new Type[0]);
+                MethodCallExpression methodCallExp = Expression.Call(propertyAccess, toLowerMethod);
                 MethodInfo method = typeof(string).GetMethod("Contains", new[] { typeof(string) });
                 ConstantExpression filter = Expression.Constant(filterValue, typeof(string));
 
