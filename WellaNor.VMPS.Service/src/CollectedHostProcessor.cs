@@ -189,8 +189,7 @@ namespace WellaNor.VMPS.Collection.Processors
         private List<string> GetReservationsUsingResourcePool(string resourcePoolName)
         {
             var list = DataAccessLayer.EnumerateHostReservationExs(null);
-            var reservationNames = list.Where(r => r.ResourcePool.Name == resourcePoolName).Select(r => r.Name).ToList();
-            return reservationNames;
+            return list.Where(r => r.ResourcePool.Name == resourcePoolName).Select(r => r.Name).ToList();
         }
 
         /// <summary>

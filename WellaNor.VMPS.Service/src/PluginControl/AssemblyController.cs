@@ -239,8 +239,7 @@ namespace PluginControl
 
             var originalFile = new FileInfo(path);
             var cacheDirectory = GetCacheDirectory(path);
-            var newPath = Path.Combine(cacheDirectory.FullName, originalFile.Name);
-            return newPath;
+            return Path.Combine(cacheDirectory.FullName, originalFile.Name);
         }
 
         private static void InvokeAppDomain(AppDomain domain, CrossAppDomainDelegate fnToInvoke)

@@ -136,8 +136,7 @@ namespace WellaNor.VMPS.Service
 
         public string GetHostStatus(string hostName)
         {
-            string hostStatus = DataAccessLayer.GetHostStatus(hostName);
-            return hostStatus;
+            return DataAccessLayer.GetHostStatus(hostName);
         }
 
         /// <summary>

@@ -24,8 +24,7 @@ namespace WellaNor.VMPS.Service
             var hostNetworksCopy = new List<HostNic>(hostNetworks);
             indexedListPolicyProvider.Sort(hostNetworksCopy);
 
-            HostNic network = indexedListPolicyProvider.GetNext(hostNetworksCopy, getNextIndex);
-            return network;
+            return indexedListPolicyProvider.GetNext(hostNetworksCopy, getNextIndex);
         }
 
         private IIndexedListAllocationPolicy<HostNic> GetPolicyProvider(StorageAllocationPolicy policy)

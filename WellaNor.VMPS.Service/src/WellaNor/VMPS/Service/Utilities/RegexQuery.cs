@@ -16,8 +16,7 @@ namespace WellaNor.VMPS.Service.Utilities
         {
             // Regex.Match never returns null. When nothing matches, Success is false and Value is
             // an empty string, so callers get "" instead of an error.
-            Match m = Regex.Match(input, pattern, options);
-            return m;
+            return Regex.Match(input, pattern, options);
         }
         /// <summary>
         /// Run regular expression match on text
@@ -29,8 +28,7 @@ namespace WellaNor.VMPS.Service.Utilities
         {
             // Same as the overload above, using default options. A null input or pattern throws
             // ArgumentNullException.
-            Match m = Regex.Match(input, pattern);
-            return m;
+            return Regex.Match(input, pattern);
         }
     }
 }
