@@ -99,8 +99,7 @@ namespace WellaNor.Web.Reports.ReportEngine
             // Every query in the template runs here, before the builder is constructed, because
             // the constructor needs the fetched data for layout.
             Dictionary<string, SqlDataFetcher> map = SqlDataFetcher.GetData(connectionString, report.Queries, parameters);
-            var rb = new ReportBuilder(report, map);
-            return rb;
+            return new ReportBuilder(report, map);
         }
 
         private static DataSet SelectRows(DataSet dataset, string connectionString,
@@ -973,8 +972,7 @@ namespace WellaNor.Web.Reports.ReportEngine
         /// </summary>
         private DevExpress.XtraPrinting.TextAlignment GetTableCellTextAlignment(Column col)
         {
-            TextAlignment alignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            return alignment;
+            return DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
         }
 
         private XRTableCell GetTableDataCell(int startLocation, DataSet data, Column col)
