@@ -13,8 +13,7 @@ namespace GenericApplicationIDPlugin
         public List<ApplicationID> retrieveApplicationIdentifiers(string psSearchString)
         {
             // A new empty list, never null, so callers can iterate without checks.
-            List<ApplicationID> appInfo = new List<ApplicationID>();
-            return appInfo;
+            return new List<ApplicationID>();
         }
     }
 }
