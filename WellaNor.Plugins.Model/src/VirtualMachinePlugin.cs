@@ -170,7 +170,7 @@ namespace WellaNor.Plugins.Model
                 }
 
 
-                pvm.CPUCount = (int)cpu;
+                pvm.CPUCount = cpu;
                 // Integer division: 1536 gives 1, and anything under 1024 gives 0.
                 pvm.DiskSizeGB = diskspace / 1024;
                 pvm.DNSDomainName = dns;
