@@ -941,7 +941,7 @@ namespace WellaNor.VMPS.Security
                 }
             }
             object[] opStringArray = new object[] { (object)operation };
-            object[] groupStringArray = new object[] { (object)group };
+            object[] groupStringArray = new object[] { group };
             object[] hasAccessArray = (object[])ctx.AccessCheck(operation.ToString(), groupStringArray, opStringArray, null, null, null, null, null);
 
             return ((int)(hasAccessArray[0]) == 0);
