@@ -90,7 +90,7 @@ namespace WellaNor.VMPS.Service
                         case "Requested":
                             // MachineType 3 writes no Requested entry, but its plugins are still
                             // updated.
-                            if(virtualMachine.MachineType != 3)
+                            if(virtualMachine.MachineType != (byte)VirtualMachineMachineType.AppService)
                             {
                                 if (virtualMachine.IsComponent)
                                 {
