@@ -94,7 +94,7 @@ namespace WellaNor.VMPS.Service
                                 // For MachineType 1 the replacement is created in the same
                                 // transaction as the deletion, so neither happens without the
                                 // other.
-                                if(vm.MachineType == 1)
+                                if(vm.MachineType == (byte)VirtualMachineMachineType.PhysicalVirtualMachine)
                                 {
                                     // Recreate sentinel virtual machine
                                     VirtualMachineEx sentinelVm = new VirtualMachineEx();
