@@ -240,7 +240,7 @@ namespace WellaNor.VMPS.DataAccess
         {
             // The scalar result is returned as an int count of work items still pending for this
             // status.
-            return ConnectionFactory2<int>.ExecuteScalar("usp_GetNumOfPendingWorkItems", 
+            return ScalarConnectionFactory<int>.ExecuteScalar("usp_GetNumOfPendingWorkItems", 
                                                         new SqlParameter("@DataCollectionStatusID", dataCollectionStatusId));
         }
 

@@ -154,7 +154,7 @@ namespace WellaNor.VMPS.DataAccess
         public static string GetHostStatus(string hostName)
         {
             string result =
-                ConnectionFactory2<string>
+                ScalarConnectionFactory<string>
                 .ExecuteXmlReader(
                     "usp_GetHostStatusReport",
                     new SqlParameter("@HostName", hostName));
@@ -441,7 +441,7 @@ namespace WellaNor.VMPS.DataAccess
         public static string FindEntityGroup(Guid entityID)
         {
             string groupName =
-                ConnectionFactory2<string>
+                ScalarConnectionFactory<string>
                 .ExecuteScalar(
                     "usp_FindEntityGroup",
                     new SqlParameter("@EntityID", entityID));
@@ -571,7 +571,7 @@ namespace WellaNor.VMPS.DataAccess
         public static string FindVirtualMachineGroup(Guid virtualMachineID)
         {
             string groupName =
-                ConnectionFactory2<string>
+                ScalarConnectionFactory<string>
                 .ExecuteScalar(
                     "usp_FindVirtualMachineGroup",
                     new SqlParameter("@EntityID", virtualMachineID));
@@ -582,7 +582,7 @@ namespace WellaNor.VMPS.DataAccess
         public static string SelectNextMachineName(Guid groupID)
         {
             string name =
-                ConnectionFactory2<string>
+                ScalarConnectionFactory<string>
                 .ExecuteScalar(
                     "usp_SelectNextMachineName",
                     new SqlParameter("@GroupID", groupID));
@@ -603,7 +603,7 @@ namespace WellaNor.VMPS.DataAccess
                 using (TransactionScope scope = TransactionScopeFactory.Create())
                 {
                     nextMachineName =
-                    ConnectionFactory2<string>
+                    ScalarConnectionFactory<string>
                     .ExecuteScalar(
                         "usp_SelectNextMachineNameByPrefix",
                         new SqlParameter("@MachinePrefix", MachinePrefix));
@@ -1033,7 +1033,7 @@ namespace WellaNor.VMPS.DataAccess
         /// </summary>
         public static Guid AllocateHostReservation(VirtualMachineEx requestedVM, Guid groupID, string userLocaton)
         {
-            return ConnectionFactory2<Guid>
+            return ScalarConnectionFactory<Guid>
                 .ExecuteScalar("usp_AllocateReservation",
                     new SqlParameter("@VirtualMachineID", requestedVM.VirtualMachineID),
                     new SqlParameter("@GroupID", groupID),

@@ -31,7 +31,7 @@ namespace WellaNor.VMPS.DataAccess
         /// </summary>
         public static string GetEndpointInterfaceFromVirtualMachineID(Guid virtualMachineID)
         {
-            return ConnectionFactory2<string>.ExecuteScalar("usp_GetEndpointInterfaceFromVirtualMachineID", new SqlParameter("@VirtualMachineID", virtualMachineID));
+            return ScalarConnectionFactory<string>.ExecuteScalar("usp_GetEndpointInterfaceFromVirtualMachineID", new SqlParameter("@VirtualMachineID", virtualMachineID));
         }
 
         public static string GetEndpointInterfaceFromVirtualMachineIDWithRetry(Guid virtualMachineID)
@@ -54,7 +54,7 @@ namespace WellaNor.VMPS.DataAccess
             RetryTransactionException.RetryIfNecessary(new Action(() =>
             {
                 // virtualMachine must be non-null; it is dereferenced inside each retry attempt.
-                physicalMachineId = ConnectionFactory2<Guid>.ExecuteScalar("usp_GetPhysicalMachineIDFromVirtualMachine", new SqlParameter("@VirtualMachineID", virtualMachine.VirtualMachineID));
+                physicalMachineId = ScalarConnectionFactory<Guid>.ExecuteScalar("usp_GetPhysicalMachineIDFromVirtualMachine", new SqlParameter("@VirtualMachineID", virtualMachine.VirtualMachineID));
             }));
             return physicalMachineId;
         }

@@ -29,7 +29,7 @@ namespace WellaNor.VMPS.DataAccess
         /// <param name="hostReservationID"></param>
         public static int GetNextStorageAllocationIndex(Guid hostReservationID)
         {
-            return ConnectionFactory2<int>.ExecuteScalar(
+            return ScalarConnectionFactory<int>.ExecuteScalar(
                 "usp_GetNextStorageAllocationIndex",
                 new SqlParameter("@HostReservationID", hostReservationID));
         }
@@ -63,7 +63,7 @@ namespace WellaNor.VMPS.DataAccess
         /// <param name="hostReservationID"></param>
         public static int GetNextNetworkAllocationIndex(Guid hostReservationID)
         {
-            return ConnectionFactory2<int>.ExecuteScalar(
+            return ScalarConnectionFactory<int>.ExecuteScalar(
                 "usp_GetNextNetworkAllocationIndex",
                 new SqlParameter("@HostReservationID", hostReservationID));
         }

@@ -43,7 +43,7 @@ namespace WellaNor.VMPS.DataAccess
 
         public static Guid? SelectVirtualMachineByName(string virtualMachineName)
         {
-            return ConnectionFactory2<Guid?>.ExecuteScalar("usp_SelectVirtualMachineByName", new SqlParameter("@VirtualMachineName", virtualMachineName));
+            return ScalarConnectionFactory<Guid?>.ExecuteScalar("usp_SelectVirtualMachineByName", new SqlParameter("@VirtualMachineName", virtualMachineName));
         }
         public static Guid? SelectVirtualMachineByNameWithRetry(string virtualMachineName)
         {
@@ -239,7 +239,7 @@ namespace WellaNor.VMPS.DataAccess
             // ambient transaction if its options allow that.
             using (TransactionScope transactionScope = TransactionScopeFactory.Create())
             {
-                ret = ConnectionFactory2<bool>.ExecuteScalar("usp_UpdateVirtualMachineHostStorageReservationID",
+                ret = ScalarConnectionFactory<bool>.ExecuteScalar("usp_UpdateVirtualMachineHostStorageReservationID",
                                                         new SqlParameter("@VirtualMachineID", virtualMachineID),
                                                         new SqlParameter("@HostStorageReservationID", HostStorageReservationID));
 

@@ -427,7 +427,7 @@ namespace WellaNor.VMPS.DataAccess
         {
             string xmlData = null;
 
-            xmlData = ConnectionFactory2<string>.ExecuteScalar("GetWorkItem", new SqlParameter("@AgentName", agentName));
+            xmlData = ScalarConnectionFactory<string>.ExecuteScalar("GetWorkItem", new SqlParameter("@AgentName", agentName));
 
             return xmlData;
         }    
@@ -551,7 +551,7 @@ namespace WellaNor.VMPS.DataAccess
         /// </summary>
         public static Guid GetWorkItemWorkflowID(Guid workItemID)
         {
-            return ConnectionFactory2<Guid>.ExecuteScalar(
+            return ScalarConnectionFactory<Guid>.ExecuteScalar(
                         "GetWorkItemWorkflowID", 
                         new SqlParameter("@WorkItemID", workItemID)
                 );

@@ -16,7 +16,7 @@ namespace WellaNor.VMPS.DataAccess
     /// to be a SqlException "A transport-level error has occurred when receiving 
     /// results from the server".
     /// </summary>
-    internal class ConnectionFactory2<T>
+    internal class ScalarConnectionFactory<T>
     {
         /// <summary>
         /// A null or DBNull result gives default(T); any other value must already be of type T, or
