@@ -36,8 +36,7 @@ namespace WellaNor.VMPS.DataAccess
         public static HostReservationPolicy SelectHostReservationPolicyByID(Guid hostReservationPolicyID)
         {
             var mgr = DaoFactory.GetHostReservationPolicyManager();
-            var item = mgr.Select(hostReservationPolicyID);
-            return item;
+            return mgr.Select(hostReservationPolicyID);
         }
 
         /// <summary>

@@ -163,9 +163,7 @@ namespace WellaNor.VMPS.DataAccess
             // The host name goes into the attribute without escaping, so a name holding a quote or
             // angle bracket yields malformed XML. If the procedure returns null, Format inserts an
             // empty string and the report has an empty body.
-            string message = String.Format("<?xml version=\"1.0\" encoding=\"UTF-16\"?><statusReport host=\"{0}\">{1}</statusReport>", hostName, result);
-
-            return message;
+            return String.Format("<?xml version=\"1.0\" encoding=\"UTF-16\"?><statusReport host=\"{0}\">{1}</statusReport>", hostName, result);
         }
 
         public static HostStatusReport ParseHostStatusReport(string message)

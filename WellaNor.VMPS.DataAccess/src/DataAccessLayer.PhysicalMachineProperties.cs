@@ -63,8 +63,7 @@ namespace WellaNor.VMPS.DataAccess
             var procedureManager = new PhysicalMachinePropertyManager();
             // Same procedure as the list load, narrowed by the property name; ExecuteSingleRead
             // returns one item.
-            var item = ConnectionFactory<PhysicalMachineProperty>.ExecuteSingleRead(procedureManager, "usp_SelectPhysicalMachineProperties", new SqlParameter("@VirtualMachineID", virtualMachineID), new SqlParameter("@Name", propertyName));
-            return item;
+            return ConnectionFactory<PhysicalMachineProperty>.ExecuteSingleRead(procedureManager, "usp_SelectPhysicalMachineProperties", new SqlParameter("@VirtualMachineID", virtualMachineID), new SqlParameter("@Name", propertyName));
         }
 
         public static PhysicalMachineProperty LoadPhysicalMachinePropertyWithRetry(Guid virtualMachineID, string propertyName)

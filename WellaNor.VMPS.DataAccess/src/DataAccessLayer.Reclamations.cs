@@ -46,8 +46,7 @@ namespace WellaNor.VMPS.DataAccess
         public static ReclamationRequest LoadReclamationRequest(Guid requestID)
         {
             var dao = DaoFactory.GetReclamationRequestDao();
-            ReclamationRequest request = dao.Select(requestID);
-            return request;
+            return dao.Select(requestID);
         }
 
         public static ReclamationRequest LoadReclamationRequestWithRetry(Guid requestID)

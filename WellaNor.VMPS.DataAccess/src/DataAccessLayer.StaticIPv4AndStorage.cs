@@ -1048,8 +1048,7 @@ namespace WellaNor.VMPS.DataAccess
         {
             // A null list is passed instead of a list of IDs, so the result depends on how the
             // DAO's Enumerate handles null.
-            List<HostNamePrefix> prefixes = DaoFactory.GetHostNamePrefixDao().Enumerate(null);
-            return prefixes;
+            return DaoFactory.GetHostNamePrefixDao().Enumerate(null);
         }
 
         public static List<HostNamePrefix> GetHostNamePrefixesWithRetry()

@@ -88,8 +88,7 @@ namespace WellaNor.VMPS.DataAccess
         public static StorageArrayEx LoadStorageArrayEx(Guid StorageArrayID)
         {
             var manager = DaoFactory.GetStorageArrayExDao();
-            var item = manager.Select(StorageArrayID);
-            return item;
+            return manager.Select(StorageArrayID);
         }
 
         /// <summary>
@@ -108,8 +107,7 @@ namespace WellaNor.VMPS.DataAccess
         public static StorageArray LoadStorageArray(Guid StorageArrayID)
         {
             var manager = DaoFactory.GetStorageArrayDao();
-            var item = manager.Select(StorageArrayID);
-            return item;
+            return manager.Select(StorageArrayID);
         }
 
         public static StorageArray LoadStorageArrayWithRetry(Guid storageArrayID)

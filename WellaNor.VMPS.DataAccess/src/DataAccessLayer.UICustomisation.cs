@@ -30,8 +30,7 @@ namespace WellaNor.VMPS.DataAccess
         /// </summary>
         public static UICustomization GetUICustomization()
         {
-            var retval = ConnectionFactory<UICustomization>.ExecuteSingleRead(new UICustomizationManager(), "usp_GetUICustomization");
-            return retval;
+            return ConnectionFactory<UICustomization>.ExecuteSingleRead(new UICustomizationManager(), "usp_GetUICustomization");
         }
         #endregion
     }

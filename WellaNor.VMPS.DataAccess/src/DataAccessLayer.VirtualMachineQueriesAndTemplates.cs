@@ -61,8 +61,7 @@ namespace WellaNor.VMPS.DataAccess
 
         public static List<VirtualMachine> SearchRequestedVirtualMachines(int resultCount = 0)
         {
-            List<VirtualMachine> machines = ConnectionFactory<VirtualMachine>.ExecuteReader(new VirtualMachineManager<VirtualMachine>(), "usp_SearchRequestedVirtualMachines", new SqlParameter("@ResultCount", resultCount));
-            return machines;
+            return ConnectionFactory<VirtualMachine>.ExecuteReader(new VirtualMachineManager<VirtualMachine>(), "usp_SearchRequestedVirtualMachines", new SqlParameter("@ResultCount", resultCount));
         }
 
         public static List<VirtualMachine> SearchRequestedVirtualMachinesWithRetry(int resultCount = 0)
@@ -201,9 +200,7 @@ namespace WellaNor.VMPS.DataAccess
 
         public static List<string> EnumerateUsers()
         {
-            List<string> users = ConnectionFactory<string>.ExecuteReader(new UserStringReader(), "usp_EnumerateUsers");
-
-            return users;
+            return ConnectionFactory<string>.ExecuteReader(new UserStringReader(), "usp_EnumerateUsers");
         }
 
         public static void UpdateVMLoginUser(Guid vmID, string user, DateTime? lastLogon, DateTime? lastLogoff,
@@ -416,9 +413,7 @@ namespace WellaNor.VMPS.DataAccess
         /// </summary>
         public static VirtualMachineTemplateEx LoadVirtualMachineTemplate(Guid virtualMachineTemplateID, bool enabledOnly)
         {
-            VirtualMachineTemplateEx virtualMachineTemplate = ConnectionFactory<VirtualMachineTemplateEx>.ExecuteSingleRead(new VirtualMachineTemplateExManager(), "usp_SelectVirtualMachineTemplateByID", new SqlParameter("@EnabledOnly", enabledOnly), new SqlParameter("@VirtualMachineTemplateID", virtualMachineTemplateID));
-
-            return virtualMachineTemplate;
+            return ConnectionFactory<VirtualMachineTemplateEx>.ExecuteSingleRead(new VirtualMachineTemplateExManager(), "usp_SelectVirtualMachineTemplateByID", new SqlParameter("@EnabledOnly", enabledOnly), new SqlParameter("@VirtualMachineTemplateID", virtualMachineTemplateID));
         }
 
         public static VirtualMachineTemplateEx LoadVirtualMachineTemplateWithRetry(Guid virtualMachineTemplateID, bool enabledOnly = false)

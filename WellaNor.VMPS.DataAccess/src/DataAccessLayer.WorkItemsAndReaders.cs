@@ -425,11 +425,7 @@ namespace WellaNor.VMPS.DataAccess
 
         public static string GetWorkItem(string agentName)
         {
-            string xmlData = null;
-
-            xmlData = ScalarConnectionFactory<string>.ExecuteScalar("GetWorkItem", new SqlParameter("@AgentName", agentName));
-
-            return xmlData;
+            return ScalarConnectionFactory<string>.ExecuteScalar("GetWorkItem", new SqlParameter("@AgentName", agentName));
         }    
 
         public static void EnqueueWorkItem(WorkItem workItem)

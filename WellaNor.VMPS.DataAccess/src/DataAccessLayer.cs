@@ -490,8 +490,7 @@ namespace WellaNor.VMPS.DataAccess
 
         public static AgentPingReport ParsePingReport(string message)
         {
-            AgentPingReport report = new AgentPingReport() { Message = message };
-            return report;
+            return new AgentPingReport() { Message = message };
         }
 
         public static AgentInfo LoadProxyAgentInfo(Host host)

@@ -38,8 +38,7 @@ namespace WellaNor.VMPS.DataAccess
         /// <returns></returns>
         protected override SqlParameter BindId(Guid ID)
         {
-            SqlParameter result = new SqlParameter("@HostNamePrefixID", ID);
-            return result;
+            return new SqlParameter("@HostNamePrefixID", ID);
         }
 
         /// <summary>

@@ -47,8 +47,7 @@ namespace WellaNor.VMPS.DataAccess
         /// <returns></returns>
         protected override SqlParameter BindId(Guid ID)
         {
-            SqlParameter result = new SqlParameter("@VMLogicalDiskID", ID);
-            return result;
+            return new SqlParameter("@VMLogicalDiskID", ID);
         }
 
         /// <summary>

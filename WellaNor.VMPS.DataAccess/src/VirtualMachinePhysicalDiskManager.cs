@@ -54,8 +54,7 @@ namespace WellaNor.VMPS.DataAccess
         /// <returns></returns>
         protected override SqlParameter BindId(Guid ID)
         {
-            SqlParameter result = new SqlParameter("@VMToStorageID", ID);
-            return result;
+            return new SqlParameter("@VMToStorageID", ID);
         }
 
         /// <summary>
