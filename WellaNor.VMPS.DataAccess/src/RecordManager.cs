@@ -247,19 +247,19 @@ namespace WellaNor.VMPS.DataAccess
             if (!(obj is IHasProperties))
                 throw new Exception(string.Format("LoadProperties called on object which does not have properties {0}", obj));
 
-            IHasProperties obj1 = (IHasProperties)obj;
+            IHasProperties withProperties = (IHasProperties)obj;
 
-            if (obj1.Properties == null)
-                obj1.Properties = new PropertyList();
+            if (withProperties.Properties == null)
+                withProperties.Properties = new PropertyList();
 
             List<NameValue> list = LoadProperties(obj.ID);
-            obj1.Properties.AddRange(list);
+            withProperties.Properties.AddRange(list);
         }
 
         public void UpdateProperties(T obj)
         {
-            IHasProperties obj1 = (IHasProperties)obj;
-            UpdateEnityProperties(obj, obj1.Properties);
+            IHasProperties withProperties = (IHasProperties)obj;
+            UpdateEnityProperties(obj, withProperties.Properties);
         }
 
         protected static List<NameValue> LoadProperties(Guid entityID)

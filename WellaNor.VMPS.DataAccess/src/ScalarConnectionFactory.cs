@@ -91,13 +91,13 @@ namespace WellaNor.VMPS.DataAccess
 
                         // The joined string is never null, so a result with no rows gives an empty
                         // string, not default(T).
-                        object obj = builder.ToString();
-                        if ((obj == DBNull.Value) || (obj == null))
+                        object joinedXml = builder.ToString();
+                        if ((joinedXml == DBNull.Value) || (joinedXml == null))
                         {
                             return default(T);
                         }
 
-                        return (T)obj;
+                        return (T)joinedXml;
                     }
                     catch (Exception ex)
                     {
