@@ -67,9 +67,9 @@ namespace WellaNor.VMPS.CommonUtilities
 
         public Dictionary<string, string> TryGetSection(string index)
         {
-            Dictionary<string, string> tmp;
-            SectionDictionary.TryGetValue(index, out tmp);
-            return tmp;
+            Dictionary<string, string> section;
+            SectionDictionary.TryGetValue(index, out section);
+            return section;
         }
 
     }

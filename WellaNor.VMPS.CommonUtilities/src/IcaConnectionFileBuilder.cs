@@ -76,9 +76,9 @@ namespace WellaNor.VMPS.CommonUtilities
                 if (buff.Length > 0)
                     buff.AppendLine();
                 buff.AppendLine(string.Format("[{0}]", kvp.Key));
-                foreach (var kvp2 in kvp.Value)
+                foreach (var setting in kvp.Value)
                 {
-                    buff.AppendLine(string.Format("{0}={1}", kvp2.Key, kvp2.Value));
+                    buff.AppendLine(string.Format("{0}={1}", setting.Key, setting.Value));
                 }
             }
         }
