@@ -71,12 +71,12 @@ namespace WellaNor.DorvimexWorkflows
             // sent.
             if (VirtualMachine.Properties.Contains(DorvimexSoftware))
             {
-                bool flag = false;
+                bool installSoftware = false;
                 // TryParse ignores case and surrounding whitespace: "True" or " true " runs the
-                // install. It leaves flag false on "1", "yes" or an empty value instead of
+                // install. It leaves installSoftware false on "1", "yes" or an empty value instead of
                 // throwing.
-                Boolean.TryParse(VirtualMachine.Properties[DorvimexSoftware], out flag);
-                e.Result = flag;
+                Boolean.TryParse(VirtualMachine.Properties[DorvimexSoftware], out installSoftware);
+                e.Result = installSoftware;
             }
             else
                 e.Result = false;
