@@ -281,7 +281,6 @@ namespace WellaNor.VMPS.ManagerWorkflowLibrary
         /// Goes to DB to figure out the power on state info
         /// before letting this machine to power on. 
         /// This is to stop machine from powering on if it exceeds MemoryOnly reservation policy. 
-        /// Fix for bug # 39127.
         /// </summary>
         /// <returns></returns>
         private bool checkPowerOnStateInfoHelper()
