@@ -321,8 +321,7 @@ namespace WellaNor.VMPS.ManagerWorkflowLibrary
             }
             else
             {
-                TPropertyType vm = (TPropertyType)info.GetValue(PrimaryWorkflow, null);
-                return vm;
+                return (TPropertyType)info.GetValue(PrimaryWorkflow, null);
             }
         }
 
