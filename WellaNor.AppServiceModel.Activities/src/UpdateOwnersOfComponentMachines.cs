@@ -50,7 +50,7 @@ namespace WellaNor.AppServiceModel.Activities
         {
             // Get inputs
             VirtualMachine masterMachine = this.MasterMachine.Get(context);
-            ManagementModelEntities context1 = this.ManagementModelDataContext.Get(context);
+            ManagementModelEntities dataContext = this.ManagementModelDataContext.Get(context);
 
             List<VirtualMachine> updatedComponents = new List<VirtualMachine>();
 
@@ -72,11 +72,11 @@ namespace WellaNor.AppServiceModel.Activities
                         // SetLink records the new Owner link in the data service context so it
                         // goes out on the next SaveChanges; assigning the property alone changes
                         // only the local object.
-                        context1.SetLink(machine, vm => vm.Owner, masterMachine.Owner);
+                        dataContext.SetLink(machine, vm => vm.Owner, masterMachine.Owner);
                         // Keeps the local object in step with the link just recorded, so later
                         // reads of machine.Owner see the master's owner.
                         machine.Owner = masterMachine.Owner;
-                        OperationHelpers.TriggerUpdateMachineOwnerRequest(context1, this.IdentityToken.Get(context), machine.VirtualMachineID);
+                        OperationHelpers.TriggerUpdateMachineOwnerRequest(dataContext, this.IdentityToken.Get(context), machine.VirtualMachineID);
                         updatedComponents.Add(machine);
                     }
                 }
