@@ -16,11 +16,11 @@ namespace WellaNor.Cit.Activities
 
 		protected override void Execute(CodeActivityContext context)
 		{
-			RepositoryModelEntities context1 = WellaNor.Repository.ModelContextFactory.CreateModelContext<RepositoryModelEntities>();
+			RepositoryModelEntities modelContext = WellaNor.Repository.ModelContextFactory.CreateModelContext<RepositoryModelEntities>();
 			// Throws a NullReferenceException when the workflow host has no DEMWorkflowExtension
 			// registered.
 			DEMWorkflowExtension extension = context.GetExtension<DEMWorkflowExtension>();
-            DEM dem = context1.DEMs.Expand(X => X.Skills).Where(X => X.Id == extension.ExecutingDEMId).FirstOrDefault();
+            DEM dem = modelContext.DEMs.Expand(X => X.Skills).Where(X => X.Id == extension.ExecutingDEMId).FirstOrDefault();
             // When no DEM matches ExecutingDEMId, dem is null and this line throws.
             AgentSkills.Set(context, dem.Skills);
 		}
