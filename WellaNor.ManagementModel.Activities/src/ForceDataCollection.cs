@@ -35,15 +35,15 @@ namespace WellaNor.ManagementModel.Activities
         /// <param name="context">Code activity context.</param>
         protected override void Execute(CodeActivityContext context)
         {
-            var context2 = ManagementContext.Get(context);
+            var managementContext = ManagementContext.Get(context);
             var hostDnsName = HostDnsName.Get(context);
 
             // Host and agent are expected to exist; an unknown DNS name leaves host null and the
             // query below fails.
-            var host = context2.Hosts.Expand(h => h.Agent).Where(h => h.HostDNSName == hostDnsName).FirstOrDefault();
+            var host = managementContext.Hosts.Expand(h => h.Agent).Where(h => h.HostDNSName == hostDnsName).FirstOrDefault();
 
             // Only statuses of this host collected by its current agent are reset.
-            var dcsList = from dcs in context2.DataCollectionStatuses.Expand(dcs => dcs.Agent).Expand(dcs => dcs.FilterSpec)
+            var dcsList = from dcs in managementContext.DataCollectionStatuses.Expand(dcs => dcs.Agent).Expand(dcs => dcs.FilterSpec)
                           where dcs.EntityID == host.HostID &&
                           dcs.Agent.AgentID == host.Agent.AgentID          
                           select dcs;
@@ -54,7 +54,7 @@ namespace WellaNor.ManagementModel.Activities
                 {
                     // The spec group is not expanded in the query, so it is loaded per status
                     // before the group name check.
-                    context2.LoadProperty(dataCollectionStatus.FilterSpec, fs => fs.FilterSpecGroup);
+                    managementContext.LoadProperty(dataCollectionStatus.FilterSpec, fs => fs.FilterSpecGroup);
                 }
 
                 // Only statuses whose spec belongs to a named group are reset; others keep their
@@ -67,12 +67,12 @@ namespace WellaNor.ManagementModel.Activities
                     // collection on the next pass.
                     dataCollectionStatus.LastCollectedTime = dataCollectionStatus.CollectionStartTime = null;
                     // UpdateObject is needed so the client sends the changed times on save.
-                    context2.UpdateObject(dataCollectionStatus);
+                    managementContext.UpdateObject(dataCollectionStatus);
                 }
             }
 
             // One save for all reset statuses; it also runs when none matched.
-            context2.SaveChanges();
+            managementContext.SaveChanges();
         }
     }
 }
