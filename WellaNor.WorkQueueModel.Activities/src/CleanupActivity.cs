@@ -41,13 +41,13 @@ namespace WellaNor.WorkQueueModel.Activities
             }
 
             // A fresh model context is made on each run; nothing is shared with other activities.
-            RepositoryModelEntities context1 = ModelContextFactory.CreateModelContext<RepositoryModelEntities>();
-            WorkflowSchedule schedule = context1.WorkflowSchedules.Where(p => p.Id == scheduleId && true).FirstOrDefault();
+            RepositoryModelEntities modelContext = ModelContextFactory.CreateModelContext<RepositoryModelEntities>();
+            WorkflowSchedule schedule = modelContext.WorkflowSchedules.Where(p => p.Id == scheduleId && true).FirstOrDefault();
             // A missing schedule is not an error: the step does nothing and logs nothing.
             if (schedule != null)
             {
-                context1.DeleteObject(schedule);
-                context1.SaveChanges();
+                modelContext.DeleteObject(schedule);
+                modelContext.SaveChanges();
                 Logs.WriteDebugFormatted(WorkQueueActivitiesStrings.ScheduleRemoved, scheduleId);
             }
         }
