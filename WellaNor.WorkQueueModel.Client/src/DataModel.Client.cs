@@ -218,8 +218,8 @@ namespace WellaNor.WorkQueueModel
                 do
                 {
                     handler = localValue;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
-                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, value2, handler);
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, updatedHandler, handler);
                 }
                 while ((localValue != handler));
             }
@@ -230,8 +230,8 @@ namespace WellaNor.WorkQueueModel
                 do
                 {
                     handler = localValue;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
-                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, value2, handler);
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, updatedHandler, handler);
                 }
                 while ((localValue != handler));
             }
@@ -429,8 +429,8 @@ namespace WellaNor.WorkQueueModel
                 do
                 {
                     handler = localValue;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
-                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, value2, handler);
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, updatedHandler, handler);
                 }
                 while ((localValue != handler));
             }
@@ -441,8 +441,8 @@ namespace WellaNor.WorkQueueModel
                 do
                 {
                     handler = localValue;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
-                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, value2, handler);
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, updatedHandler, handler);
                 }
                 while ((localValue != handler));
             }
@@ -640,8 +640,8 @@ namespace WellaNor.WorkQueueModel
                 do
                 {
                     handler = localValue;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
-                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, value2, handler);
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, updatedHandler, handler);
                 }
                 while ((localValue != handler));
             }
@@ -652,8 +652,8 @@ namespace WellaNor.WorkQueueModel
                 do
                 {
                     handler = localValue;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
-                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, value2, handler);
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    localValue = System.Threading.Interlocked.CompareExchange(ref _PropertyChanged, updatedHandler, handler);
                 }
                 while ((localValue != handler));
             }

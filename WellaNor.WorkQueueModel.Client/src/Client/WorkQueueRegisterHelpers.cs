@@ -260,32 +260,32 @@ namespace WellaNor.WorkQueueModel.Client
                 // sends the relationship.
                 repoContext.SetLink(workflowSchedule, i => i.WorkflowDefinition, workflowDefinition);
 
-                WorkflowScheduleArgument argument1 = new WorkflowScheduleArgument()
+                WorkflowScheduleArgument queueNameArgument = new WorkflowScheduleArgument()
                 {
                     Name             = "QueueName",
                     Value            = SerializeUtils.SerializeEntity(queue.Name),
                     WorkflowSchedule = workflowSchedule
                 };
 
-                repoContext.AddToWorkflowScheduleArguments(argument1);
+                repoContext.AddToWorkflowScheduleArguments(queueNameArgument);
                 // Each argument is added to the context, to the collection and as a link, so the
                 // client sends the row and the relation.
-                workflowSchedule.WorkflowScheduleArguments.Add(argument1);
-                repoContext.AddLink(workflowSchedule, i => i.WorkflowScheduleArguments, argument1);
+                workflowSchedule.WorkflowScheduleArguments.Add(queueNameArgument);
+                repoContext.AddLink(workflowSchedule, i => i.WorkflowScheduleArguments, queueNameArgument);
 
                 // Save first so the schedule ID is assigned before it is stored as an argument.
                 repoContext.SaveChanges();
 
-                WorkflowScheduleArgument argument2 = new WorkflowScheduleArgument()
+                WorkflowScheduleArgument scheduleIdArgument = new WorkflowScheduleArgument()
                 {
                     Name             = "ScheduleId",
                     Value            = SerializeUtils.SerializeEntity(workflowSchedule.Id),
                     WorkflowSchedule = workflowSchedule
                 };
 
-                repoContext.AddToWorkflowScheduleArguments(argument2);
-                workflowSchedule.WorkflowScheduleArguments.Add(argument2);
-                repoContext.AddLink(workflowSchedule, i => i.WorkflowScheduleArguments, argument2);
+                repoContext.AddToWorkflowScheduleArguments(scheduleIdArgument);
+                workflowSchedule.WorkflowScheduleArguments.Add(scheduleIdArgument);
+                repoContext.AddLink(workflowSchedule, i => i.WorkflowScheduleArguments, scheduleIdArgument);
 
                 repoContext.SaveChanges();
                 return true;
