@@ -25,8 +25,7 @@ namespace WellaNor.DWE
             context.IgnoreResourceNotFoundException = true;
 
             // Newest revision first.
-            var result = (from t in context.OrchestratorTasks orderby t.Revision descending select t).ToList();
-            return result;            
+            return (from t in context.OrchestratorTasks orderby t.Revision descending select t).ToList();
         }
 
         public static DEM GetDEMInfo(RepositoryModelEntities dataContext, string demInstanceName, bool expandOrchestrator = true, bool errorOnNotFound = true)
