@@ -63,7 +63,7 @@ namespace WellaNor.ManagementModel.Activities
             // Both enum values are cast to byte to match the stored columns, so each enum value
             // must fit in a byte. If no machine matches, the count is zero and a record is still
             // written.
-            return (int)ctx.VirtualMachines.Where(
+            return ctx.VirtualMachines.Where(
                 v => v.IsManaged == true && v.MachineType == (byte)machineType && v.BlueprintType == (byte)blueprintType).Count();
         }
 
