@@ -329,8 +329,7 @@ using System.Diagnostics.CodeAnalysis;
 
             // The name comes entirely from the HostNameCreate plugin, which receives the property
             // bag. GenerateAndValidateMachineName rejects a null or empty result.
-            string machineName = PluginInvokerService.InvokePlugin<string>("PlugInActivity.HostNameCreate", arguments, coreContext);
-            return machineName;
+            return PluginInvokerService.InvokePlugin<string>("PlugInActivity.HostNameCreate", arguments, coreContext);
         }
 
         /// <summary>
