@@ -222,12 +222,12 @@ namespace WellaNor.DWE
             var descriptionLength = completedWF.CompletionText.Length < 1024 ? completedWF.CompletionText.Length : 1024;
             // Code 1 means success and code 2 means failure. Any other code is only logged and
             // still returns true.
-            if (completedWF.CompletionCode == 1)
+            if (completedWF.CompletionCode == (int)WorkflowCompletionCode.CompletedSuccessfully)
             {
                 return repository.DEMInstanceCompletedSuccess(sessionId, completedWF.WorkflowInstanceId, completedWF.HistoryResultId, completedWF.CompletionText.Substring(0, descriptionLength));
             }
 
-            if (completedWF.CompletionCode == 2)
+            if (completedWF.CompletionCode == (int)WorkflowCompletionCode.CompletedWithError)
             {
                 return repository.DEMInstanceCompletedFailed(sessionId, completedWF.WorkflowInstanceId, completedWF.HistoryResultId, completedWF.CompletionText.Substring(0, descriptionLength), exceptionLogItemId, DEMSettings.WriteWorkflowDefOnErrors());
             }

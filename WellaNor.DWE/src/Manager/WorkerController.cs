@@ -443,7 +443,7 @@ namespace WellaNor.DWE.Manager
                     wfInfo.IsCompleted = true;
                     wfInfo.CompletionText = "Failed: " + activationException.Message;
                     wfInfo.CompletionException = activationException;
-                    wfInfo.CompletionCode = 2; //failed
+                    wfInfo.CompletionCode = (int)WorkflowCompletionCode.CompletedWithError; //failed
 
                     // A new random id is used because no WorkflowApplication exists; it gives the
                     // record a unique key if it must wait in completedWorkflowList.
@@ -633,14 +633,14 @@ namespace WellaNor.DWE.Manager
                     else
                     {
                         Logs.WriteDebugFormatted("Workflow Complete:  {0} - Successful", executingWorkflow.WorkflowInstanceId);
-                        executingWorkflow.CompletionCode = 1; // success
+                        executingWorkflow.CompletionCode = (int)WorkflowCompletionCode.CompletedSuccessfully; // success
                         executingWorkflow.CompletionText = Resources.WorkflowSuccessfulMessage;
                     }
                 }
                 else
                 {
                     Logs.WriteDebugFormatted("Workflow Complete:  {0} - Failed: {1}", executingWorkflow.WorkflowInstanceId, completionException.Message);
-                    executingWorkflow.CompletionCode = 2; // failed
+                    executingWorkflow.CompletionCode = (int)WorkflowCompletionCode.CompletedWithError; // failed
                     executingWorkflow.CompletionText = Resources.WorkflowFailedMessage + completionException.Message;
                 }
 
@@ -742,12 +742,12 @@ namespace WellaNor.DWE.Manager
             {
                 switch (executingWF.CompletionCode)
                 {
-                    case 1:
+                    case (int)WorkflowCompletionCode.CompletedSuccessfully:
                         // -1 means there is no tracking log entry to link.
                         bwritten = RepositoryData.CompleteWorkflowInstance(executingWF, -1, this.currentSessionId); // success
                         break;
 
-                    case 2:
+                    case (int)WorkflowCompletionCode.CompletedWithError:
                         // Tracking Logs are written in another DB so not part of transaction control. Still not sure how to handle these when the Tran rolls back.
                         // If we have not written the tracking log and it was not able to be written we still want to write the failed info to the Repository so we 
                         // set the id to -1
