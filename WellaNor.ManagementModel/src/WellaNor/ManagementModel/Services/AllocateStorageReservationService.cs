@@ -118,7 +118,7 @@ namespace WellaNor.ManagementModel.Services
 
             if (storageRequest.IsDiskStorageRequest)
             {
-                if ((currentReservation.HostReservation.Host.AllocationType == 2) &&
+                if ((currentReservation.HostReservation.Host.AllocationType == (int)AllocationType.AppService) &&
                     (currentReservation.HostReservation.ReservationStorageSizeGB == null))
                 {
                     // Hosts of allocation type 2 with no reservation storage size get disk

@@ -96,7 +96,7 @@ using System.Diagnostics.CodeAnalysis;
                 // before the filter below replaces machineProperties.
                 List<NameValue> originalRuntimeProperties = machineProperties;
 
-                if (template.MachineType == 3 || template.MachineType == 4)
+                if (template.MachineType == MachineType.AppService || template.MachineType == MachineType.Application)
                 {
                     // For machine types 3 and 4, the master's own bag drops every property whose
                     // name begins with ASCT-, in any case. ToList builds a new list, so
@@ -157,7 +157,7 @@ using System.Diagnostics.CodeAnalysis;
 
                 // Type 4 is allocated and committed entirely inside AllocateVapp, including its
                 // InitializingRequest state. Every other type continues below.
-                if (template.MachineType == 4)
+                if (template.MachineType == MachineType.Application)
                 {
                     machine = this.AllocateVapp(template, group, owner, machineProperties, originalRuntimeProperties, multiMachineRequest, removeMachine, expiresOverride);
                 }
@@ -173,7 +173,7 @@ using System.Diagnostics.CodeAnalysis;
                     // scopes, so this scope does not undo them.
                     using (TransactionScope scope = new TransactionScope(TransactionScopeOption.RequiresNew, new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted }))
                     {
-                        if (template.MachineType == 3)
+                        if (template.MachineType == MachineType.AppService)
                         {
                             this.ProvisionAppService(machine, group, template, originalRuntimeProperties, machineProperties);
                         }
@@ -746,7 +746,7 @@ using System.Diagnostics.CodeAnalysis;
         {
             // Type 3 records hold no storage themselves: total storage is 0 and no TotalDiskUsage
             // property is added.
-            if (machine.MachineType != 3)
+            if (machine.MachineType != MachineType.AppService)
             {
                 UpdateTotalDiskSize(machine, properties);
             }
