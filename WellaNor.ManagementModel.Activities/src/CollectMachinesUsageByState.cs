@@ -82,15 +82,15 @@ namespace WellaNor.ManagementModel.Activities
                 // The lookup uses only the navigation collection already held in memory, with the
                 // same case-insensitive match. A state history that exists in storage but was not
                 // loaded into this collection would get a second record.
-                var actualCitrixstate = machineUsageHistory.MachineStateHistories.FirstOrDefault(
+                var existingStateHistory = machineUsageHistory.MachineStateHistories.FirstOrDefault(
                     m => m.MachineState.Equals(machineUsageByState.MachineState, StringComparison.CurrentCultureIgnoreCase));
-                if (actualCitrixstate == null)
+                if (existingStateHistory == null)
                 {
                     this.CreateMachineStateHistory(ctx, machineUsageHistory, machineUsageByState);
                 }
                 else
                 {
-                    this.UpdateMachineStateHistory(ctx, actualCitrixstate, machineUsageByState);
+                    this.UpdateMachineStateHistory(ctx, existingStateHistory, machineUsageByState);
                 }
             }
         }
