@@ -22,8 +22,7 @@ namespace WellaNor.Cit.Activities
 			var modelContext = DataContext.Get(context);
 			var success = true;
 
-			var flag = true;
-			success = success ? modelContext.GetReturnTypeBoolean(flag) : success;
+			success = success ? modelContext.GetReturnTypeBoolean(true) : success;
 
 			var dateTime = DateTime.UtcNow;
 			// Equality is tick-exact, so a value stored or sent at lower precision fails here.
