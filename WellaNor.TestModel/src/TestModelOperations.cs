@@ -88,10 +88,9 @@ namespace WellaNor.TestModel
         [WebGet]
         public static IQueryable<TestExecutionResult> GetTestExecutionResultsByString(TestModelEntities dataContext, string payload)
         {
-            // The lambda captures this local, and the query provider sends its value as a query
+            // The lambda captures payload, and the query provider sends its value as a query
             // parameter.
-            string temp = payload;
-            return dataContext.TestExecutionResults.Where(e => e.Payload == temp);
+            return dataContext.TestExecutionResults.Where(e => e.Payload == payload);
         }
 
         [WebGet]
@@ -176,10 +175,9 @@ namespace WellaNor.TestModel
         [WebGet]
         public static TestExecutionResult GetTestExecutionResultByString(TestModelEntities dataContext, string payload)
         {
-            string temp = payload;
             // Several rows can share a payload. Without an OrderBy, which one comes first is up to
             // the database.
-            return dataContext.TestExecutionResults.Where(e => e.Payload == temp).FirstOrDefault();
+            return dataContext.TestExecutionResults.Where(e => e.Payload == payload).FirstOrDefault();
         }
 
         [WebGet]
