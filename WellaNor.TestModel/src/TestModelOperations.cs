@@ -106,8 +106,8 @@ namespace WellaNor.TestModel
         {
             // Invalid UTF-8 sequences decode to replacement characters instead of throwing, so
             // such input simply matches no row. A null array throws ArgumentNullException.
-            string temp = new UTF8Encoding().GetString(payload);
-            return dataContext.TestExecutionResults.Where(e => e.Payload == temp);
+            string decodedPayload = new UTF8Encoding().GetString(payload);
+            return dataContext.TestExecutionResults.Where(e => e.Payload == decodedPayload);
         }
 
         [WebGet]
@@ -193,8 +193,8 @@ namespace WellaNor.TestModel
         {
             // Decodes the same way as the collection overload, with the same null and invalid-byte
             // behaviour.
-            string temp = new UTF8Encoding().GetString(payload);
-            return dataContext.TestExecutionResults.Where(e => e.Payload == temp).FirstOrDefault();
+            string decodedPayload = new UTF8Encoding().GetString(payload);
+            return dataContext.TestExecutionResults.Where(e => e.Payload == decodedPayload).FirstOrDefault();
         }
 
         [WebGet]
