@@ -111,8 +111,8 @@ namespace WellaNor.DbGeneratorModel
         {
             // Bytes that are not valid UTF-8 decode to U+FFFD, so different invalid inputs can
             // compare equal. A null array throws ArgumentNullException before any query is built.
-            String temp = new UTF8Encoding().GetString(payload);
-            return dataContext.TestExecutionResults.Where(e => e.Payload == temp);
+            String decodedPayload = new UTF8Encoding().GetString(payload);
+            return dataContext.TestExecutionResults.Where(e => e.Payload == decodedPayload);
         }
 
         [WebGet]
@@ -203,8 +203,8 @@ namespace WellaNor.DbGeneratorModel
         {
             // Same decoding rules as the query overload, including U+FFFD for invalid bytes and
             // the exception on null.
-            String temp = new UTF8Encoding().GetString(payload);
-            return dataContext.TestExecutionResults.Where(e => e.Payload == temp).FirstOrDefault();
+            String decodedPayload = new UTF8Encoding().GetString(payload);
+            return dataContext.TestExecutionResults.Where(e => e.Payload == decodedPayload).FirstOrDefault();
         }
 
         [WebGet]
