@@ -157,7 +157,7 @@ namespace WellaNor.IloModel.Activities
 
 			// SMBIOS type 209 records carry the network ports; the port named iLO is the
 			// management controller's own port and is left out of the machine's networks.
-			foreach (var smbios in data.SMBIOS_RECORD.Where(s => s.TYPE == 209))
+			foreach (var smbios in data.SMBIOS_RECORD.Where(s => s.TYPE == (byte)SMBiosRecordType.Network))
 			{
 				var enumerator = smbios.FIELD.GetEnumerator();
 				while (enumerator.MoveNext())
@@ -189,7 +189,7 @@ namespace WellaNor.IloModel.Activities
 		/// <returns>guid</returns>
 		private static Guid GetUuid(GET_HOST_DATA data)
 		{
-			var uuid = (from smBios in data.SMBIOS_RECORD.Where(smBios => smBios.TYPE == 1)
+			var uuid = (from smBios in data.SMBIOS_RECORD.Where(smBios => smBios.TYPE == (byte)SMBiosRecordType.SystemInformation)
 						from recordField in smBios.FIELD
 						where recordField.NAME == UUID
 						select recordField.VALUE).FirstOrDefault();
@@ -207,7 +207,7 @@ namespace WellaNor.IloModel.Activities
 		private static string GetServerModel(GET_HOST_DATA data)
 		{
 			// Returns null when no type 1 record has a Product Name field.
-			return (from smBios in data.SMBIOS_RECORD.Where(smBios => smBios.TYPE == 1)
+			return (from smBios in data.SMBIOS_RECORD.Where(smBios => smBios.TYPE == (byte)SMBiosRecordType.SystemInformation)
 					from recordField in smBios.FIELD
 					where recordField.NAME == ProductName
 					select recordField.VALUE).FirstOrDefault();
@@ -221,7 +221,7 @@ namespace WellaNor.IloModel.Activities
 		private static string GetHardwareId(GET_HOST_DATA data)
 		{
 			// Returns null when no type 1 record has a Serial Number field.
-			return (from smBios in data.SMBIOS_RECORD.Where(smBios => smBios.TYPE == 1)
+			return (from smBios in data.SMBIOS_RECORD.Where(smBios => smBios.TYPE == (byte)SMBiosRecordType.SystemInformation)
 					from recordField in smBios.FIELD
 					where recordField.NAME == SerialNumber
 					select recordField.VALUE).FirstOrDefault();
@@ -237,7 +237,7 @@ namespace WellaNor.IloModel.Activities
 			// A value such as "4096 MB" becomes 4096 by cutting at " MB"; values are summed over
 			// every type 17 record, so empty slots without an MB size add nothing. A value
 			// containing MB without the leading space makes IndexOf return -1 and Remove throw.
-			return (from smBios in data.SMBIOS_RECORD.Where(smBios => smBios.TYPE == 17)
+			return (from smBios in data.SMBIOS_RECORD.Where(smBios => smBios.TYPE == (byte)SMBiosRecordType.Memory)
 					from recordField in smBios.FIELD
 					where recordField.NAME == Size && recordField.VALUE.Contains(MB)
 					select new { MemoryInMb = Convert.ToInt32(recordField.VALUE.Remove(recordField.VALUE.IndexOf(MB.Insert(0, " "), StringComparison.OrdinalIgnoreCase)), CultureInfo.InvariantCulture) }).Sum(o => o.MemoryInMb);
@@ -253,7 +253,7 @@ namespace WellaNor.IloModel.Activities
 			// Stays 0 when no type 4 record reports a speed.
 			var cpuCount = 0;
 
-			foreach (var smbios in data.SMBIOS_RECORD.Where(s => s.TYPE == 4))
+			foreach (var smbios in data.SMBIOS_RECORD.Where(s => s.TYPE == (byte)SMBiosRecordType.Cpu))
 			{
 				var enumerator = smbios.FIELD.GetEnumerator();
 				while (enumerator.MoveNext())
