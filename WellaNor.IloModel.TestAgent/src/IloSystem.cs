@@ -57,21 +57,19 @@ namespace WellaNor.IloModel.TestAgent
             };
             records.AddRange(Enumerable.Range(1, ProcessorCount).Select(x => CreateRecord(cpuFields, SMBiosRecordType.Cpu)));
 
-            var data = new GET_HOST_DATA
+            return new GET_HOST_DATA
             {
                 SMBIOS_RECORD = records.ToArray()
             };
-            return data;
         }
 
         private GET_HOST_DATASMBIOS_RECORDFIELD CreateRecordField(string name, string value)
         {
-            var field = new GET_HOST_DATASMBIOS_RECORDFIELD
+            return new GET_HOST_DATASMBIOS_RECORDFIELD
             {
                 NAME = name,
                 VALUE = value
             };
-            return field;
         }
 
         private GET_HOST_DATASMBIOS_RECORD CreateRecord(string name, string value, SMBiosRecordType recordType)
@@ -82,12 +80,11 @@ namespace WellaNor.IloModel.TestAgent
 
         private GET_HOST_DATASMBIOS_RECORD CreateRecord(IEnumerable<GET_HOST_DATASMBIOS_RECORDFIELD> fields, SMBiosRecordType recordType)
         {
-            var record = new GET_HOST_DATASMBIOS_RECORD
+            return new GET_HOST_DATASMBIOS_RECORD
             {
                 FIELD = fields.ToArray(),
                 TYPE = (byte) recordType
             };
-            return record;
         }
 
         private void Initialize(string name, Guid machineGuid)

@@ -41,8 +41,7 @@ namespace WellaNor.IloModel.TestAgent
             int idTagLength = idTag.Length;
             int idIndex = workItem.IndexOf(idTag);
             int idEndIndex = workItem.IndexOf("\">", idIndex + idTagLength);
-            var id = workItem.Substring(idIndex + idTagLength, idEndIndex - idIndex - idTagLength);
-            return id;
+            return workItem.Substring(idIndex + idTagLength, idEndIndex - idIndex - idTagLength);
         }
 
         private string GetWorkItemTask(string workItem)
@@ -51,14 +50,12 @@ namespace WellaNor.IloModel.TestAgent
             int taskTagLength = taskTag.Length;
             int taskIndex = workItem.IndexOf(taskTag);
             int taskEndIndex = workItem.IndexOf("\"", taskIndex + taskTagLength);
-            var id = workItem.Substring(taskIndex + taskTagLength, taskEndIndex - taskIndex - taskTagLength);
-            return id;
+            return workItem.Substring(taskIndex + taskTagLength, taskEndIndex - taskIndex - taskTagLength);
         }
 
         private string GetWorkItemResponse(string workItemId, string task)
         {
-            var response = string.Format("<workItemResponse id=\"{0}\"><task type=\"{1}\"><result succeeded=\"True\"><message>This work item was successfully processed for testing.</message></result></task></workItemResponse>", workItemId, task);
-            return response;
+            return string.Format("<workItemResponse id=\"{0}\"><task type=\"{1}\"><result succeeded=\"True\"><message>This work item was successfully processed for testing.</message></result></task></workItemResponse>", workItemId, task);
         }
     }
 }
