@@ -82,8 +82,8 @@ namespace WellaNor.KvmModel.Activities
             // Totals are rewritten only when the total or the used amount changes.
             if (host.HostTotalStorageGB != totalStorage || host.HostUsedStorageGB != totalStorage - freeStorage)
             {
-                host.HostTotalStorageGB = (long)totalStorage;
-                host.HostUsedStorageGB = (long)(totalStorage - freeStorage);
+                host.HostTotalStorageGB = totalStorage;
+                host.HostUsedStorageGB = totalStorage - freeStorage;
                 dataContext.UpdateObject(host);
             }
 
