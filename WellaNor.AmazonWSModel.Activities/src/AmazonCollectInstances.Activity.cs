@@ -171,11 +171,11 @@ namespace WellaNor.AmazonWSModel.Activities
             }
 
             // copy in the security groups
-            var list = securityGroups.Where(sg => amazonInstance.GroupId.Contains(sg.AmazonSecurityGroupId)).ToList();
+            var instanceSecurityGroups = securityGroups.Where(sg => amazonInstance.GroupId.Contains(sg.AmazonSecurityGroupId)).ToList();
             // When nothing matches, SecurityGroups is left as the Instance default.
-            if (list.Count() > 0)
+            if (instanceSecurityGroups.Count() > 0)
             {
-                dcInstance.SecurityGroups = new System.Collections.ObjectModel.Collection<SecurityGroup>(list);
+                dcInstance.SecurityGroups = new System.Collections.ObjectModel.Collection<SecurityGroup>(instanceSecurityGroups);
             }
 
             return dcInstance;
