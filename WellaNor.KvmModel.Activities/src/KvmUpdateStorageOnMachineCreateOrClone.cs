@@ -112,10 +112,10 @@ namespace WellaNor.KvmModel.Activities
 
                 // Division by 1024^3 turns bytes into whole gigabytes and drops the remainder. For
                 // example, 5,905,580,032 bytes gives 5.
-                disk.HostToStorage.Storage.StorageFreeCapacityGB = (kvmStorageDomain.available / (1024 * 1024 * 1024));
+                disk.HostToStorage.Storage.StorageFreeCapacityGB = (kvmStorageDomain.available / KvmInterfaceConstants.ByteToGB);
                 // Total capacity is taken as available plus used, because the domain reports no
                 // total. For example, 4 GB plus 6 GB gives 10.
-                disk.HostToStorage.Storage.StorageTotalCapacityGB = ((kvmStorageDomain.available + kvmStorageDomain.used) / (1024 * 1024 * 1024));
+                disk.HostToStorage.Storage.StorageTotalCapacityGB = ((kvmStorageDomain.available + kvmStorageDomain.used) / KvmInterfaceConstants.ByteToGB);
                 // When disks share a storage, that storage is marked updated once per disk with
                 // the same values.
                 dataContext.UpdateObject(disk.HostToStorage.Storage);
