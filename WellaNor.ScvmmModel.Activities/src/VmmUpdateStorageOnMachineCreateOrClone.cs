@@ -85,7 +85,7 @@ namespace WellaNor.ScvmmModel.Activities
 
                 // Bytes to whole gigabytes, rounded down: 5,368,709,120 bytes / 1,073,741,824
                 // gives 5, and 1.9 GiB gives 1.
-                disk.HostToStorage.Storage.StorageFreeCapacityGB = (long)storageVolume.FreeSpace / 1073741824L;
+                disk.HostToStorage.Storage.StorageFreeCapacityGB = (long)storageVolume.FreeSpace / ScvmmInterfaceConstants.ByteToGB;
                 // The entity has to be marked as changed, or SaveChanges will not send the new
                 // capacity.
                 dataContext.UpdateObject(disk.HostToStorage.Storage);
