@@ -52,7 +52,7 @@ namespace WellaNor.ScvmmModel.Activities
 
         internal static HostNic CreateHostNic(VirtualNetwork network, Host host)
         {
-            var hostNic = new HostNic
+            return new HostNic
             {
                 HostNicUniqueID = network.ID.ToString(), 
                 HostNicID = Guid.NewGuid(), 
@@ -61,13 +61,11 @@ namespace WellaNor.ScvmmModel.Activities
                 Host = host, 
                 MacID = null
             };
-
-            return hostNic;
         }
 
         internal static HostNic CreateHostNic(LogicalNetwork network, Host host)
         {
-            var hostNic = new HostNic
+            return new HostNic
             {
                 HostNicUniqueID = network.ID.ToString(), 
                 HostNicID = Guid.NewGuid(), 
@@ -76,13 +74,11 @@ namespace WellaNor.ScvmmModel.Activities
                 Host = host, 
                 MacID = null
             };
-
-            return hostNic;
         }
 
         internal static HostNic CreateHostNic(ClusterVirtualNetwork clusterVirtualNetwork, Host host)
         {
-            var hostNic = new HostNic
+            return new HostNic
             {
                 HostNicUniqueID = clusterVirtualNetwork.ID.ToString(), 
                 HostNicID = Guid.NewGuid(), 
@@ -91,8 +87,6 @@ namespace WellaNor.ScvmmModel.Activities
                 Host = host, 
                 MacID = null
             };
-
-            return hostNic;
         }
 
         internal static VirtualMachine CreateVirtualMachine(VM vmmVirtualMachine, Host host)
@@ -239,7 +233,7 @@ namespace WellaNor.ScvmmModel.Activities
 
         internal static Storage CreateStorage(StorageVolume storageVolume, string storageName)
         {
-            Storage storage = new Storage
+            return new Storage
             {
                 StorageUniqueID = storageVolume.ID.ToString() + "|" + storageName, 
                 StorageID = Guid.NewGuid(),
@@ -248,7 +242,6 @@ namespace WellaNor.ScvmmModel.Activities
                 StorageName = storageName,
                 StorageTotalCapacityGB = (long)storageVolume.Capacity / (1024 * 1024 * 1024),
             };
-            return storage;
         }
 
         internal static HostToStorage CreateHostToStorage(Host host, Storage storage, string storagePath)
