@@ -254,10 +254,9 @@ namespace WellaNor.AmazonWSModel.Activities
         {
             var dEscribeInstancesRequest = new DescribeInstancesRequest();
             DescribeInstancesResponse describeInstancesResponse = Client.Get(context).DescribeInstances(dEscribeInstancesRequest);
-            var reservationsWithInstances = describeInstancesResponse
+            return describeInstancesResponse
                 .DescribeInstancesResult.Reservation
                 .Where(r => r.RunningInstance != null && r.RunningInstance.Count > 0);
-            return reservationsWithInstances;
         }
 
         #endregion Amazon Methods
