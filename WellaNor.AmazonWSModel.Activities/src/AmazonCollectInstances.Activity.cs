@@ -252,8 +252,8 @@ namespace WellaNor.AmazonWSModel.Activities
 
         private IEnumerable<Amazon.EC2.Model.Reservation> GetReservationsWithInstances(CodeActivityContext context)
         {
-            var dEscribeInstancesRequest = new DescribeInstancesRequest();
-            DescribeInstancesResponse describeInstancesResponse = Client.Get(context).DescribeInstances(dEscribeInstancesRequest);
+            var describeInstancesRequest = new DescribeInstancesRequest();
+            DescribeInstancesResponse describeInstancesResponse = Client.Get(context).DescribeInstances(describeInstancesRequest);
             return describeInstancesResponse
                 .DescribeInstancesResult.Reservation
                 .Where(r => r.RunningInstance != null && r.RunningInstance.Count > 0);
