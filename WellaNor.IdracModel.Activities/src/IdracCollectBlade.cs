@@ -44,7 +44,7 @@ namespace WellaNor.IdracModel.Activities
                     PhysicalMachineID = new Guid(dcimSystemView.smbiosGUID),
                     ServiceTag = dcimSystemView.ServiceTag, 
                     MemoryInMB = (int)dcimSystemView.SysMemTotalSize,
-                    ProcessorCount = (int)dcimSystemView.PopulatedCPUSockets, 
+                    ProcessorCount = dcimSystemView.PopulatedCPUSockets, 
                     Model = dcimSystemView.Model,
                     Vendor = dcimSystemView.Manufacturer, 
                     BiosVersion = dcimSystemView.BIOSVersionString,
