@@ -239,7 +239,7 @@ namespace WellaNor.AmazonWSModel.Activities
                 // The instance type memory is in GB, so 1.7 becomes 1740 MB after truncation;
                 // cores and storage are truncated too.
                 vm.VMTotalMemoryMB = (long)(instanceType.Memory * 1024);
-                vm.VMCPUs = (int)instanceType.VirtualCores;
+                vm.VMCPUs = instanceType.VirtualCores;
                 vm.VMTotalStorageGB = (long)instanceType.InstanceStorage;
             }
             
