@@ -67,7 +67,7 @@ namespace WellaNor.EvteToModel.Activities
                 else
                 {
                     vHostList =
-                        VSphereInterface.GetManagedaldeTecOfType(session, vHostMORef, "host", "HostSystem", new string[0]).ToList();
+                        VSphereInterface.GetManagedObjectsOfType(session, vHostMORef, "host", "HostSystem", new string[0]).ToList();
                 }
 
                 foreach (var vHost in vHostList)

@@ -70,7 +70,7 @@ namespace WellaNor.EvteToModel.Interface
         /// <param name="typeToGet">The expected type of objects in list</param>
         /// <param name="propertiesToGet">The properties to get</param>
         [CLSCompliant(false)]
-        public static IEnumerable<ManagedObjectReference> GetManagedaldeTecOfType(VSphereSession session, ManagedObjectReference managedObjectRef, string pathToGet, string typeToGet, params string[] propertiesToGet)
+        public static IEnumerable<ManagedObjectReference> GetManagedObjectsOfType(VSphereSession session, ManagedObjectReference managedObjectRef, string pathToGet, string typeToGet, params string[] propertiesToGet)
         {
             // RetrieveProperties runs here, at call time; only the projection to references is
             // deferred.
