@@ -25,12 +25,12 @@ namespace WellaNor.EvteToModel.Interface
         [CLSCompliant(false)]
         public static TResult GetManagedObjectReferenceProperty<TResult>(VSphereSession session, ManagedObjectReference managedObjectRef, string propertyName)
         {
-            var obj = GetManagedObjectReferenceContent(session, managedObjectRef, propertyName);
-            if (obj != null && obj.propSet != null)
+            var content = GetManagedObjectReferenceContent(session, managedObjectRef, propertyName);
+            if (content != null && content.propSet != null)
             {
                 // The name must match exactly, case included. A missing property gives
                 // default(TResult), so value types read as zero or false.
-                var propSet = obj.propSet.Where(p=>p.name == propertyName).FirstOrDefault();
+                var propSet = content.propSet.Where(p=>p.name == propertyName).FirstOrDefault();
                 if (propSet != null)
                     return (TResult)propSet.val;
             }
@@ -74,8 +74,8 @@ namespace WellaNor.EvteToModel.Interface
         {
             // RetrieveProperties runs here, at call time; only the projection to references is
             // deferred.
-            var x = GetObjectContentsOfType(session, managedObjectRef, pathToGet, typeToGet, propertiesToGet);
-            return x.Select(o => o.obj);
+            var contents = GetObjectContentsOfType(session, managedObjectRef, pathToGet, typeToGet, propertiesToGet);
+            return contents.Select(o => o.obj);
         }
 
         [CLSCompliant(false)]
