@@ -123,8 +123,7 @@ namespace WellaNor.EvteToModel.Interface
             // "b/c". With no "/" at all, IndexOf gives -1, the start index becomes 0, and the
             // whole path is kept.
             var searchInventoryPath = inventoryPath.Substring(inventoryPath.IndexOf("/", StringComparison.OrdinalIgnoreCase) + 1);
-            var result = session.VimService.FindByInventoryPath(session.Session.searchIndex, searchInventoryPath);
-            return result;
+            return session.VimService.FindByInventoryPath(session.Session.searchIndex, searchInventoryPath);
         }
 
         [CLSCompliant(false)]
@@ -132,18 +131,15 @@ namespace WellaNor.EvteToModel.Interface
         {
             // vmSearch is false, so only hosts are matched. A null datacenter searches the whole
             // inventory.
-            var hostRef = session.VimService.FindByUuid(session.Session.searchIndex, null, hostUniqueId, false, false, false);
-            return hostRef;
+            return session.VimService.FindByUuid(session.Session.searchIndex, null, hostUniqueId, false, false, false);
         }
 
         [CLSCompliant(false)]
         public static ManagedObjectReference GetVSphereVirtualMachine(VSphereSession session, VirtualMachine virtualMachine)
         {
             // vmSearch is true, so only virtual machines are matched, by the machine's VMUniqueID.
-            var machineRef = session.VimService.FindByUuid(session.Session.searchIndex, null,
+            return session.VimService.FindByUuid(session.Session.searchIndex, null,
                 virtualMachine.VMUniqueID.ToString(), true, false, false);
-
-            return machineRef;
         }
 
         [CLSCompliant(false)]
