@@ -251,17 +251,17 @@ namespace WellaNor.VCloudModel.Activities
         [SuppressMessage("Microsoft.Globalization", "CA1308:NormalizeStringsToUppercase")]
         internal static string GetIdFromHRef(string href)
         {
-            var strArray = href.Split('/');
-            var length = strArray.Length;
-            var id = strArray[length - 2];
-            var followingId = strArray[length - 1];
+            var hrefSegments = href.Split('/');
+            var length = hrefSegments.Length;
+            var entityType = hrefSegments[length - 2];
+            var followingId = hrefSegments[length - 1];
             if (followingId.Length > 36)
             {
-                var strArray2 = followingId.Split(new[] { '-' }, 2);
-                id = strArray2[0];
-                followingId = strArray2[1];
+                var typeAndId = followingId.Split(new[] { '-' }, 2);
+                entityType = typeAndId[0];
+                followingId = typeAndId[1];
             }
-            return string.Format(CultureInfo.InvariantCulture, "urn:vcloud:{0}:{1}", (object)id.ToLowerInvariant(), (object)followingId);
+            return string.Format(CultureInfo.InvariantCulture, "urn:vcloud:{0}:{1}", (object)entityType.ToLowerInvariant(), (object)followingId);
         }
 
         /// <summary>
