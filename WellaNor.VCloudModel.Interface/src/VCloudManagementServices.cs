@@ -584,7 +584,7 @@ namespace WellaNor.VCloudModel.Interface
                 foreach (VAppTemplateType vmref in vmrefs)
                 {
                     var networkSection = new NetworkConnectionSectionType();
-                    networkSection = (NetworkConnectionSectionType)vmref.Items.Where(i => i.GetType().FullName == ((object)networkSection).GetType().FullName).FirstOrDefault();
+                    networkSection = (NetworkConnectionSectionType)vmref.Items.Where(i => i.GetType().FullName == networkSection.GetType().FullName).FirstOrDefault();
 
                     VAppNetworkConfigurationType vAppnet = new VAppNetworkConfigurationType();
                     vAppnet.Configuration = netconfig;
