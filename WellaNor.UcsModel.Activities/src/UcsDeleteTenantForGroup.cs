@@ -48,7 +48,7 @@ namespace WellaNor.UcsModel.Activities
             UcsModelEntities dataContext = DataContext.Get(context);
             PhysicalController physicalController = PhysicalController.Get(context);
 
-            string orgDN = (string)OrgDN.Get(context);
+            string orgDN = OrgDN.Get(context);
 
 
             // Loads only this controller's tenants, with Children expanded in the same request,
