@@ -45,11 +45,11 @@ namespace WellaNor.VCloudModel.Activities
         {
             // The wrapper is disposed after the single call. The client comes from a LogOn step
             // and is owned by the workflow, so only LogOff should end the session.
-            using (var obj = new VCloudManagementServices(Client.Get(context)))
+            using (var managementServices = new VCloudManagementServices(Client.Get(context)))
             {
                 // All three inputs are required arguments. A null description is passed through
                 // unchanged to the service call.
-                obj.UpdateDescription(VAppId.Get(context), Description.Get(context), IsVapp.Get(context));
+                managementServices.UpdateDescription(VAppId.Get(context), Description.Get(context), IsVapp.Get(context));
             }
         }
         #endregion
