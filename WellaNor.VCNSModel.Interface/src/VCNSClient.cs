@@ -63,10 +63,7 @@ namespace WellaNor.VCNSModel.Interface
             HttpResponseMessage responseMessage = this.httpClient.GetAsync(endpointUri).Result;
             ValidateResponse(responseMessage);
 
-            Collection<VCNSSecurityGroup> addresses =
-                    responseMessage.Content.ReadAsAsync<Collection<VCNSSecurityGroup>>().Result ?? new Collection<VCNSSecurityGroup>();
-
-            return addresses;
+            return responseMessage.Content.ReadAsAsync<Collection<VCNSSecurityGroup>>().Result ?? new Collection<VCNSSecurityGroup>();
         }
 
         /// <summary>
@@ -87,10 +84,7 @@ namespace WellaNor.VCNSModel.Interface
 
             ValidateResponse(responseMessage);
 
-            Collection<VCNSResource> addresses =
-                    responseMessage.Content.ReadAsAsync<VCNSRootObject>().Result.TagList ?? new Collection<VCNSResource>();
-
-            return addresses;
+            return responseMessage.Content.ReadAsAsync<VCNSRootObject>().Result.TagList ?? new Collection<VCNSResource>();
         }
 
         /// <summary>
@@ -134,9 +128,7 @@ namespace WellaNor.VCNSModel.Interface
             ValidateResponse(responseMessage);
           
             VCNSRootObject edgePagingInfo = responseMessage.Content.ReadAsAsync<VCNSRootObject>().Result;            
-            Collection<VCNSEdge> edges = edgePagingInfo.EdgePage.Data ?? new Collection<VCNSEdge>();
-          
-            return edges;
+            return edgePagingInfo.EdgePage.Data ?? new Collection<VCNSEdge>();
         }
         
         /// <summary>
@@ -153,8 +145,7 @@ namespace WellaNor.VCNSModel.Interface
             HttpResponseMessage responseMessage = this.httpClient.GetAsync(endpointUri).Result;            
             ValidateResponse(responseMessage);
 
-            VCNSLoadBalancer result = responseMessage.Content.ReadAsAsync<VCNSLoadBalancer>().Result;
-            return result;
+            return responseMessage.Content.ReadAsAsync<VCNSLoadBalancer>().Result;
         }
 
         /// <summary>
@@ -171,8 +162,7 @@ namespace WellaNor.VCNSModel.Interface
 
             HttpResponseMessage responseMessage = this.httpClient.GetAsync(endpointUri).Result;
             ValidateResponse(responseMessage);
-            VCNSPool result = responseMessage.Content.ReadAsAsync<VCNSPool>().Result;
-            return result;
+            return responseMessage.Content.ReadAsAsync<VCNSPool>().Result;
         }
 
         /// <summary>
