@@ -387,8 +387,7 @@ namespace WellaNor.EvteToModel.Activities
                 controllerId = disk.controllerKey - 1000;
             }
 
-            string retVal = string.Format(CultureInfo.InvariantCulture, "{0} ({1}:{2})", type, controllerId, unitNumber);
-            return retVal;
+            return string.Format(CultureInfo.InvariantCulture, "{0} ({1}:{2})", type, controllerId, unitNumber);
         }
         /// <summary>
         /// The datastore is the bracketed prefix of a path. For "[ds1] vm/vm.vmdk", '[' is at 0 and
