@@ -29,8 +29,7 @@ namespace WellaNor.VcoModel.Activities.Presentation
                         "WellaNor.VcoModel.Activities;component/Resources/VcoIconResources.xaml",
                         UriKind.Relative));
 
-            DrawingBrush result = VcoIconResources["vco"] as DrawingBrush;
-            return result;
+            return VcoIconResources["vco"] as DrawingBrush;
         }
 
         public static VcoWorkflowContent GetVcoWorkflowContent(VcoWorkflow workflow, VcoClient vcoClient)
