@@ -13,140 +13,140 @@ namespace EvteTo.vSphere {
             // Each event only wraps its private backing delegate; += and -= on a multicast
             // delegate are not atomic, so subscribing from several threads at once can lose a
             // handler.
-            add { this.vk += value; }
-            remove { this.vk -= value; }
+            add { this.renameSnapshotCompleted += value; }
+            remove { this.renameSnapshotCompleted -= value; }
         }
         
         /// <remarks/>
         public event CheckCompatibility_TaskCompletedEventHandler CheckCompatibility_TaskCompleted {
-            add { this.vl += value; }
-            remove { this.vl -= value; }
+            add { this.checkCompatibility_TaskCompleted += value; }
+            remove { this.checkCompatibility_TaskCompleted -= value; }
         }
         
         /// <remarks/>
         public event QueryVMotionCompatibilityEx_TaskCompletedEventHandler QueryVMotionCompatibilityEx_TaskCompleted {
-            add { this.vn += value; }
-            remove { this.vn -= value; }
+            add { this.queryVMotionCompatibilityEx_TaskCompleted += value; }
+            remove { this.queryVMotionCompatibilityEx_TaskCompleted -= value; }
         }
         
         /// <remarks/>
         public event CheckMigrate_TaskCompletedEventHandler CheckMigrate_TaskCompleted {
-            add { this.vo += value; }
-            remove { this.vo -= value; }
+            add { this.checkMigrate_TaskCompleted += value; }
+            remove { this.checkMigrate_TaskCompleted -= value; }
         }
         
         /// <remarks/>
         public event CheckRelocate_TaskCompletedEventHandler CheckRelocate_TaskCompleted {
-            add { this.vp += value; }
-            remove { this.vp -= value; }
+            add { this.checkRelocate_TaskCompleted += value; }
+            remove { this.checkRelocate_TaskCompleted -= value; }
         }
 
         /// <remarks/>
         public event ValidateCredentialsInGuestCompletedEventHandler ValidateCredentialsInGuestCompleted {
-            add { this.vq += value; }
-            remove { this.vq -= value; }
+            add { this.validateCredentialsInGuestCompleted += value; }
+            remove { this.validateCredentialsInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event AcquireCredentialsInGuestCompletedEventHandler AcquireCredentialsInGuestCompleted {
-            add { this.vr += value; }
-            remove { this.vr -= value; }
+            add { this.acquireCredentialsInGuestCompleted += value; }
+            remove { this.acquireCredentialsInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event ReleaseCredentialsInGuestCompletedEventHandler ReleaseCredentialsInGuestCompleted {
-            add { this.vs += value; }
-            remove { this.vs -= value; }
+            add { this.releaseCredentialsInGuestCompleted += value; }
+            remove { this.releaseCredentialsInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event MakeDirectoryInGuestCompletedEventHandler MakeDirectoryInGuestCompleted {
-            add { this.vt += value; }
-            remove { this.vt -= value; }
+            add { this.makeDirectoryInGuestCompleted += value; }
+            remove { this.makeDirectoryInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event DeleteFileInGuestCompletedEventHandler DeleteFileInGuestCompleted {
-            add { this.vu += value; }
-            remove { this.vu -= value; }
+            add { this.deleteFileInGuestCompleted += value; }
+            remove { this.deleteFileInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event DeleteDirectoryInGuestCompletedEventHandler DeleteDirectoryInGuestCompleted {
-            add { this.vv += value; }
-            remove { this.vv -= value; }
+            add { this.deleteDirectoryInGuestCompleted += value; }
+            remove { this.deleteDirectoryInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event MoveDirectoryInGuestCompletedEventHandler MoveDirectoryInGuestCompleted {
-            add { this.vw += value; }
-            remove { this.vw -= value; }
+            add { this.moveDirectoryInGuestCompleted += value; }
+            remove { this.moveDirectoryInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event MoveFileInGuestCompletedEventHandler MoveFileInGuestCompleted {
-            add { this.vx += value; }
-            remove { this.vx -= value; }
+            add { this.moveFileInGuestCompleted += value; }
+            remove { this.moveFileInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event CreateTemporaryFileInGuestCompletedEventHandler CreateTemporaryFileInGuestCompleted {
-            add { this.vy += value; }
-            remove { this.vy -= value; }
+            add { this.createTemporaryFileInGuestCompleted += value; }
+            remove { this.createTemporaryFileInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event CreateTemporaryDirectoryInGuestCompletedEventHandler CreateTemporaryDirectoryInGuestCompleted {
-            add { this.vz += value; }
-            remove { this.vz -= value; }
+            add { this.createTemporaryDirectoryInGuestCompleted += value; }
+            remove { this.createTemporaryDirectoryInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event ListFilesInGuestCompletedEventHandler ListFilesInGuestCompleted {
-            add { this.wa += value; }
-            remove { this.wa -= value; }
+            add { this.listFilesInGuestCompleted += value; }
+            remove { this.listFilesInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event ChangeFileAttributesInGuestCompletedEventHandler ChangeFileAttributesInGuestCompleted {
-            add { this.wb += value; }
-            remove { this.wb -= value; }
+            add { this.changeFileAttributesInGuestCompleted += value; }
+            remove { this.changeFileAttributesInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event InitiateFileTransferFromGuestCompletedEventHandler InitiateFileTransferFromGuestCompleted {
-            add { this.wc += value; }
-            remove { this.wc -= value; }
+            add { this.initiateFileTransferFromGuestCompleted += value; }
+            remove { this.initiateFileTransferFromGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event InitiateFileTransferToGuestCompletedEventHandler InitiateFileTransferToGuestCompleted {
-            add { this.wd += value; }
-            remove { this.wd -= value; }
+            add { this.initiateFileTransferToGuestCompleted += value; }
+            remove { this.initiateFileTransferToGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event StartProgramInGuestCompletedEventHandler StartProgramInGuestCompleted {
-            add { this.we += value; }
-            remove { this.we -= value; }
+            add { this.startProgramInGuestCompleted += value; }
+            remove { this.startProgramInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event ListProcessesInGuestCompletedEventHandler ListProcessesInGuestCompleted {
-            add { this.wf += value; }
-            remove { this.wf -= value; }
+            add { this.listProcessesInGuestCompleted += value; }
+            remove { this.listProcessesInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event TerminateProcessInGuestCompletedEventHandler TerminateProcessInGuestCompleted {
-            add { this.wg += value; }
-            remove { this.wg -= value; }
+            add { this.terminateProcessInGuestCompleted += value; }
+            remove { this.terminateProcessInGuestCompleted -= value; }
         }
         
         /// <remarks/>
         public event ReadEnvironmentVariableInGuestCompletedEventHandler ReadEnvironmentVariableInGuestCompleted {
-            add { this.wh += value; }
-            remove { this.wh -= value; }
+            add { this.readEnvironmentVariableInGuestCompleted += value; }
+            remove { this.readEnvironmentVariableInGuestCompleted -= value; }
         }
         
         /// <remarks/>
@@ -194,12 +194,12 @@ namespace EvteTo.vSphere {
         private void OnDestroyPropertyFilterOperationCompleted(object arg) {
             // The handler is checked before the cast so nothing is allocated when no one
             // subscribed; with no subscriber the completion is dropped silently.
-            if ((this.a != null)) {
+            if ((this.destroyPropertyFilterCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The raw InvokeCompletedEventArgs is narrowed to AsyncCompletedEventArgs because
                 // DestroyPropertyFilter returns nothing, so only the error, cancellation flag and
                 // caller state are passed on.
-                this.a(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.destroyPropertyFilterCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

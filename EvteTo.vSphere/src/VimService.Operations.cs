@@ -16,31 +16,31 @@ namespace EvteTo.vSphere {
     [XmlInclude(typeof(VirtualMachinePowerState))]
     public partial class VimService : SoapHttpClientProtocol {
         
-        private RenameSnapshotCompletedEventHandler vk;
-        private CheckCompatibility_TaskCompletedEventHandler vl;
-        private QueryVMotionCompatibilityEx_TaskCompletedEventHandler vn;
-        private CheckMigrate_TaskCompletedEventHandler vo;
-        private CheckRelocate_TaskCompletedEventHandler vp;
-        private ValidateCredentialsInGuestCompletedEventHandler vq;
-        private AcquireCredentialsInGuestCompletedEventHandler vr;
-        private ReleaseCredentialsInGuestCompletedEventHandler vs;
-        private MakeDirectoryInGuestCompletedEventHandler vt;
-        private DeleteFileInGuestCompletedEventHandler vu;
-        private DeleteDirectoryInGuestCompletedEventHandler vv;
-        private MoveDirectoryInGuestCompletedEventHandler vw;
-        private MoveFileInGuestCompletedEventHandler vx;
-        private CreateTemporaryFileInGuestCompletedEventHandler vy;
-        private CreateTemporaryDirectoryInGuestCompletedEventHandler vz;
-        private ListFilesInGuestCompletedEventHandler wa;
-        private ChangeFileAttributesInGuestCompletedEventHandler wb;
-        private InitiateFileTransferFromGuestCompletedEventHandler wc;
-        private InitiateFileTransferToGuestCompletedEventHandler wd;
-        private StartProgramInGuestCompletedEventHandler we;
-        private ListProcessesInGuestCompletedEventHandler wf;
-        private TerminateProcessInGuestCompletedEventHandler wg;
-        private ReadEnvironmentVariableInGuestCompletedEventHandler wh;
+        private RenameSnapshotCompletedEventHandler renameSnapshotCompleted;
+        private CheckCompatibility_TaskCompletedEventHandler checkCompatibility_TaskCompleted;
+        private QueryVMotionCompatibilityEx_TaskCompletedEventHandler queryVMotionCompatibilityEx_TaskCompleted;
+        private CheckMigrate_TaskCompletedEventHandler checkMigrate_TaskCompleted;
+        private CheckRelocate_TaskCompletedEventHandler checkRelocate_TaskCompleted;
+        private ValidateCredentialsInGuestCompletedEventHandler validateCredentialsInGuestCompleted;
+        private AcquireCredentialsInGuestCompletedEventHandler acquireCredentialsInGuestCompleted;
+        private ReleaseCredentialsInGuestCompletedEventHandler releaseCredentialsInGuestCompleted;
+        private MakeDirectoryInGuestCompletedEventHandler makeDirectoryInGuestCompleted;
+        private DeleteFileInGuestCompletedEventHandler deleteFileInGuestCompleted;
+        private DeleteDirectoryInGuestCompletedEventHandler deleteDirectoryInGuestCompleted;
+        private MoveDirectoryInGuestCompletedEventHandler moveDirectoryInGuestCompleted;
+        private MoveFileInGuestCompletedEventHandler moveFileInGuestCompleted;
+        private CreateTemporaryFileInGuestCompletedEventHandler createTemporaryFileInGuestCompleted;
+        private CreateTemporaryDirectoryInGuestCompletedEventHandler createTemporaryDirectoryInGuestCompleted;
+        private ListFilesInGuestCompletedEventHandler listFilesInGuestCompleted;
+        private ChangeFileAttributesInGuestCompletedEventHandler changeFileAttributesInGuestCompleted;
+        private InitiateFileTransferFromGuestCompletedEventHandler initiateFileTransferFromGuestCompleted;
+        private InitiateFileTransferToGuestCompletedEventHandler initiateFileTransferToGuestCompleted;
+        private StartProgramInGuestCompletedEventHandler startProgramInGuestCompleted;
+        private ListProcessesInGuestCompletedEventHandler listProcessesInGuestCompleted;
+        private TerminateProcessInGuestCompletedEventHandler terminateProcessInGuestCompleted;
+        private ReadEnvironmentVariableInGuestCompletedEventHandler readEnvironmentVariableInGuestCompleted;
         
-        private DestroyPropertyFilterCompletedEventHandler a;
+        private DestroyPropertyFilterCompletedEventHandler destroyPropertyFilterCompleted;
         
         private SendOrPostCallback DestroyPropertyFilterOperationCompleted;
         
@@ -51,8 +51,8 @@ namespace EvteTo.vSphere {
         }
         
         public event DestroyPropertyFilterCompletedEventHandler DestroyPropertyFilterCompleted {
-            add { this.a += value; }
-            remove { this.a -= value; }
+            add { this.destroyPropertyFilterCompleted += value; }
+            remove { this.destroyPropertyFilterCompleted -= value; }
         }
         
         public event CreateFilterCompletedEventHandler CreateFilterCompleted;
