@@ -98,7 +98,7 @@ namespace WellaNor.VCloudModel.Activities
             // expansions load storages and NICs in the same query, so the helper sees them filled
             // in.
             List<Host> TemplateStorages = dataContext.Hosts.Expand(h => h.HostToStorages).Expand(h => h.ManagementEndpoint).Expand(h => h.HostNics)
-                                                .Where(h => h.MachineType == 4
+                                                .Where(h => h.MachineType == (byte)Constants.MachineType.PublicCloud
                                                 && h.ManagementEndpoint.ManagementEndpointID == endpoint.ManagementEndpointID).ToList();
             foreach (VappTemplate vappTemplate in templates)
             {

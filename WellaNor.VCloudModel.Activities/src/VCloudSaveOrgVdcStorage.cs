@@ -49,7 +49,7 @@ namespace WellaNor.VCloudModel.Activities
             CheckMissingHostToStorage(dataContext, collectedHostToStorage, existingHostToStorage);
 
             //Persist HostTotalStorageGB
-            host.HostTotalStorageGB = (host.AllocationType == 2) ? null : (long?)totalStorage;
+            host.HostTotalStorageGB = (host.AllocationType == (byte)AllocationTypeT.AllocationVApp) ? null : (long?)totalStorage;
             // HostUsedStorageGB is taken from the first collected entry's Host. When the
             // collection is empty or that Host is null, the stored value stays unchanged.
             var firstCollectedEntry = collectedHostToStorage.FirstOrDefault();

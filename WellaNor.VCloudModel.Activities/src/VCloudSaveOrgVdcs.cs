@@ -72,7 +72,7 @@ namespace WellaNor.VCloudModel.Activities
                         .Expand(h => h.HostToStorages)
                         .Expand(h => h.HostNics)
                         .Where(h => h.ManagementEndpoint.ManagementEndpointID == endpoint.ManagementEndpointID
-                        && h.MachineType == 4 && h.IsCluster == false).ToList();
+                        && h.MachineType == (byte)Constants.MachineType.PublicCloud && h.IsCluster == false).ToList();
 
             // AddOrUpdateHost is given existingHosts, which it is expected to use for matching.
             foreach (Host guestHost in collectedHosts)

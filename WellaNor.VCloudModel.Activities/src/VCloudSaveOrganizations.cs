@@ -44,7 +44,7 @@ namespace WellaNor.VCloudModel.Activities
             var existingOrganizationHosts = dataContext.Hosts.Expand(h => h.HostToStorages).Expand(h => h.HostNics)
                 .Where(
                     h => h.ManagementEndpoint.ManagementEndpointID == endpoint.ManagementEndpointID &&
-                         h.MachineType == 4 && h.IsCluster == true).ToList();
+                         h.MachineType == (byte)Constants.MachineType.PublicCloud && h.IsCluster == true).ToList();
 
             foreach (var collectedOrganization in collectedClusteredHosts)
             {
