@@ -70,7 +70,7 @@ namespace WellaNor.VCloudModel.Activities
                 HostDNSName = vdc.Resource.name,
                 HostProcessors = null,
                 HostProcessorSpeed = (int)vdc.Resource.ComputeCapacity.Cpu.Limit,
-                HostTotalStorageGB = ((AllocationTypeT)allocationType == AllocationTypeT.AllocationVApp)
+                HostTotalStorageGB = (allocationType == AllocationTypeT.AllocationVApp)
                     ? null
                     : new long?(GetTotalStorageGB(vdcStorageProfiles)),
                 HostUsedStorageGB = GetUsedStorageGB(vdcStorageProfiles),
