@@ -11,7 +11,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using com.evteto.vcloud.sdk;
 using WellaNor.VCloudModel.Common;
-using dop = WellaNor.Repository;
 using com.evteto.vcloud.sdk.constants;
 
 namespace WellaNor.VCloudModel.Activities.Presentation

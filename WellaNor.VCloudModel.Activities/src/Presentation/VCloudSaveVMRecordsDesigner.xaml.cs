@@ -3,7 +3,6 @@ using System.Windows;
 using System.Collections.Generic;
 using System.Activities.Presentation.View;
 
-using dop = WellaNor.Repository;
 using WellaNor.ManagementModel;
 
 namespace WellaNor.VCloudModel.Activities.Presentation
