@@ -252,7 +252,7 @@ namespace WellaNor.VCNSModel.Interface
             messageHandler.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
             this.httpClient = new HttpClient(messageHandler, true);
             this.httpClient.BaseAddress = serviceBaseAddress;
-            this.httpClient.Timeout = new TimeSpan(0, 60, 0);
+            this.httpClient.Timeout = new TimeSpan(0, VCNSConstants.ClientResponseTimeoutMinutes, 0);
             this.httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(
                     "Basic",
                     Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format(
