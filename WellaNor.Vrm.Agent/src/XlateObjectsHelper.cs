@@ -9,7 +9,7 @@ using WellaNor.Vrm.Agent.Common.Configuration;
 namespace WellaNor.Vrm.Agent
 {
     /// <summary>
-    /// Turns agent model objects into CollectedaldeTec; the property names are the keys the
+    /// Turns agent model objects into CollectedObjects; the property names are the keys the
     /// management server receives.
     /// </summary>
     public static class XlateObjectsHelper

@@ -13,7 +13,7 @@ namespace WellaNor.VMPS.Service.Extensibility
         /// <summary>
         /// Gets or sets array of objects which are being transferred over.
         /// </summary>
-        public object[] TransferredaldeTec { get; set; }
+        public object[] TransferredObjects { get; set; }
 
         /// <summary>
         /// Initializes a new instance for the given workflow instance.
