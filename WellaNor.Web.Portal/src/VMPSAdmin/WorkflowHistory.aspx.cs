@@ -1,251 +1,207 @@
+#region
+
 using System;
 using System.Collections.Generic;
-using System.IO;
+using System.Data.Services.Client;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
-using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxGridView;
-using WellaNor.Web.Controls;
+using Resources;
 using WellaNor.Repository;
 using WellaNor.Repository.RepositoryModel;
+using WellaNor.Web.Controls;
+using WellaNor.Web.Controls.Panels;
+
+#endregion
 
 namespace WellaNor.Web.VMPSAdmin
 {
-    /// <summary>
-    /// Shows the step results of one workflow history instance, chosen by the
-    /// WorkflowHistoryInstance query string value, with result filtering and a page size remembered
-    /// in a cookie.
-    /// </summary>
-    public class WorkflowHistoryDetails : Page
+    public partial class WorkflowHistory : Page
     {
+        /// <summary>
+        /// Fallback page size when neither the combo nor the cookie gives a value.
+        /// </summary>
         private const int defaultItemsPerPage = 25;
+        /// <summary>
+        /// Floor applied to every positive choice, so a value of 5 still pages by 10.
+        /// </summary>
         private const int minItemsPerPage = 10;
+        private string itemsPerPageCookieKey = "WorkflowHistoryInstance.IPP";
+        /// <summary>
+        /// One year, added to the current time when the cookie is written.
+        /// </summary>
+        private readonly TimeSpan cookieLifetime = new TimeSpan(365, 0, 0, 0);
+        RepositoryModelEntities dataContext;
+        /// <summary>
+        /// Maps localized filter captions to result codes. The "all" entry maps to null, so that
+        /// choice applies no condition.
+        /// </summary>
+        Dictionary<string, short?> resultCodes = new Dictionary<string, short?>();
 
-        protected Controls.Panels.TopicPanel WorkflowPanel;
-        protected Controls.Panels.ContentPanelHeaderCell ContentPanelHeaderCell1;
-        protected Controls.Literal Literal2;
-        protected ASPxComboBox cmbItemsPerPage;
-        protected Controls.Panels.ContentPanelHeaderGridFilterSelectorCell mnuFilterSelector;
-        protected Controls.Literal Literal1;
-        protected Controls.Literal WorkflowName;
-        protected Controls.Literal Literal5;
-        protected Controls.Literal ScheduleDesc;
-        protected Controls.Literal Literal4;
-        protected Controls.Literal Skills;
-        protected Controls.Literal Literal3;
-        protected Controls.Literal TriggeringUser;
-        protected Controls.GridView WorkflowHistoryResultsGrid;
-        protected Controls.FormButtonBar FormButtonBar;
-
-        string itemsPerPageCookieKey = "WorkflowHistory.IPP";
-        readonly TimeSpan cookieLifetime = new TimeSpan(365, 0, 0, 0);
-
-        private Dictionary<string, short?> resultCodes = new Dictionary<string, short?>();
-
-        private RepositoryModelEntities dataContext;
-
-        private WorkflowHistoryInstance workflowHistoryInstance;
-
+        /// <summary>
+        /// Fills the result-code map before any load or filter-editor event reads it.
+        /// </summary>
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            // Runs before Page_Load and the filter editor setup, which both read resultCodes, so
-            // it must fill the dictionary first.
             SetCustomFilterDataSource();
-
-            // Convert.ToInt32 returns 0 for a missing value and throws on text that is not a
-            // number.
-            int workflowHistoryInstanceId = Convert.ToInt32(Request.QueryString["WorkflowHistoryInstance"]);
             dataContext = ModelContextFactory.CreateModelContext<RepositoryModelEntities>();
-            // FirstOrDefault returns null when no instance has this id, and FillWorkflowDetails
-            // reads its members with no null check.
-            workflowHistoryInstance =
-                dataContext.CreateQuery<WorkflowHistoryInstance>("WorkflowHistoryInstances").Expand(
-                    whi => whi.WorkflowHistoryResults).Where(
-                    whi => whi.Id == workflowHistoryInstanceId).FirstOrDefault();
-
-            FillWorkflowDetails();
         }
+
         protected void Page_Load(object sender, EventArgs e)
         {
-            GridViewDataComboBoxColumn resultCodeColumn = WorkflowHistoryResultsGrid.Columns["ResultCode"] as GridViewDataComboBoxColumn;
-            resultCodeColumn.PropertiesComboBox.ValueType = typeof(short);
+            // The column filter list is rebuilt on every load from the same map, leaving out the
+            // "all" caption.
+            var resultCodeColumn = WorkflowListGrid.Columns["WorkflowHistoryLatestResultView.ResultCode"] as GridViewDataComboBoxColumn;
+            resultCodeColumn.PropertiesComboBox.ValueType = typeof (string);
             resultCodeColumn.PropertiesComboBox.Items.Clear();
-            // The "all" entry maps to null and is left out here because a cell value always has a
-            // real code.
-            foreach (string key in resultCodes.Keys)
+            foreach (string resultCode in resultCodes.Keys)
             {
-                // Only labels equal to TraceEventType_All are skipped; the null entry added in
-                // SetCustomFilterDataSource uses ResultCode_All, so it is skipped only if the two
-                // resources match.
-                if (key != Resources.Enums.TraceEventType_All)
+                if (resultCode != Enums.TraceEventType_All)
                 {
-                    resultCodeColumn.PropertiesComboBox.Items.Add(key, resultCodes[key]);
+                    resultCodeColumn.PropertiesComboBox.Items.Add(resultCode, resultCodes[resultCode]);
                 }
             }
-            
         }
 
+        /// <summary>
+        /// Builds a fresh context and query on each bind. Only instances that have a latest-result
+        /// row are listed, so every grid row has a result code and dates.
+        /// </summary>
+        protected void WorkflowListGrid_PreDataBinding(object sender, EventArgs e)
+        {
+            dataContext = ModelContextFactory.CreateModelContext<RepositoryModelEntities>();
+            var whis = dataContext.WorkflowHistoryInstances.Expand(whi => whi.WorkflowHistoryLatestResultView).Where(whi => whi.WorkflowHistoryLatestResultView != null).AsQueryable();
+            var instances = WebServerBackedCollectionFactory.Create(whis);
+            var col = new WebDevExpressCollection<WorkflowHistoryInstance>(instances);
+            col.IsDataBound = true;
+            WorkflowListGrid.DataSource = col;
+            // The server-backed collection fetches in chunks that match the grid's current page
+            // size.
+            instances.PageSize = WorkflowListGrid.SettingsPager.PageSize;
+            WorkflowListGrid.DataBind();
+            // The panel title shows the total row count, not just the visible page.
+            WorkflowPanel.TitleCount = col.Count;
+        }
+
+        /// <summary>
+        /// Runs after event handlers, so a size picked in this request is kept. The cookie is read
+        /// only when the combo is still empty.
+        /// </summary>
         protected override void OnPreRender(EventArgs e)
         {
             base.OnPreRender(e);
-
-            // An empty box means the user has not picked a size on this request, so the cookie
-            // value, or the default when there is none, decides it.
-            if (string.IsNullOrEmpty(cmbItemsPerPage.Text))
+            if (String.IsNullOrEmpty(cmbItemsPerPage.Text))
             {
-                HttpCookie itemsPerPageCookie = Request.Cookies[itemsPerPageCookieKey];
-                SetPageSize(itemsPerPageCookie != null ? itemsPerPageCookie.Value : null);
+                HttpCookie cookie = Request.Cookies[itemsPerPageCookieKey];
+                SetPageSize(cookie != null ? cookie.Value : null);
             }
         }
-
-        protected void WorkflowHistoryResultsGrid_PreDataBinding(object sender, EventArgs e)
+        protected void WorkflowListGrid_HtmlDataCellPrepared(object sender, ASPxGridViewTableDataCellEventArgs e)
         {
-            IQueryable<WorkflowHistoryResult> query =
-                (from r in dataContext.WorkflowHistoryResults.Expand(r => r.WorkflowHistoryInstance)
-                 where r.WorkflowHistoryInstance.Id == workflowHistoryInstance.Id && r.ResultCode != null
-                 select r).AsQueryable();
-            var serverCollection = WebServerBackedCollectionFactory.Create<WorkflowHistoryResult>(query);
-            var itemsCollection = new WebDevExpressCollection<WorkflowHistoryResult>(serverCollection);
-            itemsCollection.IsDataBound = true;
-            WorkflowHistoryResultsGrid.DataSource = itemsCollection;
-
-            // The backing collection fetches pages of the same size the grid shows, so a change
-            // from SetPageSize must happen before binding.
-            serverCollection.PageSize = WorkflowHistoryResultsGrid.SettingsPager.PageSize;
-
-            this.WorkflowHistoryResultsGrid.DataBind();
-
-            // Read after DataBind so the count reflects the bound query.
-            this.WorkflowPanel.TitleCount = itemsCollection.Count;
-        }
-
-        
-
-        protected void WorkflowHistoryResultsGrid_HtmlDataCellPrepared(object sender, ASPxGridViewTableDataCellEventArgs e)
-        {
+            // Null cells keep the grid's default rendering.
             if (e.CellValue != null)
             {
-                if (e.DataColumn.FieldName == "TrackingLogItemId")
+                if (e.DataColumn.FieldName == "WorkflowDefinitionName")
                 {
-                    //To make the CellTemplate wad work
-                    WellaNor.Web.Controls.Literal myLink =
-                        (WellaNor.Web.Controls.Literal)
-                        WorkflowHistoryResultsGrid.FindRowCellTemplateControl(e.VisibleIndex,
-                                                                              null, "lblLogs");
-                    if (myLink != null)
+                    int? id = WorkflowListGrid.GetRowValues(e.VisibleIndex, "Id") as int?;
+                    Literal lnkWorkflowActions = (Literal)WorkflowListGrid.FindRowCellTemplateControl(e.VisibleIndex, null, "WorkflowActions");
+                    if (id.HasValue && lnkWorkflowActions != null)
                     {
-                        int logId = Convert.ToInt32(e.CellValue);
-                        myLink.Text = Resources.Labels.ViewLogs;
-                        myLink.Href = new UrlBuilder("~/VMPSAdmin/ViewTrackingLog.aspx").AddParam("LogId", logId).AddReturnUrl().ToString();
+                        // The detail link carries the instance id and a return URL, so the details
+                        // page can send the user back here.
+                        lnkWorkflowActions.Href = new UrlBuilder("~/VMPSAdmin/WorkflowHistoryDetails.aspx").AddParam("WorkflowHistoryInstance", id).AddReturnUrl(false).ToString();
+                        lnkWorkflowActions.Text = WorkflowListGrid.GetRowValues(e.VisibleIndex, "WorkflowDefinitionName") as string;
                     }
                 }
-
-                else if (e.DataColumn.FieldName == "CompletedDatetime" || e.DataColumn.FieldName == "ClaimedDatetime")
+                else if (e.DataColumn.FieldName == "WorkflowHistoryLatestResultView.CompletedDatetime" || e.DataColumn.FieldName == "WorkflowHistoryLatestResultView.ClaimedDatetime")
                 {
-                    // The value is parsed from its string form and shown in local time in the
-                    // short "g" pattern, for example 3/14/2024 2:05 PM.
-                    e.Cell.Text =
-                        System.DateTime.Parse(e.CellValue.ToString()).ToLocalTime().ToString("g");
+                    // Converted to the server's local time, with the culture's short date and time
+                    // pattern.
+                    e.Cell.Text = DateTime.Parse(e.CellValue.ToString()).ToLocalTime().ToString("g");
                 }
-                else if (e.DataColumn.FieldName == "ResultCode")
+                else if (e.DataColumn.FieldName == "WorkflowHistoryLatestResultView.ResultCode")
                 {
-                    WellaNor.Web.Controls.Literal myLink =
-                        (WellaNor.Web.Controls.Literal)
-                        WorkflowHistoryResultsGrid.FindRowCellTemplateControl(e.VisibleIndex, null, "lblResult");
-                    if (myLink != null)
+                    var lblResult = (Literal)WorkflowListGrid.FindRowCellTemplateControl(e.VisibleIndex, null, "lblResult");
+                    if (lblResult != null)
                     {
-                        // The stored short is cast to the enum, so a code with no enum member
-                        // shows as its number.
-                        int code = Convert.ToInt32(e.CellValue);
-                        ImageHelper.WorkflowResultCode result = (ImageHelper.WorkflowResultCode)code;
-
-                        myLink.Icon = "~/Images/" + ImageHelper.GetResultTypeImageName(result);
-                        myLink.Text = result.ToString();
+                        // The stored number is cast straight to the enum. The enum name becomes
+                        // the label, and the matching image becomes the icon.
+                        int val = Convert.ToInt32(e.CellValue);
+                        ImageHelper.WorkflowResultCode resultCode = (ImageHelper.WorkflowResultCode)val;
+                        lblResult.Icon = "~/Images/" + ImageHelper.GetResultTypeImageName(resultCode);
+                        lblResult.Text = resultCode.ToString();
                     }
                 }
             }
         }
 
-        protected void WorkflowHistoryResultsGrid_AutoFilterCellEditorInitialize(object sender, ASPxGridViewEditorEventArgs e)
+        /// <summary>
+        /// The auto-filter editor compares values as short, matching the codes stored in the map.
+        /// Here the "all" entry is included, so the user can clear the filter.
+        /// </summary>
+        protected void WorkflowListGrid_AutoFilterCellEditorInitialize(object sender, ASPxGridViewEditorEventArgs e)
         {
-            if (e.Column.FieldName == "ResultCode")
+            if (e.Column.FieldName == "WorkflowHistoryLatestResultView.ResultCode")
             {
-                ASPxComboBox editor = e.Editor as ASPxComboBox;
-                editor.ValueType = typeof(short);
-                editor.Items.Clear();
-                // Unlike the column items, the filter editor keeps the null "all" entry so the
-                // user can clear the filter.
-                foreach (string key in resultCodes.Keys)
+                var resultCodeCombo = e.Editor as ASPxComboBox;
+                resultCodeCombo.ValueType = typeof(short);
+                resultCodeCombo.Items.Clear();
+                foreach (string resultCode in resultCodes.Keys)
                 {
-                    editor.Items.Add(key, resultCodes[key]);
+                    resultCodeCombo.Items.Add(resultCode, resultCodes[resultCode]);
                 }
             }
         }
 
-        
+        /// <summary>
+        /// Captions come from localizing codes 1 to 3. Two codes that localize to the same text
+        /// would make Add throw.
+        /// </summary>
+        protected void SetCustomFilterDataSource()
+        {
+            resultCodes.Add(Enums.ResultCode_All, null);
+            resultCodes.Add(((ImageHelper.WorkflowResultCode)1).Localize(), ((short)1));
+            resultCodes.Add(((ImageHelper.WorkflowResultCode)2).Localize(),((short)2));
+            resultCodes.Add(((ImageHelper.WorkflowResultCode)3).Localize(),((short)3));
+        }
 
+        /// <summary>
+        /// Applies the new size at once and stores the combo text in a cookie that lasts one year.
+        /// </summary>
         protected void cmbItemsPerPage_SelectedIndexChanged(object sender, EventArgs e)
         {
             SetPageSize(cmbItemsPerPage.Text);
-            // Saves the choice for a year so later visits start with the same page size.
-            Response.Cookies.Add(new HttpCookie
-            (
-                itemsPerPageCookieKey,
-                cmbItemsPerPage.Text
-            )
-            { Expires = System.DateTime.Now + cookieLifetime });
+            Response.Cookies.Add(new HttpCookie(itemsPerPageCookieKey, cmbItemsPerPage.Text) {Expires = DateTime.Now + cookieLifetime});
         }
 
-
+        /// <summary>
+        /// Empty input means the default of 25. Text that fails to parse leaves 0, so all records
+        /// are shown. Zero or negative shows all, and any positive value is raised to at least 10.
+        /// For example, "0" gives ShowAllRecords with PageSize 10, and "50" gives a pager of 50.
+        /// </summary>
         protected virtual void SetPageSize(string itemsPerPageStr)
         {
             int itemsPerPage;
-            if (!string.IsNullOrEmpty(itemsPerPageStr))
+
+            if (!String.IsNullOrEmpty(itemsPerPageStr))
             {
-                // A value that fails to parse leaves itemsPerPage at 0, which turns paging off.
-                int.TryParse(itemsPerPageStr, out itemsPerPage);
+                Int32.TryParse(itemsPerPageStr, out itemsPerPage);
             }
             else
             {
                 itemsPerPage = defaultItemsPerPage;
             }
 
-            //Set appropriate pager mode & page size:
-            ASPxGridViewPagerSettings pagerSettings = WorkflowHistoryResultsGrid.SettingsPager;
-            // Zero or less shows every record; any positive size shows the pager.
-            pagerSettings.Mode = itemsPerPage > 0 ? GridViewPagerMode.ShowPager : GridViewPagerMode.ShowAllRecords;
-            // Sizes below ten are raised to ten, for example 5 becomes 10, while 0 still lands
-            // here but the pager is off.
-            pagerSettings.PageSize = Math.Max(itemsPerPage, minItemsPerPage);
+            var settings = WorkflowListGrid.SettingsPager;
 
-            //Set UI reflecting appropriate state:
-            cmbItemsPerPage.Text = (pagerSettings.Mode == GridViewPagerMode.ShowPager ? pagerSettings.PageSize : 0).ToString();
-        }
+            settings.Mode = itemsPerPage <= 0 ? GridViewPagerMode.ShowAllRecords : GridViewPagerMode.ShowPager;
+            settings.PageSize = Math.Max(itemsPerPage, minItemsPerPage);
 
-        protected void SetCustomFilterDataSource()
-        {
-            // Dictionary.Add throws on a duplicate key, so two localized labels that are the same
-            // would fail on every load.
-            resultCodes.Add(Resources.Enums.ResultCode_All, null);
-
-            resultCodes.Add(ImageHelper.WorkflowResultCode.Completed.Localize(),
-            (short)ImageHelper.WorkflowResultCode.Completed);
-            resultCodes.Add(ImageHelper.WorkflowResultCode.Cancelled.Localize(),
-            (short)ImageHelper.WorkflowResultCode.Cancelled);
-
-            resultCodes.Add(ImageHelper.WorkflowResultCode.Faulted.Localize(),(short)ImageHelper.WorkflowResultCode.Faulted);
-
-        }
-
-        protected void FillWorkflowDetails()
-        {
-            WorkflowName.Text = workflowHistoryInstance.WorkflowDefinitionName;
-            Skills.Text = workflowHistoryInstance.Skills;
-            TriggeringUser.Text = workflowHistoryInstance.TriggeringUser;
-            ScheduleDesc.Text = workflowHistoryInstance.WorkflowScheduleName;
+            // The combo shows 0 for "all", so reading it back later takes the same show-all path.
+            cmbItemsPerPage.Text = (settings.Mode == GridViewPagerMode.ShowAllRecords ? 0 : settings.PageSize).ToString();
         }
     }
 }
