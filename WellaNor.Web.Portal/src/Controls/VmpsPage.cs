@@ -72,7 +72,7 @@ namespace WellaNor.Web.Controls
                 return false;
             }
             // Grids and their contents are skipped and always count as valid.
-            if (container is ASPxGridView) // dxwgv:ASPxGridView... DEF-3991 - allow validation to skip over grids. 
+            if (container is ASPxGridView) // dxwgv:ASPxGridView... allow validation to skip over grids. 
             {
                 return true;
             }

@@ -140,7 +140,7 @@ namespace WellaNor.Web.UserControls
             {
                 try
                 {
-                    /* BB: 7936451 - check uniqueness of name */
+                    /* check uniqueness of name */
                     if (EnableSimpleProperties)
                     {
                         var isNameAvailable = DataHelper.IsGroupNameAvailable(txtName.Text.Trim(), Request.QueryString["GroupID"]);
@@ -151,7 +151,7 @@ namespace WellaNor.Web.UserControls
                         }
                     }
 
-                    /* BB: 7936446 - email address validation */
+                    /* email address validation */
                     string[] emails = Helper.ParseEmails(txtAdministratorEmail.Text);
 
                     foreach (string email in emails)
@@ -345,7 +345,7 @@ namespace WellaNor.Web.UserControls
 
         private string GetADContainer()
         {
-            /* BB: 7935450 - normalize the AD Container. remove spaces after comma separation */
+            /* normalize the AD Container. remove spaces after comma separation */
             string adContainer = txtAdContainer.Text.Trim();
             // Strips spaces before every comma, escaped or not, so "OU=A  ,DC=x" becomes
             // "OU=A,DC=x".

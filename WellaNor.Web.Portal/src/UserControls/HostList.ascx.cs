@@ -49,7 +49,7 @@ namespace WellaNor.Web.UserControls
         }
 
         /// <summary>
-        /// Verifies all requisite fields are populated per work order WI: 528790.
+        /// Verifies all requisite fields are populated.
         /// </summary>
         private bool HostResourcesAreValid(WellaNor.ManagementModel.Host host)
         {
