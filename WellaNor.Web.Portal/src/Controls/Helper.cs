@@ -55,8 +55,7 @@ namespace WellaNor.Web.Controls
 		public static T GetEditRowControl<T>(this ASPxGridView grid, string column, string control) where T : class
 		{
 			GridViewDataColumn gridColumn = (GridViewDataColumn)grid.Columns[column];
-			T editControl = grid.FindEditRowCellTemplateControl(gridColumn, control) as T;
-			return editControl;
+			return grid.FindEditRowCellTemplateControl(gridColumn, control) as T;
 		}
 
 		/// <summary>
@@ -67,8 +66,7 @@ namespace WellaNor.Web.Controls
 			GridViewDataRowTemplateContainer c = control.NamingContainer as GridViewDataRowTemplateContainer;
 			// Throws when the control is not inside a data row template container, because c would
 			// then be null.
-			T row = grid.GetRow(c.VisibleIndex) as T;
-			return row;
+			return grid.GetRow(c.VisibleIndex) as T;
 		}
 
 		public static T GetRowCellTemplateControl<T>(this ASPxGridView grid, int visibleIndex, string controlId) where T : class

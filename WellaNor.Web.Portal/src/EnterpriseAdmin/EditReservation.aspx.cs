@@ -576,7 +576,7 @@ namespace WellaNor.Web.EnterpriseAdmin
         protected Host GetHost(Guid hostId)
         {
             // Include the host nics
-            Host a =
+            return
                 managementContext.Hosts
                                  .Expand(h => h.HostNics)
                                  .Expand(h => h.ResourcePools)
@@ -586,7 +586,6 @@ namespace WellaNor.Web.EnterpriseAdmin
                                  .Expand(h => h.HostExt.InterfaceType)
                                  .Where(h => h.HostID == hostId)
                                  .FirstOrDefault();
-            return a;
         }
 
         /// <summary>
@@ -595,11 +594,10 @@ namespace WellaNor.Web.EnterpriseAdmin
         /// </summary>
         protected Host GetDummyHost()
         {
-            Host a =
+            return
                 managementContext.Hosts
                                  .Where(h => h.HostID == Guid.Empty)
                                  .FirstOrDefault();
-            return a;
         }
 
         /// <summary>
@@ -610,12 +608,10 @@ namespace WellaNor.Web.EnterpriseAdmin
         /// <returns>Host reservation policy with the specified ID for the context of the current user session.</returns>
         protected HostReservationPolicy GetHostReservationPolicy(Guid policyId)
         {
-            HostReservationPolicy a =
+            return
                 managementContext.HostReservationPolicies
                                  .Where(hrp => hrp.id == policyId)
                                  .FirstOrDefault();
-
-            return a;
         }
 
         /// <summary>
@@ -626,12 +622,10 @@ namespace WellaNor.Web.EnterpriseAdmin
         /// <returns>Provisioning group with the specified ID for the context of the current user session.</returns>
         protected ProvisioningGroup GetProvisioningGroup(Guid groupId)
         {
-            ProvisioningGroup a =
+            return
                 managementContext.ProvisioningGroups
                                  .Where(pg => pg.GroupID == groupId)
                                  .FirstOrDefault();
-
-            return a;
         }
 
         protected void PrepareVirtual()

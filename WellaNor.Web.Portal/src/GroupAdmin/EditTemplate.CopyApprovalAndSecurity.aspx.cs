@@ -80,7 +80,7 @@ namespace WellaNor.Web.GroupAdmin
 
         protected VirtualMachineTemplate GetTemplate(Guid templateId)
         {
-            VirtualMachineTemplate template =
+            return
                 this.ctx.VirtualMachineTemplates.Expand(vmt => vmt.VirtualMachineTemplateProperties)
                                                 .Expand(vmt => vmt.ProvisioningGroups)
                                                 .Expand(vmt => vmt.GlobalProfiles)
@@ -93,7 +93,6 @@ namespace WellaNor.Web.GroupAdmin
                                                 .Expand(vmt => vmt.AppServiceTemplate.AppServiceComponentTemplates.First().VirtualMachineTemplate)
                                                 .Where(vmt => vmt.VirtualMachineTemplateID == templateId)
                                                 .FirstOrDefault();
-            return template;
         }
 
         protected void ddlGroup_OnSelectedIndexChanged(object sender, System.EventArgs e)
@@ -122,10 +121,9 @@ namespace WellaNor.Web.GroupAdmin
         {
             var ctx = this.Context.GetServiceContext<ManagementModelEntities>();
 
-            ProvisioningGroup pg = ctx.ProvisioningGroups.Expand(p => p.HostNamePrefix)
+            return ctx.ProvisioningGroups.Expand(p => p.HostNamePrefix)
                                       .Where(p => p.GroupID == groupID)
                                       .FirstOrDefault();
-            return pg;
         }
 
         protected void ApporvalPolicy_WindowCallback(object source, PopupWindowCallbackArgs e)
@@ -229,9 +227,8 @@ namespace WellaNor.Web.GroupAdmin
 
         protected ApprovalPolicy GetApprovalPolicy(Guid policyId)
         {
-            var policy =
+            return
                 this.ctx.ApprovalPolicies.Where(ap => ap.PolicyId == policyId).FirstOrDefault();
-            return policy;
         }
 
         private string CreateApprovalPolicyInfoPopupRow(string displayName, object selectedProperty, string defaultValue)

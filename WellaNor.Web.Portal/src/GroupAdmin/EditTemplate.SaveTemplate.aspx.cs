@@ -102,7 +102,7 @@ namespace WellaNor.Web.GroupAdmin
                                                                 // Copies carry no Id or AppServiceTemplate link, so
                                                                 // saving them creates new component rows rather than
                                                                 // moving the source blueprint's rows.
-                                                                var newComponentItem = new AppServiceComponentTemplate()
+                                                                return new AppServiceComponentTemplate()
                                                                 {
                                                                     VirtualMachineTemplate = componentItem.VirtualMachineTemplate,
                                                                     StartupOrder = componentItem.StartupOrder,
@@ -111,7 +111,6 @@ namespace WellaNor.Web.GroupAdmin
                                                                     // Now ComponentNewName = ComponentOldName_new
                                                                     Name = (count++ == 0) ? componentItem.Name : componentItem.Name + "_new",
                                                                 };
-                                                                return newComponentItem;
                                                             })
                                                             .ToList();
 

@@ -368,8 +368,7 @@ namespace WellaNor.Web.GroupAdmin
         protected void btnOK_Click(object sender, EventArgs e)
         {
             // The template is saved only when every page validator passes.
-            bool isValid = Page.IsValid;
-            if (isValid)
+            if (Page.IsValid)
                 SaveTemplate();
         }
         #endregion utility methods

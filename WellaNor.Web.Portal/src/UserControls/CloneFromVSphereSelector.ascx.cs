@@ -44,8 +44,7 @@ namespace WellaNor.Web.UserControls
             {
                 return null;
             }
-            var vm = vmGrid.GetRow(rowIndex) as VirtualMachine;
-            return vm;
+            return vmGrid.GetRow(rowIndex) as VirtualMachine;
         }
 
         public int GetSelectedIndex()

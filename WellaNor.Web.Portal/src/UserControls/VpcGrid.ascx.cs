@@ -166,8 +166,7 @@ namespace WellaNor.Web.UserControls
 			GridViewEditFormTemplateContainer container = control.NamingContainer as GridViewEditFormTemplateContainer;
 			// Only works for controls placed directly in the edit form template; the container is
 			// null otherwise.
-			VpcView currentVpc = vpcGrid.GetRow(container.VisibleIndex) as VpcView;
-			return currentVpc;
+			return vpcGrid.GetRow(container.VisibleIndex) as VpcView;
 		}
 
 		private ListBoxPicker GetListBox(string name)

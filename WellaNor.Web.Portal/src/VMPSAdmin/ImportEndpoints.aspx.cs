@@ -283,8 +283,7 @@ namespace WellaNor.Web.VMPSAdmin
                 return null;
             }
 
-            string field_value = csv[field];
-            return field_value;
+            return csv[field];
         }
 
 
