@@ -83,8 +83,8 @@ namespace WellaNor.Web.EnterpriseAdmin
                     //Remove the child object references as they are children-children in a relationship and won't DELETE CASCADE.
                     if (hostReservation.Alert != null)
                     {
-                        Alert a = hostReservation.Alert;
-                        context.DeleteObject(a);
+                        Alert alert = hostReservation.Alert;
+                        context.DeleteObject(alert);
                         // The alert is deleted on its own, and the navigation link is cleared so
                         // the context does not try to keep a link to a deleted entity.
                         context.SetLink(hostReservation, hr => hr.Alert, null);

@@ -1351,14 +1351,14 @@ namespace WellaNor.Web.EnterpriseAdmin
         {
             if (!String.IsNullOrEmpty(value))
             {
-                HostReservationProperty a = new HostReservationProperty
+                HostReservationProperty property = new HostReservationProperty
                 {
                     PropertyName = name,
                     PropertyValue = value,
                     IsHidden = isHidden,
                 };
 
-                properties.Add(a);
+                properties.Add(property);
             }
         }
 

@@ -69,7 +69,7 @@ namespace WellaNor.Web.GroupAdmin
 
             // The inner join keeps only templates whose SCVMM server belongs to an Scvmm
             // management endpoint; others are left out of the grid.
-            var z = from v in scvmmTemplates
+            var templateRows = from v in scvmmTemplates
                     join ep in hypervEndpoints
                     on v.ScvmmServer.ManagementEndpointID equals ep.ManagementEndpointID
                     select new VMTemplateViewModel
@@ -85,7 +85,7 @@ namespace WellaNor.Web.GroupAdmin
                     };
 
 
-            this.vmGrid.DataSource = z.ToList();
+            this.vmGrid.DataSource = templateRows.ToList();
             this.vmGrid.DataBind();
         }
     }

@@ -334,11 +334,11 @@ namespace WellaNor.Web.UserControls
         /// No zero check is made. Dividing a double by 0 gives Infinity or NaN rather than
         /// throwing. Current callers always pass 1024. Example: 1536 / 1024 gives "1.5".
         /// </summary>
-        private string DivideSafely(long num1, long num2)
+        private string DivideSafely(long dividend, long divisor)
         {
             // ToString uses the current culture, so the decimal separator follows the request
             // culture.
-            return Math.Round(((double)num1 / ((double)num2)), 1).ToString();
+            return Math.Round(((double)dividend / ((double)divisor)), 1).ToString();
         }
 
         /// <summary>

@@ -125,12 +125,12 @@ namespace WellaNor.Web.UserControls
         }
 
         /// <summary>
-        /// Formats num1/num2 rounded to one decimal, e.g. 1536/1024 gives 1.5. Division is done in
+        /// Formats dividend/divisor rounded to one decimal, e.g. 1536/1024 gives 1.5. Division is done in
         /// double, so a zero divisor gives infinity or NaN rather than an exception.
         /// </summary>
-        private string DivideSafely(long num1, long num2)
+        private string DivideSafely(long dividend, long divisor)
         {
-            return string.Format("{0}", Math.Round((double)num1/(double)num2,1));
+            return string.Format("{0}", Math.Round((double)dividend/(double)divisor,1));
         }
 
         /// <summary>

@@ -70,17 +70,17 @@ namespace WellaNor.Web.UserControls
 
                 foreach (VirtualMachine vm in Machines)
                 {
-                    bool flag = true;
+                    bool isAllowed = true;
                     var authorizer = new VirtualMachineAuthorizer(Page.User, vm);
                     // Only the first set criterion applies: Action, then EventName, then
                     // MachineOperation; with none set every machine is allowed.
                     if (Action != WellaNor.Common.Enums.MachineAction.None)
                     {
-                        flag = authorizer.CanPerformAction(Action);
+                        isAllowed = authorizer.CanPerformAction(Action);
                     }
                     else if (EventName != null)
                     {
-                        flag = authorizer.CanPerformAction(EventName, WellaNor.Common.Enums.BuildTagType.Event);
+                        isAllowed = authorizer.CanPerformAction(EventName, WellaNor.Common.Enums.BuildTagType.Event);
                     }
                     else if (MachineOperation != null)
                     {
@@ -89,10 +89,10 @@ namespace WellaNor.Web.UserControls
                                 .FirstOrDefault();
                         // A template without an operation of that name leaves the machine
                         // unavailable instead of failing.
-                        flag = operation != null && authorizer.CanPerformAction(operation);
+                        isAllowed = operation != null && authorizer.CanPerformAction(operation);
                     }
 
-                    vm.Flags = flag ? 1 : 0;
+                    vm.Flags = isAllowed ? 1 : 0;
                 }
 
                 // Preselects only the allowed machines, by id as a string, which is the form
