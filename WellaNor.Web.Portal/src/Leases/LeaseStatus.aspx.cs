@@ -94,7 +94,7 @@ namespace WellaNor.Web.Leases
                 return string.Format(System.Globalization.CultureInfo.InvariantCulture,
                     Resources.Messages.ApprovalRequiredEmail,
                     ApproverEmail,
-                    (machineType == 3 ?
+                    (machineType == (byte)MachineTypeT.AppService ?
                         Resources.Enums.MachineType_AppService : Titles.MachineName),
                     MachineName,
                     RequestType.ToLower());
@@ -470,7 +470,7 @@ namespace WellaNor.Web.Leases
                     .Expand(aii => aii.ApprovalInstance.StateOperation.StateOperationProperties)
                     .Expand(aii => aii.ApprovalInstance.ApprovalInstanceItems)
                     .Expand(aii => aii.ApprovalInstance.ApprovalDefinition)
-                    .Where(aii => aii.ApprovalState == 1);
+                    .Where(aii => aii.ApprovalState == WellaNor.Common.ManagementModel.ApprovalStateOption.Pending);
 
             // put all of the pending requests into one list
             List<PendingBase> allRequests = new List<PendingBase>();
@@ -751,7 +751,7 @@ function SetApproveReject(type, requestID)
                     // Get all of the groups
                     List<ProvisioningGroup> groups =
                         (from pg in entities.ProvisioningGroups.Expand(pg => pg.ProvisioningGroupProperties)
-                         where pg.GroupType == 1
+                         where pg.GroupType == (byte)ProvisioningGroupTypeT.Approval
                          select pg).ToList();
 
                     // Go through each of the selected approval groups

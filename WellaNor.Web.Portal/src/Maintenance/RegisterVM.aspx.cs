@@ -161,7 +161,7 @@ namespace WellaNor.Web.Maintenance
         private void LoadGroups(ASPxComboBox list)
         {
             List<ProvisioningGroup> groups = context.ProvisioningGroups
-                .Where(pg => pg.GroupType == 0)
+                .Where(pg => pg.GroupType == (byte)ProvisioningGroupTypeT.Group)
                 .ToList();
 
             foreach (ProvisioningGroup pg in groups.OrderBy(pg => pg.GroupName))

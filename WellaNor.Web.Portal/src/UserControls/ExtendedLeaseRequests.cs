@@ -46,7 +46,7 @@ namespace WellaNor.Web.UserControls
                 .Expand(r => r.VirtualMachine.VirtualMachineExt)
                 .Expand(r => r.VirtualMachineTemplate)
                 .Expand(r => r.RequestUser)
-                .Where(r => r.RequestTypeID == 1 && (r.RequestState == null || r.RequestState != "Processing"))
+                .Where(r => r.RequestTypeID == (byte)RequestTypeT.Extend && (r.RequestState == null || r.RequestState != "Processing"))
                 .ToList();
 
             pnlRequests.TitleCount = requests.Count;

@@ -303,10 +303,10 @@ namespace WellaNor.Web.UserControls
                     systemCtx.VirtualMachineTemplates);
 
                 machineGrid.SetColumnFilters("VirtualMachineExt.GroupName", "GroupName", 
-                    systemCtx.ProvisioningGroups.Where(pg => pg.GroupType == 0));
+                    systemCtx.ProvisioningGroups.Where(pg => pg.GroupType == (byte)ProvisioningGroupTypeT.Group));
 
                 machineGrid.SetColumnFilters("VirtualMachineExt.HostName", "HostName", 
-                    systemCtx.Hosts.Where(h => h.MachineType == 0 && h.ClusterHost == null));
+                    systemCtx.Hosts.Where(h => h.MachineType == (byte)MachineTypeT.Virtual && h.ClusterHost == null));
 
                 machineGrid.SetColumnFilters("VirtualMachineExt.ReservationName", "HostReservationName", 
                     systemCtx.HostReservations);
@@ -349,7 +349,7 @@ namespace WellaNor.Web.UserControls
             var userTemplates = new List<VirtualMachineTemplate>();
 
             var provisioningGroups = from pg in ctx.ProvisioningGroups.Expand(pg => pg.VirtualMachineTemplates)
-                                     where pg.GroupType == 0
+                                     where pg.GroupType == (byte)ProvisioningGroupTypeT.Group
                                      select pg;
 
             foreach (var group in provisioningGroups)
@@ -393,7 +393,7 @@ namespace WellaNor.Web.UserControls
             }
 
             var userGroups = from pg in groups
-                             where pg.GroupType == 0
+                             where pg.GroupType == (byte)ProvisioningGroupTypeT.Group
                              select pg;
             // The membership test calls into the security context once per group, so the work
             // grows with the number of groups.
@@ -448,7 +448,7 @@ namespace WellaNor.Web.UserControls
 
             foreach (HostReservation reservation in GetUserHostReservations(userName, true))
             {
-                if (reservation.Host.MachineType == 0 && reservation.Host.ClusterHost == null)
+                if (reservation.Host.MachineType == (byte)MachineTypeT.Virtual && reservation.Host.ClusterHost == null)
                 {
                     if (accessibleHosts.FirstOrDefault(h => h.HostID == reservation.Host.HostID) == null)
                     {

@@ -100,7 +100,7 @@ namespace WellaNor.Web.VMPSAdmin
                 var context = Context.GetServiceContext<ManagementModelEntities>("Manage Hosts");
                 var hostQuery = context.Hosts
                     .Expand(h => h.ManagementEndpoint)
-                    .Where(h => h.MachineType == 2);
+                    .Where(h => h.MachineType == (byte)MachineTypeT.Cloud);
                 if (hostId != Guid.Empty)
                 {
                     hostQuery = hostQuery.Where(h => h.HostID == hostId && true);

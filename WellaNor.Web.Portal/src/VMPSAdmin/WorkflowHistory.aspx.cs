@@ -163,9 +163,9 @@ namespace WellaNor.Web.VMPSAdmin
         protected void SetCustomFilterDataSource()
         {
             resultCodes.Add(Enums.ResultCode_All, null);
-            resultCodes.Add(((ImageHelper.WorkflowResultCode)1).Localize(), ((short)1));
-            resultCodes.Add(((ImageHelper.WorkflowResultCode)2).Localize(),((short)2));
-            resultCodes.Add(((ImageHelper.WorkflowResultCode)3).Localize(),((short)3));
+            resultCodes.Add(ImageHelper.WorkflowResultCode.Completed.Localize(), ((short)ImageHelper.WorkflowResultCode.Completed));
+            resultCodes.Add(ImageHelper.WorkflowResultCode.Faulted.Localize(),((short)ImageHelper.WorkflowResultCode.Faulted));
+            resultCodes.Add(ImageHelper.WorkflowResultCode.Cancelled.Localize(),((short)ImageHelper.WorkflowResultCode.Cancelled));
         }
 
         /// <summary>
