@@ -13,7 +13,7 @@ namespace WellaNor.Web.GroupAdmin
     /// chosen yet.
     /// </summary>
     [Serializable]
-    public class selectedaldeTec
+    public class selectedObjects
     {
         public Guid virtualMachineId;
         public string virtualMachineName;
@@ -44,15 +44,15 @@ namespace WellaNor.Web.GroupAdmin
         /// Created lazily so every step handler can read and write fields without a null check; the
         /// wizard's InstanceData keeps the choices across postbacks.
         /// </summary>
-        public selectedaldeTec selected
+        public selectedObjects selected
         {
             get
             {
                 if (snapshotWizard.InstanceData == null)
                 {
-                    snapshotWizard.InstanceData = new selectedaldeTec();
+                    snapshotWizard.InstanceData = new selectedObjects();
                 }
-                return snapshotWizard.InstanceData as selectedaldeTec;
+                return snapshotWizard.InstanceData as selectedObjects;
             }
         }
 
