@@ -453,7 +453,7 @@ namespace WellaNor.VCloudModel.Activities
             {
                 // The hard disk size is taken as MB and divided to whole GB, so a disk under 1 GB
                 // records 0.
-                var capacity = disk.GetHardDiskSize() / 1024;
+                var capacity = (long)disk.GetHardDiskSize() / (long)1024;
                 var diskName = disk.GetItemResource().ElementName.Value;
                 var vmDiskHardware = new VMDiskHardware()
                                      {
