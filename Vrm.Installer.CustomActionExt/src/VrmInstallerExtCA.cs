@@ -37,7 +37,7 @@ namespace Vrm.Installer.CustomActionExt
         private static string lic_version;
         private const string search_pattern = "(=====================NON-LICENCED Repository============================.*========================================================================)";
         private const string managerServiceFeature = "ManagerService";
-        private const string searchPattern = @"-p \w+";
+        private const string searchPattern = @"-p (\\?"".*?\\?""|[^\s""]+)";
         private const string replacedString = "-p ****** ";
         private const string UpdateSmtpServer = "UPDATE [WellaNor.Core].[GlobalPropertyItem] SET [Value] = @value WHERE [DisplayName] = 'SMTP Server'";
         private const string UpdateSmtpFromAddress = "UPDATE [WellaNor.Core].[GlobalPropertyItem] SET [Value] = @value WHERE [DisplayName] = 'From Address'";
@@ -509,10 +509,9 @@ namespace Vrm.Installer.CustomActionExt
                     repoSetupDir, repoUtilBuildTarget, RepoUtilBinDir, AssemblyDir, databaseServer, databaseName, param, createParam, install_type);
 
                 args = process.StartInfo.Arguments;
-                // Masks "-p" followed by a word in the logged copy only; the arguments actually
-                // passed to the process are unchanged. Only the word characters after "-p" are
-                // replaced, so a value with other characters is masked only up to the first of
-                // them.
+                // Masks the value after "-p" (a quoted value, or everything up to the next space
+                // or quote) in the logged copy only; the arguments actually passed to the process
+                // are unchanged.
                 CommonCA.SearchAndReplace(searchPattern, ref args, replacedString, RegexOptions.Multiline);
                 session.Log(args);
                 process.Start();

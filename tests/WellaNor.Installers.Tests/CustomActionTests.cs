@@ -96,6 +96,24 @@ public class CustomActionTests : IDisposable
         Assert.Equal(invalid, session["INVALID_MMWEB_FQDN"]);
     }
 
+    [Theory]
+    [InlineData("-U sa -P Pa$$w0rd!", "-u sa -p ****** \"")]
+    [InlineData("-U sa -P \\\"Pa ss-word\\\"", "-u sa -p ****** \"")]
+    public void RepositorySetupLogsTheDatabasePasswordMasked(string connectParam, string logged)
+    {
+        var session = new Session
+        {
+            ["INSTALLLOCATION"] = dir, ["MSBUILD_LOCATION"] = "/bin/true", ["DEPLOY_REPO_FILE_NAME"] = "DeployRepository.xml",
+            ["DATABASE_CONNECT_PARAM"] = connectParam, ["VRM_INSTALL_TYPE"] = "NewVrm", ["AZMAN_STORE_TYPE"] = "XML"
+        };
+        Assert.Equal(ActionResult.Success, VrmInstallerExtCA.SetupInitializeRepoAction(session));
+        Session deferred = Deferred(session, "InitializeRepoActionCA");
+
+        Assert.Equal(ActionResult.Success, VrmInstallerExtCA.InitializeRepoAction(deferred));
+        string args = deferred.Messages.Single(m => m.Contains("/p:DBConnectParam="));
+        Assert.Contains("/p:DBConnectParam=\"" + logged + " /p:AuthStoreParam=", args);
+    }
+
     [Fact]
     public void ServerAccountsAndLicenceFileAreRefusedWhenTheyCanNotBeChecked()
     {
