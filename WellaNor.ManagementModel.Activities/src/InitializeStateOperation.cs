@@ -64,8 +64,11 @@ namespace WellaNor.ManagementModel.Activities
             {
                 // The definition has to be loaded before its properties can be loaded through it.
                 dataContext.LoadProperty(stateOperation, o => o.StateOperationDefinition);
-                // The definition's properties are reloaded only when the definition itself was
-                // missing.
+            }
+
+            // load state operation definition properties
+            if (stateOperation.StateOperationDefinition.StateOperationDefinitionProperties.Count == 0)
+            {
                 dataContext.LoadProperty(stateOperation.StateOperationDefinition, od => od.StateOperationDefinitionProperties);
             }
 
