@@ -22,10 +22,10 @@ namespace WellaNor.VMPS.DataAccess
         /// <param name="wfMap">The wf map.</param>
         public override void ReadInstance(IDataRecord record, ref WorkflowMapping wfMap)
         {
-            // A new mapping is built only when none is passed in or the row's VirtualMachineID
-            // equals the current one; otherwise the passed instance is returned unchanged and this
-            // row's values are not read.
-            if (wfMap == null || wfMap.VirtualMachineID == ColumnReader<Guid>.Read(record, "VirtualMachineID"))
+            // A new mapping is built only when none is passed in or the row's VirtualMachineID or
+            // ChildWorkflowID differs from the current one; otherwise the passed instance is
+            // returned unchanged.
+            if (wfMap == null || wfMap.VirtualMachineID != ColumnReader<Guid>.Read(record, "VirtualMachineID") || wfMap.ChildWorkflowID != ColumnReader<Guid>.Read(record, "ChildWorkflowID"))
             {
                 wfMap = new WorkflowMapping();
                 // Fills the new instance through the static overload, which assigns both IDs.

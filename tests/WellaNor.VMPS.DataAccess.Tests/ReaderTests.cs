@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using WellaNor.Common.Enums;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Model;
@@ -103,5 +104,20 @@ public class ReaderTests
         Assert.Equal(StorageType.AmazonEbs, storage.Type);
         Assert.Equal(Guid.Empty, storage.StorageArrayID);
         Assert.Equal(0m, storage.VolumeSaving);
+    }
+
+    [Fact]
+    public void WorkflowMappingRowsReadAsOneMappingPerPair()
+    {
+        var table = Rows.Table(("VirtualMachineID", typeof(Guid)), ("ChildWorkflowID", typeof(Guid)));
+        Guid vm1 = Guid.NewGuid(), vm2 = Guid.NewGuid(), child1 = Guid.NewGuid(), child2 = Guid.NewGuid(), child3 = Guid.NewGuid();
+        table.Rows.Add(vm1, child1);
+        table.Rows.Add(vm1, child2);
+        table.Rows.Add(vm2, child3);
+
+        var mappings = Rows.Read(new WorkflowMappingReader(), table);
+
+        Assert.Equal(new[] { child1, child2, child3 }, mappings.Select(m => m.ChildWorkflowID));
+        Assert.Equal(vm2, mappings[2].VirtualMachineID);
     }
 }
