@@ -23,9 +23,9 @@ namespace WellaNor.VMPS.DataAccess
 
         public override void ReadInstance(IDataRecord record, ref ExternalWorkflowMapping wfMap)
         {
-            // A new instance is made when the row matches the one passed in, not when it differs;
-            // a non-null, non-matching instance is left unchanged.
-            if (wfMap == null || (wfMap.PrimaryWorkflowId == ColumnReader<Guid>.Read(record, "PrimaryWorkflowId") && wfMap.ExternalWorkflowId == ColumnReader<Guid>.Read(record, "ExternalWorkflowId")))
+            // A new instance is made when the row differs from the one passed in;
+            // a matching instance is left unchanged.
+            if (wfMap == null || wfMap.PrimaryWorkflowId != ColumnReader<Guid>.Read(record, "PrimaryWorkflowId") || wfMap.ExternalWorkflowId != ColumnReader<Guid>.Read(record, "ExternalWorkflowId"))
             {
                 wfMap = new ExternalWorkflowMapping();
                 wfMap.PrimaryWorkflowId = ColumnReader<Guid>.Read(record, "PrimaryWorkflowId");

@@ -120,4 +120,17 @@ public class ReaderTests
         Assert.Equal(new[] { child1, child2, child3 }, mappings.Select(m => m.ChildWorkflowID));
         Assert.Equal(vm2, mappings[2].VirtualMachineID);
     }
+
+    [Fact]
+    public void ExternalWorkflowMappingRowsReadAsOneMappingPerPair()
+    {
+        var table = Rows.Table(("PrimaryWorkflowId", typeof(Guid)), ("ExternalWorkflowId", typeof(Guid)));
+        Guid primary = Guid.NewGuid(), external1 = Guid.NewGuid(), external2 = Guid.NewGuid();
+        table.Rows.Add(primary, external1);
+        table.Rows.Add(primary, external2);
+
+        var mappings = Rows.Read(new ExternalWorkflowMappingReader(), table);
+
+        Assert.Equal(new[] { external1, external2 }, mappings.Select(m => m.ExternalWorkflowId));
+    }
 }
