@@ -153,12 +153,12 @@ namespace WellaNor.VMPS.DataAccess
             // replace it with a plain HostReservation and the cast would fail.
             base.ReadInstance(record, ref hostReservationInfo);
            
-            // The free values are filled straight from the used columns, with no subtraction here.
-            hostReservationInfo.FreeStorageGB = ColumnReader<long>.Read( record, "ResUsedStorageGB" );
-            hostReservationInfo.FreeMemoryMB = ColumnReader<long>.Read( record, "ResUsedMemoryMB" );
-            hostReservationInfo.FreePowerOnVMQuota = ColumnReader<int>.Read( record, "ResNumOfVMsPoweredOn" );
-            // Create quota and power-on quota both come from the same powered-on count column.
-            hostReservationInfo.FreeCreateVMQuota = ColumnReader<int>.Read( record, "ResNumOfVMsPoweredOn" );
+            // The free values are the reservation's own limits, read by the base, less the used columns.
+            hostReservationInfo.FreeStorageGB = hostReservationInfo.StorageInGB - ColumnReader<long>.Read( record, "ResUsedStorageGB" );
+            hostReservationInfo.FreeMemoryMB = hostReservationInfo.MemoryInMB - ColumnReader<long>.Read( record, "ResUsedMemoryMB" );
+            hostReservationInfo.FreePowerOnVMQuota = hostReservationInfo.VirtualMachineQuota - ColumnReader<int>.Read( record, "ResNumOfVMsPoweredOn" );
+            // Create quota and power-on quota both come from the same quota and powered-on count column.
+            hostReservationInfo.FreeCreateVMQuota = hostReservationInfo.VirtualMachineQuota - ColumnReader<int>.Read( record, "ResNumOfVMsPoweredOn" );
         }
 
         /// <summary>

@@ -133,4 +133,28 @@ public class ReaderTests
 
         Assert.Equal(new[] { external1, external2 }, mappings.Select(m => m.ExternalWorkflowId));
     }
+
+    static DataTable ReservationInfoRows()
+    {
+        var table = Rows.Table(("HostReservationID", typeof(Guid)), ("HostReservationName", typeof(string)), ("Enabled", typeof(bool)),
+            ("ReservationMemorySizeMB", typeof(long)), ("ReservationStorageSizeGB", typeof(long)), ("MaxVMsPowerOn", typeof(int)),
+            ("ResourcePoolID", typeof(Guid)), ("GroupID", typeof(Guid)), ("HostID", typeof(Guid)), ("ReservationPriority", typeof(int)),
+            ("StorageAllocationPolicyID", typeof(byte)), ("CurrentStorageAllocationIndex", typeof(int)), ("CurrentNetworkAllocationIndex", typeof(int)),
+            ("ReservationPolicyID", typeof(Guid)), ("IsFileLevelCloningEnabled", typeof(bool)), ("MachineType", typeof(byte)),
+            ("ResUsedStorageGB", typeof(long)), ("ResUsedMemoryMB", typeof(long)), ("ResNumOfVMsPoweredOn", typeof(int)));
+        table.Rows.Add(Guid.NewGuid(), "res1", true, 4096L, 100L, 10, DBNull.Value, Guid.NewGuid(), Guid.NewGuid(), 1,
+            (byte)0, 0, 0, DBNull.Value, false, (byte)0, 30L, 1024L, 3);
+        return table;
+    }
+
+    [Fact]
+    public void HostReservationInfoExRowsReadFreeCapacityAsLimitLessUsed()
+    {
+        var info = Rows.Read(new HostReservationInfoExManager(), ReservationInfoRows())[0];
+
+        Assert.Equal(70L, info.FreeStorageGB);
+        Assert.Equal(3072L, info.FreeMemoryMB);
+        Assert.Equal(7, info.FreePowerOnVMQuota);
+        Assert.Equal(7, info.FreeCreateVMQuota);
+    }
 }
