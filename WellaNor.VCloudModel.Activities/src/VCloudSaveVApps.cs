@@ -96,9 +96,9 @@ namespace WellaNor.VCloudModel.Activities
                     dataContext.AddToVMDiskHardwares(vmdh);
                     dataContext.SetLink(vmdh, vdh => vdh.VirtualMachine, collectedVirtualMachine);
 
-                    // Every new disk is linked to the first storage of the host; with no storage
-                    // rows the disk gets no storage link.
-                    HostToStorage hostToStorage = hostToStorages.FirstOrDefault();
+                    // Every new disk is linked to the host's storage it resides on (matched by the
+                    // storage profile id); a disk without a matching storage row gets no storage link.
+                    HostToStorage hostToStorage = vmdh.HostToStorage == null ? null : hostToStorages.Where(hs => hs.Storage.StorageUniqueID == vmdh.HostToStorage.Storage.StorageUniqueID).FirstOrDefault();
                     if (hostToStorage != null)
                     {
                         vmdh.HostToStorage = hostToStorage;

@@ -232,4 +232,28 @@ public class VCloudTests
             Assert.Contains("MERGE /Storage(guid'" + storage.StorageID + "')", model.Requests);
         }
     }
+
+    [Fact]
+    public void ANewMachinesDiskIsLinkedToTheHostStorageItResidesOn()
+    {
+        using (var model = new LocalModel())
+        {
+            var gold = Guid.NewGuid();
+            var silver = Guid.NewGuid();
+            Func<Guid, string, string> hostToStorage = (id, profile) => LocalModel.Entry("http://localhost/HostToStorage(guid'" + id + "')", "<d:HostToStorageID m:type=\"Edm.Guid\">" + id + "</d:HostToStorageID>",
+                LocalModel.Link("Storage", LocalModel.Entry("http://localhost/Storage(guid'" + Guid.NewGuid() + "')", "<d:StorageUniqueID>urn:vcloud:vdcstorageprofile:" + profile + "</d:StorageUniqueID>")));
+            model.Feeds["HostToStorage"] = hostToStorage(gold, "1") + hostToStorage(silver, "2");
+            var context = model.Context();
+            var host = new Host { HostID = Guid.NewGuid(), HostUniqueID = "urn:vcloud:vdc:1" };
+            context.AttachTo("Hosts", host);
+            var machine = new VirtualMachine { VirtualMachineID = Guid.NewGuid(), VMUniqueID = "urn:vcloud:vm:1" };
+            var disk = new VMDiskHardware { VMToStorageID = Guid.NewGuid(), HostToStorage = new HostToStorage { Storage = new Storage { StorageUniqueID = "urn:vcloud:vdcstorageprofile:2" } } };
+            machine.VMDiskHardware.Add(disk);
+
+            WorkflowInvoker.Invoke(new VCloudSaveVApps(), new Dictionary<string, object> { { "DataContext", context }, { "Host", host }, { "CollectedVirtualMachines", new System.Collections.ObjectModel.Collection<VirtualMachine> { machine } } });
+
+            Assert.Equal(silver, disk.HostToStorage.HostToStorageID);
+            Assert.Contains(model.Bodies, b => b.Contains("HostToStorage(guid'" + silver + "')"));
+        }
+    }
 }
