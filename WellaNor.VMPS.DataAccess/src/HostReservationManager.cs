@@ -26,9 +26,9 @@ namespace WellaNor.VMPS.DataAccess
         if (hostReservation == null
           || hostReservation.ID != ColumnReader<Guid>.Read(record,"HostReservationID"))
         {
-          // The cast only succeeds when T is exactly HostReservation; derived managers must create
-          // their own type before calling this method.
-          hostReservation = (T)new HostReservation();
+          // Creates T itself, so a manager of a derived type that does not create its own
+          // instance still gets one of the right type.
+          hostReservation = Activator.CreateInstance<T>();
         }
 
         hostReservation.ID = ColumnReader<Guid>.Read(record, "HostReservationID");
@@ -135,8 +135,8 @@ namespace WellaNor.VMPS.DataAccess
     }
 
     /// <summary>
-    /// Adds usage columns to the info reservation; it builds its own instance first so the base
-    /// cast never sees an unexpected type.
+    /// Adds usage columns to the info reservation; it builds its own instance first, which the
+    /// base then fills.
     /// </summary>
     internal class HostReservationInfoExManager : HostReservationInfoManager<HostReservationInfoEx>
     {
@@ -149,8 +149,7 @@ namespace WellaNor.VMPS.DataAccess
                 hostReservationInfo.ID = ColumnReader<Guid>.Read(record, "HostReservationID");
             }
 
-            // Must run after the instance is created here, because the base would otherwise
-            // replace it with a plain HostReservation and the cast would fail.
+            // Runs after the instance is created here, so the base keeps it because the IDs match.
             base.ReadInstance(record, ref hostReservationInfo);
            
             // The free values are the reservation's own limits, read by the base, less the used columns.

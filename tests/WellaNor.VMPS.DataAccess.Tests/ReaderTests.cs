@@ -157,4 +157,13 @@ public class ReaderTests
         Assert.Equal(7, info.FreePowerOnVMQuota);
         Assert.Equal(7, info.FreeCreateVMQuota);
     }
+
+    [Fact]
+    public void HostReservationInfoRowsReadIntoAHostReservationInfo()
+    {
+        var infos = Rows.Read(new HostReservationInfoManager<HostReservationInfo>(), ReservationInfoRows());
+
+        Assert.Equal("res1", infos[0].HostReservationName);
+        Assert.Equal(4096L, infos[0].MemoryInMB);
+    }
 }
