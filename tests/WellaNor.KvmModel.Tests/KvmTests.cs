@@ -9,8 +9,11 @@ using System.Net.Http;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Xml.Linq;
+using System.Xml.Serialization;
 using WellaNor.KvmModel.Activities;
 using WellaNor.KvmModel.Interface;
+using WellaNor.KvmModel.Interface.Schemas;
 using WellaNor.ManagementModel;
 using Xunit;
 
@@ -124,5 +127,28 @@ public class KvmTests
         Assert.Equal(new[] { "web01_Disk0 system True 20 data1", "web01_Disk3 data False 30 data2" },
             spec.Disks.Select(d => string.Join(" ", d.DiskFileName, d.DiskType, d.DiskBootable, d.DiskSizeGB, d.DiskStoragePath)));
         Assert.Equal(new[] { "nic0 red False n0", "nic1 blue True " }, spec.Networks.Select(n => string.Join(" ", n.NetworkCardName, n.HostNetworkName, n.IsNew, n.NetworkUniqueId)));
+    }
+
+    [Fact]
+    public void FeatureDocumentsReadTheirUrlParameterSets()
+    {
+        // Read the way KvmManagementServices reads a resource: a serializer of the root type over the element.
+        var documents = new[]
+        {
+            Tuple.Create(typeof(Features), "<features><feature><name>f1</name><url><parameters_set><parameter/><parameter/></parameters_set><parameters_set><parameter/></parameters_set></url></feature></features>"),
+            Tuple.Create(typeof(Capabilities), "<capabilities><version><features><feature><name>f1</name><url><parameters_set><parameter/><parameter/></parameters_set><parameters_set><parameter/></parameters_set></url></feature></features></version></capabilities>"),
+        };
+        foreach (var document in documents)
+        {
+            object read;
+            using (var reader = XElement.Parse(document.Item2).CreateReader())
+            {
+                read = new XmlSerializer(document.Item1).Deserialize(reader);
+            }
+
+            var feature = read is Features ? ((Features)read).feature[0] : ((Capabilities)read).version[0].features[0];
+            Assert.Equal("f1", feature.name);
+            Assert.Equal(new[] { 2, 1 }, feature.url.Cast<object>().Select(set => ((Array)set).Length));
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace WellaNor.KvmModel.Interface.Schemas {
         
         private Host hostField;
         
-        private Parameter[] urlField;
+        private Parameter[][] urlField;
         
         private Header[] headersField;
         
@@ -122,7 +122,7 @@ namespace WellaNor.KvmModel.Interface.Schemas {
 
         [System.Xml.Serialization.XmlArrayItemAttribute("parameter", IsNullable=false, NestingLevel=1)]
         [System.Xml.Serialization.XmlArrayItemAttribute("parameters_set", IsNullable=false)]
-        public Parameter[] url {
+        public Parameter[][] url {
             get {
                 return this.urlField;
             }
