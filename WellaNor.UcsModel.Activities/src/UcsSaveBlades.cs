@@ -300,9 +300,9 @@ namespace WellaNor.UcsModel.Activities
             Collection<PhysicalMachineProperty> machineProperties = new Collection<PhysicalMachineProperty>();
             foreach (ManagementEndpointProperty property in endpoint.ManagementEndpointProperties)
             {
-                // Each property copies the endpoint property's id as its own id, name and value.
+                // Each property copies the endpoint property's name and value under an id of its own.
                 machineProperties.Add(new PhysicalMachineProperty { 
-                                            PhysicalMachinePropertyID = property.ManagementEndpointPropertyID,
+                                            PhysicalMachinePropertyID = Guid.NewGuid(),
                                             Name = property.Name, 
                                             Value = property.Value
                 });

@@ -88,4 +88,29 @@ public class UcsActivitiesTests
                 .Select(s => (string)s.Attribute("status") + " " + (string)s.Attribute("chassisId") + "/" + (string)s.Attribute("slotId")));
         }
     }
+
+    [Fact]
+    public void SaveBladesGivesEachNewBladeItsOwnCopiesOfTheEndpointProperties()
+    {
+        using (var model = new LocalModel())
+        {
+            var context = new UcsModelEntities(new Uri(model.Uri));
+            var endpoint = new ManagementEndpoint { ManagementEndpointID = Guid.NewGuid() };
+            var controller = new PhysicalController { PhysicalControllerID = Guid.NewGuid(), InterfaceVersion = "UCSM" };
+            context.AttachTo("ManagementEndpoints", endpoint);
+            context.AttachTo("PhysicalControllers", controller);
+            foreach (var name in new[] { "Ucs.Pool", "Ucs.Org" })
+            {
+                endpoint.ManagementEndpointProperties.Add(new ManagementEndpointProperty { ManagementEndpointPropertyID = Guid.NewGuid(), Name = name, Value = "v" });
+            }
+            var blades = new Collection<PhysicalMachine> { new PhysicalMachine { PhysicalMachineID = Guid.NewGuid() }, new PhysicalMachine { PhysicalMachineID = Guid.NewGuid() } };
+
+            WorkflowInvoker.Invoke(new UcsSaveBlades(), new Dictionary<string, object> { { "DataContext", context }, { "ManagementEndpoint", endpoint }, { "PhysicalController", controller }, { "CollectedBlades", blades } });
+
+            var ids = model.Requests.Select((r, i) => new { r, i }).Where(c => c.r == "POST /PhysicalMachineProperties")
+                .Select(c => XElement.Parse(model.Bodies[c.i]).Descendants(XName.Get("PhysicalMachinePropertyID", "http://schemas.microsoft.com/ado/2007/08/dataservices")).Single().Value).ToList();
+            Assert.Equal(4, ids.Count);
+            Assert.Equal(4, ids.Distinct().Count());
+        }
+    }
 }
