@@ -11,6 +11,14 @@ namespace WellaNor.UcsModel.Interface.Result {
     [GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
     public class filterFilter {
         private object abstractFilterField;
+        [XmlElement("and", typeof(andFilter))]
+        [XmlElement("eq", typeof(eqFilter))]
+        [XmlElement("gt", typeof(gtFilter))]
+        [XmlElement("gte", typeof(gteFilter))]
+        [XmlElement("lt", typeof(ltFilter))]
+        [XmlElement("neq", typeof(neqFilter))]
+        [XmlElement("not", typeof(notFilter))]
+        [XmlElement("or", typeof(orFilter1))]
         public object abstractFilter {
             get {
                 return this.abstractFilterField;

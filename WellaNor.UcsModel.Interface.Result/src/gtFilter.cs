@@ -11,11 +11,11 @@ namespace WellaNor.UcsModel.Interface.Result {
     [GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
     [XmlRoot("gt", Namespace = "", IsNullable = false)]
     public class gtFilter {
-        private namingClassId classField;
-        private namingPropertyId propertyField;
+        private WellaNor.UcsModel.Interface.namingClassId classField;
+        private WellaNor.UcsModel.Interface.namingPropertyId propertyField;
         private string valueField;
         [XmlAttribute()]
-        public namingClassId @class {
+        public WellaNor.UcsModel.Interface.namingClassId @class {
             get {
                 return this.classField;
             }
@@ -24,7 +24,7 @@ namespace WellaNor.UcsModel.Interface.Result {
             }
         }
         [XmlAttribute()]
-        public namingPropertyId property {
+        public WellaNor.UcsModel.Interface.namingPropertyId property {
             get {
                 return this.propertyField;
             }

@@ -13,6 +13,14 @@ namespace WellaNor.UcsModel.Interface.Result {
     public class notFilter {
         private object[] abstractFilterField;
         [XmlElement("abstractFilter")]
+        [XmlElement("and", typeof(andFilter))]
+        [XmlElement("eq", typeof(eqFilter))]
+        [XmlElement("gt", typeof(gtFilter))]
+        [XmlElement("gte", typeof(gteFilter))]
+        [XmlElement("lt", typeof(ltFilter))]
+        [XmlElement("neq", typeof(neqFilter))]
+        [XmlElement("not", typeof(notFilter))]
+        [XmlElement("or", typeof(orFilter1))]
         public object[] abstractFilter {
             get {
                 return this.abstractFilterField;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 using WellaNor.Helpers.Xml;
 using WellaNor.UcsModel.Interface;
 using Xunit;
@@ -81,6 +82,30 @@ namespace WellaNor.UcsModel.Tests
             UcsTestRequest.Reply = "<configResolveClass cookie=\"c1\" response=\"yes\"><outConfig/></configResolveClass>";
             var none = Assert.Throws<SecureInvalidOperationException>(() => ucs.GetBlade("sys/chassis-1/blade-9"));
             Assert.Contains("sys/chassis-1/blade-9", none.Message);
+        }
+
+        [Fact]
+        public void AFilterReadBackKeepsItsComparisonsAndTheChildrenOfAnAnd()
+        {
+            var single = UcsRequest.Deserialize<configResolveClass>(XElement.Parse(
+                "<configResolveClass cookie=\"c1\" classId=\"computeBlade\"><inFilter><gt class=\"computeBlade\" property=\"totalMemory\" value=\"4096\"/></inFilter></configResolveClass>"));
+            var gt = Assert.IsType<WellaNor.UcsModel.Interface.Result.gtFilter>(single.inFilter.abstractFilter);
+            Assert.Equal(new object[] { namingClassId.computeBlade, namingPropertyId.totalMemory, "4096" }, new object[] { gt.@class, gt.property, gt.value });
+
+            var nested = UcsRequest.Deserialize<configResolveClass>(XElement.Parse(
+                "<configResolveClass cookie=\"c1\" classId=\"computeBlade\"><inFilter><and><gt class=\"computeBlade\" property=\"totalMemory\" value=\"4096\"/>"
+                + "<not><lt class=\"computeBlade\" property=\"numOfCpus\" value=\"2\"/></not></and></inFilter></configResolveClass>"));
+            var and = Assert.IsType<WellaNor.UcsModel.Interface.Result.andFilter>(nested.inFilter.abstractFilter);
+            Assert.Equal(new[] { typeof(WellaNor.UcsModel.Interface.Result.gtFilter), typeof(WellaNor.UcsModel.Interface.Result.notFilter) }, and.abstractFilter.Select(f => f.GetType()));
+            var lt = Assert.IsType<WellaNor.UcsModel.Interface.Result.ltFilter>(Assert.Single(((WellaNor.UcsModel.Interface.Result.notFilter)and.abstractFilter[1]).abstractFilter));
+            Assert.Equal("2", lt.value);
+
+            var written = new XDocument();
+            using (var writer = written.CreateWriter())
+            {
+                new XmlSerializer(typeof(configResolveClass)).Serialize(writer, nested);
+            }
+            Assert.Equal(new[] { "and", "gt", "not", "lt" }, written.Root.Element("inFilter").Descendants().Select(e => e.Name.LocalName));
         }
     }
 }
