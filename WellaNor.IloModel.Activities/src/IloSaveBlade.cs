@@ -235,15 +235,15 @@ namespace WellaNor.IloModel.Activities
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Globalization", "CA1308:NormalizeStringsToUppercase")]
         private void AddPhysicalMachineProperties(ManagementModelEntities dataContext, PhysicalMachine machine, ManagementEndpoint endpoint)
         {
-            // Endpoint properties are copied with their own IDs reused as the property IDs. One
-            // extra agent ID property is then added.
+            // Endpoint properties are copied under IDs of their own. One extra agent ID property
+            // is then added.
             Collection<PhysicalMachineProperty> propertyCollection = new Collection<PhysicalMachineProperty>();
 
             foreach (ManagementEndpointProperty emp in endpoint.ManagementEndpointProperties)
             {
                 propertyCollection.Add(new PhysicalMachineProperty()
                     {
-                        PhysicalMachinePropertyID = emp.ManagementEndpointPropertyID,
+                        PhysicalMachinePropertyID = Guid.NewGuid(),
                         Name = emp.Name,
                         Value = emp.Value,
                     });

@@ -2,6 +2,7 @@ using System;
 using System.Activities;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Linq;
 using IloModelTestAgent.Tests;
 using WellaNor.IloModel.Activities;
 using WellaNor.ManagementModel;
@@ -71,5 +72,28 @@ public class IloActivitiesTests : IClassFixture<AgentProgram>
         Assert.Equal("The path of the ISO image is null or empty.", Assert.Throws<InvalidOperationException>(() => Run(new IloMountVirtualMedia(), "iLO2", iso)).Message);
         Run(new IloMountVirtualMedia(), "iLO2", new KeyValuePair<string, object>("IsoPath", "http://localhost/boot.iso"));
         Run(new IloSetVirtualMedia());
+    }
+
+    [Fact]
+    public void SaveBladeGivesANewBladeOfTheSameEndpointItsOwnCopiesOfTheEndpointProperties()
+    {
+        using (var model = new LocalModel())
+        {
+            var endpoint = new ManagementEndpoint { ManagementEndpointID = Guid.NewGuid() };
+            var controller = new PhysicalController { PhysicalControllerID = Guid.NewGuid() };
+            endpoint.ManagementEndpointProperties.Add(new ManagementEndpointProperty { ManagementEndpointPropertyID = Guid.NewGuid(), Name = "Ilo.Name", Value = "v" });
+            foreach (var blade in new[] { new PhysicalMachine { PhysicalMachineID = Guid.NewGuid() }, new PhysicalMachine { PhysicalMachineID = Guid.NewGuid() } })
+            {
+                var context = new ManagementModelEntities(new Uri(model.Uri));
+                context.AttachTo("ManagementEndpoints", endpoint);
+                context.AttachTo("PhysicalControllers", controller);
+                WorkflowInvoker.Invoke(new IloSaveBlade(), new Dictionary<string, object> { { "DataContext", context }, { "ManagementEndpoint", endpoint }, { "PhysicalController", controller }, { "CollectedBlade", blade } });
+            }
+
+            var ids = model.Requests.Select((r, i) => new { r, i }).Where(c => c.r == "POST /PhysicalMachineProperties")
+                .Select(c => XElement.Parse(model.Bodies[c.i]).Descendants(XName.Get("PhysicalMachinePropertyID", "http://schemas.microsoft.com/ado/2007/08/dataservices")).Single().Value).ToList();
+            Assert.Equal(4, ids.Count);
+            Assert.Equal(4, ids.Distinct().Count());
+        }
     }
 }
