@@ -110,14 +110,13 @@ namespace WellaNor.VMPS.Workflow.Activities
         #region IEventActivity Members
 
         /// <summary>
-        /// The interface reports Name while Subscribe and Unsubscribe use EventName; these match
-        /// only when EventName is unset or equal to Name.
+        /// The interface reports the same EventName queue that Subscribe and Unsubscribe use.
         /// </summary>
         IComparable IEventActivity.QueueName
         {
             get
             {
-                return this.Name;
+                return this.QueueName;
             }
         }
 
