@@ -638,9 +638,6 @@ namespace WellaNor.Vrm.ApprovalWorkflow
                     Logs.WriteInfo(logMessage);
                     VirtualMachine.Name = rename;
                 }
-                // The counter advances here, before IsFinalApproval and the loop condition read
-                // it.
-                CurrentApprovalCounter++;
             }
             catch (Exception e)
             {
@@ -648,6 +645,9 @@ namespace WellaNor.Vrm.ApprovalWorkflow
                 log = UserLogType.Error;
                 Logs.WriteException(logMessage, e);
             }
+            // The counter advances here, before IsFinalApproval and the loop condition read
+            // it, whether or not the name validation succeeded.
+            CurrentApprovalCounter++;
 
             if (logMessage != null)
             {
