@@ -398,6 +398,7 @@ namespace WellaNor.VMPS.Security
         {
             lock (s_applicationLock)
             {
+                CheckAccess(token, Operation.ManageEnterpriseAdmins, string.Empty);
                 List<string> invalidAccounts = new List<string>();
                 foreach (string member in group.SecurityInfo.Members)
                 {
