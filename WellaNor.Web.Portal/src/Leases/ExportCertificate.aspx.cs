@@ -68,10 +68,11 @@ namespace WellaNor.Web.Leases
             if (instance != null && instance.KeyPair != null)
             {
                 var machine = Context.GetServiceContext<ManagementModelEntities>().VirtualMachines
+                    .Expand(vm => vm.VirtualMachineExt)
                     .Where(vm => vm.VirtualMachineID == machineId && true)
                     .FirstOrDefault();
 
-                if (machine != null)
+                if (machine != null && MayActOn(machine))
                 {
                     name = machine.VirtualMachineName;
                     return instance.KeyPair.SecretKey;
@@ -88,7 +89,8 @@ namespace WellaNor.Web.Leases
                 .Where(kp => kp.Id == keyPairId && true)
                 .FirstOrDefault();
 
-            if (keyPair != null)
+            // Key pairs are exported only with the rights of the key pair page (EditKeyPairs).
+            if (keyPair != null && User.IsInRole("Manage Hosts"))
             {
                 name = keyPair.Name;
                 return keyPair.SecretKey;
@@ -98,6 +100,19 @@ namespace WellaNor.Web.Leases
             return null;
         }
         
+        /// <summary>
+        /// True for the machine's owner, a manager or support user of its group, or an enterprise
+        /// administrator, the users VirtualMachineAuthorizer lets act on a machine.
+        /// </summary>
+        private bool MayActOn(VirtualMachine machine)
+        {
+            var ext = machine.VirtualMachineExt;
+            return (ext != null && (ext.UserName == User.Identity.Name
+                    || User.IsInRole(DataHelper.GetGroupScopedTaskName(ext.GroupName, "Manage Any Group Virtual Machine"))
+                    || User.IsInRole(DataHelper.GetGroupScopedTaskName(ext.GroupName, "Operate On Behalf Of User"))))
+                || User.IsInRole("Manage Hosts");
+        }
+
         private void GenerateCertificate(string secretKey, string name)
         {
             var cleanName = Regex.Replace(name, @"[<>:""/\\\|\?\*]", string.Empty);
