@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.Data.Filtering;
 using WellaNor.ManagementModel;
 using WellaNor.Web;
 using WellaNor.Web.Controls;
@@ -40,6 +41,21 @@ public class PortalTests
 
         pager.SetQuery(null);
         Assert.Equal(0, pager.TotalCount);
+    }
+
+    [Fact]
+    public void GridQueryPagerAppliesOnlyTheFilterItHoldsNow()
+    {
+        var pager = new GridQueryPager { PageSize = 25 };
+        pager.SetQuery(Enumerable.Range(1, 51).Select(i => new Row { Id = i }).AsQueryable());
+        pager.SetFilter(CriteriaOperator.Parse("[Id] > 40"));
+        Assert.Equal(11, ((IEnumerable<Row>)pager.GetData()).Count());
+
+        pager.SetFilter(CriteriaOperator.Parse("[Id] <= 10"));
+        Assert.Equal(Enumerable.Range(1, 10), ((IEnumerable<Row>)pager.GetData()).Select(r => r.Id));
+        pager.RemoveFilter();
+        Assert.Equal(25, ((IEnumerable<Row>)pager.GetData()).Count());
+        Assert.Equal(51, pager.TotalCount);
     }
 
     [Fact]

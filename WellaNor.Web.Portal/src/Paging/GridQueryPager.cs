@@ -18,6 +18,8 @@ namespace WellaNor.Web.Paging
         private string excludedMachines;
         private string queryString;
         [NonSerialized]
+        private IQueryable unfilteredQuery;
+        [NonSerialized]
         private CriteriaToExpressionConverter expressionConverter;
   
         private CriteriaToExpressionConverter ExpressionConverter
@@ -57,15 +59,15 @@ namespace WellaNor.Web.Paging
                 // meaning.
                 if (ReferenceEquals(gridFilter, null))
                 {
-                    return Query;
+                    return unfilteredQuery;
                 }
                 try
                 {
-                    return Query.AppendWhere(ExpressionConverter, gridFilter);
+                    return unfilteredQuery.AppendWhere(ExpressionConverter, gridFilter);
                 }
                 catch(InvalidOperationException)
                 {
-                    return Query;
+                    return unfilteredQuery;
                 }
             }
         }
@@ -90,6 +92,7 @@ namespace WellaNor.Web.Paging
             }
             // The text is stored after the check, so it always matches the query last passed in.
             queryString = query.ToString();
+            unfilteredQuery = query;
             base.SetQuery(query);
         }
 
@@ -143,9 +146,8 @@ namespace WellaNor.Web.Paging
                 {
                     return cachedData;
                 }
-                // Query is replaced with the filtered query, so each cache miss adds the current
-                // filter on top of the query last assigned; SetQuery must run again before the
-                // filter changes.
+                // Query is replaced with the query last set plus the current filter, so the count
+                // and the fetch of the base class see the filter; the query set stays unfiltered.
                 Query = CurrentQuery;
                 // A filter or exclusion that shrinks the result could leave the page index past
                 // the end, so it goes back to the first page.
