@@ -43,73 +43,73 @@ namespace WellaNor.Web
             // first steel shade and 0xDE2A25 is the second red shade.
             defaultPalette = new Palette(PaletteType.VmpsDefault.ToString())
                                  {
-                                     Color.FromArgb(0x3A4B88),
-                                     Color.FromArgb(0xDE2A25),
-                                     Color.FromArgb(0x3596DA),
-                                     Color.FromArgb(0x6DBF29),
-                                     Color.FromArgb(0xDAB343),
-                                     Color.FromArgb(0xDDDDDD)
+                                     Color.FromArgb(0x3A, 0x4B, 0x88),
+                                     Color.FromArgb(0xDE, 0x2A, 0x25),
+                                     Color.FromArgb(0x35, 0x96, 0xDA),
+                                     Color.FromArgb(0x6D, 0xBF, 0x29),
+                                     Color.FromArgb(0xDA, 0xB3, 0x43),
+                                     Color.FromArgb(0xDD, 0xDD, 0xDD)
                                  };
 
             // Each mono palette holds six shades of one hue, ordered dark to light.
             monoRedPalette = new Palette(PaletteType.VmpsMonoRed.ToString())
                                  {
-                                     Color.FromArgb(0xCC1813),
-                                     Color.FromArgb(0xDE2A25),
-                                     Color.FromArgb(0xFF4B46),
-                                     Color.FromArgb(0xFF6A66),
-                                     Color.FromArgb(0xFF928F),
-                                     Color.FromArgb(0xFFCFCD)
+                                     Color.FromArgb(0xCC, 0x18, 0x13),
+                                     Color.FromArgb(0xDE, 0x2A, 0x25),
+                                     Color.FromArgb(0xFF, 0x4B, 0x46),
+                                     Color.FromArgb(0xFF, 0x6A, 0x66),
+                                     Color.FromArgb(0xFF, 0x92, 0x8F),
+                                     Color.FromArgb(0xFF, 0xCF, 0xCD)
                                  };
 
             monoYellowPalette = new Palette(PaletteType.VmpsMonoYellow.ToString())
                                  {
-                                     Color.FromArgb(0x694D00),
-                                     Color.FromArgb(0x816000),
-                                     Color.FromArgb(0xA88111),
-                                     Color.FromArgb(0xBE9727),
-                                     Color.FromArgb(0xDAB343),
-                                     Color.FromArgb(0xFFDE7E)
+                                     Color.FromArgb(0x69, 0x4D, 0x00),
+                                     Color.FromArgb(0x81, 0x60, 0x00),
+                                     Color.FromArgb(0xA8, 0x81, 0x11),
+                                     Color.FromArgb(0xBE, 0x97, 0x27),
+                                     Color.FromArgb(0xDA, 0xB3, 0x43),
+                                     Color.FromArgb(0xFF, 0xDE, 0x7E)
                                  };
 
             monoGreenPalette = new Palette(PaletteType.VmpsMonoGreen.ToString())
                                  {
-                                     Color.FromArgb(0x306A00),
-                                     Color.FromArgb(0x3B8300),
-                                     Color.FromArgb(0x57A913),
-                                     Color.FromArgb(0x6DBF29),
-                                     Color.FromArgb(0x89DB45),
-                                     Color.FromArgb(0xBBFF83)
+                                     Color.FromArgb(0x30, 0x6A, 0x00),
+                                     Color.FromArgb(0x3B, 0x83, 0x00),
+                                     Color.FromArgb(0x57, 0xA9, 0x13),
+                                     Color.FromArgb(0x6D, 0xBF, 0x29),
+                                     Color.FromArgb(0x89, 0xDB, 0x45),
+                                     Color.FromArgb(0xBB, 0xFF, 0x83)
                                  };
 
             monoBluePalette = new Palette(PaletteType.VmpsMonoBlue.ToString())
                                  {
-                                     Color.FromArgb(0x0263A7),
-                                     Color.FromArgb(0x1475B9),
-                                     Color.FromArgb(0x3596DA),
-                                     Color.FromArgb(0x4BACF0),
-                                     Color.FromArgb(0x71C5FF),
-                                     Color.FromArgb(0xC1E5FF)
+                                     Color.FromArgb(0x02, 0x63, 0xA7),
+                                     Color.FromArgb(0x14, 0x75, 0xB9),
+                                     Color.FromArgb(0x35, 0x96, 0xDA),
+                                     Color.FromArgb(0x4B, 0xAC, 0xF0),
+                                     Color.FromArgb(0x71, 0xC5, 0xFF),
+                                     Color.FromArgb(0xC1, 0xE5, 0xFF)
                                  };
 
             monoSteelPalette = new Palette(PaletteType.VmpsMonoSteel.ToString())
                                  {
-                                     Color.FromArgb(0x3A4B88),
-                                     Color.FromArgb(0x4C5D9A),
-                                     Color.FromArgb(0x6D7EBB),
-                                     Color.FromArgb(0x8394D1),
-                                     Color.FromArgb(0x9FB0ED),
-                                     Color.FromArgb(0xD2DCFF)
+                                     Color.FromArgb(0x3A, 0x4B, 0x88),
+                                     Color.FromArgb(0x4C, 0x5D, 0x9A),
+                                     Color.FromArgb(0x6D, 0x7E, 0xBB),
+                                     Color.FromArgb(0x83, 0x94, 0xD1),
+                                     Color.FromArgb(0x9F, 0xB0, 0xED),
+                                     Color.FromArgb(0xD2, 0xDC, 0xFF)
                                  };
 
             monoGrayPalette = new Palette(PaletteType.VmpsMonoGray.ToString())
                                  {
-                                     Color.FromArgb(0x4E4E4E),
-                                     Color.FromArgb(0x747474),
-                                     Color.FromArgb(0x909090),
-                                     Color.FromArgb(0xABABAB),
-                                     Color.FromArgb(0xB8B8B8),
-                                     Color.FromArgb(0xDDDDDD)
+                                     Color.FromArgb(0x4E, 0x4E, 0x4E),
+                                     Color.FromArgb(0x74, 0x74, 0x74),
+                                     Color.FromArgb(0x90, 0x90, 0x90),
+                                     Color.FromArgb(0xAB, 0xAB, 0xAB),
+                                     Color.FromArgb(0xB8, 0xB8, 0xB8),
+                                     Color.FromArgb(0xDD, 0xDD, 0xDD)
                                  };
         }
 

@@ -59,6 +59,17 @@ public class PortalTests
     }
 
     [Fact]
+    public void EveryPaletteColourIsOpaque()
+    {
+        foreach (VMPSPaletteFactory.PaletteType type in System.Enum.GetValues(typeof(VMPSPaletteFactory.PaletteType)))
+        {
+            Assert.All(VMPSPaletteFactory.GetPalette(type), entry => Assert.Equal(255, entry.Color.A));
+        }
+
+        Assert.Equal(System.Drawing.Color.FromArgb(255, 0x3A, 0x4B, 0x88), VMPSPaletteFactory.GetDefaultPalette()[0].Color);
+    }
+
+    [Fact]
     public void RequestTemplateIsBuiltFromTheBlueprintAndCostsItsMachines()
     {
         var blueprint = new VirtualMachineTemplate { InterfaceTypeId = "vSphere", MachineType = (byte)MachineTypeT.Virtual };
