@@ -321,9 +321,8 @@ namespace WellaNor.Web.VMPSAdmin
             // get selected hosts ids
             List<Guid> selectedHosts = this.Hosts.GetValues<Guid>();
             List<Host> allHosts = this.Ctx.Hosts.Expand(h => h.ClusterHost).ToList();
-            // Treats a host as a cluster parent when IsCluster is true but MachineType is not
-            // Cluster, or IsCluster is not true but MachineType is Cluster.
-            List<Host> parentHosts = allHosts.Where(h => (h.IsCluster == true && h.MachineType != (int)MachineTypeT.Cluster) || (h.IsCluster != true && h.MachineType == (int)MachineTypeT.Cluster)).ToList();
+            // Treats a host as a cluster parent when IsCluster is true or MachineType is Cluster.
+            List<Host> parentHosts = allHosts.Where(h => h.IsCluster == true || h.MachineType == (int)MachineTypeT.Cluster).ToList();
             List<Host> childrenHosts = new List<Host>();
             // find selected cluster hosts
             foreach (var hostID in selectedHosts)
