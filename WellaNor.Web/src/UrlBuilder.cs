@@ -55,9 +55,10 @@ namespace WellaNor.Web {
                 }
                 if (baseRef[0] == '~') {
                     // Only "~" or "~/..." is resolved against the application root; "~foo" is kept
-                    // as is. For root "/app", "~/a.aspx" becomes "/app/a.aspx".
+                    // as is. For root "/app", "~/a.aspx" becomes "/app/a.aspx"; for the site root
+                    // "/", the slashes are joined into one, so it becomes "/a.aspx".
                     if ((baseRef.Length == 1) || (baseRef[1] == '/')) {
-                        baseRef = VirtualPathUtility.ToAbsolute("~") + baseRef.Substring(1);
+                        baseRef = "/" + (VirtualPathUtility.ToAbsolute("~") + baseRef.Substring(1)).TrimStart('/');
                     }
                 }
                 this.url.Append(baseRef);

@@ -46,6 +46,35 @@ public class WebTests : IDisposable
     }
 
     [Fact]
+    public void UrlBuilderResolvesTheApplicationRootWithOneSlash()
+    {
+        Assert.Equal("/a.aspx|/", UrlsOfASiteAt("/"));
+        Assert.Equal("/app/a.aspx|/app", UrlsOfASiteAt("/app"));
+    }
+
+    // "~/a.aspx" and "~" built in a site hosted at the application path, whose bin/ holds the test's assemblies.
+    static string UrlsOfASiteAt(string applicationPath)
+    {
+        var root = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(root, "bin"));
+        foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+        {
+            System.IO.File.Copy(file, Path.Combine(root, "bin", Path.GetFileName(file)));
+        }
+
+        return ((UrlHost)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(UrlHost), applicationPath, root + Path.DirectorySeparatorChar)).Urls();
+    }
+
+    public sealed class UrlHost : MarshalByRefObject
+    {
+        public string Urls()
+        {
+            HttpContext.Current = new HttpContext(new HttpRequest("x.aspx", "http://localhost/x.aspx", ""), new HttpResponse(TextWriter.Null));
+            return new UrlBuilder("~/a.aspx") + "|" + new UrlBuilder("~");
+        }
+    }
+
+    [Fact]
     public void DottedHierarchyGroupsPropertiesOfTheNamespaceBySection()
     {
         var hierarchy = new DottedHierarchy("VirtualMachine", new PropertyList
