@@ -26,7 +26,7 @@ namespace WellaNor.Web {
         /// <summary>
         /// Stringbuilder used to build the URL.
         /// </summary>
-        private readonly StringBuilder url = new StringBuilder();
+        private StringBuilder url = new StringBuilder();
         
         /// <summary>
         /// Url parameter containing return url.
@@ -185,9 +185,11 @@ namespace WellaNor.Web {
         }
         
         public virtual UrlBuilder Clone() {
-            // MemberwiseClone shares the same StringBuilder, so appending to the clone also
-            // changes the original's URL and leaves its flags stale.
-            return ((UrlBuilder)(this.MemberwiseClone()));
+            // MemberwiseClone copies the flags; the clone gets a StringBuilder of its own, so
+            // appending to it leaves the original's URL as it was.
+            UrlBuilder clone = ((UrlBuilder)(this.MemberwiseClone()));
+            clone.url = new StringBuilder(this.url.ToString());
+            return clone;
         }
 
         object ICloneable.Clone() {

@@ -46,6 +46,16 @@ public class WebTests : IDisposable
     }
 
     [Fact]
+    public void AClonedUrlBuilderGrowsApartFromTheOriginal()
+    {
+        var original = new UrlBuilder("/app/Edit.aspx");
+        var clone = original.Clone().AddParam("id", 5);
+
+        Assert.Equal("/app/Edit.aspx?id=5", clone.ToString());
+        Assert.Equal("/app/Edit.aspx?page=2", original.AddParam("page", 2).ToString());
+    }
+
+    [Fact]
     public void UrlBuilderResolvesTheApplicationRootWithOneSlash()
     {
         Assert.Equal("/a.aspx|/", UrlsOfASiteAt("/"));
