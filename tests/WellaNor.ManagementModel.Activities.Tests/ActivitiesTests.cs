@@ -3,9 +3,6 @@ using System.Activities;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading.Tasks;
 using WellaNor.ManagementModel;
 using WellaNor.ManagementModel.Activities;
 using Xunit;
@@ -58,37 +55,19 @@ public class ActivitiesTests
     [Fact]
     public void InitializeStateOperationLoadsTheDefinitionPropertiesOfAnAlreadyLoadedDefinition()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var http = new HttpListener();
-        http.Prefixes.Add("http://localhost:" + port + "/");
-        http.Start();
-        string path = null;
-        var server = Task.Run(() =>
+        using (var model = new LocalModel())
         {
-            var call = http.GetContext();
-            path = call.Request.Url.AbsolutePath;
-            var reply = System.Text.Encoding.UTF8.GetBytes("<feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:d=\"http://schemas.microsoft.com/ado/2007/08/dataservices\" xmlns:m=\"http://schemas.microsoft.com/ado/2007/08/dataservices/metadata\">"
-                + "<id>p</id><title /><updated>2020-01-01T00:00:00Z</updated><entry><id>http://localhost:" + port + "/Data/ManagementModel.svc/StateOperationDefinitionProperties(7)</id>"
-                + "<category term=\"WellaNor.ManagementModel.StateOperationDefinitionProperty\" scheme=\"http://schemas.microsoft.com/ado/2007/08/dataservices/scheme\" />"
-                + "<title /><updated>2020-01-01T00:00:00Z</updated><author><name /></author><content type=\"application/xml\"><m:properties><d:Id m:type=\"Edm.Int32\">7</d:Id><d:PropertyName>Timeout</d:PropertyName></m:properties></content></entry></feed>");
-            call.Response.ContentType = "application/atom+xml";
-            call.Response.OutputStream.Write(reply, 0, reply.Length);
-            call.Response.Close();
-        });
-        var dataContext = new ManagementModelEntities(new Uri("http://localhost:" + port + "/Data/ManagementModel.svc"));
-        var definition = new StateOperationDefinition { Id = 3 };
-        dataContext.AttachTo("StateOperationDefinitions", definition);
-        var operation = new StateOperation { Id = 5, StateOperationDefinition = definition, StateOperationExecutionState = new StateOperationExecutionState(), VirtualMachine = new VirtualMachine() };
-        operation.StateOperationProperties.Add(new StateOperationProperty());
+            model.Feeds["StateOperationDefinitionProperties"] = LocalModel.Entry("http://localhost/StateOperationDefinitionProperties(7)", "<d:Id m:type=\"Edm.Int32\">7</d:Id><d:PropertyName>Timeout</d:PropertyName>");
+            var dataContext = model.Context();
+            var definition = new StateOperationDefinition { Id = 3 };
+            dataContext.AttachTo("StateOperationDefinitions", definition);
+            var operation = new StateOperation { Id = 5, StateOperationDefinition = definition, StateOperationExecutionState = new StateOperationExecutionState(), VirtualMachine = new VirtualMachine() };
+            operation.StateOperationProperties.Add(new StateOperationProperty());
 
-        WorkflowInvoker.Invoke(new InitializeStateOperation(), new Dictionary<string, object> { { "Context", dataContext }, { "StateOperation", operation } });
-        server.Wait(5000);
-        http.Stop();
+            WorkflowInvoker.Invoke(new InitializeStateOperation(), new Dictionary<string, object> { { "Context", dataContext }, { "StateOperation", operation } });
 
-        Assert.StartsWith("/Data/ManagementModel.svc/StateOperationDefinitions(3)/StateOperationDefinitionProperties", path);
-        Assert.Equal(new[] { "Timeout" }, definition.StateOperationDefinitionProperties.Select(p => p.PropertyName));
+            Assert.StartsWith("GET /StateOperationDefinitions(3)/StateOperationDefinitionProperties", Assert.Single(model.Requests));
+            Assert.Equal(new[] { "Timeout" }, definition.StateOperationDefinitionProperties.Select(p => p.PropertyName));
+        }
     }
 }
