@@ -156,7 +156,7 @@ namespace WellaNor.VMPS.DataAccess
             hostReservationInfo.FreeStorageGB = hostReservationInfo.StorageInGB - ColumnReader<long>.Read( record, "ResUsedStorageGB" );
             hostReservationInfo.FreeMemoryMB = hostReservationInfo.MemoryInMB - ColumnReader<long>.Read( record, "ResUsedMemoryMB" );
             hostReservationInfo.FreePowerOnVMQuota = hostReservationInfo.VirtualMachineQuota - ColumnReader<int>.Read( record, "ResNumOfVMsPoweredOn" );
-            // Create quota and power-on quota both come from the same quota and powered-on count column.
+            // Create quota and power-on quota are both the machine quota less the powered-on count.
             hostReservationInfo.FreeCreateVMQuota = hostReservationInfo.VirtualMachineQuota - ColumnReader<int>.Read( record, "ResNumOfVMsPoweredOn" );
         }
 
