@@ -85,11 +85,13 @@ namespace Vrm.Installer.CustomActionExt
 
             try
             {
-                // If the validator returns false without throwing, INVALID_MMWEB_FQDN is not
-                // changed. The previous value stays in place.
                 if (CommonCA.IsValidFullyQualifiedDomainName(mmWebFqdn))
                 {
                     session["INVALID_MMWEB_FQDN"] = "0";
+                }
+                else
+                {
+                    session["INVALID_MMWEB_FQDN"] = "1";
                 }
             }
             catch (Exception ex)
@@ -108,12 +110,15 @@ namespace Vrm.Installer.CustomActionExt
 
             try
             {
-                // Same as above: a false result leaves INVALID_MANAGERSERVICE_FQDN unchanged. This
-                // method has no empty-value guard, so an empty name depends entirely on the
+                // This method has no empty-value guard, so an empty name depends entirely on the
                 // validator.
                 if (CommonCA.IsValidFullyQualifiedDomainName(mgmtSvcFqdn))
                 {
                     session["INVALID_MANAGERSERVICE_FQDN"] = "0";
+                }
+                else
+                {
+                    session["INVALID_MANAGERSERVICE_FQDN"] = "1";
                 }
             }
             catch (Exception ex)

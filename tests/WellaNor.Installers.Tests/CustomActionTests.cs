@@ -84,16 +84,19 @@ public class CustomActionTests : IDisposable
         Assert.Equal(ActionResult.Failure, VrmInstallerCA.SetPropertyForSelectedVrmComponent(session));
     }
 
+    /// <summary>Each check starts after an earlier valid entry, so a refused name must set its flag again.</summary>
     [Theory]
-    [InlineData("", "1")]
-    [InlineData("8080", "1")]
-    [InlineData("repo.corp.local:8443", "0")]
-    [InlineData("bad_host!", "unchecked")]
-    public void RepositoryHostNameIsCheckedAsAnFqdn(string host, string invalid)
+    [InlineData("", "1", "1")]
+    [InlineData("8080", "1", "0")]
+    [InlineData("repo.corp.local:8443", "0", "0")]
+    [InlineData("bad_host!", "1", "1")]
+    public void RepositoryAndManagerHostNamesAreCheckedAsFqdns(string host, string invalid, string managerInvalid)
     {
-        var session = new Session { ["REPOSITORY_HOSTNAME"] = host, ["INVALID_MMWEB_FQDN"] = "unchecked" };
+        var session = new Session { ["REPOSITORY_HOSTNAME"] = host, ["INVALID_MMWEB_FQDN"] = "0", ["MANAGERSERVICE_HOSTNAME"] = host, ["INVALID_MANAGERSERVICE_FQDN"] = "0" };
         Assert.Equal(ActionResult.Success, VrmInstallerExtCA.CheckModelManagerWebFQDN(session));
+        Assert.Equal(ActionResult.Success, VrmInstallerExtCA.CheckManagerServiceFQDN(session));
         Assert.Equal(invalid, session["INVALID_MMWEB_FQDN"]);
+        Assert.Equal(managerInvalid, session["INVALID_MANAGERSERVICE_FQDN"]);
     }
 
     [Theory]
