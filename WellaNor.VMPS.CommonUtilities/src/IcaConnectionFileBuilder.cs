@@ -12,12 +12,12 @@ namespace WellaNor.VMPS.CommonUtilities
     public class IcaConnectionFileBuilder : BaseConnectionFileBuilder<IDictionary<string, string>>
     {
         /// <summary>
-        /// The parameterless constructor passes a null VM, and GetConnectAddress reads VM, so this
-        /// constructor always throws.
+        /// The parameterless constructor leaves VM, Username, VMTemplateProperties and ConnectAddress
+        /// for the caller to set.
         /// </summary>
         public IcaConnectionFileBuilder()
-            : this(null, null, null)
         {
+            ConnectionFileTemplatePath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Ica");
         }
 
         public IcaConnectionFileBuilder(VirtualMachineEx vm, string username, PropertyList propertyList)

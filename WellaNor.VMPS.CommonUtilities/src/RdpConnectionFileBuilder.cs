@@ -12,12 +12,12 @@ namespace WellaNor.VMPS.CommonUtilities
     public class RdpConnectionFileBuilder : BaseConnectionFileBuilder<IList<string>>
     {
         /// <summary>
-        /// The parameterless constructor passes a null VM, and GetConnectAddress reads VM, so this
-        /// constructor always throws.
+        /// The parameterless constructor leaves VM, Username, VMTemplateProperties and ConnectAddress
+        /// for the caller to set.
         /// </summary>
         public RdpConnectionFileBuilder()
-            : this(null, null, null)
         {
+            ConnectionFileTemplatePath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Rdp");
         }
 
         public RdpConnectionFileBuilder(VirtualMachineEx vm, string username, PropertyList propertyList)

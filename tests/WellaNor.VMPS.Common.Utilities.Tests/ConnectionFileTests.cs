@@ -47,6 +47,16 @@ public class ConnectionFileTests
     }
 
     [Fact]
+    public void BuildersMadeWithoutArgumentsWriteTheFieldsSetAfterwards()
+    {
+        var rdp = new RdpConnectionFileBuilder { ConnectAddress = "vm01.lab", Username = "ann" }.GenerateFile();
+        var ica = new IcaConnectionFileBuilder { ConnectAddress = "vm01.lab", Username = "ann" }.GenerateFile();
+
+        Assert.StartsWith("full address:s:vm01.lab" + Environment.NewLine + "username:s:ann", rdp);
+        Assert.Contains("Address=vm01.lab" + Environment.NewLine + "Username=ann", ica);
+    }
+
+    [Fact]
     public void MergingKeepsTheFirstValueOfEachName()
     {
         var merged = new PropertiesHelper().MergeProperties(new List<PropertyList>
