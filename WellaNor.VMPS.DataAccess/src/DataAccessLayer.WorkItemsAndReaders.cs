@@ -594,11 +594,18 @@ namespace WellaNor.VMPS.DataAccess
 
             public override void ReadInstance(IDataRecord record, ref GlobalProfileEx globalProfileEx)
             {
-                // Only the base profile columns are read into the extended profile here.
+                // The base profile columns are read once per profile; each row adds its property.
                 if (globalProfileEx == null || globalProfileEx.ProfileID != ColumnReader<Guid>.Read(record, "GlobalProfileID"))
                 {
                     globalProfileEx = new GlobalProfileEx();
                     GlobalProfileReader.ReadInstance(record, globalProfileEx);
+                    globalProfileEx.Properties = new PropertyList();
+                }
+                NameValue property = null;
+                propertyListReader.ReadInstance(record, ref property);
+                if (property != null)
+                {
+                    globalProfileEx.Properties.Add(property);
                 }
             }
         }

@@ -158,7 +158,7 @@ namespace WellaNor.VMPS.DataAccess
                 resStorage.Storage.ID = Guid.NewGuid();
                 resStorage.Storage.Name = resStorage.Storage.StoragePath = res.StoragePath;
                 resStorage.MaxCapacityInGB = res.StorageInGB;
-                resStorage.MaxVMsQuota = res.UsedPowerOnVMQuota;
+                resStorage.MaxVMsQuota = res.VirtualMachineQuota;
                 resStorage.Storage.HostID = res.HostID;
                 resStorage.Storage.UniqueID = resStorage.Storage.DeviceName = resStorage.Storage.Name;
 

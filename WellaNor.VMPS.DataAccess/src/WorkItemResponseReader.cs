@@ -6,15 +6,14 @@ namespace WellaNor.VMPS.DataAccess
     class WorkItemResponseReader : RecordReader<WorkItemResponse>
     {
         /// <summary>
-        /// Fills a WorkItem, not a WorkItemResponse, and parses the stored response content with
-        /// the work item serializer, which decrypts flagged parameters.
+        /// Parses the stored response content with the work item response serializer.
         /// </summary>
-        public static void ReadInstance(System.Data.IDataRecord reader, WorkItem workItemResponse)
+        public static void ReadInstance(System.Data.IDataRecord reader, WorkItemResponse workItemResponse)
         {
             workItemResponse.WorkItemID = ColumnReader<Guid>.Read(reader, "WorkItemID");
             workItemResponse.WorkflowID = ColumnReader<Guid>.Read(reader, "WorkflowID");
             workItemResponse.AgentID = ColumnReader<string>.Read(reader, "AgentID");
-            WorkItemMessageSerializer.Deserialize(ref workItemResponse, ColumnReader<string>.Read(reader, "WorkItemResponseContent"));
+            WorkItemResponseMessageSerializer.Deserialize(ref workItemResponse, ColumnReader<string>.Read(reader, "WorkItemResponseContent"));
         }
 
         // Read an instance from a database record.

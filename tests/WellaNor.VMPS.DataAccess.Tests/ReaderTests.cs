@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using WellaNor.Common.WorkItems;
 using WellaNor.Common.Enums;
 using WellaNor.VMPS.DataAccess;
 using WellaNor.VMPS.Model;
@@ -165,5 +167,45 @@ public class ReaderTests
 
         Assert.Equal("res1", infos[0].HostReservationName);
         Assert.Equal(4096L, infos[0].MemoryInMB);
+    }
+
+    [Fact]
+    public void WorkItemResponseRowReadsTheResultMessageAndParameters()
+    {
+        var response = new WorkItemResponse { WorkItemID = Guid.NewGuid(), TaskType = "CloneMachine", Succeeded = true, Message = "cloned" };
+        response["MachineName"] = "vm01";
+        var table = Rows.Table(("WorkItemID", typeof(Guid)), ("WorkflowID", typeof(Guid)), ("AgentID", typeof(string)), ("WorkItemResponseContent", typeof(string)));
+        table.Rows.Add(response.WorkItemID, Guid.NewGuid(), "agent1", WorkItemResponseMessageSerializer.Serialize(response));
+
+        var read = Rows.Read(new WorkItemResponseReader(), table).Single();
+
+        Assert.True(read.Succeeded);
+        Assert.Equal("cloned", read.Message);
+        Assert.Equal("vm01", read["MachineName"]);
+    }
+
+    [Fact]
+    public void GlobalProfileExRowsReadOneProfileWithAPropertyPerRow()
+    {
+        var table = Rows.Table(("GlobalProfileID", typeof(Guid)), ("ProfileName", typeof(string)), ("Description", typeof(string)),
+            ("PropertyName", typeof(string)), ("PropertyValue", typeof(string)), ("IsEncrypted", typeof(bool)), ("IsRuntime", typeof(bool)), ("IsHidden", typeof(bool)));
+        Guid id = Guid.NewGuid();
+        table.Rows.Add(id, "sysprep", null, "Sysprep.Domain", "corp", false, false, false);
+        table.Rows.Add(id, "sysprep", null, "Sysprep.Org", "lab", false, true, false);
+
+        var profile = Rows.Read(new DataAccessLayer.GlobalProfileExReader(), table).Single();
+
+        Assert.Equal(new[] { "Sysprep.Domain=corp", "Sysprep.Org=lab" }, profile.Properties.Select(p => p.Name + "=" + p.Value));
+    }
+
+    [Fact]
+    public void AReservationsStoragePathIsSavedWithTheReservationsMachineQuota()
+    {
+        var reservation = new HostReservationEx { StoragePath = "datastore1", StorageInGB = 100, VirtualMachineQuota = 10, UsedPowerOnVMQuota = 3 };
+
+        typeof(HostReservationExManager<HostReservationEx>).GetMethod("UpdateFromNames", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(new HostReservationExManager<HostReservationEx>(), new object[] { reservation });
+
+        Assert.Equal(10, reservation.StoragePaths.Single().MaxVMsQuota);
     }
 }
