@@ -89,9 +89,10 @@ namespace WellaNor.Web {
         /// <returns>A <see cref="UrlBuilder"/> that this method belongs to.</returns>
         public virtual UrlBuilder CarryAllParams() {
             foreach (string key in HttpContext.Current.Request.QueryString.AllKeys) {
-                // Keys that are null in the collection, such as a bare "?flag", make AddParam
-                // throw ArgumentNullException.
-                this.AddParam(key, HttpContext.Current.Request.QueryString[key]);
+                // A bare "?flag" has no key, so it is not carried.
+                if (key != null) {
+                    this.AddParam(key, HttpContext.Current.Request.QueryString[key]);
+                }
             }
             return this;
         }

@@ -46,6 +46,14 @@ public class WebTests : IDisposable
     }
 
     [Fact]
+    public void UrlBuilderCarriesTheNamedParametersOfAQueryWithABareFlag()
+    {
+        HttpContext.Current = new HttpContext(new HttpRequest("x.aspx", "http://localhost/app/x.aspx?flag&a=1", "flag&a=1"), new HttpResponse(TextWriter.Null));
+
+        Assert.Equal("/page.aspx?a=1", new UrlBuilder("/page.aspx").CarryAllParams().ToString());
+    }
+
+    [Fact]
     public void AClonedUrlBuilderGrowsApartFromTheOriginal()
     {
         var original = new UrlBuilder("/app/Edit.aspx");
