@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -177,7 +178,7 @@ namespace WellaNor.UcsModel.Interface
             {
                 using (StringWriter requestWriter = new StringWriter(CultureInfo.InvariantCulture))
                 {
-                    XmlSerializer serializer = new XmlSerializer(typeof(T), knownInputTypes);
+                    XmlSerializer serializer = WebRequestExtensions.GetSerializer(typeof(T), knownInputTypes);
                     serializer.Serialize(requestWriter, requestContent);
                     throw new SecureInvalidOperationException(
                         string.Format(
@@ -194,7 +195,7 @@ namespace WellaNor.UcsModel.Interface
             {
                 using (StringWriter requestWriter = new StringWriter(CultureInfo.InvariantCulture))
                 {
-                    XmlSerializer serializer = new XmlSerializer(typeof(T), knownInputTypes);
+                    XmlSerializer serializer = WebRequestExtensions.GetSerializer(typeof(T), knownInputTypes);
                     serializer.Serialize(requestWriter, requestContent);
                     throw new SecureInvalidOperationException(
                         string.Format(
@@ -213,7 +214,7 @@ namespace WellaNor.UcsModel.Interface
 			{
 				using (StringWriter requestWriter = new StringWriter(CultureInfo.InvariantCulture))
 				{
-					XmlSerializer serializer = new XmlSerializer(typeof(T), knownInputTypes);
+					XmlSerializer serializer = WebRequestExtensions.GetSerializer(typeof(T), knownInputTypes);
 					serializer.Serialize(requestWriter, requestContent);
 					var errorCode = response.Root.Attributes().Where(a => a.Name == ErrorCode).FirstOrDefault();
 					if (errorCode != null)
@@ -254,6 +255,18 @@ namespace WellaNor.UcsModel.Interface
 
 	public static class WebRequestExtensions
 	{
+		private static readonly ConcurrentDictionary<string, XmlSerializer> Serializers = new ConcurrentDictionary<string, XmlSerializer>();
+
+		/// <summary>
+		/// The framework caches no serializer built with extra types and generates a new assembly for
+		/// each one, so one serializer is kept for each type list.
+		/// </summary>
+		internal static XmlSerializer GetSerializer(Type type, Type[] knownTypes)
+		{
+			string key = string.Join(";", new[] { type }.Concat(knownTypes).Select(t => t.AssemblyQualifiedName));
+			return Serializers.GetOrAdd(key, k => new XmlSerializer(type, knownTypes));
+		}
+
 		public static XDocument SendRequest<TRequest>(this WebRequest webRequest, TRequest request, Type[] knownTypes)
 		{
 			var httpRequest = webRequest as HttpWebRequest;
@@ -270,7 +283,7 @@ namespace WellaNor.UcsModel.Interface
 			}
 			webRequest.Method = "POST";
 
-			XmlSerializer serializer = new XmlSerializer(typeof(TRequest), knownTypes);
+			XmlSerializer serializer = GetSerializer(typeof(TRequest), knownTypes);
 
 			//Clean off the xsd and xsi namespaces since the UCSM WSDL parser does not like the namespaces
 			XDocument wrapper = new XDocument();
