@@ -601,7 +601,7 @@ namespace WellaNor.OpswWorkflows {
             this.MasterWorkflowID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.Name = "OpswareVirtual";
             this.TagBuildType = WellaNor.VMPS.Common.Workflow.VMPSBuildTypeTag.Update;
-            this.TagMachineType = WellaNor.VMPS.Common.Workflow.VMPSMachineTypeTag.Physical;
+            this.TagMachineType = WellaNor.VMPS.Common.Workflow.VMPSMachineTypeTag.Virtual;
             this.TagPlatformType = WellaNor.VMPS.Common.Workflow.VMPSPlatformTag.AnyVirtualPlatform;
             this.VirtualMachine = null;
             this.CanModifyActivities = false;
