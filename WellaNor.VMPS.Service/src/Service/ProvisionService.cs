@@ -367,12 +367,12 @@ namespace WellaNor.VMPS.Service
                                   null,
                                   true,
                                   false);
+            }
 
-                if (IsVDIDesktop(updatedMachine))
-                {
-                    // Change the entitlement associated with the VDI Desktop
-                    FireVirtualMachineEvent(identityToken, updatedMachine.VirtualMachineID, "VdiRegister", null);
-                }
+            if (IsVDIDesktop(updatedMachine))
+            {
+                // Change the entitlement associated with the VDI Desktop
+                FireVirtualMachineEvent(identityToken, updatedMachine.VirtualMachineID, "VdiRegister", null);
             }
             FireVirtualMachineEvent(identityToken, machineId, "UpdateOwner", null);
         }
