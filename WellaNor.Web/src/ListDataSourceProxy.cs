@@ -146,12 +146,13 @@ namespace WellaNor.Web
                     if (object.Equals(key, dataSource.GetKey(item)))
                     {
                         // The source deletes by key, so the local copy is only changed after the
-                        // source reports success.
+                        // source reports success. It is read again rather than trimmed, because a
+                        // source whose keys are positions renumbers the items that follow.
                         if (!dataSource.Delete(key))
                         {
                             return 0;
                         }
-                        data.RemoveAt(i);
+                        data = null;
                         return 1;
                     }
                 }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Principal;
 using System.Web;
+using System.Web.UI;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using WellaNor.Common.Enums;
@@ -261,6 +262,21 @@ public class WebTests : IDisposable
         source.Insert(new Hashtable { { "Name", "C" }, { "Value", "3" } });
 
         Assert.Equal(new[] { "B", "C" }, source.Select().Select(w => w.Name));
+    }
+
+    [Fact]
+    public void AGridEditsTheRowItChoseAfterAnEarlierRowWasDeleted()
+    {
+        var properties = new List<NameValue> { new NameValue("A", "1"), new NameValue("B", "2"), new NameValue("C", "3") };
+        DataSourceView view = ((IDataSource)new ListDataSourceProxy<int, NameValueWrapper>(new NameValueListDataSource(properties, true, true, true, false))).GetView("");
+        IEnumerable rows = null;
+
+        view.Delete(new Hashtable { { "Key", 0 } }, new Hashtable(), (n, e) => false);
+        view.Select(DataSourceSelectArguments.Empty, r => rows = r);
+        int keyOfB = rows.Cast<NameValueWrapper>().Single(w => w.Name == "B").Key;
+        view.Update(new Hashtable { { "Key", keyOfB } }, new Hashtable { { "Value", "20" } }, new Hashtable(), (n, e) => false);
+
+        Assert.Equal(new[] { "B=20", "C=3" }, properties.Select(p => p.Name + "=" + p.Value));
     }
 
     [Fact]
