@@ -59,6 +59,15 @@ public class PortalTests
     }
 
     [Fact]
+    public void GridQueryPagerAppliesTheFilterWhenTheCacheIsBypassed()
+    {
+        var pager = new GridQueryPager { PageSize = 25 };
+        pager.SetQuery(Enumerable.Range(1, 51).Select(i => new Row { Id = i }).AsQueryable());
+        pager.SetFilter(CriteriaOperator.Parse("[Id] > 40"));
+        Assert.Equal(11, ((IEnumerable<Row>)pager.GetData(true)).Count());
+    }
+
+    [Fact]
     public void EveryPaletteColourIsOpaque()
     {
         foreach (VMPSPaletteFactory.PaletteType type in System.Enum.GetValues(typeof(VMPSPaletteFactory.PaletteType)))

@@ -158,7 +158,9 @@ namespace WellaNor.Web.Paging
                 cachedData = base.GetData();
                 return cachedData;
             }
-            // A bypassed fetch also drops the cache, so the next cached call fetches again.
+            // A bypassed fetch also applies the current filter and drops the cache, so the next
+            // cached call fetches again.
+            Query = CurrentQuery;
             cachedData = null;
             return base.GetData();
         }
